@@ -1,0 +1,125 @@
+using ProtoBuf;
+
+public enum ActivityTeamType
+{
+	One = 1,
+	Team,
+	OneAndTeam
+}
+public enum EChannelType
+{
+	ERecruitChannel = 1,
+	EWarAllianceChannel,
+	EIntegrateChannel,
+	JunTuanChannel
+}
+/// <summary>
+/// Codes count up from 1 by position, so ShiLuoZhiTa is 1 and BuyLittleGift is 28.
+/// </summary>
+public enum ActivityId
+{
+	ShiLuoZhiTa = 1,
+	ShuiJingHuanJing,
+	EMoGuangChang,
+	JiYuan,
+	FuBen,
+	XueSeChengBao,
+	WorldBoss,
+	KaLiMaShenMiao,
+	BingGuQiXing,
+	LieMo,
+	DailyShengWangTask,
+	JingJiChang,
+	TaiLaShiLian,
+	QiShengShi,
+	Constellation,
+	ZMDaTi,
+	ZMKaoHuo,
+	DingShiHuoDong,
+	UnderCity,
+	ZMChuanDao,
+	WolfSoulFort,
+	LuoLanChengZhan,
+	PetDispatch,
+	FogSites,
+	EmpirePatrol,
+	JinBiExchange,
+	TakeMonthCardReward,
+	BuyLittleGift,
+	/// <summary>
+	/// The explicit 29 equals the running count, so it only pins this code.
+	/// </summary>
+	DiGuoJiaoGuan = 29,
+	YongZheHuiGui,
+	EmpireTask,
+	LegionCarry,
+	GoldenArmyCS,
+	LuoLanShengYan,
+	Escort,
+	ZQCityWar,
+	LegionJiFenPaiMai,
+	GoldCastle,
+	BlackGroupBoss,
+	QuZhuJingYing,
+	EquipZhuiJia,
+	BuyGoods,
+	ZMDonate,
+	WingTrain,
+	ZhanQuBoss,
+	GoldenBoss,
+	GetShiLuoZhiTaAward,
+	MingXiang,
+	PetMJ,
+	/// <summary>
+	/// This jumps to 51, so no member has the value 50. PetMJ is 49.
+	/// </summary>
+	ZQCityWarNew = 51,
+	WXPrivilege,
+	CollectMopUp,
+	CostMoJing,
+	HolyBattle,
+	Backup1,
+	Backup2,
+	Backup3,
+	SpaceTimeGap,
+	GoldenZMBoss,
+	Backup6,
+	Backup7,
+	Backup8,
+	Backup9,
+	Backup10,
+	/// <summary>
+	/// Max is 66, one past Backup10. It stays a bound only while new members go above it.
+	/// </summary>
+	Max
+}
+public enum ActivityRedDotType
+{
+	EraActivity,
+	DailyTarget,
+	Other,
+	MopUp,
+	Max
+}
+public enum EraInvokeMethod
+{
+	RequestTodayLimitExp,
+	GetOpenedAllActivityListByOptimization,
+	GetCurrentRoleEraVo,
+	ActivityIsOpen,
+	GetLevelLimitData,
+	GetEraOpenShengYuTime,
+	GetOpenedAllActivityList,
+	FirstEraIsOpen
+}
+public enum ActivityTpye
+{
+	Daily = 1,
+	Timing = 2
+}
+public enum ActivityMapFromType
+{
+	None,
+	FromTask,
+	FromMainUI
+}

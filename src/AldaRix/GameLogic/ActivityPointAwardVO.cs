@@ -1,0 +1,189 @@
+using System;
+using FlatBuffers;
+using AldaRix.GameFramework;
+using ZalbeRia;
+
+namespace AldaRix.GameLogic
+{
+	/// <summary>
+	/// FlatBuffers-backed activity point award row. Fields are read lazily from the buffer and
+	/// cached after the first access.
+	/// </summary>
+	public class ActivityPointAwardVO : IFlatbufferObject
+	{
+		private int mID = -2147483648;
+
+		private string mActivityPoint = null;
+
+		private string mAwardIcon = null;
+
+		private string mAwardIcon2 = null;
+
+		private string mGoods = null;
+
+		public Table __p;
+
+		public void __init(int _i, ByteArrayFileStream _bb)
+		{
+			this.__p.bb_pos = _i;
+			this.__p.bb = _bb;
+		}
+
+		public int ID
+		{
+			get
+			{
+				// int.MinValue serves as the "not yet read" marker. A field that is missing from
+				// the buffer caches as 0. A null string field, by contrast, is re-read on every
+				// access.
+				if (this.mID == -2147483648)
+				{
+					int num = this.__p.__offset(4);
+					this.mID = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+				}
+				return this.mID;
+			}
+		}
+
+		public string ActivityPoint
+		{
+			get
+			{
+				if (this.mActivityPoint == null)
+				{
+					int num = this.__p.__offset(6);
+					this.mActivityPoint = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+				}
+				return this.mActivityPoint;
+			}
+		}
+
+		public string AwardIcon
+		{
+			get
+			{
+				if (this.mAwardIcon == null)
+				{
+					int num = this.__p.__offset(8);
+					this.mAwardIcon = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+				}
+				return this.mAwardIcon;
+			}
+		}
+
+		public string AwardIcon2
+		{
+			get
+			{
+				if (this.mAwardIcon2 == null)
+				{
+					int num = this.__p.__offset(10);
+					this.mAwardIcon2 = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+				}
+				return this.mAwardIcon2;
+			}
+		}
+
+		public string Goods
+		{
+			get
+			{
+				if (this.mGoods == null)
+				{
+					int num = this.__p.__offset(12);
+					this.mGoods = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+				}
+				return this.mGoods;
+			}
+		}
+
+		public int AwardID
+		{
+			get
+			{
+				int num = this.__p.__offset(14);
+				return (num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos);
+			}
+		}
+
+		public int GetID()
+		{
+			return ID;
+		}
+
+		public void OnSwitchLangue()
+		{
+		}
+
+		/// <summary>
+		/// ActivityPoint holds one value per era level, separated by '|'. An era level outside the
+		/// list, or a missing roleData, uses the last value. With "10|20|30" and era 5 the result
+		/// is 30. An empty array throws.
+		/// </summary>
+		public int GetActivityPoint()
+		{
+			int num = 0;
+			if (Global.Data.roleData != null)
+			{
+				num = Global.Data.roleData.CurEpochLevel - 1;
+			}
+			int[] array = ConvertExt.String2IntArray(ActivityPoint, '|');
+			if (num < 0 || num >= array.Length)
+			{
+				return array[array.Length - 1];
+			}
+			return array[num];
+		}
+
+		/// <summary>
+		/// Goods holds "minEra;goods" segments separated by '#', in ascending era order. The last
+		/// segment whose threshold is at or below the current era is returned. With "1;A#5;B" and
+		/// era 3 the result is A, and with era 6 it is B. A single segment is returned regardless
+		/// of era. Multi-segment parsing needs a non-null roleData.
+		/// </summary>
+		public string GetGoods()
+		{
+			if (!string.IsNullOrEmpty(Goods))
+			{
+				string[] array = Goods.Split(new char[]
+				{
+					'#'
+				});
+				int num = array.Length;
+				if (num == 1)
+				{
+					return array[0].Split(new char[]
+					{
+						';'
+					})[1];
+				}
+				int curEpochLevel = Global.Data.roleData.CurEpochLevel;
+				for (int i = 0; i < num; i++)
+				{
+					if (num <= i + 1)
+					{
+						return array[i].Split(new char[]
+						{
+							';'
+						})[1];
+					}
+					string[] array2 = array[i].Split(new char[]
+					{
+						';'
+					});
+					string[] array3 = array[i + 1].Split(new char[]
+					{
+						';'
+					});
+					int num2 = LibExt.SafeToInt32(array2[0]);
+					int num3 = LibExt.SafeToInt32(array3[0]);
+					if (curEpochLevel < num3)
+					{
+						return array2[1];
+					}
+				}
+			}
+			return Goods;
+		}
+	}
+}

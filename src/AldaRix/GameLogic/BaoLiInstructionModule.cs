@@ -1,0 +1,19 @@
+using ZalbeRia;
+using PELLAREX;
+using UnityEngine;
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Holds one BaoLiInstructionData instance, and GetData returns that same instance on every
+    /// call.
+    /// </summary>
+    public class BaoLiInstructionModule
+    {
+        public BaoLiInstructionData mBaoLiInstructionData = new BaoLiInstructionData();
+
+        public BaoLiInstructionData GetData()
+        {
+            return mBaoLiInstructionData;
+        }
+    }
+}

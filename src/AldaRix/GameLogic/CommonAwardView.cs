@@ -1,0 +1,15 @@
+using ZalbeRia;
+using PELLAREX;
+using XueSe;
+using TableConfig;
+using AldaRix.GameFramework;
+
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Has no behaviour of its own beyond UIView.
+    /// </summary>
+    public class CommonAwardView : UIView
+    {
+    }
+}

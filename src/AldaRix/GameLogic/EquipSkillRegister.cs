@@ -1,0 +1,36 @@
+using UnityEngine;
+using AldaRix.GameFramework;
+using GameData;
+using Common;
+using Mellalia.Contract;
+using ZalbeRia;
+using Databundle;
+using Mellalia.Xml;
+
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Equipment skill name and icon; the ID attribute here is spelled "Id".
+    /// </summary>
+    public class EquipSkillRegister :TableVO
+    {
+
+        public string _Skillname;
+       
+        public string Skillicon;
+
+   
+        public string Skillname
+        {
+            get { return MultiLangModule.GetLangConfig(_Skillname); }
+        }
+
+
+        public override void CopyFrom(XElement xml)
+        {
+            ID = xml.GetAttributeInt("Id", -1);
+            _Skillname = xml.GetAttributeStr("Skillname");
+            Skillicon = xml.GetAttributeStr("Skillicon");
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using FlatBuffers;
+using WELDAZO;
+using ZalbeRia;
+using Mellalia.Contract;
+using Mellalia.Xml;
+
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// The row ID is taken from the SkillID attribute.
+    /// </summary>
+    public class SkillUiWarningVO : TableVO
+    {
+        public int UiType;
+        public string m_ReadWord; //表现说明
+        public int ReadTime;   //读条时间
+        public string ReadIcon;    //读条图片
+        public string m_TipMessage;    //提示信息
+
+        public string ReadWord
+        {
+            get
+            {
+                return MultiLangModule.GetLangConfig(this.m_ReadWord);
+            }
+        }
+
+        public string TipMessage
+        {
+            get
+            {
+                return MultiLangModule.GetLangConfig(this.m_TipMessage);
+            }
+        }
+        public override void CopyFrom(XElement xml)
+        {
+            ID = xml.GetAttributeInt("SkillID", -1);
+            UiType = xml.GetAttributeInt("UiType", -1);
+            m_ReadWord = xml.GetAttributeStr("ReadWord");
+            ReadTime = xml.GetAttributeInt("ReadTime", -1);
+            ReadIcon = xml.GetAttributeStr("ReadIcon");
+            m_TipMessage = xml.GetAttributeStr("TipMessage");
+        }
+
+        /// <summary>
+        /// ReadWord is already translated, so this looks the translated text up a second time as if
+        /// it were a key.
+        /// </summary>
+        public string GetReadWord_Language()
+        {
+            return MultiLangModule.GetLangConfig(ReadWord);
+        }
+    }
+}

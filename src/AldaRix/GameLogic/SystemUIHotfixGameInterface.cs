@@ -1,0 +1,16 @@
+using Framework.Hotfix;
+
+namespace AldaRix.GameLogic
+{
+    public class SystemUIHotfixGameInterface
+    {
+        #region IsCanOpenOpenView
+        public static bool IsCanOpenOpenView(int uiviewID, bool isHint)
+        {
+            // Target class name has no namespace; isHint is forwarded unchanged.
+            return (bool) HotfixManager.Instance.InvokeStatic("HotfixSystemUIManager", "IsCanOpenOpenView", uiviewID, isHint);
+        } 
+        #endregion
+
+    }
+}

@@ -1,0 +1,16 @@
+using Att;
+using Cross;
+using EC;
+using UnityEngine;
+
+/// <summary>
+/// Positional from 0: NPCMoBai is 0 and JunTuanMember is 4.
+/// </summary>
+public enum AskRoleSelect
+{
+	NPCMoBai,
+	Arena,
+	RoleSelect,
+	TopList,
+	JunTuanMember
+}

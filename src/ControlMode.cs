@@ -1,0 +1,38 @@
+using IXVELIX;
+using UnityEngine;
+
+public enum ETargetPos
+{
+	None,
+	SelfCurrentPos,
+	LockTarget,
+	Mouse,
+	SelfStartPos
+}
+public enum BuffDurType
+{
+	TimeDur,
+	AllTime
+}
+public enum BuffRegion
+{
+	Leader,
+	Other,
+	Boss,
+	TeamFriend
+}
+/// <summary>
+/// None is 0, so Zeng is 1 and Jian is 2.
+/// </summary>
+public enum BuffEffectType
+{
+	None,
+	Zeng,
+	Jian
+}
+public enum BuffClickRegion
+{
+	None,
+	Left,
+	Right
+}

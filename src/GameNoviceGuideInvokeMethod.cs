@@ -1,0 +1,8 @@
+/// <summary>
+/// Codes are positional: 0, then 1.
+/// </summary>
+public enum GameNoviceGuideInvokeMethod
+{
+	OpenGameNoviceGuideModule,
+	RunMainLineTaskAutoFindRoad
+}

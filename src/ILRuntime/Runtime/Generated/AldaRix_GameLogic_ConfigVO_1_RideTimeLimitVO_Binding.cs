@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using AldaRix.GameLogic;
+using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+
+namespace ILRuntime.Runtime.Generated
+{
+    /// <summary>
+    /// Redirects only the shared instance and the lookup by id of ConfigVO&lt;RideTimeLimitVO&gt;.
+    /// Scripts reach its other members through the interpreter's default path.
+    /// </summary>
+    internal class AldaRix_GameLogic_ConfigVO_1_RideTimeLimitVO_Binding
+    {
+        public static unsafe void Register(global::ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            Type[] args;
+            Type type = typeof (ConfigVO<RideTimeLimitVO>);
+            // DeclaredOnly limits the lookups to members declared on this closed generic type.
+            System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
+            args = new Type[] { };
+            // The property getter is looked up under its compiled name, get_Instance.
+            System.Reflection.MethodBase method = type.GetMethod("get_Instance", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, get_Instance_0);
+            // The argument array must match the exact GetData(int) signature for the overload to
+            // resolve.
+            args = new Type[] { typeof (System.Int32) };
+            method = type.GetMethod("GetData", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, GetData_1);
+        }
+
+        private static unsafe StackObject* get_Instance_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            global::ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            // The getter has no arguments, so its result is pushed at the current stack top.
+            StackObject* @__ret = ILIntepreter.Minus(__esp, 0);
+            var __result = global::AldaRix.GameLogic.ConfigVO<RideTimeLimitVO>.Instance;
+            return ILIntepreter.PushObject(@__ret, __mStack, __result);
+        }
+
+        private static unsafe StackObject* GetData_1(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            global::ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            // The instance sits at esp-2 below the id at esp-1. The return value replaces the
+            // instance, leaving the stack one slot lower.
+            StackObject* @__ret = ILIntepreter.Minus(__esp, 2);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            System.Int32 @id = ptr_of_this_method->Value;
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            global::AldaRix.GameLogic.ConfigVO<RideTimeLimitVO> instance_of_this_method = (global::AldaRix.GameLogic.ConfigVO<RideTimeLimitVO>)typeof(global::AldaRix.GameLogic.ConfigVO<RideTimeLimitVO>).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            // The instance slot is released before the call, because PushObject writes the result
+            // into that same slot.
+            __intp.Free(ptr_of_this_method);
+
+            var __result = instance_of_this_method.GetData(@id);
+            return ILIntepreter.PushObject(@__ret, __mStack, __result);
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using AldaRix.GameLogic;
+using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+
+namespace ILRuntime.Runtime.Generated
+{
+    /// <summary>
+    /// Redirects the shared instance and the lookup by id of ConfigVO&lt;RuneLevelUpVO&gt; to
+    /// direct native calls.
+    /// </summary>
+    internal class AldaRix_GameLogic_ConfigVO_1_RuneLevelUpVO_Binding
+    {
+        public static unsafe void Register(global::ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            Type[] args;
+            Type type = typeof (ConfigVO<RuneLevelUpVO>);
+            // DeclaredOnly restricts the lookups to members declared on this closed generic type.
+            System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
+            args = new Type[] { };
+            // The property getter is looked up under its compiled accessor name, get_Instance.
+            System.Reflection.MethodBase method = type.GetMethod("get_Instance", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, get_Instance_0);
+            // The exact GetData(int) signature is required for the method to resolve.
+            args = new Type[] { typeof (System.Int32) };
+            method = type.GetMethod("GetData", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, GetData_1);
+        }
+
+        private static unsafe StackObject* get_Instance_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            global::ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            // The getter pops nothing, so its result is pushed at the current stack top.
+            StackObject* @__ret = ILIntepreter.Minus(__esp, 0);
+            var __result = global::AldaRix.GameLogic.ConfigVO<RuneLevelUpVO>.Instance;
+            return ILIntepreter.PushObject(@__ret, __mStack, __result);
+        }
+
+        private static unsafe StackObject* GetData_1(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            global::ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            // The stack holds the instance at esp-2 and the id at esp-1. The result overwrites the
+            // instance slot.
+            StackObject* @__ret = ILIntepreter.Minus(__esp, 2);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            System.Int32 @id = ptr_of_this_method->Value;
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            global::AldaRix.GameLogic.ConfigVO<RuneLevelUpVO> instance_of_this_method = (global::AldaRix.GameLogic.ConfigVO<RuneLevelUpVO>)typeof(global::AldaRix.GameLogic.ConfigVO<RuneLevelUpVO>).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            // The instance slot is freed before the call because PushObject then reuses it for the
+            // result.
+            __intp.Free(ptr_of_this_method);
+
+            var __result = instance_of_this_method.GetData(@id);
+            return ILIntepreter.PushObject(@__ret, __mStack, __result);
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Reflection;
+
+namespace ILRuntime.Runtime.Generated
+{
+    unsafe partial class Server_Data_BuffStatusMask_Binding
+    {
+        /// <summary>
+        /// Registers GetMask as a redirected call and read-only access to six static fields; no
+        /// setters are registered.
+        /// </summary>
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            BindingFlags flag = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public;
+            MethodBase method;
+            FieldInfo field;
+            Type[] args;
+            Type type = typeof(global::Server.Data.BuffStatusMask);
+            args = new Type[]{typeof(System.Int32)};
+            // The Int32 parameter type must match exactly, or the lookup returns null.
+            method = type.GetMethod("GetMask", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, GetMask_0);
+            field = type.GetField("JinYan", flag);
+            app.RegisterCLRFieldGetter(field, get_JinYan_0);
+            // A null assign hook means interpreted code can read the field through the fast path
+            // but cannot write it through the fast path.
+            app.RegisterCLRFieldBinding(field, CopyToStack_JinYan_0, null);
+            field = type.GetField("ChaoFeng", flag);
+            app.RegisterCLRFieldGetter(field, get_ChaoFeng_1);
+            app.RegisterCLRFieldBinding(field, CopyToStack_ChaoFeng_1, null);
+            field = type.GetField("Fear", flag);
+            app.RegisterCLRFieldGetter(field, get_Fear_2);
+            app.RegisterCLRFieldBinding(field, CopyToStack_Fear_2, null);
+            field = type.GetField("PetChenMo", flag);
+            app.RegisterCLRFieldGetter(field, get_PetChenMo_3);
+            app.RegisterCLRFieldBinding(field, CopyToStack_PetChenMo_3, null);
+            field = type.GetField("YinShen", flag);
+            app.RegisterCLRFieldGetter(field, get_YinShen_4);
+            app.RegisterCLRFieldBinding(field, CopyToStack_YinShen_4, null);
+            field = type.GetField("ImmunityCruel", flag);
+            app.RegisterCLRFieldGetter(field, get_ImmunityCruel_5);
+            app.RegisterCLRFieldBinding(field, CopyToStack_ImmunityCruel_5, null);
+        }
+
+        private static object get_JinYan_0(ref object o)
+        {
+            // The field is static, so o is ignored and may be null.
+            return global::Server.Data.BuffStatusMask.JinYan;
+        }
+        private static object get_ChaoFeng_1(ref object o)
+        {
+            return global::Server.Data.BuffStatusMask.ChaoFeng;
+        }
+        private static object get_Fear_2(ref object o)
+        {
+            return global::Server.Data.BuffStatusMask.Fear;
+        }
+        private static object get_PetChenMo_3(ref object o)
+        {
+            return global::Server.Data.BuffStatusMask.PetChenMo;
+        }
+        private static object get_YinShen_4(ref object o)
+        {
+            return global::Server.Data.BuffStatusMask.YinShen;
+        }
+        private static object get_ImmunityCruel_5(ref object o)
+        {
+            return global::Server.Data.BuffStatusMask.ImmunityCruel;
+        }
+
+    }
+}

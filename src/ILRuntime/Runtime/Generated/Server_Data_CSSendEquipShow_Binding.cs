@@ -1,0 +1,110 @@
+using ILRuntime.CLR.Method;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+using ILRuntime.CLR.TypeSystem;
+using ILRuntime.CLR.Utils;
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+#pragma warning disable 0219
+#pragma warning disable 0105
+namespace ILRuntime.Runtime.Generated
+{
+    unsafe partial class Server_Data_CSSendEquipShow_Binding
+    {
+        /// <summary>
+        /// Registers field access for roleId and equipShow and the parameterless constructor of
+        /// CSSendEquipShow.
+        /// </summary>
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            // DeclaredOnly means an inherited field is not found and GetField returns null.
+            BindingFlags flag = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public;
+            MethodBase method;
+            FieldInfo field;
+            System.Type __type = typeof(global::Server.Data.CSSendEquipShow);
+            // The roleId stack binding refers to methods not declared in this part of the partial
+            // class.
+            field = __type.GetField("roleId", flag);
+            app.RegisterCLRFieldGetter(field, get_roleId_0);
+            app.RegisterCLRFieldSetter(field, set_roleId_0);
+            app.RegisterCLRFieldBinding(field, CopyToStack_roleId_0, AssignFromStack_roleId_0);
+            field = __type.GetField("equipShow", flag);
+            app.RegisterCLRFieldGetter(field, get_equipShow_1);
+            app.RegisterCLRFieldSetter(field, set_equipShow_1);
+            app.RegisterCLRFieldBinding(field, CopyToStack_equipShow_1, AssignFromStack_equipShow_1);
+
+
+            Type[] Ctor_0_Args = new Type[]{};
+            method = __type.GetConstructor(flag, null, Ctor_0_Args, null);
+            app.RegisterCLRMethodRedirection(method, Ctor_0);
+        }
+
+
+        static object get_roleId_0(ref object o)
+        {
+            return ((global::Server.Data.CSSendEquipShow)o).roleId;
+        }
+        /// <summary>
+        /// v must unbox as long; other boxed types throw InvalidCastException.
+        /// </summary>
+        static void set_roleId_0(ref object o, object v)
+        {
+            ((global::Server.Data.CSSendEquipShow)o).roleId = (long)v;
+        }
+
+
+        static object get_equipShow_1(ref object o)
+        {
+            return ((global::Server.Data.CSSendEquipShow)o).equipShow;
+        }
+        /// <summary>
+        /// Pushes equipShow as one Integer slot and returns the following slot.
+        /// </summary>
+        static StackObject* CopyToStack_equipShow_1(ref object o, ILIntepreter __intp, StackObject* __ret, IList<object> __mStack)
+        {
+            var result_of_this_method = ((global::Server.Data.CSSendEquipShow)o).equipShow;
+            __ret->ObjectType = ObjectTypes.Integer;
+            __ret->Value = result_of_this_method;
+            return __ret + 1;
+        }
+        /// <summary>
+        /// v must be a boxed int for this cast to succeed.
+        /// </summary>
+        static void set_equipShow_1(ref object o, object v)
+        {
+            ((global::Server.Data.CSSendEquipShow)o).equipShow = (int)v;
+        }
+        /// <summary>
+        /// Writes the slot value into the field and leaves the stack pointer as it was.
+        /// </summary>
+        static StackObject* AssignFromStack_equipShow_1(ref object o, ILIntepreter __intp, StackObject* ptr_of_this_method, IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            int @equipShow = ptr_of_this_method->Value;
+            ((global::Server.Data.CSSendEquipShow)o).equipShow = equipShow;
+            return ptr_of_this_method;
+        }
+
+
+
+        /// <summary>
+        /// Consumes no arguments and returns the slot that now refers to the new object.
+        /// </summary>
+        static StackObject* Ctor_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 0);
+
+
+            var result_of_this_method = new global::Server.Data.CSSendEquipShow();
+
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+
+
+    }
+}

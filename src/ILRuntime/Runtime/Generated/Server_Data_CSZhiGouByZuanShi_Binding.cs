@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using ILRuntime.CLR.Method;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+using Server.Data;
+using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
+
+namespace ILRuntime.Runtime.Generated
+{
+    internal partial class Server_Data_CSZhiGouByZuanShi_Binding
+    {
+        /// <summary>
+        /// Binds the long ZhiGouID and the parameterless constructor for scripts.
+        /// </summary>
+        public static unsafe void Register(AppDomain app)
+        {
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+            MethodBase method;
+            FieldInfo field;
+            Type[] args;
+            Type type = typeof(CSZhiGouByZuanShi);
+
+            // The stack-binding callbacks for ZhiGouID are not declared in this part of the
+            // partial class.
+            field = type.GetField("ZhiGouID", flag);
+            app.RegisterCLRFieldGetter(field, get_ZhiGouID_0);
+            app.RegisterCLRFieldSetter(field, set_ZhiGouID_0);
+            app.RegisterCLRFieldBinding(field, CopyToStack_ZhiGouID_0, AssignFromStack_ZhiGouID_0);
+
+            args = new Type[] { };
+            method = type.GetConstructor(flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, Ctor_0);
+        }
+
+        private static object get_ZhiGouID_0(ref object o)
+        {
+            return ((CSZhiGouByZuanShi)o).ZhiGouID;
+        }
+
+        /// <summary>
+        /// Unboxes to long; a boxed int here throws an invalid cast.
+        /// </summary>
+        private static void set_ZhiGouID_0(ref object o, object v)
+        {
+            ((CSZhiGouByZuanShi)o).ZhiGouID = (long)v;
+        }
+
+        private static unsafe StackObject* Ctor_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            StackObject* __ret = ILIntepreter.Minus(__esp, 0);
+            CSZhiGouByZuanShi instance = new CSZhiGouByZuanShi();
+            return ILIntepreter.PushObject(__ret, __mStack, instance, false);
+        }
+    }
+}

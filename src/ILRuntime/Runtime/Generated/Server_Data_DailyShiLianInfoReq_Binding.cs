@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using ILRuntime.CLR.Method;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+using Server.Data;
+using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
+
+namespace ILRuntime.Runtime.Generated
+{
+    internal partial class Server_Data_DailyShiLianInfoReq_Binding
+    {
+        /// <summary>
+        /// Binds the long roleId and the parameterless constructor of DailyShiLianInfoReq.
+        /// </summary>
+        public static unsafe void Register(AppDomain app)
+        {
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+            MethodBase method;
+            FieldInfo field;
+            Type[] args;
+            Type type = typeof(DailyShiLianInfoReq);
+
+            // The stack-binding callbacks for roleId are not declared in this part of the partial
+            // class.
+            field = type.GetField("roleId", flag);
+            app.RegisterCLRFieldGetter(field, get_roleId_0);
+            app.RegisterCLRFieldSetter(field, set_roleId_0);
+            app.RegisterCLRFieldBinding(field, CopyToStack_roleId_0, AssignFromStack_roleId_0);
+
+            args = new Type[] { };
+            method = type.GetConstructor(flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, Ctor_0);
+        }
+
+        private static object get_roleId_0(ref object o)
+        {
+            return ((DailyShiLianInfoReq)o).roleId;
+        }
+
+        /// <summary>
+        /// The value has to be boxed as a long for the cast to succeed.
+        /// </summary>
+        private static void set_roleId_0(ref object o, object v)
+        {
+            ((DailyShiLianInfoReq)o).roleId = (long)v;
+        }
+
+        private static unsafe StackObject* Ctor_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            StackObject* __ret = ILIntepreter.Minus(__esp, 0);
+            DailyShiLianInfoReq instance = new DailyShiLianInfoReq();
+            return ILIntepreter.PushObject(__ret, __mStack, instance, false);
+        }
+    }
+}

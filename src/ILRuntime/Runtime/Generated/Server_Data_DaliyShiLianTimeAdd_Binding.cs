@@ -1,0 +1,50 @@
+using System;
+using System.Reflection;
+
+using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+
+namespace ILRuntime.Runtime.Generated
+{
+    /// <summary>
+    /// Binds the single TotalMillSecond field of the time-add message.
+    /// </summary>
+    unsafe class Server_Data_DaliyShiLianTimeAdd_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            BindingFlags flag = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public;
+            FieldInfo field;
+            Type[] args;
+            Type type = typeof(global::Server.Data.DaliyShiLianTimeAdd);
+
+            // The field name is capitalised here, unlike totalMillSecond on the other messages,
+            // and GetField matches case-sensitively.
+            field = type.GetField("TotalMillSecond", flag);
+            app.RegisterCLRFieldGetter(field, get_TotalMillSecond_0);
+            app.RegisterCLRFieldSetter(field, set_TotalMillSecond_0);
+            app.RegisterCLRFieldBinding(field, CopyToStack_TotalMillSecond_0, AssignFromStack_TotalMillSecond_0);
+
+
+        }
+
+
+
+        static object get_TotalMillSecond_0(ref object o)
+        {
+            return ((global::Server.Data.DaliyShiLianTimeAdd)o).TotalMillSecond;
+        }
+        /// <summary>
+        /// Only a boxed Int64 unboxes successfully here.
+        /// </summary>
+        static void set_TotalMillSecond_0(ref object o, object v)
+        {
+            ((global::Server.Data.DaliyShiLianTimeAdd)o).TotalMillSecond = (System.Int64)v;
+        }
+
+
+
+    }
+}

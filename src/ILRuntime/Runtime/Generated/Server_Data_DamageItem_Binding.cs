@@ -1,0 +1,49 @@
+using System;
+using System.Reflection;
+
+using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+
+namespace ILRuntime.Runtime.Generated
+{
+    /// <summary>
+    /// Binds only TotalValue of DamageItem. Other members still go through the interpreter's
+    /// default handling.
+    /// </summary>
+    unsafe class Server_Data_DamageItem_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            BindingFlags flag = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public;
+            FieldInfo field;
+            Type[] args;
+            Type type = typeof(global::Server.Data.DamageItem);
+
+            field = type.GetField("TotalValue", flag);
+            app.RegisterCLRFieldGetter(field, get_TotalValue_0);
+            app.RegisterCLRFieldSetter(field, set_TotalValue_0);
+            app.RegisterCLRFieldBinding(field, CopyToStack_TotalValue_0, AssignFromStack_TotalValue_0);
+
+
+        }
+
+
+
+        static object get_TotalValue_0(ref object o)
+        {
+            return ((global::Server.Data.DamageItem)o).TotalValue;
+        }
+        /// <summary>
+        /// TotalValue is 64-bit, so scripts must pass a long. A boxed int throws on unboxing.
+        /// </summary>
+        static void set_TotalValue_0(ref object o, object v)
+        {
+            ((global::Server.Data.DamageItem)o).TotalValue = (System.Int64)v;
+        }
+
+
+
+    }
+}

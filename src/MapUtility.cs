@@ -1,0 +1,23 @@
+using ArpgGame.Main;
+using IXVELIX;
+using IXVELIX.Communication;
+using UnityEngine;
+
+public enum EnvPeriod
+{
+	Dawn,
+	Daylight,
+	Sunset,
+	Night
+}
+/// <summary>
+/// Sunday is 0, so an unset value reads as Sunday.
+/// </summary>
+public enum EnvWeather
+{
+	Sunday,
+	Cloudy,
+	Raining,
+	Snowing,
+	Sandstorm
+}

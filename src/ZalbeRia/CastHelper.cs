@@ -1,0 +1,12 @@
+using System;
+namespace ZalbeRia
+{
+	/// <summary>
+	/// The field order is part of the struct's layout, so reordering the fields changes it.
+	/// </summary>
+	internal struct CastHelper<T>
+	{
+		public T t;
+		public IntPtr onePointerFurtherThanT;
+	}
+}
