@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;
 
-namespace Game
-{
     public class BuffIconItem
     {
         /// <summary>
@@ -138,4 +136,3 @@ namespace Game
 
         }
     }
-}

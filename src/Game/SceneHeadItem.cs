@@ -1,8 +1,6 @@
 using ZalbeRia;
 using PELLAREX;
 
-namespace Game
-{
 	/// <summary>
 	/// 场景主角头像
 	/// </summary>
@@ -97,4 +95,3 @@ namespace Game
 	      mRoleData = null;
       }
 	}
-}

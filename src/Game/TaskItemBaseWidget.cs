@@ -2,8 +2,6 @@ using System;
 using ZalbeRia;
 using PELLAREX;
 
-namespace Game
-{
     /// <summary>
     /// Base for one entry in the task list. Call BindWidget first, then set task, then call
     /// UpdateUI; most members assume both have been done.
@@ -695,4 +693,3 @@ namespace Game
 
     }
 
-}

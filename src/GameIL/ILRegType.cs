@@ -12,7 +12,7 @@ namespace GameIL
     /// script method can only be turned into a host delegate when an adapter for that exact
     /// signature is registered, so every shape a script hands to the host must appear here.
     /// </summary>
-    public static class ILRegType
+    public static partial class ILRegType
     {
         /// <summary>
         /// Must run on the script domain before any script code builds one of these callbacks.

@@ -297,7 +297,7 @@ namespace AldaRix.GameCore
             set { mStandLayer = value; }
         }
 
-        public virtual void StartMove2D(Point point, float externalSpeed = 0.0f, AldaRix.Grid.EMoveType moveType = EMoveType.Straight, Action<GSprite> onMoveFinish = null)
+        public virtual void StartMove2D(Point point, float externalSpeed = 0.0f, EMoveType moveType = EMoveType.Straight, Action<GSprite> onMoveFinish = null)
         {}
 
         public virtual void StopMove2D()
@@ -424,7 +424,7 @@ namespace AldaRix.GameCore
             this.LogNotImplementedError();
         }
 
-        public virtual void InvokeBodyEdgeEffect(GameLogic.EdgeEffectVO mEdgeEffectVO)
+        public virtual void InvokeBodyEdgeEffect(EdgeEffectVO mEdgeEffectVO)
         {
             this.LogNotImplementedError();
         }

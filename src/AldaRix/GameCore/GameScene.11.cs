@@ -622,7 +622,7 @@ namespace AldaRix.GameCore
             bool IsCasting = roleSpr != null && roleSpr.Action == GActions.Magic && roleSpr.Animation;
             if(IsCasting&&roleSpr.SkillMoveType== GSkillMoveType.MoveAndMagic)
             {
-                sprite.StartMove2D(toTarget, 0, AldaRix.GameData.EMoveType.MoveAndMagic);
+                sprite.StartMove2D(toTarget, 0, EMoveType.MoveAndMagic);
                 Vector3 worldDir = roleSpr.Motor2D.WorldMoveDir;
                 Quaternion spriteRotation = sprite.Rotation;
                 // The move direction is taken in the sprite's local space. This picks the
@@ -646,7 +646,7 @@ namespace AldaRix.GameCore
             }
             else if (IsCasting && roleSpr.SkillMoveType == GSkillMoveType.MoveAndNoRotate)// 孙悟空的技能没有转身判定
             {
-                sprite.StartMove2D(toTarget, 0, AldaRix.GameData.EMoveType.MoveAndMagic);
+                sprite.StartMove2D(toTarget, 0, EMoveType.MoveAndMagic);
             }
             else
             {

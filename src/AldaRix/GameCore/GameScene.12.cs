@@ -16,33 +16,6 @@ namespace AldaRix.GameCore
 {
 	public partial class GameScene
 	{
-		public static int LastMagicID;
-		public Vector2 mStartPressPos;
-		public int mStartPressTick;
-		public static int MoveToCastingRecursiveCount;
-		public LeaderSprite Leader;
-		public bool mClick;
-		public bool mPressed;
-		public bool mIsPauseAutoFindRoad;
-		public bool mPauseAutoFindRoadIsFromTask;
-		public List<long> StrikeBackEnemyList = new List<long>();
-	    public bool AutoStrikeBack
-	    {
-	        get
-	        {
-	            RoleManager roleManager = ClientGameData.Instance.RoleManager;
-	            if( roleManager != null && ModuleManager.Instance != null)
-	            {
-                    RoleVOData vo= roleManager.QueryRoleByID( GameFramework.Global.Data.RoleID);
-                    return vo.SyncSwitchData.AutoCounterAttack;
-                }
-                return false;
-	        }
-	    }
-		public GSprite AutoTargetSprite {get;set;}
-		public GSprite ManualSelectedSprite {get;set;}
-		public GSprite SelectTargetNpcSprite {get;set;}
-		public AldaRix.GameData.GMapData CurrentMapData;
     public bool GetShowList(RayCastHit[] hitInfos, out long latestRoleID, out GSpriteTypes latestType, out List<long> clickIDs)
     {
         var minDis = float.MaxValue;

@@ -906,6 +906,11 @@ namespace AldaRix.GameCore
             OnLeaderMove2DFinish(null);
         }
 
+        public void ChangeDirection(GSprite sprite, Point target)
+        {
+            ChangeDirection(sprite, MovingUtils.GetDirectionByAspect(target.X, target.Y, sprite.Coordinate.X, sprite.Coordinate.Y));
+        }
+
         public void ChangeDirection(GSprite sprite, int direction, int yAngle = -1)
         {
             if (sprite.Direction != direction)

@@ -43,6 +43,14 @@ namespace AldaRix.GameCore
         public bool LeaderLLIsTeleporting = false;
         public bool mEnableChangMap = false;
         public bool mStarted = false;
+        public bool LeaderCanMove = true;
+
+        public GamePlayMode PlayMode { get { return mGamePlayMode; } }
+        public bool EnableChangMap { get { return mEnableChangMap; } set { mEnableChangMap = value; } }
+        public bool Started { get { return mStarted; } }
+        public bool DisableInput { get { return mDisableInput; } set { mDisableInput = value; } }
+        public Dictionary<int, MapNPCVO> MapNPCs { get { return mMapNPCs; } }
+        public Dictionary<int, TeleportVO> MapTeleports { get { return mMapTeleports; } }
 
         public bool mDisableAutoUseGoldHint = false;
         public List<string> DisableAutoUseGoldHintFuncs = new List<string>();////用来标记自动弹出金币购买提示使用的功能模块（熔炼、强化，转生等），主要用于自动弹出金币购买关闭后，用来回调对应功能模块的逻辑
@@ -304,6 +312,151 @@ namespace AldaRix.GameCore
         public bool mIsNpcNameVisible = true;
         public bool mIsOtherNameVisible = true;
         public bool mIsGTeleportVisible = true;
+        public bool mIsInScreenShotOtherVisible = false;
+
+        public bool IsOtherRoleVisible
+        {
+            get { return mIsOtherRoleVisible; }
+            set
+            {
+                mIsOtherRoleVisible = value;
+                SetSpritesVisible(sp => sp is OtherRoleSprite, value);
+            }
+        }
+
+        public bool IsLeaderVisible
+        {
+            get { return mIsLeaderVisible; }
+            set
+            {
+                mIsLeaderVisible = value;
+                SetSpritesVisible(sp => sp == Leader, value);
+            }
+        }
+
+        public bool IsNPCSpriteVisible
+        {
+            get { return mIsNPCSpriteVisible; }
+            set
+            {
+                mIsNPCSpriteVisible = value;
+                SetSpritesVisible(sp => sp is NpcSprite, value);
+            }
+        }
+
+        public bool IsMonsterSpriteVisible
+        {
+            get { return mIsMonsterSpriteVisible; }
+            set
+            {
+                mIsMonsterSpriteVisible = value;
+                SetSpritesVisible(sp => sp is MonsterSprite, value);
+            }
+        }
+
+        public bool IsPetSpriteVisible
+        {
+            get { return mIsPetSpriteVisible; }
+            set
+            {
+                mIsPetSpriteVisible = value;
+                SetSpritesVisible(sp => sp is PetSprite, value);
+            }
+        }
+
+        /// <summary>
+        /// While set, other roles follow the photo filters (team, guild, friends) instead of the
+        /// visible-count cap.
+        /// </summary>
+        public bool IsInScreenShotOtherVisible
+        {
+            get { return mIsInScreenShotOtherVisible; }
+            set
+            {
+                mIsInScreenShotOtherVisible = value;
+                if (!value)
+                    return;
+                var iter = ObjectsManager.GetSpriteEnumerator();
+                while (iter.MoveNext())
+                {
+                    OtherRoleSprite role = iter.Current.Value as OtherRoleSprite;
+                    if (role != null)
+                        Private_SetOtherRoleVisibleInPhoto(role);
+                }
+            }
+        }
+
+        public bool IsGTeleportVisible
+        {
+            get { return mIsGTeleportVisible; }
+            set { mIsGTeleportVisible = value; }
+        }
+
+        public bool IsAllNameVisible
+        {
+            get { return mIsAllNameVisible; }
+            set
+            {
+                mIsAllNameVisible = value;
+                RefreshHeadInfos();
+            }
+        }
+
+        public bool IsNpcNameVisible
+        {
+            get { return mIsNpcNameVisible; }
+            set
+            {
+                mIsNpcNameVisible = value;
+                RefreshHeadInfos();
+            }
+        }
+
+        public bool IsOtherNameVisible
+        {
+            get { return mIsOtherNameVisible; }
+            set
+            {
+                mIsOtherNameVisible = value;
+                RefreshHeadInfos();
+            }
+        }
+
+        private void SetSpritesVisible(Func<GSprite, bool> match, bool visible)
+        {
+            var iter = ObjectsManager.GetSpriteEnumerator();
+            while (iter.MoveNext())
+            {
+                GSprite sprite = iter.Current.Value;
+                if (sprite == null || !match(sprite))
+                    continue;
+                if (visible)
+                    sprite.ShowObject();
+                else
+                    sprite.HideObject();
+            }
+        }
+
+        /// <summary>
+        /// Names show only while all names are on, and for NPCs and other roles only while their
+        /// own switch is on too.
+        /// </summary>
+        private void RefreshHeadInfos()
+        {
+            var iter = ObjectsManager.GetSpriteEnumerator();
+            while (iter.MoveNext())
+            {
+                GSprite sprite = iter.Current.Value;
+                if (sprite == null)
+                    continue;
+                bool visible = mIsAllNameVisible;
+                if (sprite is NpcSprite)
+                    visible = visible && mIsNpcNameVisible;
+                else if (sprite is OtherRoleSprite)
+                    visible = visible && mIsOtherNameVisible;
+                SpriteHeadInfoManager.ShowHeadInfo(sprite.RoleID, visible);
+            }
+        }
 
         #endregion
 

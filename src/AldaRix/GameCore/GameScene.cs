@@ -68,7 +68,6 @@ namespace AldaRix.GameCore
         public const float PickUpDeltaTime = 10;
         public const int AutoPickUpQuality = 3;
 
-        public delegate void SpriteNotifyEventHandler(IGSprite sp, GMouseButton mouseButton);
         public SpriteNotifyEventHandler LeftButtonClickOnSprite;
 
         public static readonly List<Func<GSprite, int[], Vector3, LeaderSkillActions, bool>> ScanFunctions = new List<Func<GSprite, int[], Vector3, LeaderSkillActions, bool>>()

@@ -2,9 +2,9 @@ namespace AldaRix.GameCore
 {
     using AldaRix.GameData;
     using AldaRix.GameFramework;
-    using AldaRix.GameFramework.GameInstance;
+    using static AldaRix.GameFramework.GameInstance;
     using AldaRix.GameLogic;
-    using AldaRix.GameLogic.UnifiedConfig;
+    using static AldaRix.GameLogic.UnifiedConfig;
     using Server.Data;
     using System;
     using System.Collections.Generic;

@@ -143,7 +143,7 @@ namespace AldaRix.GameCore
             if (Time.milliseconds > mTeleportEndTime)
             {
                 Vector3 targetPos = mTarget;
-                ZalbeRia.TM3DUtility.GetGroundPos(ref targetPos, mSprite.StandLayer);
+                TM3DUtility.GetGroundPos(ref targetPos, mSprite.StandLayer);
                 mSprite.RootTrans.position = targetPos;
                 mSprite.Coordinate = new Grid.Point((int)Mathf.Abs(mTarget.x), (int)mTarget.y);
             }

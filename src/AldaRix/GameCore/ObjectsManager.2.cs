@@ -13,6 +13,10 @@ namespace AldaRix.GameCore
 	public static class ObjectsManager
 	{
 		static public int ObjectNameIndex = 1;
+		/// <summary>
+		/// NPC role IDs are this base plus the NPC config id.
+		/// </summary>
+		public const long NPC_ROLE_BEGIN = 2130706432L;
 		static public Dictionary<long, ISceneObject> ObjectDict = new Dictionary<long, ISceneObject>();
 		static public Dictionary<long, GSprite> SpriteList = new Dictionary<long, GSprite>();
 		public static List<GameObject> MonsterDeathList = new List<GameObject>();

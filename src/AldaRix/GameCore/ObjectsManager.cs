@@ -4,15 +4,6 @@ using AldaRix.GameLogic;
 
 namespace AldaRix.GameCore
 {
-	/// <summary>
-	/// Holds a character's root object and its transform.
-	/// </summary>
-	public class RoleRoot
-	{
-		public GameObject rootObj;
-		public Transform transform;
-	}
-	
 	public class AttackParams
 	{
 		public int m_magicID = -1;

@@ -1576,7 +1576,7 @@ namespace AldaRix.GameCore
 
             // While a horizontal flight is active, the 3D motor owns the position. The root is
             // placed at the motor's world position, and the logical coordinate is derived from it.
-            if (mMotor3D.FlyType != EHorizontalFlyType.None)
+            if (mMotor3D.FlyType != EFlyType.None)
             {
                 Vector3 flyedpos = mMotor3D.FWorldPos;
                 RootTrans.position = flyedpos;

@@ -30,6 +30,7 @@ namespace AldaRix.GameCore
         Fly = 5,
         PathFly = 6,
         MoveAndMagic = 7,
+        LinearMove = Straight,
     }
 
     /// <summary>

@@ -258,7 +258,7 @@ namespace AldaRix.GameFramework
                     else Debug.LogError("ConnectManager Unhandled Connection Error at " + mGameStage + " | " + error);
                 }
             }
-            else if (e.NetSocketType == (int)ESocketEvent.ESE_CONNECT)
+            else if (e.NetSocketType == (int)ESocketEvent.ConnectSuccess)
             {
                 OnGameServerConnected();
             }

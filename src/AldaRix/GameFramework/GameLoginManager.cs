@@ -405,7 +405,7 @@ namespace AldaRix.GameFramework {
             }
             else
             {
-                if (e.NetSocketType == (int)ESocketEvent.Connected)
+                if (e.NetSocketType == (int)ESocketEvent.ConnectSuccess)
                 {
                     OnLegacyLoginServerConnected();
                     return;

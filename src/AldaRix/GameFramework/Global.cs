@@ -50,6 +50,9 @@ namespace AldaRix.GameFramework
 
         public static GData Data = null;
 
+        //整数形式的 true
+        public const int BOOL_TRUE = 1;
+
         public static VersionData NetVersionData = new VersionData();
 
         public static VersionData LocalVersionData = new VersionData();

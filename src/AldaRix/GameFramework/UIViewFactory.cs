@@ -115,11 +115,11 @@ namespace AldaRix.GameFramework
             
             {7001, new UIViewConfig(7001, typeof(ReputationNpcUIView), LayerTypeEnum.UISystem, true)}, // 声望npc
             
-            {8001, new UIViewConfig(8001, typeof(XingHunAtributeView), LayerTypeEnum.Dialog, true, hideLayerList: new LayerTypeEnum[]{LayerTypeEnum.Dialog })},
-            {8002, new UIViewConfig(8002, typeof(XingHunLevelUpView), LayerTypeEnum.Dialog, true, hideLayerList: new LayerTypeEnum[] { LayerTypeEnum.Dialog } )},
-            {8003, new UIViewConfig(8003, typeof(XingMingXiLianView), LayerTypeEnum.Dialog, true, hideLayerList: new LayerTypeEnum[] { LayerTypeEnum.Dialog } )},
+            {8001, new UIViewConfig(8001, typeof(XingHunAtributeView), LayerTypeEnum.Dialog, true, hideLayerArray: new LayerTypeEnum[]{LayerTypeEnum.Dialog })},
+            {8002, new UIViewConfig(8002, typeof(XingHunLevelUpView), LayerTypeEnum.Dialog, true, hideLayerArray: new LayerTypeEnum[] { LayerTypeEnum.Dialog } )},
+            {8003, new UIViewConfig(8003, typeof(XingMingXiLianView), LayerTypeEnum.Dialog, true, hideLayerArray: new LayerTypeEnum[] { LayerTypeEnum.Dialog } )},
             {8006, new UIViewConfig(8006, typeof(XingHunQuickXiLianView), LayerTypeEnum.Dialog, true, backgroundType: BackgroundTypeEnum.blur)},
-            {8004, new UIViewConfig(8004, typeof(XingHunDivideView), LayerTypeEnum.Dialog, true, hideLayerList: new LayerTypeEnum[] { LayerTypeEnum.Dialog })},
+            {8004, new UIViewConfig(8004, typeof(XingHunDivideView), LayerTypeEnum.Dialog, true, hideLayerArray: new LayerTypeEnum[] { LayerTypeEnum.Dialog })},
             {8007, new UIViewConfig(8007, typeof(XingHunTuJianView), LayerTypeEnum.Dialog, true, backgroundType:BackgroundTypeEnum.blur)},
             {8008, new UIViewConfig(8008, typeof(XingHunTotalPreviewView), LayerTypeEnum.Dialog, true)},
             {8005, new UIViewConfig(8005, typeof(XingHunBagView), LayerTypeEnum.Dialog, true)},
@@ -154,7 +154,7 @@ namespace AldaRix.GameFramework
             {11312, new UIViewConfig(11312, typeof(AnimationSkipUIView),LayerTypeEnum.SequenceSkip, true)},
             {10540, new UIViewConfig(10540, typeof(QTEView), LayerTypeEnum.SequenceTriggerUI, true)},
             
-            {9116, new UIViewConfig(9116, typeof(ShowSequenceFullScreenUIView),LayerTypeEnum.FullGame, true, LayerExclusiveEnum.hideDownLayer,  hideLayerList: new LayerTypeEnum[]{LayerTypeEnum.UISystem, LayerTypeEnum.UISystemSub, LayerTypeEnum.Dialog, LayerTypeEnum.Menu, LayerTypeEnum.HintTip})},
+            {9116, new UIViewConfig(9116, typeof(ShowSequenceFullScreenUIView),LayerTypeEnum.FullGame, true, LayerExclusiveEnum.hideDownLayer,  hideLayerArray: new LayerTypeEnum[]{LayerTypeEnum.UISystem, LayerTypeEnum.UISystemSub, LayerTypeEnum.Dialog, LayerTypeEnum.Menu, LayerTypeEnum.HintTip})},
             {9119, new UIViewConfig(9119, typeof(ShowSequenceFullScreenUIView),LayerTypeEnum.FullGame, true)}, // 只能在fullgame层点取消
             {9117, new UIViewConfig(9117, typeof(ShowSequenceTriggerUIView),LayerTypeEnum.SequenceTriggerUI, true)},
             {9118, new UIViewConfig(9118, typeof(DanMuView),LayerTypeEnum.SequenceTriggerUI, true)},
@@ -198,7 +198,7 @@ namespace AldaRix.GameFramework
             { 3601, new UIViewConfig(3601, typeof(Transmit_ProgressBarUIView), LayerTypeEnum.Menu, true) },
             { 10861, new UIViewConfig(10861, typeof(BossSequenceView), LayerTypeEnum.SequenceTriggerUI, true) },
             { 10864, new UIViewConfig(10864, typeof(MapSequenceView), LayerTypeEnum.FullGame, true, LayerExclusiveEnum.hideDownLayer,
-                hideLayerList: new LayerTypeEnum[] { LayerTypeEnum.UISystem, LayerTypeEnum.UISystemSub, LayerTypeEnum.Dialog, LayerTypeEnum.Menu, LayerTypeEnum.HintTip }) },
+                hideLayerArray: new LayerTypeEnum[] { LayerTypeEnum.UISystem, LayerTypeEnum.UISystemSub, LayerTypeEnum.Dialog, LayerTypeEnum.Menu, LayerTypeEnum.HintTip }) },
             
             {9102, new UIViewConfig(9102, typeof(Chat_LaBaView), LayerTypeEnum.Dialog, true)},
             {10910, new UIViewConfig(10910, typeof(EquipJTViewView), LayerTypeEnum.UISystem, true)},
@@ -285,7 +285,7 @@ namespace AldaRix.GameFramework
             { 100001, new UIViewConfig( 100001, typeof(VIPPreserveView),LayerTypeEnum.Dialog,true)},
 
             {11513, new UIViewConfig(11513, typeof(SelectLanguageView), LayerTypeEnum.FullGame, true, LayerExclusiveEnum.hideDownLayer,
-                hideLayerList: new LayerTypeEnum[] { LayerTypeEnum.UISystem, LayerTypeEnum.UISystemSub, LayerTypeEnum.Dialog, LayerTypeEnum.Menu })},
+                hideLayerArray: new LayerTypeEnum[] { LayerTypeEnum.UISystem, LayerTypeEnum.UISystemSub, LayerTypeEnum.Dialog, LayerTypeEnum.Menu })},
 
             {6501, new UIViewConfig(6501, typeof(UnderCityInfoView), LayerTypeEnum.GameHUD, true)},
             {6502, new UIViewConfig(6502, typeof(UnderCityEnterInfoView), LayerTypeEnum.Dialog, true)},

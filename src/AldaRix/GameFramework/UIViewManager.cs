@@ -168,7 +168,7 @@ namespace AldaRix.GameFramework
         {
             // One layer is created per enum value and the list index equals LayerIndex, which
             // GetLayer and the index loops rely on.
-            for (int i = 0; i < (int)LayerTypeEnum.LayerMax; i++)
+            for (int i = 0; i < (int)LayerTypeEnum.Max; i++)
             {
                 UILayer layer = new UILayer();
                 layer.LayerIndex = i;
@@ -976,7 +976,7 @@ namespace AldaRix.GameFramework
         public void SetUpLayerVisibility(LayerTypeEnum layerType, UIVisibility visibility, bool isforce = false)
         {
             int layerIndex = (int)layerType + 1;
-            for (int i = layerIndex, max = (int)LayerTypeEnum.LayerMax; i < max; i++)
+            for (int i = layerIndex, max = (int)LayerTypeEnum.Max; i < max; i++)
             {
                 UILayer layer = GetLayer((LayerTypeEnum)i);
                 if (layer != null)
@@ -1249,7 +1249,7 @@ namespace AldaRix.GameFramework
         public bool HasHideDownLayerView(LayerTypeEnum layerTypeEnum)
         {
             // Scans every layer because a view on any layer may hide the given layer.
-            for (int i = 0; i < (int)LayerTypeEnum.LayerMax ; i++)
+            for (int i = 0; i < (int)LayerTypeEnum.Max ; i++)
             {
                 UILayer layer = GetLayer((LayerTypeEnum)i);
                 if (layer != null && layer.HasHideDownLayerView(layerTypeEnum))

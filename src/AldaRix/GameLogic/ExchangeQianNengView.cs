@@ -23,7 +23,7 @@ namespace AldaRix.GameLogic
         TMButton Button_Red;
         PrefabWidget  Prefab_Number;
         RichTextBlock RichText_Hint;
-        protected override void OnOpen(params object[] parameters)
+        protected internal override void OnOpen(params object[] parameters)
         {
             mMainWindow = LoadUI("/Game/UI/Skill/ExchangeQianNengView");
             AddToViewport();

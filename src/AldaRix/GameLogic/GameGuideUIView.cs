@@ -68,7 +68,7 @@ namespace AldaRix.GameLogic
 		int mLastGetAwardTime = 0;
 		int mLastGetAwardTask = 0;
 
-		protected override void OnOpen(params object[] parameters)
+		protected internal override void OnOpen(params object[] parameters)
 		{
             mMainWindow = LoadUI(GetUIPath(), true, true);
 

@@ -113,7 +113,7 @@ namespace AldaRix.GameLogic
         }
         #endregion
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_SPR_GET_MERGENEWGOODS)]
+        [NetworkCallback(TCPGameServerCmds.CMD_SPR_GET_MERGENEWGOODS)]
         public void GET_MERGENEWGOODSRespond(SocketConnectEventArgs e)
         {
 
@@ -134,7 +134,7 @@ namespace AldaRix.GameLogic
 
         }
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_SPR_GEM_INSERT_COMPOSE_EQUIP)]
+        [NetworkCallback(TCPGameServerCmds.CMD_SPR_GEM_INSERT_COMPOSE_EQUIP)]
         public void GET_XiangQianHeChengResponse(SocketConnectEventArgs e)
         {
             GemInsertComposeEquipRsp rsp = DataHelperEx.BytesToObject<GemInsertComposeEquipRsp>(e.bytesData, 0, e.bytesData.Length);
@@ -152,7 +152,7 @@ namespace AldaRix.GameLogic
      
         }
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_GRID_UNLOCK)]
+        [NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_GRID_UNLOCK)]
         //用元宝解锁格子或限时解锁
         public void EXTBAGNUMBYYUANBAORespond(SocketConnectEventArgs e)
         {
@@ -194,7 +194,7 @@ namespace AldaRix.GameLogic
 
         }
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_GRIDTICK)]
+        [NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_GRIDTICK)]
         //服务端背包格子剩余起租时间
         public void QUERYOPENGRIDTICKRespond(SocketConnectEventArgs e)
         {
@@ -227,7 +227,7 @@ namespace AldaRix.GameLogic
 
 
         }
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_EQUIP_DEVELOP_CHANGE)]
+        [NetworkCallback(TCPGameServerCmds.CMD_EQUIP_DEVELOP_CHANGE)]
         //刷新养成数据
         public void CMD_EQUIP_DEVELOP_CHANGE_Respond(SocketConnectEventArgs e)
         {
@@ -242,7 +242,7 @@ namespace AldaRix.GameLogic
 
         }
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_EQUIP_DEVELOP_JEWELLIST)]
+        [NetworkCallback(TCPGameServerCmds.CMD_EQUIP_DEVELOP_JEWELLIST)]
         //刷新锻造镶嵌数据
         public void CMD_EQUIP_DEVELOP_JEWELLIST_Respond(SocketConnectEventArgs e)
         {
@@ -268,7 +268,7 @@ namespace AldaRix.GameLogic
 
         }
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_SPR_GEM_ELEMENT_JEWELLIST)]
+        [NetworkCallback(TCPGameServerCmds.CMD_SPR_GEM_ELEMENT_JEWELLIST)]
         //刷新驭灵镶嵌数据
         public void CMD_SPR_GEM_ELEMENT_JEWELLIST_Respond(SocketConnectEventArgs e)
         {
@@ -293,7 +293,7 @@ namespace AldaRix.GameLogic
         }
 
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_UNLOCK)]
+        [NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_UNLOCK)]
         //提交仓库钥匙时仓库以解锁格子数量的返回事件
         public void CMD_SPR_BAG_UNLOCKRespond(SocketConnectEventArgs e)
         {
@@ -677,7 +677,7 @@ namespace AldaRix.GameLogic
         }
 
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_MOVE_ALLGOODS)]
+        [NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_MOVE_ALLGOODS)]
         public void CMD_SPR_BAG_MOVE_ALLGOODSRespond(SocketConnectEventArgs e)
         {
 
@@ -728,7 +728,7 @@ namespace AldaRix.GameLogic
 
 
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_GOODS_DESTORY)]
+        [NetworkCallback(TCPGameServerCmds.CMD_SPR_BAG_GOODS_DESTORY)]
         //摧毁物品
         public void CMD_SPR_BAG_GOODS_DESTORY(SocketConnectEventArgs e)
         {
@@ -754,7 +754,7 @@ namespace AldaRix.GameLogic
 
 
 
-        [AldaRix.Network.NetworkCallback(TCPGameServerCmds.CMD_GOODSDATA_IDENTIFY)]
+        [NetworkCallback(TCPGameServerCmds.CMD_GOODSDATA_IDENTIFY)]
         //鉴定返回
         public void CMD_GOODSDATA_IDENTIFY(SocketConnectEventArgs e)
         {

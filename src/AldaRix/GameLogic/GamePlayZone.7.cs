@@ -26,14 +26,6 @@ namespace AldaRix.GameLogic
     public partial class GamePlayZone
     {
 
-        /// <summary>
-        /// 当前的游戏场景
-        /// </summary>
-        public GameScene mGameScene;
-        public GameScene GameScene
-        {
-            get { return mGameScene; }
-        }
 
         #region 精灵法术/动作相关命令
 

@@ -41,7 +41,7 @@ namespace AldaRix.GameLogic
         private bool m_IsElementUIOpen = false;
         private int m_OccupationElementType = 0;
 
-        internal protected override void OnOpen(params object[] parameters)
+        internal protected internal override void OnOpen(params object[] parameters)
         {
             if (!parameters.IsNullOrEmpty())
             {

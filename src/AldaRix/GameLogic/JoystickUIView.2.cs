@@ -15,7 +15,7 @@ namespace AldaRix.GameLogic
     /// registers the UI events that keep them current, and finally syncs every control once with
     /// the current state.
     /// </summary>
-    public class JoystickUIView : AldaRix.GameFramework.UIView
+    public partial class JoystickUIView : AldaRix.GameFramework.UIView
     {
         /// <summary>
         /// Order matters here. Widgets must be looked up before handlers or event callbacks use

@@ -58,7 +58,6 @@ namespace AldaRix.GameLogic
         }
 
         #region 摄像机功能按钮
-        Boolean mShowCamPanel = false;
         public void OnClickCamPanelToggle()
         {
             mShowCamPanel = !mShowCamPanel;
@@ -294,7 +293,6 @@ namespace AldaRix.GameLogic
         }
         #endregion
 
-        private IDispatcherTimer dispatcherTimerArea1, dispatcherTimerArea2;
         public void ShowChangeMapName(string name = null)
         {
             // Any previous map-name popup and its pending timers are disposed first so an old

@@ -29,6 +29,11 @@ namespace AldaRix.GameLogic
             mCmd = cmd;
         }
 
+        public NetworkCallbackAttribute(int cmd, bool b = true)
+        {
+            mCmd = (TCPGameServerCmds)cmd;
+        }
+
         public TCPGameServerCmds mCmd;
 
         public int CmdID

@@ -12,7 +12,7 @@ namespace AldaRix.GameLogic
     /// </summary>
     public class QianNengLevelUpTipsView : UIView
     {
-        protected override void OnOpen(params object[] parameters)
+        protected internal override void OnOpen(params object[] parameters)
         {
             base.OnOpen(parameters);
 

@@ -164,7 +164,7 @@ namespace AldaRix.GameLogic
         /// Opens the screen. parameters[0], if given, must be a boxed int tab index (0 attributes,
         /// 1 add points, 2 fruit); any other type throws on the cast.
         /// </summary>
-        protected override void OnOpen(params object[] parameters)
+        protected internal override void OnOpen(params object[] parameters)
         {
             mLogic = ModuleManager.Instance.GetUILogic<BagLogic>();
 

@@ -94,7 +94,7 @@ public class SchoolconditionVO : IFlatbufferObject
     }
     public static SchoolconditionVO GeSchoolconditionVOById(int id)
     {
-        return WELDAZO.FlatBufferVO<SchoolconditionVO>.Instance.GetData(id);
+        return FlatBufferVO<SchoolconditionVO>.Instance.GetData(id);
     }
 
     /// <summary>

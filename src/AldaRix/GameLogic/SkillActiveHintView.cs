@@ -22,7 +22,7 @@ namespace AldaRix.GameLogic
         private SkillUIModule mModule;
         private int currentSkillId = 0;
 
-        protected override void OnOpen(params object[] parameters)
+        protected internal override void OnOpen(params object[] parameters)
         {
             mModule = ModuleManager.Instance.GetUILogic<SkillUIModule>();
             mMainWindow = LoadUI("/Game/UI/MainUI/JiNengTiShi");

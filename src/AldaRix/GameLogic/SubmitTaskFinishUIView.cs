@@ -34,7 +34,7 @@ namespace AldaRix.GameLogic
 
         private TaskData taskData;
         TaskVO taskVO;
-        protected override void OnOpen(params object[] parameters)
+        protected internal override void OnOpen(params object[] parameters)
         {
             // The window is loaded and added to the viewport first, because initComponent and
             // InitUI look up widgets on mMainWindow.

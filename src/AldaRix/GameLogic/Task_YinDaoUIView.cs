@@ -18,7 +18,7 @@ namespace AldaRix.GameLogic
         public TMRichTextBlock TMRichTextBlock_11;
         public TMButton _Yes;
 
-        protected override void OnOpen(params object[] parameters)
+        protected internal override void OnOpen(params object[] parameters)
         {
             mMainWindow = LoadUI(@"/Game/UI/MainUI/Task_YinDao", true, false);
             TMImageJiYuanIcon = mMainWindow.GetWidgetByName("TMImage_149") as TMImage;

@@ -1487,7 +1487,7 @@ namespace AldaRix.GameLogic
 
         #region Receive
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_STATE_BROAD)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_STATE_BROAD)]
         public static void SC_BANGHUI_ROBBER_COMMING_BROADRespond(Network.SocketConnectEventArgs e)
         {
             ZhanMengRobberCommingRsp rsp = DataHelper.BytesToObject<ZhanMengRobberCommingRsp>(e.bytesData, 0, e.bytesData.Length);
@@ -1510,7 +1510,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_GETINFO)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_GETINFO)]
         public static void SC_BANGHUI_ROBBER_GETINFORespond(Network.SocketConnectEventArgs e)
         {
             ZhanMengRobberInfoRsp rsp = DataHelper.BytesToObject<ZhanMengRobberInfoRsp>(e.bytesData, 0, e.bytesData.Length);
@@ -1559,7 +1559,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_ENTER_FUBEN)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_ENTER_FUBEN)]
         public static void SC_BANGHUI_ROBBER_ENTER_FUBENRespond(Network.SocketConnectEventArgs e)
         {
             ZhanMengRobberEnterFuBenRsp rsp = DataHelper.BytesToObject<ZhanMengRobberEnterFuBenRsp>(e.bytesData, 0, e.bytesData.Length);
@@ -1573,7 +1573,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_ADD_BROAD)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_ADD_BROAD)]
         public static void SC_BANGHUI_ROBBER_ADD_BROADRespond(Network.SocketConnectEventArgs e)
         {
             ZhanMengRobberDataItem rsp = DataHelper.BytesToObject<ZhanMengRobberDataItem>(e.bytesData, 0, e.bytesData.Length);
@@ -1595,7 +1595,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_UPDATE_BROAD)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_UPDATE_BROAD)]
         public static void SC_BANGHUI_ROBBER_UPDATE_BROADRespond(Network.SocketConnectEventArgs e)
         {
             ZhanMengRobberDataItemUpdate rsp = DataHelper.BytesToObject<ZhanMengRobberDataItemUpdate>(e.bytesData, 0, e.bytesData.Length);
@@ -1618,7 +1618,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_BOSS_COMING_BROAD)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_BOSS_COMING_BROAD)]
         public static void SC_BANGHUI_ROBBER_BOSS_COMING_BROADRespond(Network.SocketConnectEventArgs e)
         {
             ZhanMengRobberBossInfo rsp = DataHelper.BytesToObject<ZhanMengRobberBossInfo>(e.bytesData, 0, e.bytesData.Length);
@@ -1648,7 +1648,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_BOSS_GET_DAMAGEINFO)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_BOSS_GET_DAMAGEINFO)]
         public static void SC_BANGHUI_ROBBER_BOSS_GET_DAMAGEINFORespond(Network.SocketConnectEventArgs e)
         {
             RobberBossDamageDataRsp rsp = DataHelper.BytesToObject<RobberBossDamageDataRsp>(e.bytesData, 0, e.bytesData.Length);
@@ -1671,7 +1671,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_BOSS_RESULT_BROAD)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_BOSS_RESULT_BROAD)]
         public static void SC_BANGHUI_ROBBER_BOSS_RESULT_BROADRespond(Network.SocketConnectEventArgs e)
         {
             ZhanMengRobberResistBossResult rsp = DataHelper.BytesToObject<ZhanMengRobberResistBossResult>(e.bytesData, 0, e.bytesData.Length);
@@ -1708,7 +1708,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 下次活动与事件
         /// </summary>
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_NEXT_ROBBER_INFO_BROAD)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_NEXT_ROBBER_INFO_BROAD)]
         public static void SC_BANGHUI_NEXT_ROBBER_INFO_BROAD(Network.SocketConnectEventArgs e)
         {
             ZhanMengNextBatchRobberInfoNtf ntfData = DataHelper.BytesToObject<ZhanMengNextBatchRobberInfoNtf>(e.bytesData, 0, e.bytesData.Length);
@@ -1719,7 +1719,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_BOSS_GET_AWARD)]
+        [NetworkCallback(TCPGameServerCmds.SC_BANGHUI_ROBBER_BOSS_GET_AWARD)]
         public static void SC_BANGHUI_ROBBER_BOSS_GET_AWARDRespond(Network.SocketConnectEventArgs e)
         {
             RobberBossGetAwardRsp rsp = DataHelper.BytesToObject<RobberBossGetAwardRsp>(e.bytesData, 0, e.bytesData.Length);
@@ -1741,7 +1741,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        [Network.NetworkCallback(TCPGameServerCmds.CMD_BANGHUI_ROBBER_PAIHANG_DAMAGEINFO)]
+        [NetworkCallback(TCPGameServerCmds.CMD_BANGHUI_ROBBER_PAIHANG_DAMAGEINFO)]
         public static void SC_CMD_BANGHUI_ROBBER_PAIHANG_DAMAGEINFO(Network.SocketConnectEventArgs e)
         {
             BangHuiRobberBossDamageDataRsp rsp = DataHelper.BytesToObject<BangHuiRobberBossDamageDataRsp>(e.bytesData, 0, e.bytesData.Length);

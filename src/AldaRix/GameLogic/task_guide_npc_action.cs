@@ -981,7 +981,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// Used for wait prompts: turns off auto-close and advancing, and swaps the click handler.
         /// </summary>
-        public void SetParam(Boolean bAutoClose, System.Action onClick, Boolean bNeedExecuteNext)
+        public void SetParam(Boolean bAutoClose, System.Action onClick, Boolean bNeedExecuteNext = true)
         {
             m_param.bAutoClose = bAutoClose;
             m_param.OnClick = onClick;

@@ -5,7 +5,7 @@ using AldaRix.GameLogic;
 namespace AldaRix.Network
 {
 	/// <summary>
-	/// ConnectSuccess is 0, and every failure is a negative value from -1 to -8.
+	/// ConnectSuccess is 0, NewPacket and Send are positive, and every failure is a negative value from -1 to -8.
 	/// </summary>
 	public enum ESocketEvent
     {
@@ -13,6 +13,16 @@ namespace AldaRix.Network
 		/// 连接成功.
 		/// </summary>
 		ConnectSuccess = 0,
+
+		/// <summary>
+		/// 收到数据包
+		/// </summary>
+		NewPacket = 1,
+
+		/// <summary>
+		/// 发送完成
+		/// </summary>
+		Send = 2,
 		
 		/// <summary>
 		/// 连接失败.

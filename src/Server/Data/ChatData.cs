@@ -8,6 +8,8 @@ using Server.Tools;
 namespace Server.Data
 {
     #region 数值服数据类型
+    // A repeat of ChatMsgData; the fuller copy in ChatMsgData.cs is the one built.
+#if false
     /// <summary>
     /// One chat message as sent over the wire and as stored, Base64 encoded, in local history
     /// files.
@@ -108,6 +110,7 @@ namespace Server.Data
         //以上是不需要压缩的数据              
         public string SourceLanguage;
     }
+#endif
     #endregion
 
     #region 对应道具的战区杀戮榜数据

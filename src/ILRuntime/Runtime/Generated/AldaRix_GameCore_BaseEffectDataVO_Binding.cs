@@ -150,5 +150,33 @@ namespace ILRuntime.Runtime.Generated
             ((global::AldaRix.GameCore.BaseEffectDataVO)o).GroupID = @GroupID;
             return ptr_of_this_method;
         }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* CopyToStack_StartTime_0(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __ret, System.Collections.Generic.IList<object> __mStack)
+        {
+            var result_of_this_method = ((global::AldaRix.GameCore.BaseEffectDataVO)o).StartTime;
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* AssignFromStack_StartTime_0(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method, System.Collections.Generic.IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            float @StartTime = (float)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(float), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            ((global::AldaRix.GameCore.BaseEffectDataVO)o).StartTime = @StartTime;
+            return ptr_of_this_method;
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* CopyToStack_Duration_1(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __ret, System.Collections.Generic.IList<object> __mStack)
+        {
+            var result_of_this_method = ((global::AldaRix.GameCore.BaseEffectDataVO)o).Duration;
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* AssignFromStack_Duration_1(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method, System.Collections.Generic.IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            float @Duration = (float)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(float), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            ((global::AldaRix.GameCore.BaseEffectDataVO)o).Duration = @Duration;
+            return ptr_of_this_method;
+        }
     }
 }

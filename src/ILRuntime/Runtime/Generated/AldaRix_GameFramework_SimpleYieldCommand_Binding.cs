@@ -13,7 +13,7 @@ namespace ILRuntime.Runtime.Generated
     /// Redirects calls from interpreted scripts on SimpleYieldCommand straight to the native
     /// methods, so the interpreter skips reflection for them.
     /// </summary>
-    internal class AldaRix_GameFramework_SimpleYieldCommand_Binding
+    internal unsafe class AldaRix_GameFramework_SimpleYieldCommand_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {

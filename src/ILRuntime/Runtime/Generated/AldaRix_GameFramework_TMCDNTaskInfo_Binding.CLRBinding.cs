@@ -150,5 +150,33 @@ namespace ILRuntime.Runtime.Generated
             ((AldaRix.GameFramework.TMCDNTaskInfo)o).totalSize = (System.UInt64)v;
         }
 
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* CopyToStack_downloadedSize_3(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __ret, System.Collections.Generic.IList<object> __mStack)
+        {
+            var result_of_this_method = ((global::AldaRix.GameFramework.TMCDNTaskInfo)o).downloadedSize;
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* AssignFromStack_downloadedSize_3(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method, System.Collections.Generic.IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ulong @downloadedSize = (ulong)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(ulong), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            ((global::AldaRix.GameFramework.TMCDNTaskInfo)o).downloadedSize = @downloadedSize;
+            return ptr_of_this_method;
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* CopyToStack_totalSize_4(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __ret, System.Collections.Generic.IList<object> __mStack)
+        {
+            var result_of_this_method = ((global::AldaRix.GameFramework.TMCDNTaskInfo)o).totalSize;
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* AssignFromStack_totalSize_4(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method, System.Collections.Generic.IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ulong @totalSize = (ulong)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(ulong), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            ((global::AldaRix.GameFramework.TMCDNTaskInfo)o).totalSize = @totalSize;
+            return ptr_of_this_method;
+        }
     }
 }

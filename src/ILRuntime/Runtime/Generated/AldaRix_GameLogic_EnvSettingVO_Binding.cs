@@ -135,5 +135,19 @@ namespace ILRuntime.Runtime.Generated
             ((AldaRix.GameLogic.EnvSettingVO)o).WeatherID = @WeatherID;
             return ptr_of_this_method;
         }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* CopyToStack_FadeTime_0(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __ret, System.Collections.Generic.IList<object> __mStack)
+        {
+            var result_of_this_method = ((global::AldaRix.GameLogic.EnvSettingVO)o).FadeTime;
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* AssignFromStack_FadeTime_0(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method, System.Collections.Generic.IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            float @FadeTime = (float)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(float), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            ((global::AldaRix.GameLogic.EnvSettingVO)o).FadeTime = @FadeTime;
+            return ptr_of_this_method;
+        }
     }
 }

@@ -84,5 +84,15 @@ namespace ILRuntime.Runtime.Generated
 
             return ptr_of_this_method;
         }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* GetCurrentTime_0(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method;
+            ILRuntime.Runtime.Stack.StackObject* __ret = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 0);
+
+            var result_of_this_method = global::AldaRix.GameLogic.MsdkDataReportModule.GetCurrentTime();
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
     }
 }

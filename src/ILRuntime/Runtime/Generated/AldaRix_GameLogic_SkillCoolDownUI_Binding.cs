@@ -1,3 +1,4 @@
+using ILRuntime.CLR.Utils;
 namespace ILRuntime.Runtime.Generated
 {
     partial class AldaRix_GameLogic_SkillCoolDownUI_Binding
@@ -551,6 +552,20 @@ namespace ILRuntime.Runtime.Generated
             // The new instance is a reference type. It is pushed as an object reference, stored in
             // __mStack with a slot pointing to it, and the returned pointer is the next free slot.
             return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* CopyToStack_MaskAlpha_0(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __ret, System.Collections.Generic.IList<object> __mStack)
+        {
+            var result_of_this_method = ((global::AldaRix.GameLogic.SkillCoolDownUI)o).MaskAlpha;
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* AssignFromStack_MaskAlpha_0(ref object o, ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method, System.Collections.Generic.IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            float @MaskAlpha = (float)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(float), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            ((global::AldaRix.GameLogic.SkillCoolDownUI)o).MaskAlpha = @MaskAlpha;
+            return ptr_of_this_method;
         }
     }
 }

@@ -9,6 +9,7 @@ using ILRuntime.Runtime.Stack;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.CLR.TypeSystem;
 using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
 
 namespace ILRuntime.Runtime.Generated
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ILRuntime.CLR.Utils;
+using ILRuntime.Runtime.Stack;
 
 namespace ILRuntime.Runtime.Generated
 {

@@ -7,7 +7,7 @@ namespace ILRuntime.Runtime.Generated
     /// Redirects GetEnumerator on the MonsterKnowledgeVO dictionary so scripts call it without
     /// reflection.
     /// </summary>
-    class System_Collections_Generic_Dictionary_2_Int32_MonsterKnowledgeVO_Binding
+    unsafe class System_Collections_Generic_Dictionary_2_Int32_MonsterKnowledgeVO_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {

@@ -7,7 +7,7 @@ namespace ILRuntime.Runtime.Generated
     /// Redirects the enumerator's get_Current and MoveNext so scripts call them directly instead of
     /// going through reflection.
     /// </summary>
-    class System_Collections_Generic_Dictionary_2_Int32_MonsterKnowledgeVO_Binding_Enumerator_Binding
+    unsafe class System_Collections_Generic_Dictionary_2_Int32_MonsterKnowledgeVO_Binding_Enumerator_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using Mellalia.Xml;
+using ZalbeRia;
+using AldaRix.GameFramework;
+
+namespace AldaRix.GameLogic
+{
+    public class GoodsBagTabVO : TableVO
+    {
+        public int BagType;
+
+        public override void CopyFrom(XElement xml)
+        {
+            ID = xml.GetAttributeInt("ID", -1);
+            BagType = xml.GetAttributeInt("BagType", -1);
+        }
+    }
+}

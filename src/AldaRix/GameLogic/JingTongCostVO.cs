@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using Mellalia.Xml;
+using ZalbeRia;
+using AldaRix.GameFramework;
+
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Cost of a mastery reroll; locking N attributes adds LockCostMoney[N-1] and LockCostNeedGoodList[N-1].
+    /// </summary>
+    public class JingTongCostVO : TableVO
+    {
+        public int CostMoney;
+        public string m_Describe;
+        public string Describe { get { return MultiLangModule.GetLangConfig(m_Describe); } }
+        public int DescribeTransformTime;
+        public bool IsAllJinMang;
+        public int MaxLockNum;
+        public List<int> LockCostMoney;
+        public string NeedGoods;
+        public string[] LockCostGoods;
+
+        public override void CopyFrom(XElement xml)
+        {
+            ID = xml.GetAttributeInt("ID", -1);
+            CostMoney = xml.GetAttributeInt("CostMoney", -1);
+            m_Describe = xml.GetAttributeStr("Describe");
+            DescribeTransformTime = xml.GetAttributeInt("DescribeTransformTime", -1);
+            IsAllJinMang = xml.GetAttributeInt("IsAllJinMang", -1) > 0;
+            MaxLockNum = xml.GetAttributeInt("MaxLockNum", -1);
+            LockCostMoney = xml.GetAttributeIntList("LockCostMoney", ',');
+            NeedGoods = xml.GetAttributeStr("NeedGoods");
+            LockCostGoods = xml.GetAttributeStringArray("LockCostGoods", '|');
+            NeedGoodList = ParseNeedGoods(NeedGoods);
+            LockCostNeedGoodList = new List<List<NeedGood>>();
+            for (int i = 0; LockCostGoods != null && i < LockCostGoods.Length; i++)
+            {
+                LockCostNeedGoodList.Add(ParseNeedGoods(LockCostGoods[i].Replace(';', '|')));
+            }
+        }
+
+        public List<NeedGood> NeedGoodList;
+        public List<List<NeedGood>> LockCostNeedGoodList;
+
+        // "id,count|id,count"
+        private static List<NeedGood> ParseNeedGoods(string str)
+        {
+            List<NeedGood> list = new List<NeedGood>();
+            if (string.IsNullOrEmpty(str))
+            {
+                return list;
+            }
+            string[] items = str.Split('|');
+            for (int i = 0; i < items.Length; i++)
+            {
+                string[] parts = items[i].Split(',');
+                if (parts.Length == 2)
+                {
+                    list.Add(new NeedGood(Global.SafeConvertToInt32(parts[0]), Global.SafeConvertToInt32(parts[1])));
+                }
+            }
+            return list;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using AldaRix.GameFramework;
+
+namespace AldaRix.GameLogic
+{
+    public class WorldMapUIView : UIView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace Mellalia.Contract
+{
+    [ProtoContract]
+    public class KuaFuServerLoginData
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace Server.Data
+{
+    [ProtoContract]
+    public class ShieldData
+    {
+    }
+}

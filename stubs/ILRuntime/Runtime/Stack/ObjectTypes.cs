@@ -1,0 +1,21 @@
+// Stands in for ILRuntime (no registry serves it): the kinds of value a slot of the interpreter's
+// value stack holds. The order is ILRuntime's: kinds from Object on keep their value in the
+// managed stack.
+namespace ILRuntime.Runtime.Stack
+{
+    public enum ObjectTypes
+    {
+        Null,
+        Integer,
+        Long,
+        Float,
+        Double,
+        StackObjectReference,
+        StaticFieldReference,
+        ValueTypeObjectReference,
+        ValueTypeDescriptor,
+        Object,
+        FieldReference,
+        ArrayReference,
+    }
+}

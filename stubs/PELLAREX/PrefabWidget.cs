@@ -1,0 +1,112 @@
+// Stands in for the engine's managed API: a widget tree loaded from a UI prefab. Every loaded
+// prefab is kept until it is destroyed, so Dump can list them.
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace PELLAREX
+{
+    public class PrefabWidget : Widget
+    {
+        private static readonly List<PrefabWidget> mLoaded = new List<PrefabWidget>();
+
+        public static PrefabWidget LoadUI(string path)
+        {
+            var widget = new PrefabWidget();
+            widget.name = path;
+            widget.m_CachedPtr = Internal_LoadUI(path);
+            mLoaded.Add(widget);
+            return widget;
+        }
+
+        /// <summary>
+        /// Writes every loaded prefab and the children it holds to the console.
+        /// </summary>
+        public static void Dump()
+        {
+            foreach (var widget in mLoaded)
+            {
+                Console.WriteLine("{0} ({1} children)", widget.name, widget.mChildren.Count);
+                foreach (var child in widget.mChildren)
+                    Console.WriteLine("    {0} {1}", child.name, child.GetType().Name);
+            }
+        }
+
+        public new void Destroy()
+        {
+            mLoaded.Remove(this);
+            base.Destroy();
+        }
+
+        public void AddToViewport(int zOrder = 0)
+        {
+            Internal_AddToViewport(m_CachedPtr, zOrder);
+        }
+
+        public void RemoveFromViewport()
+        {
+            Internal_RemoveFromViewport(m_CachedPtr);
+        }
+
+        /// <summary>
+        /// loops 0 plays for ever; mode is an EUMGSequencePlayMode value.
+        /// </summary>
+        public void PlayUMGAnimationByName(string animName, float startTime = 0f, int loops = 1, int mode = 0, float speed = 1f, bool restoreState = false)
+        {
+            Internal_PlayAnimation(m_CachedPtr, animName, startTime, loops, mode, speed, restoreState);
+        }
+
+        public void PlayUMGAnimationByName(string animName, float startTime, int loops, EUMGSequencePlayMode mode, float speed = 1f, bool restoreState = false)
+        {
+            PlayUMGAnimationByName(animName, startTime, loops, (int)mode, speed, restoreState);
+        }
+
+        /// <summary>
+        /// Stops the animation and puts the widgets back as they were before it played.
+        /// </summary>
+        public void PrefabStopUMGAnimationByName(string animName)
+        {
+            Internal_StopAnimation(m_CachedPtr, animName, true);
+        }
+
+        public void StopUMGAnimationByName(string animName)
+        {
+            Internal_StopAnimation(m_CachedPtr, animName, false);
+        }
+
+        public float GetUMGAnimationDurationByName(string animName)
+        {
+            return Internal_GetAnimationDuration(m_CachedPtr, animName);
+        }
+
+        /// <summary>
+        /// Whether widget and every parent up to this prefab are shown.
+        /// </summary>
+        public bool GetWidgetIsVibileRecursive(Widget widget)
+        {
+            return Internal_IsVisibleRecursive(m_CachedPtr, widget.m_CachedPtr);
+        }
+
+        public void ResetToOriginal()
+        {
+            Internal_ResetToOriginal(m_CachedPtr);
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern IntPtr Internal_LoadUI(string path);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_AddToViewport(IntPtr self, int zOrder);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_RemoveFromViewport(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_PlayAnimation(IntPtr self, string animName, float startTime, int loops, int mode, float speed, bool restoreState);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_StopAnimation(IntPtr self, string animName, bool restore);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern float Internal_GetAnimationDuration(IntPtr self, string animName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern bool Internal_IsVisibleRecursive(IntPtr self, IntPtr widget);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_ResetToOriginal(IntPtr self);
+    }
+}

@@ -1,0 +1,277 @@
+// Stands in for the engine's managed API: base of every UI widget. A widget keeps the children
+// it has been asked for, found by name, and the game's own data; layout and drawing are the
+// native side's.
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using ZalbeRia;
+
+namespace PELLAREX
+{
+    public class Widget : Behaviour
+    {
+        public string name;
+        /// <summary>
+        /// Game data kept on the widget.
+        /// </summary>
+        public int tag;
+        public string mtag;
+        public object mObject;
+        public object mNoviceGuideObject;
+        public object userData;
+
+        protected readonly List<Widget> mChildren = new List<Widget>();
+
+        public Widget()
+        {
+        }
+
+        public UIVisibility Visibility
+        {
+            get { return Internal_GetVisibility(m_CachedPtr); }
+            set { Internal_SetVisibility(m_CachedPtr, value); }
+        }
+
+        /// <summary>
+        /// True unless the widget is collapsed or hidden.
+        /// </summary>
+        public bool isVisibility
+        {
+            get
+            {
+                var v = Visibility;
+                return v != UIVisibility.Collapsed && v != UIVisibility.Hidden;
+            }
+        }
+
+        /// <summary>
+        /// Whether the widget and all its parents are shown.
+        /// </summary>
+        public bool TrueVisiblity { get { return Internal_GetTrueVisibility(m_CachedPtr); } }
+
+        public Vector2 slotPosition
+        {
+            get { Vector2 v; Internal_GetSlotPosition(m_CachedPtr, out v); return v; }
+            set { Internal_SetSlotPosition(m_CachedPtr, ref value); }
+        }
+
+        public Vector2 slotSize
+        {
+            get { Vector2 v; Internal_GetSlotSize(m_CachedPtr, out v); return v; }
+            set { Internal_SetSlotSize(m_CachedPtr, ref value); }
+        }
+
+        public Vector2 Alignment
+        {
+            get { Vector2 v; Internal_GetAlignment(m_CachedPtr, out v); return v; }
+            set { Internal_SetAlignment(m_CachedPtr, ref value); }
+        }
+
+        public Vector2 transformPosition
+        {
+            get { Vector2 v; Internal_GetTransformPosition(m_CachedPtr, out v); return v; }
+            set { Internal_SetTransformPosition(m_CachedPtr, ref value); }
+        }
+
+        public Vector2 scale
+        {
+            get { Vector2 v; Internal_GetScale(m_CachedPtr, out v); return v; }
+            set { Internal_SetScale(m_CachedPtr, ref value); }
+        }
+
+        public float angle
+        {
+            get { return Internal_GetAngle(m_CachedPtr); }
+            set { Internal_SetAngle(m_CachedPtr, value); }
+        }
+
+        public float renderOpacity
+        {
+            get { return Internal_GetRenderOpacity(m_CachedPtr); }
+            set { Internal_SetRenderOpacity(m_CachedPtr, value); }
+        }
+
+        public bool autoSize
+        {
+            get { return Internal_GetAutoSize(m_CachedPtr); }
+            set { Internal_SetAutoSize(m_CachedPtr, value); }
+        }
+
+        public Vector2 DesiredSize { get { Vector2 v; Internal_GetDesiredSize(m_CachedPtr, out v); return v; } }
+        public Vector2 GeometryLocalSize { get { Vector2 v; Internal_GetGeometryLocalSize(m_CachedPtr, out v); return v; } }
+        public Vector2 TrueSlotSize { get { Vector2 v; Internal_GetTrueSlotSize(m_CachedPtr, out v); return v; } }
+
+        /// <summary>
+        /// Visible = false shows the widget but lets touches pass through. When hiding, Hidden
+        /// keeps its layout space and Collapsed frees it.
+        /// </summary>
+        public virtual void SetVisibility(bool isVisibility, bool Hidden = false, bool Visible = true)
+        {
+            if (isVisibility)
+                Visibility = Visible ? UIVisibility.Visible : UIVisibility.SelfHitTestInvisible;
+            else
+                Visibility = Hidden ? UIVisibility.Hidden : UIVisibility.Collapsed;
+        }
+
+        public void SetAnchor(Vector2 min, Vector2 max)
+        {
+            Internal_SetAnchor(m_CachedPtr, ref min, ref max);
+        }
+
+        public void SetAlignment(float x, float y)
+        {
+            Alignment = new Vector2(x, y);
+        }
+
+        public void SetZorder(int zOrder)
+        {
+            Internal_SetZorder(m_CachedPtr, zOrder);
+        }
+
+        public void SetKeyboardFocus()
+        {
+            Internal_SetKeyboardFocus(m_CachedPtr);
+        }
+
+        /// <summary>
+        /// Turns a screen position into this widget's slot space.
+        /// </summary>
+        public Vector2 WidgetAbsoluteToLocalSlot(Vector2 absolute)
+        {
+            Vector2 v;
+            Internal_AbsoluteToLocalSlot(m_CachedPtr, ref absolute, out v);
+            return v;
+        }
+
+        /// <summary>
+        /// Turns a point given as a fraction of this widget's size into a screen position.
+        /// </summary>
+        public Vector2 WidgetLocalSlotAbsolute(Vector2 local)
+        {
+            Vector2 v;
+            Internal_LocalSlotToAbsolute(m_CachedPtr, ref local, out v);
+            return v;
+        }
+
+        public Vector2 GetWidgetScreenPostion(Vector2 local)
+        {
+            Vector2 v;
+            Internal_GetScreenPosition(m_CachedPtr, ref local, out v);
+            return v;
+        }
+
+        public void WidgetGetRenderRect(out Vector2 leftTop, out Vector2 rightBottom)
+        {
+            Internal_GetRenderRect(m_CachedPtr, out leftTop, out rightBottom);
+        }
+
+        public void CallFunctionByName(string functionName)
+        {
+            Internal_CallFunctionByName(m_CachedPtr, functionName);
+        }
+
+        public void Destroy()
+        {
+            mChildren.Clear();
+            Internal_Destroy(m_CachedPtr);
+            m_CachedPtr = IntPtr.Zero;
+        }
+
+        /// <summary>
+        /// The descendant with this name: one already held is returned, else the native side is
+        /// asked and the widget it gives is held from then on. Null when there is none.
+        /// </summary>
+        public Widget GetWidgetByName(string name)
+        {
+            Widget found = FindHeld(name);
+            if (found == null)
+            {
+                found = Internal_GetWidgetByName(m_CachedPtr, name);
+                if (found != null)
+                {
+                    found.name = name;
+                    mChildren.Add(found);
+                }
+            }
+            return found;
+        }
+
+        private Widget FindHeld(string name)
+        {
+            foreach (var child in mChildren)
+            {
+                if (child.name == name)
+                    return child;
+                var found = child.FindHeld(name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern UIVisibility Internal_GetVisibility(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetVisibility(IntPtr self, UIVisibility value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern bool Internal_GetTrueVisibility(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetSlotPosition(IntPtr self, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetSlotPosition(IntPtr self, ref Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetSlotSize(IntPtr self, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetSlotSize(IntPtr self, ref Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetAlignment(IntPtr self, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetAlignment(IntPtr self, ref Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetTransformPosition(IntPtr self, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetTransformPosition(IntPtr self, ref Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetScale(IntPtr self, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetScale(IntPtr self, ref Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern float Internal_GetAngle(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetAngle(IntPtr self, float value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern float Internal_GetRenderOpacity(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetRenderOpacity(IntPtr self, float value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern bool Internal_GetAutoSize(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetAutoSize(IntPtr self, bool value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetDesiredSize(IntPtr self, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetGeometryLocalSize(IntPtr self, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetTrueSlotSize(IntPtr self, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetAnchor(IntPtr self, ref Vector2 min, ref Vector2 max);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetZorder(IntPtr self, int zOrder);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetKeyboardFocus(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_AbsoluteToLocalSlot(IntPtr self, ref Vector2 absolute, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_LocalSlotToAbsolute(IntPtr self, ref Vector2 local, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetScreenPosition(IntPtr self, ref Vector2 local, out Vector2 value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_GetRenderRect(IntPtr self, out Vector2 leftTop, out Vector2 rightBottom);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_CallFunctionByName(IntPtr self, string functionName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_Destroy(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern Widget Internal_GetWidgetByName(IntPtr self, string name);
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the engine's managed API: base of light components.
+namespace ZalbeRia
+{
+    public class Light : SceneComponent
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the sign-in SDK: a result the platform SDK hands back.
+namespace ZalbeRia
+{
+    public class SDKBaseResult
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stands in for the engine's managed API: an actor placed in a level with a static mesh.
+namespace ZalbeRia
+{
+    public class StaticMeshActor : GameObject
+    {
+        private StaticMeshActor()
+            : base(null)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stands in for the engine's managed API: a texture held by the native side.
+using System.Runtime.CompilerServices;
+
+namespace ZalbeRia
+{
+    public class Texture2D : Object
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public static extern Texture2D LoadFromFile(string path);
+    }
+}

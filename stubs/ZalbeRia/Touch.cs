@@ -1,0 +1,9 @@
+// Stands in for the engine's managed API: one touch as the native side reports it.
+namespace ZalbeRia
+{
+    public struct Touch
+    {
+        public Vector2 position;
+        public TouchPhase phase;
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the engine's managed API: the root scene component of a GameObject.
+namespace ZalbeRia
+{
+    public class Transform : SceneComponent
+    {
+    }
+}
