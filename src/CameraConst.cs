@@ -6,6 +6,7 @@ using AldaRix.GameLogic;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
+using AldaRix;
 
 /// <summary>
 /// Global camera tuning, filled from Config/camerapara.xml by Init. Until Init runs, the field

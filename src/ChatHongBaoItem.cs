@@ -3,6 +3,7 @@ using System;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using Client.Debug;
+using AldaRix;
 
 /// <summary>
 /// Chat bubble for a red-envelope message: picks a bubble layout by channel and sender, shows

@@ -4,6 +4,7 @@ using AldaRix.GameLogic;
 using System;
 using System.Collections.Generic;
 using ZalbeRia;
+using AldaRix;
 
 /// <summary>
 /// Flight configuration, loaded once by Init. Arrays of length 3 are indexed by mode: 0 normal, 1

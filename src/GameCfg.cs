@@ -857,6 +857,8 @@ public enum NPCTaskStates
     OKTASK = 3,
     NOTCONDDITION = 4,
 }
+// NameTaskStateType repeats the enum in NamedTaskStateMachine.cs, the one built.
+#if false
 public enum NameTaskStateType
 {
     Empty,
@@ -866,6 +868,7 @@ public enum NameTaskStateType
     Step4,
     End
 }
+#endif
 
 public enum NewTeamAutoMatchState
 {

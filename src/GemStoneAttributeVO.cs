@@ -5,6 +5,7 @@ using AldaRix.GameLogic;
 using Server.Data;
 using AldaRix.GameFramework;
 using AldaRix.TMla;
+using AldaRix;
 /// <summary>
 /// Gem set bonus tier row. The player qualifies once the summed point value of socketed gems
 /// reaches TotalPoint.

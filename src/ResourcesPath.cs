@@ -1,4 +1,5 @@
 using UnityEngine;
+using ZalbeRia;
 
 public static class ResourcesPath{
 

@@ -2,6 +2,7 @@ using Mellalia.Xml;
 using System.Collections.Generic;
 using AldaRix.GameLogic;
 using ZalbeRia;
+using AldaRix;
 /// <summary>
 /// 符印合成
 /// </summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Mellalia.Xml;
 using AldaRix.GameLogic;
 using AldaRix.TMla;
+using AldaRix;
 /// <summary>
 /// Star-upgrade row. The string fields come from XML, and the parsed properties are built lazily
 /// the first time they are read.

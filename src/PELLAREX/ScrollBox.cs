@@ -11,6 +11,12 @@ namespace PELLAREX
     {
         public Action<float> OnScroll;
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        extern private static bool Internal_HasMouseCapture(IntPtr _this);
+        /// <summary>
+        /// True while a touch or the mouse is dragging the box.
+        /// </summary>
+        public bool HasMouseCapture { get { return Internal_HasMouseCapture(m_CachedPtr); } }
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
         extern private static void InternalBindUIEvents(IntPtr _this);
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         extern private static void Internal_SetScrollOffset(IntPtr _this, float newScrollOffset);

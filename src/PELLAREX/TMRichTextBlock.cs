@@ -16,6 +16,17 @@ namespace PELLAREX
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         extern static private void InternalRichTextBlockAddImage(IntPtr self, string name, string text);
 
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        extern static private void Internal_ForceVolatile(IntPtr self, bool force);
+
+        /// <summary>
+        /// A volatile text is redrawn every frame instead of cached.
+        /// </summary>
+        public void ForceVolatile(bool force)
+        {
+            Internal_ForceVolatile(m_CachedPtr, force);
+        }
+
         protected TMRichTextBlock()
         {
             this.Init();

@@ -413,15 +413,22 @@ namespace ProtoBuf
         #endregion
 
         #region 字典
-        private static int ScalarSize(object value)
+        private static bool IsZero(object value)
         {
-            if (value is double) return 8;
-            if (value is int) return VarintSize((ulong)(long)(int)value);
-            return VarintSize((ulong)(long)value);
+            return value is double ? (double)value == 0 : (value is int ? (int)value == 0 : (long)value == 0);
+        }
+
+        private static int ScalarSize(int tag, object value)
+        {
+            if (IsZero(value)) return 0;
+            if (value is double) return TagSize(tag) + 8;
+            if (value is int) return TagSize(tag) + VarintSize((ulong)(long)(int)value);
+            return TagSize(tag) + VarintSize((ulong)(long)value);
         }
 
         private static void WriteScalar(byte[] data, int tag, ref int offset, object value)
         {
+            if (IsZero(value)) return;
             if (value is double)
             {
                 WriteTag(data, tag, 1, ref offset);
@@ -441,12 +448,12 @@ namespace ProtoBuf
 
         private static int EntrySize<TKey, TValue>(KeyValuePair<TKey, TValue> pair)
         {
-            return TagSize(1) + ScalarSize(pair.Key) + TagSize(2) + ScalarSize(pair.Value);
+            return ScalarSize(1, pair.Key) + ScalarSize(2, pair.Value);
         }
 
         /// <summary>
         /// Each entry is a nested message under tag with the key as field 1 and the value as
-        /// field 2, both always written. A null dictionary is left out.
+        /// field 2, each left out when 0 as protobuf-net does. A null dictionary is left out.
         /// </summary>
         public static int GetDictionarySize<TKey, TValue>(Dictionary<TKey, TValue> dict, bool withTag, int tag)
         {

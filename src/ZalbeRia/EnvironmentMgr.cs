@@ -9,6 +9,40 @@ namespace ZalbeRia
 {
     public class EnvironmentMgr
     {
+        /// <summary>
+        /// Bit numbers for SetSettingFlag. Each group numbers its own flag field from 0 in the
+        /// order of the fields it covers: PostProcessParameters.BloomFlags and ImageEffectFlags,
+        /// ToneMappingPropData.EnabledFlags, PPLerpData.EnableFlags.
+        /// </summary>
+        public enum EnvPostProcEnableFlagNumbers
+        {
+            PPEF_Bloom = 0,
+            PPEF_BloomIntensity,
+            PPEF_BloomThreshold,
+            PPEF_VignetteIntensity = 0,
+            PPEF_GrainJitter,
+            PPEF_GrainIntensity,
+            PPEF_TintColor = 0,
+            PPEF_Saturation,
+            PPEF_Contrast,
+            PPEF_TintShadowColor,
+            PPEF_TintShadowBlend,
+            PPEF_TintShadowAmount,
+            PPEF_BloomTintColor_1 = 0,
+            PPEF_BloomTintColor_2,
+            PPEF_BloomTintColor_3,
+            PPEF_BloomTintColor_4,
+            PPEF_BloomTintColor_5,
+            PPEF_BloomTintColor_6,
+            PPEF_ToneMappingData_WhiteTemp,
+            PPEF_ToneMappingData_WhiteTint,
+            PPEF_ToneMappingData_FilmSlop,
+            PPEF_ToneMappingData_FilmToe,
+            PPEF_ToneMappingData_FilmShoulder,
+            PPEF_ToneMappingData_FilmBlackClip,
+            PPEF_ToneMappingData_FilmWhiteClip,
+        }
+
         private static int EnvType = 0;
         private static float           curEnvLightScale  = 1f;
         private static float           targetEnvLightScale = 1f;

@@ -9,6 +9,17 @@ namespace ZalbeRia
         public bool completed
         { get { return Internal_get_completed(m_CachedPtr); } }
 
+        public bool active
+        {
+            get { return Internal_get_active(m_CachedPtr); }
+            set { Internal_set_active(m_CachedPtr, value); }
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private extern static bool Internal_get_active(System.IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private extern static void Internal_set_active(System.IntPtr self, bool value);
+
         /// <summary>
         /// time, lodLevel and playSpeed are passed to the engine unchanged. Defaults: start at 0,
         /// LOD level 0, normal speed 1.

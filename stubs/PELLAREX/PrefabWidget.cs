@@ -10,11 +10,11 @@ namespace PELLAREX
     {
         private static readonly List<PrefabWidget> mLoaded = new List<PrefabWidget>();
 
-        public static PrefabWidget LoadUI(string path)
+        public static PrefabWidget LoadUI(string path, bool async = false, bool loadImmediatly = false)
         {
             var widget = new PrefabWidget();
             widget.name = path;
-            widget.m_CachedPtr = Internal_LoadUI(path);
+            widget.m_CachedPtr = Internal_LoadUI(path, async, loadImmediatly);
             mLoaded.Add(widget);
             return widget;
         }
@@ -32,10 +32,10 @@ namespace PELLAREX
             }
         }
 
-        public new void Destroy()
+        internal override void Unbind()
         {
             mLoaded.Remove(this);
-            base.Destroy();
+            base.Unbind();
         }
 
         public void AddToViewport(int zOrder = 0)
@@ -93,7 +93,7 @@ namespace PELLAREX
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern IntPtr Internal_LoadUI(string path);
+        private static extern IntPtr Internal_LoadUI(string path, bool async, bool loadImmediatly);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_AddToViewport(IntPtr self, int zOrder);
         [MethodImpl(MethodImplOptions.InternalCall)]

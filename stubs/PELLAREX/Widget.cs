@@ -105,7 +105,7 @@ namespace PELLAREX
         /// Visible = false shows the widget but lets touches pass through. When hiding, Hidden
         /// keeps its layout space and Collapsed frees it.
         /// </summary>
-        public virtual void SetVisibility(bool isVisibility, bool Hidden = false, bool Visible = true)
+        public virtual void SetVisibility(bool isVisibility = true, bool Hidden = false, bool Visible = true)
         {
             if (isVisibility)
                 Visibility = Visible ? UIVisibility.Visible : UIVisibility.SelfHitTestInvisible;
@@ -170,11 +170,9 @@ namespace PELLAREX
             Internal_CallFunctionByName(m_CachedPtr, functionName);
         }
 
-        public void Destroy()
+        internal override void Unbind()
         {
             mChildren.Clear();
-            Internal_Destroy(m_CachedPtr);
-            m_CachedPtr = IntPtr.Zero;
         }
 
         /// <summary>
@@ -269,8 +267,6 @@ namespace PELLAREX
         private static extern void Internal_GetRenderRect(IntPtr self, out Vector2 leftTop, out Vector2 rightBottom);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_CallFunctionByName(IntPtr self, string functionName);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern void Internal_Destroy(IntPtr self);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern Widget Internal_GetWidgetByName(IntPtr self, string name);
     }

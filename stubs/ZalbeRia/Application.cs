@@ -46,13 +46,13 @@ namespace ZalbeRia
             return false;
         }
 
-        public static void Ping(string address, Action<PingResult> callback)
+        public static void Ping(string address, Action<PingResult> callback, float timeout)
         {
             var result = new PingResult();
             var watch = System.Diagnostics.Stopwatch.StartNew();
             try
             {
-                var reply = new System.Net.NetworkInformation.Ping().Send(address, 1000);
+                var reply = new System.Net.NetworkInformation.Ping().Send(address, (int)(timeout * 1000));
                 result.status = reply.Status == System.Net.NetworkInformation.IPStatus.Success ? PingStatus.Success : PingStatus.Timeout;
             }
             catch (Exception)

@@ -7,5 +7,10 @@ namespace ZalbeRia
         /// The object this component was added to.
         /// </summary>
         public GameObject gameObject;
+
+        public virtual void Destroy()
+        {
+            Destroy(this, 0f);
+        }
     }
 }

@@ -12,10 +12,19 @@ namespace ZalbeRia
         private readonly List<Component> mComponents = new List<Component>();
 
         public string name;
+        /// <summary>
+        /// Game data kept on the object.
+        /// </summary>
+        public long tag;
         public bool activeSelf { get; private set; }
         public Transform cachedTransform { get; private set; }
 
-        public GameObject(string name, bool inWorld = true)
+        public GameObject(bool inWorld)
+            : this(null, inWorld)
+        {
+        }
+
+        public GameObject(string name = null, bool inWorld = true)
         {
             this.name = name;
             activeSelf = true;
@@ -24,10 +33,10 @@ namespace ZalbeRia
             mAll.Add(this);
         }
 
-        public static GameObject InstantiatePrefab(string path, bool inWorld = true)
+        public static GameObject InstantiatePrefab(string path, bool async = false)
         {
-            var go = new GameObject(path, inWorld);
-            Internal_LoadPrefab(go.m_CachedPtr, path);
+            var go = new GameObject(path);
+            Internal_LoadPrefab(go.m_CachedPtr, path, async);
             return go;
         }
 
@@ -74,29 +83,93 @@ namespace ZalbeRia
             return list.ToArray();
         }
 
+        public T[] GetComponentsInChildren<T>() where T : Component
+        {
+            return GetComponents<T>();
+        }
+
+        /// <summary>
+        /// The component the prefab names so, or null.
+        /// </summary>
+        public T GetComponentByName<T>(string componentName) where T : Component
+        {
+            return Internal_GetComponentByName(m_CachedPtr, componentName) as T;
+        }
+
+        public T GetComponentByTag<T>(string componentTag) where T : Component
+        {
+            return Internal_GetComponentByTag(m_CachedPtr, componentTag) as T;
+        }
+
+        /// <summary>
+        /// Attaches this object to a socket of parent's skeleton; false when it has none.
+        /// </summary>
+        public bool AttachToSkeleton(GameObject parent, string socketName)
+        {
+            return Internal_AttachToSkeleton(m_CachedPtr, parent.m_CachedPtr, socketName);
+        }
+
+        public void CallFunctionByName(string functionName)
+        {
+            Internal_CallFunctionByName(m_CachedPtr, functionName);
+        }
+
+        public bool GetEnableCollision()
+        {
+            return Internal_GetEnableCollision(m_CachedPtr);
+        }
+
+        public void SetEnableCollision(bool value)
+        {
+            Internal_SetEnableCollision(m_CachedPtr, value);
+        }
+
+        /// <summary>
+        /// A forbidden-hidden object stays drawn when the scene hides others.
+        /// </summary>
+        public void SetForbidHidden(bool value)
+        {
+            Internal_SetForbidHidden(m_CachedPtr, value);
+        }
+
         public void SetActive(bool value)
         {
             activeSelf = value;
             Internal_SetActive(m_CachedPtr, value);
         }
 
-        public void Destroy()
+        public virtual void Destroy()
+        {
+            Destroy(this, 0f);
+        }
+
+        internal override void Unbind()
         {
             mAll.Remove(this);
             mComponents.Clear();
-            Internal_Destroy(m_CachedPtr);
-            m_CachedPtr = IntPtr.Zero;
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern IntPtr Internal_Create(GameObject self, string name, bool inWorld);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern void Internal_LoadPrefab(IntPtr self, string path);
+        private static extern void Internal_LoadPrefab(IntPtr self, string path, bool async);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern IntPtr Internal_AddComponent(IntPtr self, string typeName);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_SetActive(IntPtr self, bool value);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern void Internal_Destroy(IntPtr self);
+        private static extern Component Internal_GetComponentByName(IntPtr self, string componentName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern Component Internal_GetComponentByTag(IntPtr self, string componentTag);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern bool Internal_AttachToSkeleton(IntPtr self, IntPtr parent, string socketName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_CallFunctionByName(IntPtr self, string functionName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern bool Internal_GetEnableCollision(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetEnableCollision(IntPtr self, bool value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_SetForbidHidden(IntPtr self, bool value);
     }
 }

@@ -15,14 +15,15 @@ namespace ZalbeRia
         /// </summary>
         public Action OnFinish;
 
-        private LevelSequenceActor(string path)
-            : base(path)
+        public LevelSequenceActor()
+            : base(null)
         {
         }
 
         public static LevelSequenceActor LoadLevelSequence(string path)
         {
-            var actor = new LevelSequenceActor(path);
+            var actor = new LevelSequenceActor();
+            actor.name = path;
             Internal_SetSequence(actor.m_CachedPtr, path);
             return actor;
         }
@@ -48,6 +49,16 @@ namespace ZalbeRia
         public void SetGameObjectBinding(GameObject go, string bindingName)
         {
             Internal_SetGameObjectBinding(m_CachedPtr, go.m_CachedPtr, bindingName);
+        }
+
+        public void Pause()
+        {
+            Internal_Pause(m_CachedPtr);
+        }
+
+        public void JumpToFrame(int frame)
+        {
+            Internal_JumpToFrame(m_CachedPtr, frame);
         }
 
         public void SetPlayRate(float rate)
@@ -76,6 +87,10 @@ namespace ZalbeRia
         private static extern void Internal_Play(IntPtr self, int loopCount, bool restoreState);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_Stop(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_Pause(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_JumpToFrame(IntPtr self, int frame);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_SetGameObjectBinding(IntPtr self, IntPtr go, string bindingName);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -1,5 +1,6 @@
 // Stands in for the engine's managed API: base of every engine object, holding its native pointer.
 using System;
+using System.Runtime.CompilerServices;
 
 namespace ZalbeRia
 {
@@ -17,5 +18,27 @@ namespace ZalbeRia
         {
             return (object)exists != null && exists.m_CachedPtr != IntPtr.Zero;
         }
+
+        /// <summary>
+        /// Unbinds obj now and has the native side remove its object after delay seconds.
+        /// </summary>
+        public static void Destroy(Object obj, float delay = 0f)
+        {
+            if ((object)obj == null)
+                return;
+            obj.Unbind();
+            Internal_Destroy(obj.m_CachedPtr, delay);
+            obj.m_CachedPtr = IntPtr.Zero;
+        }
+
+        /// <summary>
+        /// Lets go of what the managed side keeps for this object.
+        /// </summary>
+        internal virtual void Unbind()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_Destroy(IntPtr obj, float delay);
     }
 }

@@ -41,6 +41,7 @@ namespace ZalbeRia
 
         public Vector3 eulerAngles
         {
+            set { this = Euler(value); }
             get
             {
                 float test = z * x - w * y;
@@ -185,6 +186,23 @@ namespace ZalbeRia
             Vector3 t = 2f * Vector3.Cross(u, v);
             return v + q.w * t + Vector3.Cross(u, t);
         }
+
+        public static bool operator ==(Quaternion a, Quaternion b)
+        {
+            return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w > 0.999999f;
+        }
+
+        public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
+
+        public override bool Equals(object other)
+        {
+            if (!(other is Quaternion))
+                return false;
+            Quaternion q = (Quaternion)other;
+            return x.Equals(q.x) && y.Equals(q.y) && z.Equals(q.z) && w.Equals(q.w);
+        }
+
+        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
 
         public override string ToString() { return String.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
     }

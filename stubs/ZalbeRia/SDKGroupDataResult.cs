@@ -1,7 +1,10 @@
-// Stands in for the sign-in SDK: a result the platform SDK hands back.
+// Stands in for the sign-in and billing SDK: the answer to a group request.
 namespace ZalbeRia
 {
-    public class SDKGroupDataResult
+    public class SDKGroupDataResult : SDKBaseResult
     {
+        public int methodNameID;
+        public int status;
+        public string groupID;
     }
 }

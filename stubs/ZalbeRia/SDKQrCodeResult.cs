@@ -1,7 +1,9 @@
-// Stands in for the sign-in SDK: a result the platform SDK hands back.
+// Stands in for the sign-in and billing SDK: the QR code to sign in with.
 namespace ZalbeRia
 {
-    public class SDKQrCodeResult
+    public class SDKQrCodeResult : SDKBaseResult
     {
+        public int channelID;
+        public string qrCodeUrl;
     }
 }

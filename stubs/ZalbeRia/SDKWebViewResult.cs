@@ -1,7 +1,9 @@
-// Stands in for the sign-in SDK: a result the platform SDK hands back.
+// Stands in for the sign-in and billing SDK: a message from the SDK web view.
 namespace ZalbeRia
 {
-    public class SDKWebViewResult
+    public class SDKWebViewResult : SDKBaseResult
     {
+        public int msgType;
+        public int embedProgress;
     }
 }

@@ -8,7 +8,12 @@ namespace ZalbeRia
         public static extern ENetworkConnectionType NetworkConnectionType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         public static extern bool useES3x { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         public static extern string DeviceName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        public static extern float batteryLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        /// <summary>
+        /// Percent, 0 to 100.
+        /// </summary>
+        public static extern int batteryLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public static extern long usedMemorySize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public static extern long memoryHeapSize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         public static extern bool BatteryChange { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         public static extern long RAMSize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 

@@ -7,5 +7,13 @@ namespace ZalbeRia
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public static extern Texture2D LoadFromFile(string path);
+
+        public bool IsLoaded()
+        {
+            return Internal_IsLoaded(m_CachedPtr);
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern bool Internal_IsLoaded(System.IntPtr self);
     }
 }

@@ -18,8 +18,11 @@ namespace ZalbeRia
 
         public static long ticksSinceStartup { get; private set; }
         public static int milliseconds { get { return (int)(ticksSinceStartup / 10000); } }
-        public static float secondSinceStartup { get { return ticksSinceStartup / 10000000f; } }
-        public static float time { get { return secondSinceStartup; } }
+        /// <summary>
+        /// Whole seconds since startup.
+        /// </summary>
+        public static int secondSinceStartup { get { return (int)(ticksSinceStartup / 10000000); } }
+        public static float time { get { return ticksSinceStartup / 10000000f; } }
         public static long utcTicks { get { return DateTime.UtcNow.Ticks; } }
         public static float deltaTime { get; private set; }
         public static int frameCount { get; private set; }
@@ -31,7 +34,7 @@ namespace ZalbeRia
         /// <summary>
         /// Unscaled seconds, as UI materials animate with.
         /// </summary>
-        public static float materialUITime { get { return secondSinceStartup; } }
+        public static float materialUITime { get { return time; } }
 
         /// <summary>
         /// Advances the clock by one frame. While paused the frame has no delta.

@@ -4,6 +4,7 @@ namespace ZalbeRia
     public struct Touch
     {
         public Vector2 position;
+        public Vector2 deltaPosition;
         public TouchPhase phase;
     }
 }

@@ -20,6 +20,9 @@ namespace AldaRix.GameCore
         /// <summary>
         ///  总量限制
         /// </summary>
-        TotalCountLimit = 2
+        TotalCountLimit = 2,
+        Player,
+        Monster,
+        ObjCountLimit,
     }
 }

@@ -98,6 +98,9 @@ namespace AldaRix.GameCore
         /// None comes after MaxAction, so it never counts as a state and its value shifts whenever
         /// a state is added.
         /// </summary>
-        None
+        None,
+        Walk,
+        Injure,
+        ReverseDeath,
     }
 }

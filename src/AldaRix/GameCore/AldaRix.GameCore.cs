@@ -131,7 +131,56 @@ namespace AldaRix.GameCore
 		WangZheXiaGu = 2000,
 		
 		UnDefined = 9999,
-		All = 10000
+		All = 10000,
+		UnderCity,
+		AttackCampInSwoon,
+		MinKingdomBattle,
+		WorldBoss,
+		QSMJKongFuTest,
+		GuildCampBattle,
+		ZhiZunDomination,
+		ZhiZunSuppression,
+		TerritorialJob,
+		RunningManCopy,
+		LegionConnection,
+		BaoXiangJiShan,
+		HanLiLingXueJi,
+		BloodBattle,
+		MingJiaoLieRen,
+		HuanYingShengTang,
+		VsBoss,
+		DevilShadowLegion,
+		MapXiuLuoTower,
+		TianYuan,
+		SiegeBattle,
+		KFLanRenZhiDi,
+		KFUnkown,
+		WuShengRu,
+		WarningForCool,
+		LostCity_BossWait,
+		LuolanBody,
+		SiGe,
+		RedName,
+		GVGBegin,
+		World,
+		UnderCityBoss6,
+		UnderCityBoss1,
+		MainCity,
+		ZhanDouTuJi,
+		ZhanDouTuJi5,
+		ShenShiZhiYin,
+		Junwangcheng,
+		NEWHORSE,
+		BenDiZhanChang,
+		QinTianJianTanSuo,
+		SQTiaoZhanNew,
+		KuafuBoss,
+		HeroRushWings_NewDreamFuBen,
+		HeroExtremeElimination,
+		ZhenMoTrial,
+		FoolsDayCarnival,
+		HeroCenter,
+		StarConstellation,
 	}
 	public enum QueueInfoType
 	{
@@ -145,7 +194,8 @@ namespace AldaRix.GameCore
 		/// <summary>
 		/// One past ZQRongYao (59).
 		/// </summary>
-		MaxType = 60
+		MaxType = 60,
+		SpecialCharsFont,
 
 	}
 
@@ -187,6 +237,9 @@ namespace AldaRix.GameCore
 		DEVICE = 7,	//装置(比如火炉)
 		OPENUI = 8,		//打开界面
 		MAX = 9,
+		EXIT,
+		DIALOG,
+		ENTER_MINI_GAME,
 	}
 
 	public enum MercenaryMoveType
@@ -238,6 +291,8 @@ namespace AldaRix.GameCore
 		/// HideByBuff | HideByBirthSkill | HideByBirthAction = 4 + 8 + 512 = 524.
 		/// </summary>
 		HideSelection = 1 << 2 | 1 << 3 | 1 << 9,
+		HideByAlpha = 1 << 10,
+		HideByTrans = 1 << 11,
 	}
 
 	public enum TargetCondition

@@ -348,7 +348,7 @@ namespace AldaRix.GameCore
         }
 
         //-----------切换控制器
-        public void SwitchController(TargetCameraController controller, float lerpTime, bool isForce=false,bool sprintFollow=false)
+        public void SwitchController(TargetCameraController controller, float lerpTime = 0, bool isForce=false,bool sprintFollow=false)
         {
             if (controller!=null&&controller is AutoFollowCameraController)
                 (controller as AutoFollowCameraController).SprintFollow = sprintFollow;
@@ -910,7 +910,7 @@ namespace AldaRix.GameCore
         /// one is set, otherwise from the hero's facing; otherwise the current yaw is kept. Leaving
         /// the auto-follow view while auto-moving snaps over and restarts the auto-follow delay.
         /// </summary>
-        public void SwitchToNormalCamera(bool force, bool needLerpTime = true, bool useSpecialParam = false,bool forceSwitch=false)
+        public void SwitchToNormalCamera(bool force = false, bool needLerpTime = true, bool useSpecialParam = false,bool forceSwitch=false)
         {
             TargetCameraController tController;
             if (!Use3DCamera)

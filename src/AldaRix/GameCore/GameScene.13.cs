@@ -20,8 +20,8 @@ namespace AldaRix.GameCore
         /// </summary>
         public bool AutoFindRoad(
             int mapCode, Point3D targetCoord,
-            IPathModifier pathModifier,
-            ExtActionTypes extActionType,
+            IPathModifier pathModifier = null,
+            ExtActionTypes extActionType = ExtActionTypes.EXTACTION_NONE,
             int MapInstID = 0, bool inIsOnlyChangeMap = false)
         {
             if (FlyShowVO.FlyTaskGuideID > 0)

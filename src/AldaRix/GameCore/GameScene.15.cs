@@ -563,7 +563,7 @@ namespace AldaRix.GameCore
 			return true;
 		}
 
-		public bool LeaderFind2DPathAndMove(Point targetCoord, int action, int extAction, IPathModifier pathModifier, bool isHint, bool needClear = true, bool isCanFlyWithoutDistance = false)
+		public bool LeaderFind2DPathAndMove(Point targetCoord, int action, int extAction, IPathModifier pathModifier = null, bool isHint = false, bool needClear = true, bool isCanFlyWithoutDistance = false)
 		{
 			if (this.Leader.VLife <= 0.0 && !this.Leader.IsInGhostState)
 			{

@@ -321,7 +321,7 @@ namespace AldaRix.GameCore
         /// <param name="action">移动动作，默认为walk</param>
         /// <param name="gridValidator">用于验证当前格子点是否有障碍物</param>
         /// <returns>返回寻路成功还是失败</returns>
-        public bool Find2DPathAndMove(GSprite sprite, Point targetCoord, int action, IPathModifier pathModifier)
+        public bool Find2DPathAndMove(GSprite sprite, Point targetCoord, int action, IPathModifier pathModifier = null)
         {
             if (!EnableChangMap)
             {
@@ -628,7 +628,7 @@ namespace AldaRix.GameCore
         /// <param name="gridValidator">用于验证当前格子点是否有障碍物</param>
         /// <returns>是否可达</returns>
         /// </summary>
-		public bool IsCanReach(Point fromCoord, Point toCoord, GSprite sprite, System.Func<GSprite, Point, bool> gridValidator)
+		public bool IsCanReach(Point fromCoord, Point toCoord, GSprite sprite, System.Func<GSprite, Point, bool> gridValidator = null)
         {
             Point fromGrid = CurrentMapData.CentiMeter2Grid(fromCoord);
             Point toGrid = CurrentMapData.CentiMeter2Grid(toCoord);

@@ -417,7 +417,7 @@ namespace AldaRix.GameCore
         /// teleport, safe region or already fighting. With isFubenBegin, auto fight only starts
         /// when the player's FightHelpOpen setting allows it.
         /// </summary>
-        public void StartAutoFight(bool isFubenBegin, int targetMonsterID = -1, bool forceFight = false)
+        public void StartAutoFight(bool isFubenBegin = false, int targetMonsterID = -1, bool forceFight = false)
         {
             if (!forceFight)
             {
@@ -498,7 +498,7 @@ namespace AldaRix.GameCore
         /// magicAdminEnd runs right away if auto fight is not on. Otherwise it runs once the hero
         /// stops moving, or when a forced move finishes.
         /// </summary>
-        public void CancelAutoFight(Action magicAdminEnd, int endType = 0)
+        public void CancelAutoFight(Action magicAdminEnd = null, int endType = 0)
         {
             if (!GameInstance.LocalData.AutoFightData.Fighting)
             {

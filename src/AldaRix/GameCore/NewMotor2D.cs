@@ -86,6 +86,7 @@ namespace AldaRix.GameCore
 
         public Action<GSprite> OnMoveInterrupt
         {
+            get { return mOnMoveInterrupt; }
             set
             {
                 mOnMoveInterrupt = value;

@@ -190,7 +190,7 @@ namespace AldaRix.GameCore
 
             if (roleSpriteBaseHotfix != null)
             {
-                roleSpriteBaseHotfix(UIConst.StartStr);
+                roleSpriteBaseHotfix.Invoke(UIConst.StartStr);
             }
 
         }
@@ -281,7 +281,7 @@ namespace AldaRix.GameCore
 
             if (isOnFrameRender && roleSpriteBaseHotfix != null)
             {
-                roleSpriteBaseHotfix(UIConst.OnFrameRenderStr);
+                roleSpriteBaseHotfix.Invoke(UIConst.OnFrameRenderStr);
             }
 
 			///死亡状态，处理逻辑
@@ -495,7 +495,7 @@ namespace AldaRix.GameCore
 
             if (roleSpriteBaseHotfix != null)
             {
-                roleSpriteBaseHotfix(UIConst.ShowObjectStr);
+                roleSpriteBaseHotfix.Invoke(UIConst.ShowObjectStr);
             }
         }
 		
@@ -511,7 +511,7 @@ namespace AldaRix.GameCore
 			UpdateRoleBodyVisible();
             if (roleSpriteBaseHotfix != null)
             {
-                roleSpriteBaseHotfix(UIConst.HideObjectStr);
+                roleSpriteBaseHotfix.Invoke(UIConst.HideObjectStr);
             }
         }
 		

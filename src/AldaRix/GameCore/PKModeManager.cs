@@ -66,6 +66,7 @@ namespace AldaRix.GameCore
 		/// Unused in the code shown.
 		/// </summary>
 		public const int PKNeedLevel = 75;
+		public const PKModeID WORLD = PKModeID.Whole;
 		/// <summary>
 		/// 判断攻击者是否能攻击被攻击者，该函数的调用对象为攻击者
 		/// </summary>

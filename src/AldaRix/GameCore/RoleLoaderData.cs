@@ -12,6 +12,19 @@ namespace AldaRix.GameCore
 	/// </summary>
 	public class RoleLoaderData
 	{
+		/// <summary>
+		/// 身体部件，顺序与SkeletonUtil的部件标签一致
+		/// </summary>
+		public enum EquipPart
+		{
+			HEAD,
+			CHEST,
+			HAND,
+			HUTUI,
+			FOOT,
+			Count,
+		}
+
 		public TDBID RoleId = -1;
         public List<GoodsData> goodsDataList = null;
         public int occupation = 0;

@@ -3662,7 +3662,7 @@ namespace AldaRix.GameCore
         /// 设定武器手持状态
         /// </summary>
         /// <param name="isHoldInHand"></param>
-        public void SetWeaponHoldState(bool isHoldInHand, bool isPlayAnimation, bool isForce = false)
+        public void SetWeaponHoldState(bool isHoldInHand = true, bool isPlayAnimation = false, bool isForce = false)
         {
             // Story sequences freeze the weapon unless forced.
             if (GameInstance.LocalData.IsPlayingSequence && !isForce) return;
@@ -5040,7 +5040,7 @@ namespace AldaRix.GameCore
         /// occupation 3 becomes wing "312". Other fly types mount horse ID FlyTool. The leader then
         /// switches to flying, and the callback fires with the task ID.
         /// </summary>
-        public void FlyGuide(int taskId, bool isAnim, Action<int> already)
+        public void FlyGuide(int taskId, bool isAnim = false, Action<int> already = null)
         {
             FlyShowVO tempVO = ConfigVO<FlyShowVO>.Instance.GetData(taskId);
             if (tempVO == null) return;

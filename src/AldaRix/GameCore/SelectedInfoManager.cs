@@ -29,7 +29,7 @@ namespace AldaRix.GameCore
         public TMWidgetComponent widgetComponent;
         public long curRoleID;
 
-        public static void CheckClearSelection(long roleID)
+        public static void CheckClearSelection(long roleID = -1)
         {
             if (Instance.obj != null && Instance.widgetComponent != null)
             {

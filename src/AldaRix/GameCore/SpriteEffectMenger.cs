@@ -35,6 +35,8 @@ namespace AldaRix.GameCore
 		/// <summary>
 		/// 角色预览
 		/// </summary>
-		PreviewRole = 30
+		PreviewRole = 30,
+		HERO,
+		Player,
 	}
 }

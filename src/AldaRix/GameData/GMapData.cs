@@ -27,7 +27,7 @@ namespace AldaRix.GameData
         public int MapWidth = 0;                // 地图宽
         public int MapHeight = 0;               // 地图高
         public ushort[] MapGrids;               // 地图格子数据指针
-        public byte[] ContinueRegionMarks; // 连通区域的id
+        public ushort[] ContinueRegionMarks; // 连通区域的id
         public Dictionary<int, ushort> GuangMuOldGrids = new Dictionary<int, ushort>();
         public Dictionary<int, byte> GuangMuOld3dGrids = new Dictionary<int, byte>();
         public Dictionary<int, int> TeleportAreas = new Dictionary<int, int>();             // 传送区 id

@@ -249,7 +249,7 @@ namespace AldaRix.GameData
                     if (data.Count == 1)
                     {
                         Fashion3DVO templateData = ConfigVO<Fashion3DVO>.Instance.GetData(data[0]);
-                        if (templateData != null && templateData.Type != (int)GoodsFashion3DType.Body_Wing && roledata != null)
+                        if (templateData != null && templateData.Type != (int)Fashion3DType.Body_Wing && roledata != null)
                         {
                             WeaponLoadData weaponLoadData = new WeaponLoadData();
                             weaponLoadData.goodsDataList = roledata.GoodsDataList;
@@ -714,7 +714,7 @@ namespace AldaRix.GameData
                         var vo = ConfigVO<Fashion3DVO>.Instance.GetData(pair.Value.FashionId);
                         // These are worn fashions outside the weapon type range. GetWeaponFashions
                         // returns the complementary set.
-                        if (vo != null && (vo.Type < (int)GoodsFashion3DType.BeginWeapon || vo.Type > (int)GoodsFashion3DType.EndWeapon))
+                        if (vo != null && (vo.Type < (int)Fashion3DType.BeginWeapon || vo.Type > (int)Fashion3DType.EndWeapon))
                         {
                             list.Add(pair.Value.FashionId);
                         }
@@ -734,7 +734,7 @@ namespace AldaRix.GameData
                     if (pair.Value.EquipState == 1)
                     {
                         var vo = ConfigVO<Fashion3DVO>.Instance.GetData(pair.Value.FashionId);
-                        if (vo != null && vo.Type >= (int)GoodsFashion3DType.BeginWeapon && vo.Type <= (int)GoodsFashion3DType.EndWeapon)
+                        if (vo != null && vo.Type >= (int)Fashion3DType.BeginWeapon && vo.Type <= (int)Fashion3DType.EndWeapon)
                         {
                             list.Add(pair.Value.FashionId);
                         }
@@ -754,7 +754,7 @@ namespace AldaRix.GameData
                     if (pair.Value.EquipState == 1)
                     {
                         var vo = ConfigVO<Fashion3DVO>.Instance.GetData(pair.Value.FashionId);
-                        if (vo != null && vo.Type >= (int)GoodsFashion3DType.BeginChangeBody && vo.Type <= (int)GoodsFashion3DType.EndChangeBody)
+                        if (vo != null && vo.Type >= (int)Fashion3DType.BeginChangeBody && vo.Type <= (int)Fashion3DType.EndChangeBody)
                         {
                             list.Add(pair.Value.FashionId);
                         }

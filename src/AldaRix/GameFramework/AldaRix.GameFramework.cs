@@ -53,33 +53,16 @@ namespace AldaRix.GameFramework
 		GameLogined
 	}
 
-	public enum TMVersionUpdateError
-	{
-		/// <summary>
-		/// None (0) is the default and means no error.
-		/// </summary>
-		None,
-		DownloadVersionFailed,
-		DownloadVersionTimeout,
-		DownloadVersionNULL,
-		ParseVersionFailed,
-		DownloadIndexFailed,
-		DownloadIndexTimeout,
-		DownloadIndexNULL,
-		ParseIndexFailed,
-		DownloadResFailed,
-		DownloadResTimeout,
-		DownloadResExeption
-	}
-
 	/// <summary>
-	/// Max equals the number of layers (33), so new layers go before it.
+	/// Max equals the number of layers (35), so new layers go before it.
 	/// </summary>
 	public enum LayerTypeEnum
 	{
 		SceneHUD,           //场景HUD
 		GameHUD,            //游戏界面
 		GameHUDMenu,        //游戏界面上的menu
+		GameSkillBar,       // skill bar over the HUD, never closed by CloseAllLayerExcept
+		GameHUDTip,         // tips over the HUD, never closed by CloseAllLayerExcept
 		UISystemBG,         //菜单背景
 		UISystem,           //菜单UI
 		Store,              //商城
@@ -178,15 +161,6 @@ namespace AldaRix.GameFramework
 		blur,
 		black,
 		blackBlur
-	}
-
-	public enum TMVersionUpdateStage
-	{
-		None,
-		DownloadVersionIndex,
-		DownloadVersionIndexFinish,
-		DownloadResource,
-		DownloadResourceFinish,
 	}
 
 	/// <summary>

@@ -22,7 +22,9 @@ namespace AldaRix.GameCore
 		Mode_6,
 		Mode_7,
 		Mode_8,
-		Mode_9
+		Mode_9,
+		Peace = Normal,       // the names PKModeManager registers the modes under
+		FullServer = Whole
 	}
 	public enum MoveActionType
 	{

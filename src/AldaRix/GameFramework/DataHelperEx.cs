@@ -7,7 +7,7 @@ namespace AldaRix.GameFramework
     /// </summary>
     public static class DataHelperEx
     {
-        public static T BytesToObject<T>(byte[] bytesData, int offset, int length)
+        public static T BytesToObject<T>(this byte[] bytesData, int offset, int length)
         {
             return DataHelper.BytesToObject<T>(bytesData, offset, length);
         }

@@ -5503,7 +5503,7 @@ namespace AldaRix.GameFramework
                 if (!string.IsNullOrEmpty(url))
                 {
                     url = string.Format("{0}&openid={1}&callback_params={2}|{3}", url, GameLoginManager.Contex.PlatformUID, GameLoginManager.Contex.ServerID, Data.RoleID);
-                    SDKInterface.Instance.OpenWebView(url, onLoadFinish: false);
+                    SDKInterface.Instance.OpenWebView(url);
                 }
             }
             else if (systemId == (int)SystemOpenID.DirectServer_KeFu)
@@ -5794,7 +5794,7 @@ namespace AldaRix.GameFramework
                 case (int)UIViewID.Era:
                     if (Data.roleData != null)
                     {
-                        EraHotfixGameInterface.OpenEraOpenUIView(Data.roleData.CurEpochLevel);
+                        EraHotfixGameInterface.OpenEraOpenUIView(Data.roleData.CurEpochLevel, false);
                     }
                     break;
                 case (int)UIViewID.TopUpBlank:

@@ -656,7 +656,7 @@ namespace AldaRix.GameFramework
                     }
                 }
 
-                List<int> FashionSuitEffectIDList = GameLogic.FashionHotfixGameInterface.GetEffectIDsByVOList(FashionVOS);
+                List<int> FashionSuitEffectIDList = GameLogic.FashionHotfixGameInterface.GetEffectIDsByVOList(FashionVOS, true);
                 showRoleManager.PreviewShowFashionSuitEffect(FashionSuitEffectIDList);
 
                 showRoleManager.TraverseFashionSuitEffect((obj) =>

@@ -361,7 +361,7 @@ namespace AldaRix.GameFramework
             {
                 hotfixMainGame.Invoke("OnApplicationPause", pauseState);
             }
-            LocalData.IsInPauseing = pauseState;
+            GameInstance.LocalData.IsInPauseing = pauseState;
             if (pauseState)
             {
                 if (GameLoginManager.LoginStage != LoginPhase.GameLogined)
@@ -369,8 +369,8 @@ namespace AldaRix.GameFramework
                     Debug.Log("Pause Game Before Logined " + GameLoginManager.LoginStage);
                     GameLoginManager.Logout();
                 }
-                LocalData.PauseTicks = 	Time.utcTicks;
-                Debug.LogWarning("OnApplicationPause : " + LocalData.PauseTicks);
+                GameInstance.LocalData.PauseTicks = 	Time.utcTicks;
+                Debug.LogWarning("OnApplicationPause : " + GameInstance.LocalData.PauseTicks);
             }
             else
             {
@@ -380,13 +380,13 @@ namespace AldaRix.GameFramework
                     if (GameConnectionManager.SocketConnected)
                     {
                         Debug.LogWarning("Application resume with socket connected");
-                        LocalData.PauseBack = false;
+                        GameInstance.LocalData.PauseBack = false;
                         AldaRix.SDKManagement.GallenexPayService.Instance.HandleApplicationPause();
                     }
                     else
                     {
                         Debug.LogWarning("Application resume with socket disconnected");
-                        LocalData.PauseBack = true;
+                        GameInstance.LocalData.PauseBack = true;
                     }
                 }
             }

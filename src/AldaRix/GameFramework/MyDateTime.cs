@@ -7,6 +7,15 @@ namespace AldaRix.GameFramework
     /// </summary>
     public static class MyDateTime
     {
+        /// <summary>
+        /// Called once the game has started: drops the cached time zone so Now follows the
+        /// device's current zone.
+        /// </summary>
+        public static void Init()
+        {
+            TimeZoneInfo.ClearCachedData();
+        }
+
         public static DateTime Now()
         {
             return DateTime.Now;

@@ -2,6 +2,7 @@ using AldaRix.GameLogic;
 using Server.Tools;
 using System;
 using ZalbeRia;
+using MSDK = ZalbeRia.MSDK;
 
 namespace AldaRix.GameFramework
 {
@@ -38,7 +39,7 @@ namespace AldaRix.GameFramework
 
             if (StringUtil.CompareVersion(TMVersionUpdateManager.mAppVersion, Application.AppVersion) > 0 && 
                 !Application.cachedIsEditor && 
-                Application.platformID != EPlatformID.None)
+                Application.platformID != EPlatformID.PC)
             {
                 Debug.Log("TMAppUpdateManager app version is too low, need to download new app");
 

@@ -1158,9 +1158,9 @@ namespace AldaRix.GameFramework
         /// </summary>
         /// <param name="viewId"></param>
         /// <returns></returns>
-        public UIView GetView(UIViewID uiViewId)
+        public UIView GetView(UIViewID uiViewId, bool isNeedOpen = true)
         {
-            return GetView((int)uiViewId);
+            return GetView((int)uiViewId, isNeedOpen);
         }
 
         /// <summary>

@@ -938,7 +938,7 @@ namespace AldaRix.GameLogic
 			if (inSourceTimeList == null || inSourceTimeList.Count <= 0)
 			{
 				SeasonState checkTimeSeasonState =
-					KuaFuSimpleModule.Instance.GetSeasonStateByDateTime(checkTimeDateTime);
+					KuaFuSimpleModule.Instance.GetSeasonStateByDateTime(checkTimeDateTime, true);
 				int checkSeasonDay = KuaFuSimpleModule.Instance.GetSeasonDayByDateTime(checkTimeDateTime);
 				if (inTargetSeasonStateList.Contains(checkTimeSeasonState) && (false == IsInSpecialSlot(dayZeroSec)) &&
 				    (inSourceDayOpenInfo != null && inSourceDayOpenInfo.Contains(dayOfWeek)) &&
@@ -984,7 +984,7 @@ namespace AldaRix.GameLogic
 
 							//检查开放天数
 							SeasonState checkTimeSeasonState =
-								KuaFuSimpleModule.Instance.GetSeasonStateByTicks(checkTime * 10000000);
+								KuaFuSimpleModule.Instance.GetSeasonStateByTicks(checkTime * 10000000, true);
 							int checkSeasonDay =
 								KuaFuSimpleModule.Instance.GetSeasonDayByTicks(checkTime * 10000000);
 							if ((inTargetSeasonStateList.Contains(checkTimeSeasonState) &&
@@ -1018,7 +1018,7 @@ namespace AldaRix.GameLogic
 
 						//检查开放天数
 						SeasonState checkTimeSeasonState =
-							KuaFuSimpleModule.Instance.GetSeasonStateByDateTime(checkTimeDateTime);
+							KuaFuSimpleModule.Instance.GetSeasonStateByDateTime(checkTimeDateTime, true);
 						int checkSeasonDay = KuaFuSimpleModule.Instance.GetSeasonDayByDateTime(checkTimeDateTime);
 						if ((inTargetSeasonStateList.Contains(checkTimeSeasonState) &&
 						     checkSeasonDay >= inSeasonDayLimit[0] &&
@@ -1060,7 +1060,7 @@ namespace AldaRix.GameLogic
 				//检查开放天数
 				long calculateDaySecond = checkTime + i * 24 * 60 * 60;
 				SeasonState calculateDaySeasonState =
-					KuaFuSimpleModule.Instance.GetSeasonStateByTicks(calculateDaySecond * 10000000);
+					KuaFuSimpleModule.Instance.GetSeasonStateByTicks(calculateDaySecond * 10000000, true);
 				int calculateDayCurSeasonDay =
 					KuaFuSimpleModule.Instance.GetSeasonDayByTicks(calculateDaySecond * 10000000);
 				int calculateDayCurSeasonStateInt = (int) calculateDaySeasonState;
@@ -1215,7 +1215,7 @@ namespace AldaRix.GameLogic
 				inCheckTime = Global.GetCorrectDateTime().Ticks;
 			}
 
-			SeasonState curSeasonState = KuaFuSimpleModule.Instance.GetSeasonStateByTicks(inCheckTime);
+			SeasonState curSeasonState = KuaFuSimpleModule.Instance.GetSeasonStateByTicks(inCheckTime, true);
 			switch (curSeasonState)
 			{
 				case SeasonState.None:
@@ -1256,7 +1256,7 @@ namespace AldaRix.GameLogic
 				inCheckTime = Global.GetCorrectDateTime().Ticks;
 			}
 
-			SeasonState curSeasonState = KuaFuSimpleModule.Instance.GetSeasonStateByTicks(inCheckTime);
+			SeasonState curSeasonState = KuaFuSimpleModule.Instance.GetSeasonStateByTicks(inCheckTime, true);
 			switch (curSeasonState)
 			{
 				case SeasonState.None:

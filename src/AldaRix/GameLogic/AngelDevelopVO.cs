@@ -160,7 +160,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static AngelDevelopVO GetArchangeInBag(int vSlotIndex, int vOccupationID, int vSuitId)
         {
-            List<GoodsData> tmpGoodsDataList = BagCangKuManager.GetGoodsDataListByBagType((int)ZalbeRia.MainPackage);
+            List<GoodsData> tmpGoodsDataList = BagCangKuManager.GetGoodsDataListByBagType(BagSystemConstDefine.BAG_DEFAULT_TAB);
             if (UtilityFunctions.IsNullOrEmpty(tmpGoodsDataList))
             {
                 return null;

@@ -32,11 +32,11 @@ namespace AldaRix.GameLogic
             {
                 // Both arrays stay null when their attribute is empty, and the methods below then
                 // throw on Length.
-                unlockWayArray = MineLin.ParseStringToIntArray(UnlockWay, ',');
+                unlockWayArray = TMTools.ParseStringToIntArray(UnlockWay, ',');
             }
             if (!string.IsNullOrEmpty(KnowledgePoint))
             {
-                KnowledgePointArray = MineLin.ParseStringToIntArray(KnowledgePoint, ',');
+                KnowledgePointArray = TMTools.ParseStringToIntArray(KnowledgePoint, ',');
             }
             _ShowText = xml.GetAttributeStr("ShowText");
         }

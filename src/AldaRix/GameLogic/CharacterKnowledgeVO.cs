@@ -92,7 +92,7 @@ namespace AldaRix.GameLogic
             m_CvInfo = xml.GetAttributeStr("CvInfo");
 
             // LevelNum "5,10,20" gives three levels needing 5, 10 and 20 items.
-            levelRequiredItemCountArray = MineLin.ParseStringToIntArray(LevelNum, ',');
+            levelRequiredItemCountArray = TMTools.ParseStringToIntArray(LevelNum, ',');
             LevelRequiredItemLength = levelRequiredItemCountArray.Length;
         }
 
@@ -116,7 +116,7 @@ namespace AldaRix.GameLogic
         /// <returns></returns>
         public int GetRequiredItemCount(int level)
         {
-            if (MineLin.CheckArrayBound(levelRequiredItemCountArray, (level - 1)))
+            if (TMTools.CheckArrayBound(levelRequiredItemCountArray, (level - 1)))
             {
                 return levelRequiredItemCountArray[level - 1];
             }

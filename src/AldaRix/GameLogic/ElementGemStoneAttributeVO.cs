@@ -22,7 +22,7 @@ namespace AldaRix.GameLogic
         public string _Text;//文本
         public string Text
         {
-            get { return AldaRix.GameFramework.MultiLangModule.GetLangConfig(_Text); }
+            get { return MultiLangModule.GetLangConfig(_Text); }
         }
         public int ZhanLi;//战力
         public float GemAttrPercent;//宝石属性增加百分比

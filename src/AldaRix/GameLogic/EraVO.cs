@@ -2,6 +2,7 @@ using Mellalia.Xml;
 using FlatBuffers;
 using ZalbeRia;
 using System;
+using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic
 {

@@ -16,6 +16,7 @@ namespace AldaRix.GameLogic
     /// </summary>
     public class Fashion3DVO : TableVO
     {
+        public static ConfigVO<Fashion3DVO> Instance { get { return ConfigVO<Fashion3DVO>.Instance; } }
         public string mOccupation;// 职业
         public int Type;// 类型
         public int Sort;// 种类

@@ -79,9 +79,9 @@ namespace AldaRix.GameLogic
 		{
 			// ChangeMap is registered here but not unregistered in InternalClose, unlike the other
 			// two events.
-			UIEventCenter.Instance.RegisterObserver((int)EventTypeEnum.FuBenInfo, OnHandleFuBenInfo);
-			UIEventCenter.Instance.RegisterObserver((int)EventTypeEnum.FuBenEnd, OnHandleFuBenEnd);
-			UIEventCenter.Instance.RegisterObserver((int)EventTypeEnum.ChangeMap, OnHandleChangeMap);
+			UIEventCenter.Instance.RegisterObserver((int)EventType.CMD_GetFuBenInfo, OnHandleFuBenInfo);
+			UIEventCenter.Instance.RegisterObserver((int)EventType.FuBenEnd, OnHandleFuBenEnd);
+			UIEventCenter.Instance.RegisterObserver((int)EventType.ChangeMap, OnHandleChangeMap);
 			
 			// The reply arrives through the FuBenInfo observer registered just above, which sets
 			// the countdown bounds.
@@ -225,8 +225,8 @@ namespace AldaRix.GameLogic
 
 		protected override void InternalClose()
 		{
-			UIEventCenter.Instance.UnRegisterObserver((int)EventTypeEnum.FuBenInfo, OnHandleFuBenInfo);
-			UIEventCenter.Instance.UnRegisterObserver((int)EventTypeEnum.FuBenEnd, OnHandleFuBenEnd);
+			UIEventCenter.Instance.UnRegisterObserver((int)EventType.CMD_GetFuBenInfo, OnHandleFuBenInfo);
+			UIEventCenter.Instance.UnRegisterObserver((int)EventType.FuBenEnd, OnHandleFuBenEnd);
 			if (mTaskFuBenBoxView != null)
 			{
 				mTaskFuBenBoxView.CloseWindow();

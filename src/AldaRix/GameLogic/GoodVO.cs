@@ -15,6 +15,7 @@ namespace AldaRix.GameLogic
     /// </summary>
     public class GoodVO : IFlatbufferObject
     {
+        public static FlatBufferVO<GoodVO> Instance { get { return FlatBufferVO<GoodVO>.Instance; } }
         /// <summary>
         /// Holds the buffer and the record's start position, both set by __init. Every accessor
         /// below reads through it, so __init must run before any property is touched.
@@ -1726,7 +1727,7 @@ namespace AldaRix.GameLogic
         /// index 0 gives the first part of the class's mount pair, and any other index gives the
         /// second.
         /// </summary>
-        public string WeaponSlotInfos(int occId, int index)
+        public string WeaponSlotInfos(int occId, int index = 0)
         {
             KeyValuePair<string, string> mountName = this.GetMountName(occId);
             if (index != 0)
@@ -2969,7 +2970,7 @@ namespace AldaRix.GameLogic
             for (int i = 0; i < strArray.Length; i++)
             {
                 List<int> list = UtilityFunctions.ConvertStringToIntList(strArray[i], ",");
-                if (!UtilityFunctions.IsNullOrEmpty<int>(list) && (list.Count == 2))
+                if (!UtilityFunctions.IsNullOrEmpty(list) && (list.Count == 2))
                 {
                     GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(list[0]);
                     if ((data != null) && data.OccupationIdIsContain(Global.Data.roleData.OccupationID, false))
@@ -2993,7 +2994,7 @@ namespace AldaRix.GameLogic
                 return pair;
             }
             List<int> list = UtilityFunctions.ConvertStringToIntList(this.JinJieCostMoneys, ",");
-            if (!UtilityFunctions.IsNullOrEmpty<int>(list) && (list.Count == 2))
+            if (!UtilityFunctions.IsNullOrEmpty(list) && (list.Count == 2))
             {
                 pair = new KeyValuePair<int, int>(list[0], list[1]);
             }

@@ -2,6 +2,7 @@ namespace AldaRix.GameLogic
 {
     public class InterfaceModelVO : TableVO
     {
+        public static ConfigVO<InterfaceModelVO> Instance { get { return ConfigVO<InterfaceModelVO>.Instance; } }
         /// <summary>
         /// 主相机原始位置
         /// </summary>

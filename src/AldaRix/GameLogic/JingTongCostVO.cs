@@ -13,7 +13,7 @@ namespace AldaRix.GameLogic
     {
         public int CostMoney;
         public string m_Describe;
-        public string Describe { get { return MultiLangModule.GetLangConfig(m_Describe); } }
+        public string Describe;
         public int DescribeTransformTime;
         public bool IsAllJinMang;
         public int MaxLockNum;
@@ -26,6 +26,7 @@ namespace AldaRix.GameLogic
             ID = xml.GetAttributeInt("ID", -1);
             CostMoney = xml.GetAttributeInt("CostMoney", -1);
             m_Describe = xml.GetAttributeStr("Describe");
+            Describe = MultiLangModule.GetLangConfig(m_Describe);
             DescribeTransformTime = xml.GetAttributeInt("DescribeTransformTime", -1);
             IsAllJinMang = xml.GetAttributeInt("IsAllJinMang", -1) > 0;
             MaxLockNum = xml.GetAttributeInt("MaxLockNum", -1);
@@ -38,6 +39,11 @@ namespace AldaRix.GameLogic
             {
                 LockCostNeedGoodList.Add(ParseNeedGoods(LockCostGoods[i].Replace(';', '|')));
             }
+        }
+
+        public override void OnSwitchLangue()
+        {
+            Describe = MultiLangModule.GetLangConfig(m_Describe);
         }
 
         public List<NeedGood> NeedGoodList;

@@ -19,7 +19,7 @@ namespace AldaRix.GameLogic
         public int ModelType;
         public int ModelPlayTime;
         public string m_SpecTitle;
-        public string SpecTitle { get { return MultiLangModule.GetLangConfig(m_SpecTitle); } }
+        public string SpecTitle;
         public int[] Models;
         public int[] GoodsShaderID;
         public string[] ModelPlays;
@@ -38,6 +38,7 @@ namespace AldaRix.GameLogic
             ModelType = xml.GetAttributeInt("ModelType", -1);
             ModelPlayTime = xml.GetAttributeInt("ModelPlayTime", -1);
             m_SpecTitle = xml.GetAttributeStr("SpecTitle");
+            SpecTitle = MultiLangModule.GetLangConfig(m_SpecTitle);
             Models = xml.GetAttributeIntArray("Models", ',');
             GoodsShaderID = xml.GetAttributeIntArray("GoodsShaderID", ',');
             ModelPlays = xml.GetAttributeStringArray("ModelPlays", '|');
@@ -47,6 +48,11 @@ namespace AldaRix.GameLogic
             InterfaceIds = xml.GetAttributeStr("InterfaceIds");
             NeedGold = xml.GetAttributeInt("NeedGold", -1);
             NeedGoodList = ParseNeedGoods(Goods);
+        }
+
+        public override void OnSwitchLangue()
+        {
+            SpecTitle = MultiLangModule.GetLangConfig(m_SpecTitle);
         }
 
         public List<NeedGood> NeedGoodList;

@@ -811,7 +811,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        public int GetXuLiSkillID(int time)
+        public int GetXuLiSkillID(int time = 0)
         {
             if (!IsXuLiSkill) return 0;
             foreach (var item in XuListDict)

@@ -124,10 +124,10 @@ namespace AldaRix.GameLogic
 				this.PreviewEuler = new Vector3(arr[0], arr[1], arr[2]);
 			// LevelNum lists the required item count for each level, so "3,5,8" gives three
 			// levels, with level 1 needing 3.
-			levelRequiredItemCountArray = MineLin.ParseStringToIntArray(LevelNum, ',');
+			levelRequiredItemCountArray = TMTools.ParseStringToIntArray(LevelNum, ',');
 			LevelRequiredItemLength = levelRequiredItemCountArray.Length;
-			unlockWayArray = MineLin.ParseStringToIntArray(this.UnlockWay, ',');
-			KnowledgePointArray = MineLin.ParseStringToIntArray(this.KnowledgePoint, ',');
+			unlockWayArray = TMTools.ParseStringToIntArray(this.UnlockWay, ',');
+			KnowledgePointArray = TMTools.ParseStringToIntArray(this.KnowledgePoint, ',');
 			Model0 = xml.GetAttributeStr("Model0");
 			if(!string.IsNullOrEmpty(Location))
 			{
@@ -137,7 +137,7 @@ namespace AldaRix.GameLogic
 				if(parts != null && parts.Length == 2)
 				{
 					mapId = Convert.ToInt32(parts[0]);
-					position = MineLin.ParseStringToFloatArray(parts[1], ',');
+					position = TMTools.ParseStringToFloatArray(parts[1], ',');
 				}
 			}
 		}
@@ -160,7 +160,7 @@ namespace AldaRix.GameLogic
 		public int GetRequiredItemCount(int level)
 		{
 			// Levels are 1-based, so level 1 reads index 0, and an out-of-range level gives 0.
-			if (MineLin.CheckArrayBound(levelRequiredItemCountArray, level-1))
+			if (TMTools.CheckArrayBound(levelRequiredItemCountArray, level-1))
 			{
 				return levelRequiredItemCountArray[level-1];
 			}

@@ -124,7 +124,7 @@ namespace AldaRix.GameLogic
             if (!string.IsNullOrEmpty(Throne))
             {
                 // Only filled when Throne is set; otherwise throneIdArray stays null.
-                throneIdArray = Mellalia.Contract.TMTools.ParseStringToIntArray(Throne, '|');
+                throneIdArray = TMTools.ParseStringToIntArray(Throne, '|');
             }
 		}
 

@@ -24,7 +24,7 @@ namespace AldaRix.GameLogic
         public string MaterialItemName1 { get { return MultiLangModule.GetLangConfig(m_MaterialItemName1); } }
         public string m_MaterialItemName2;
         public string MaterialItemName2 { get { return MultiLangModule.GetLangConfig(m_MaterialItemName2); } }
-        public int[] ItemsID;
+        public List<int> ItemsID;
         public int[] ItemsStar;
         public List<int> ProduceChildrenFormula;
 
@@ -39,7 +39,7 @@ namespace AldaRix.GameLogic
             m_Material = xml.GetAttributeStr("Material");
             m_MaterialItemName1 = xml.GetAttributeStr("MaterialItemName1");
             m_MaterialItemName2 = xml.GetAttributeStr("MaterialItemName2");
-            ItemsID = xml.GetAttributeIntArray("ItemsID", ',');
+            ItemsID = xml.GetAttributeIntList("ItemsID", ',');
             ItemsStar = xml.GetAttributeIntArray("ItemsStar", ',');
             ProduceChildrenFormula = xml.GetAttributeIntList("ProduceChildrenFormula", ',');
         }

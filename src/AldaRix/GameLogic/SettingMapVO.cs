@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using FlatBuffers;
 using Framework;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Global;
+using static AldaRix.GameFramework.Global;
 using ZalbeRia;
 using Mellalia.Xml;
 

@@ -22,6 +22,11 @@ namespace AldaRix.GameLogic
         #region fb
         public Table __p;
         public static readonly string MAIN_TYPE_ICON_PATH = "/Game/UI/Atlas/0_20/RenWuIcon/Frames/Zhujiem_Basic_png";
+        /// <summary>
+        /// Target kinds for Super.AutoFindRoad: walk to a monster point, or to an NPC to talk.
+        /// </summary>
+        public const int KillMonster = 2;
+        public const int NPC = 3;
 
         public int GetID() { return ID; }
         /// <summary>
@@ -1806,7 +1811,7 @@ namespace AldaRix.GameLogic
             {
                 // A new Random is seeded from the clock on each call. Calls made in quick
                 // succession can therefore pick the same position.
-                Random rnd = new Random();
+                System.Random rnd = new System.Random();
                 int n = rnd.Next(KillMonsterPositionForList.Count);
                 return KillMonsterPositionForList[n];
             }

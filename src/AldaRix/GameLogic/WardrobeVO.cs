@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Mellalia.Xml;
-using AldaRix.GameFramework.Global;
+using static AldaRix.GameFramework.Global;
 
 namespace AldaRix.GameLogic
 {

@@ -210,7 +210,7 @@ namespace AldaRix.GameLogic
 				if (listSpShowLevel == null)
 				{
 					// The value is parsed once from a '|'-separated list and then cached.
-					listSpShowLevel = MineLin.StringToIntList(this.SpShowLevel, '|');
+					listSpShowLevel = TMTools.StringToIntList(this.SpShowLevel, '|');
 				}
 				return listSpShowLevel;
 			}

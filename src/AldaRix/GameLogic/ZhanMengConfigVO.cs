@@ -95,7 +95,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public void SetData(string NeiZhengGuanNum,int XiuJiaRenShu,int RenShuShangXian,int ShengJiZiJin,int DayWeiHu,int JiJinShangXian, string GongNengKaiFang,string ShengJiCaiLiao)
         {
-            string[] costInfos = string.IsNullOrEmpty(ShengJiCaiLiao) ? null : MineLin.ParseStringArray(ShengJiCaiLiao, '|');
+            string[] costInfos = string.IsNullOrEmpty(ShengJiCaiLiao) ? null : TMTools.ParseStringArray(ShengJiCaiLiao, '|');
             if (costInfos != null)
             {
                 foreach (var item in costInfos)
@@ -111,12 +111,12 @@ namespace AldaRix.GameLogic
                 }
             }
             MaxMember = RenShuShangXian;
-            ZhiWeiNums = MineLin.ParseStringToIntArray(NeiZhengGuanNum);
+            ZhiWeiNums = TMTools.ParseStringToIntArray(NeiZhengGuanNum);
             this.XiuJiaNum = XiuJiaRenShu;
             this.DayWeiHu = DayWeiHu;
             this.ShengJiZiJin = ShengJiZiJin;
             this.ZiJinShangXian = JiJinShangXian;
-            this.GongNengKaiFang.AddRange(MineLin.ParseStringToIntArray(GongNengKaiFang));
+            this.GongNengKaiFang.AddRange(TMTools.ParseStringToIntArray(GongNengKaiFang));
         }
 
         /// <summary>

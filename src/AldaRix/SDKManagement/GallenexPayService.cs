@@ -125,7 +125,7 @@ namespace AldaRix.SDKManagement
                             m_giftid = 0;
                         }
 
-                        WalletModule.CSWalletChargeFun(m_giftid);
+                        WalletModule.CSWalletChargeFun(m_giftid, 0);
                     }
 
                     msgBox.CloseWindow();   

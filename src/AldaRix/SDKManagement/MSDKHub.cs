@@ -1167,7 +1167,7 @@ namespace AldaRix.SDKManagement
                     return;
                 // Each SDK method reports through this one callback, and methodNameID selects the
                 // branch.
-                if (ret.methodNameID == (int)ESDKMethodName.TENCENT_SDK_MSDK_CheckGroup)
+                if (ret.methodNameID == (int)ESDKMethodName.GetGroupState)
                 {
                     //群信息回调
                     mGroupID = ret.groupID;
@@ -1180,7 +1180,7 @@ namespace AldaRix.SDKManagement
 
                     UIEventCenter.Instance.Execute(EventType.GetZhanMengGroupState);
                 }
-                else if (ret.methodNameID == (int)ESDKMethodName.TENCENT_SDK_MSDK_GetGroupRelation)
+                else if (ret.methodNameID == (int)ESDKMethodName.GetGroupRelation)
                 {
                     if (SDKInterface.Instance.Platform == ESDKPlatform.QQ)
                     {
@@ -1195,7 +1195,7 @@ namespace AldaRix.SDKManagement
                     }
                     UIEventCenter.Instance.Execute(EventType.GetZhanMengGroupState);
                 }
-                else if (ret.methodNameID == (int)ESDKMethodName.TENCENT_SDK_MSDK_CreateGroup)
+                else if (ret.methodNameID == (int)ESDKMethodName.CreateGroup)
                 {
                     //创建群后刷新群数据
                     if (ret.retCode == 0)
@@ -1232,12 +1232,12 @@ namespace AldaRix.SDKManagement
                         SDKInterface.Instance.GetGroupState(Global.Data.roleData.ZMData.BHID.ToString(), Global.Data.roleData.ZoneID.ToString());
                     UIEventCenter.Instance.Execute(EventType.ZhanMengCreateGroup);
                 }
-                else if (ret.methodNameID == (int)ESDKMethodName.TENCENT_SDK_MSDK_InviteToGroup)
+                else if (ret.methodNameID == (int)ESDKMethodName.RemindToBindGroup)
                 {
                     if (Global.Data.roleData != null && Global.Data.roleData.ZMData != null)
                         SDKInterface.Instance.GetGroupState(Global.Data.roleData.ZMData.BHID.ToString(), Global.Data.roleData.ZoneID.ToString());
                 }
-                else if (ret.methodNameID == (int)ESDKMethodName.TENCENT_SDK_MSDK_JoinGroup)
+                else if (ret.methodNameID == (int)ESDKMethodName.JoinGroup)
                 {
                     // The join event fires only on success, but the state is refreshed in every
                     // case.
@@ -1251,7 +1251,7 @@ namespace AldaRix.SDKManagement
                         SDKInterface.Instance.GetGroupState(Global.Data.roleData.ZMData.BHID.ToString(), Global.Data.roleData.ZoneID.ToString());
 
                 }
-                else if (ret.methodNameID == (int)ESDKMethodName.TENCENT_SDK_MSDK_SendMessageToGroup)
+                else if (ret.methodNameID == (int)ESDKMethodName.SendMessageToGroup)
                 {
                     if (ret.retCode == 0)
                     {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ZalbeRia;
+using MSDK = ZalbeRia.MSDK;
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;
 using Mellalia.Xml;

@@ -5,6 +5,7 @@ using AldaRix.GameFramework;
 using AldaRix.Tools.AvatarTool;
 using AldaRix.GameLogic;
 using ZalbeRia;
+using MSDK = ZalbeRia.MSDK;
 using Server.Tools;
 using AldaRix.Tools.MUTool;
 using System.Linq;

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.ModuleManager;
-using AldaRix.GameFramework.Network;
 using ProtoBuf;
 using Mellalia.Contract;
+using AldaRix;
 
 
 namespace Server.Data

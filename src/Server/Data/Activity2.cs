@@ -1,5 +1,4 @@
 using ProtoBuf;
-using Server.Protocol;
 using System;
 using System.Collections.Generic;
 using Server.Tools;

@@ -1,5 +1,4 @@
 using Server.Tools;
-using Server.Protocol;
 
 namespace Server.Data
 {

@@ -4,7 +4,6 @@ using System.Text;
 using ProtoBuf;
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;
-using UnityEngine;
 
 namespace Server.Data
 {

@@ -27,7 +27,7 @@ namespace Server.Data
         /// <summary>
         /// 兑换得到的精灵数据
         /// </summary>
-        [ProtoMember(2, TypeName = "Server.Data.FairyData")]
+        [ProtoMember(2)]
         public FairyData SingleData;        
     }
     /// <summary>

@@ -13,7 +13,7 @@ namespace Server.Data
         /// <summary>
         /// A batch update of fairy level, experience and combat, without the full FairyData.
         /// </summary>
-        [ProtoMember(1, TypeName = "Server.Data.FairyLevelInfo")]
+        [ProtoMember(1)]
         public List<FairyLevelInfo> FairyLevelInfo;
     }
     /// <summary>
@@ -55,7 +55,7 @@ namespace Server.Data
         /// <summary>
         /// Full data for a fairy that was just obtained.
         /// </summary>
-        [ProtoMember(1, TypeName = "Server.Data.FairyData")]
+        [ProtoMember(1)]
         public FairyData fairyData;
         /// <summary>
         /// Reason code for how the fairy was obtained.

@@ -175,7 +175,7 @@ namespace Server.Data
         /// <summary>
         /// TypeName is fixed so the wire type name stays the same even if the class is moved.
         /// </summary>
-        [ProtoMember(1, TypeName = "Server.Data.FairyData")]
+        [ProtoMember(1)]
         public List<FairyData> FairyDataList;
         /// <summary>
         /// 下一个成长倍升的时间

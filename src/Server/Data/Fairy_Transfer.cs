@@ -37,12 +37,12 @@ namespace Server.Data
         /// <summary>
         /// 新的转移后的源精灵数据
         /// </summary>
-        [ProtoMember(2, TypeName = "Server.Data.FairyData")]
+        [ProtoMember(2)]
         public FairyData SourceFairyData;
         /// <summary>
         /// 新的转移后的目标精灵数据
         /// </summary>
-        [ProtoMember(3, TypeName = "Server.Data.FairyData")]
+        [ProtoMember(3)]
         public FairyData TargetFairyData;
     }
     #endregion

@@ -25,5 +25,23 @@ namespace Server.Data
 
         [ProtoMember(7)]
         public int ChangeDaySysNum;
+
+        [ProtoMember(8)]
+        public int DayID;
+
+        [ProtoMember(9)]
+        public int StarCount;
+
+        [ProtoMember(10)]
+        public int QuickPassTimer;
+
+        [ProtoMember(11)]
+        public int AssistEnterNum;
+
+        [ProtoMember(12)]
+        public int AssistAwardNum;
+
+        [ProtoMember(13)]
+        public int LevelRec;
     }
 }

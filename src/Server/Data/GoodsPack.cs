@@ -4,8 +4,6 @@ using ProtoBuf.Meta;
 using System.Collections.Generic;
 using System.Net.Sockets;
 
-using Server.CmdProcesser;
-using Server.Protocol;
 using Server.Data;
 
 

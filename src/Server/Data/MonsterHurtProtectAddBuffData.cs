@@ -1,5 +1,4 @@
 using ProtoBuf;
-using AldaRix.Tools.DB;
 
 namespace Server.Data
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using Server.Data;
+using AldaRix;
 
 namespace Server.Data
 {

@@ -28,5 +28,8 @@ namespace Server.Data
 
         [ProtoMember(8)]
         public string roleName { get; set; }
+
+        [ProtoMember(9)]
+        public int league_ranking;
     }
 }

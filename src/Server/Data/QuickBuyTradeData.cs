@@ -5,5 +5,7 @@ namespace Server.Data
     [ProtoContract]
     public class QuickBuyTradeData
     {
+        [ProtoMember(1)]
+        public int GoodsID;
     }
 }

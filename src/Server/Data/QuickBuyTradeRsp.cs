@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace Server.Data
@@ -5,5 +6,13 @@ namespace Server.Data
     [ProtoContract]
     public class QuickBuyTradeRsp
     {
+        [ProtoMember(1)]
+        public int errorCode;
+
+        [ProtoMember(2)]
+        public int req_Type;
+
+        [ProtoMember(3)]
+        public List<QuickBuyTradeData> tradeInfos;
     }
 }

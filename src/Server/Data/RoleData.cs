@@ -5,10 +5,6 @@ using AldaRix.GameFramework;
 using System.IO;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
-using S_FS_Hotfix;
-using S_FS_HotfixMiddle;
-using AldaRix.GameLogic.NewSystem.ActivityCommonLogic;
-using AldaRix.GameLogic.PackageModule.ThreeDimensionalPackageModule.ThreeDimensionalPackageModuleData;
 
 namespace Server.Data
 {

@@ -2,11 +2,7 @@ using System.Text;
 
 using ProtoBuf;
 using Server.Tools;
-using Server.TCPSocket;
 using Mellalia.Contract;
-using Server.Tools.Pattern;
-using Mellalia.Contract.Const;
-using Server.Tools.ObjectPool;
 using AldaRix.GameFramework;
 
 namespace Server.Data

@@ -1,10 +1,6 @@
 using System.Net.Sockets;
 using ProtoBuf;
-using Server.CmdProcesser;
-using Server.Protocol;
 using Server.Tools;
-using Server.Tools.Pattern;
-using GameServer.Core.Executor;
 using Server.Tools;
 using Server.Data;
 using ProtoBuf.Meta;

@@ -887,7 +887,7 @@ namespace Server.Data
         /// TypeName ties the list element to Server.Data.DamageItem. Renaming or moving that class
         /// has to keep this string in step.
         /// </summary>
-        [ProtoMember(1, TypeName = "Server.Data.DamageItem")]
+        [ProtoMember(1)]
         public List<DamageItem> Items = null;
 
         [ProtoMember(2)]

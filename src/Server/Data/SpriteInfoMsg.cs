@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using ProtoBuf;
 using Server.Tools;
-using Server.TCPSocket;
 using Mellalia.Contract;
 using AldaRix.GameFramework;
 

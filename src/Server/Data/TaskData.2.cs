@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Server.Tools;
-using Server.Protocol;
 using ProtoBuf;
 
 namespace Server.Data

@@ -1,7 +1,6 @@
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
-using Server.Utils;
 using Mellalia.Contract;
 
 namespace Server.Data

@@ -212,7 +212,7 @@ namespace Server.Data
         /// TypeName must keep naming Server.Data.TitlesData, so renaming or moving the class means
         /// updating this string as well.
         /// </summary>
-        [ProtoMember(1, TypeName = "Server.Data.TitlesData")]
+        [ProtoMember(1)]
         public List<TitlesData> listValue;
     }
 }

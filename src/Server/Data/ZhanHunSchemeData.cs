@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using Server.Protocol;
 using Server.Data;
 
 namespace Server.Data

@@ -1,7 +1,17 @@
-// Stands in for the sign-in and billing SDK: a request the game hands the billing SDK.
+// Stands in for the sign-in and billing SDK: what the game hands the billing SDK for a payment.
 namespace ZalbeRia.MSDK
 {
     public class BasePayRequest
     {
+        public string offerId;
+        public string openId;
+        public string openkey;
+        public string sessionId;
+        public string sessionType;
+        public string zoneId;
+        public string goodsZoneId;
+        public string pf;
+        public string pfKey;
+        public string payChannel;
     }
 }

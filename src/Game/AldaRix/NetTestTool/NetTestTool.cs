@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Reflection;
 using ZalbeRia;
+using Server.Tools;
 
 namespace Game.AldaRix.NetTestTool
 {
@@ -99,7 +100,7 @@ namespace Game.AldaRix.NetTestTool
                         JsonReader reader2 = new JsonReader(data.SendStructPararValue);
                         Debug.Log(" Game | SendMessage | 3 ");
                         // Nothing is sent if the JSON reads back as null.
-                        object inObj2 = JsonMapper.ReadValue(arg0Type, reader2);
+                        object inObj2 = JsonMapper.ToObject(data.SendStructPararValue, arg0Type);
                         Debug.Log(" Game | SendMessage | 4 |"+ inObj2);
                         if (inObj2 != null)
                         {

@@ -3253,5 +3253,117 @@ namespace ILRuntime.Runtime.Generated
             var result_of_this_method = global::AldaRix.GameFramework.Global.GoldGoodsId;
             return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* SafeRunAction_107(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method;
+            ILRuntime.Runtime.Stack.StackObject* __ret = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 5);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+            global::ZalbeRia.Vector2 @t4 = (global::ZalbeRia.Vector2)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::ZalbeRia.Vector2), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 2);
+            global::ZalbeRia.Vector2 @t3 = (global::ZalbeRia.Vector2)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::ZalbeRia.Vector2), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 3);
+            global::ZalbeRia.Vector2 @t2 = (global::ZalbeRia.Vector2)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::ZalbeRia.Vector2), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 4);
+            global::PELLAREX.Widget @t1 = (global::PELLAREX.Widget)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::PELLAREX.Widget), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 5);
+            global::System.Action<global::PELLAREX.Widget, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2> @action = (global::System.Action<global::PELLAREX.Widget, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::System.Action<global::PELLAREX.Widget, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            global::AldaRix.GameFramework.Global.SafeRunAction<global::PELLAREX.Widget, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>(@action, @t1, @t2, @t3, @t4);
+            return __ret;
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* SafeRunAction_108(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method;
+            ILRuntime.Runtime.Stack.StackObject* __ret = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 4);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+            global::ZalbeRia.Vector2 @t3 = (global::ZalbeRia.Vector2)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::ZalbeRia.Vector2), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 2);
+            global::ZalbeRia.Vector2 @t2 = (global::ZalbeRia.Vector2)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::ZalbeRia.Vector2), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 3);
+            global::ZalbeRia.Vector2 @t1 = (global::ZalbeRia.Vector2)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::ZalbeRia.Vector2), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 4);
+            global::System.Action<global::ZalbeRia.Vector2, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2> @action = (global::System.Action<global::ZalbeRia.Vector2, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::System.Action<global::ZalbeRia.Vector2, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            global::AldaRix.GameFramework.Global.SafeRunAction<global::ZalbeRia.Vector2, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>(@action, @t1, @t2, @t3);
+            return __ret;
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* SafeRunAction_109(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method;
+            ILRuntime.Runtime.Stack.StackObject* __ret = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 4);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+            global::ZalbeRia.Vector2 @t3 = (global::ZalbeRia.Vector2)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::ZalbeRia.Vector2), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 2);
+            global::ZalbeRia.Vector2 @t2 = (global::ZalbeRia.Vector2)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::ZalbeRia.Vector2), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 3);
+            global::PELLAREX.Widget @t1 = (global::PELLAREX.Widget)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::PELLAREX.Widget), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 4);
+            global::System.Action<global::PELLAREX.Widget, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2> @action = (global::System.Action<global::PELLAREX.Widget, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::System.Action<global::PELLAREX.Widget, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            global::AldaRix.GameFramework.Global.SafeRunAction<global::PELLAREX.Widget, global::ZalbeRia.Vector2, global::ZalbeRia.Vector2>(@action, @t1, @t2, @t3);
+            return __ret;
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* GetDamageFontString_105(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method;
+            ILRuntime.Runtime.Stack.StackObject* __ret = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 3);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+            string @text2 = (string)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(string), ILRuntime.Runtime.Stack.StackObject.ToObject(ILRuntime.Runtime.Intepreter.ILIntepreter.GetObjectAndResolveReference(ptr_of_this_method), __domain, __mStack));
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 2);
+            string @text1 = (string)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(string), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 3);
+            global::AldaRix.GameCore.DmgInfoType @type = (global::AldaRix.GameCore.DmgInfoType)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::AldaRix.GameCore.DmgInfoType), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            var result_of_this_method = global::AldaRix.GameFramework.Global.GetDamageFontString(@type, @text1, out @text2);
+
+            // The out value goes back where the reference on the stack points.
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+            ILRuntime.Runtime.Stack.StackObject* ___dst_text2 = ILRuntime.Runtime.Intepreter.ILIntepreter.ResolveReference(ptr_of_this_method);
+            if (___dst_text2->ObjectType >= ILRuntime.Runtime.Stack.ObjectTypes.Object)
+                __mStack[___dst_text2->Value] = @text2;
+            else
+                ILRuntime.Runtime.Intepreter.ILIntepreter.UnboxObject(___dst_text2, @text2, __mStack, __domain);
+            __intp.Free(ptr_of_this_method);
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
     }
 }

@@ -63,9 +63,13 @@ namespace ILRuntime.Runtime.Enviorment
 
         /// <summary>
         /// Reads the hot-update assembly, with its debug symbols when a symbol stream is given.
+        /// Without an assembly (a null stream) the domain holds no hot-update classes, and names
+        /// resolve to CLR types only.
         /// </summary>
         public void LoadAssembly(Stream stream, Stream symbol, ISymbolReaderProvider symbolReader)
         {
+            if (stream == null)
+                return;
             var dll = new MemoryStream();
             stream.CopyTo(dll);
             if (symbol != null && symbolReader != null)

@@ -1,0 +1,8 @@
+namespace AldaRix.SDKManagement
+{
+    public enum GallenexTransactionType
+    {
+        ChargeMoney,
+        BuyGoods
+    }
+}

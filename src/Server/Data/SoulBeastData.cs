@@ -1,9 +1,0 @@
-using ProtoBuf;
-
-namespace Server.Data
-{
-    [ProtoContract]
-    public class SoulBeastData
-    {
-    }
-}
