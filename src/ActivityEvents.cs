@@ -91,7 +91,43 @@ public enum ActivityId
 	/// <summary>
 	/// Max is 66, one past Backup10. It stays a bound only while new members go above it.
 	/// </summary>
-	Max
+	Max,
+	GuaiWuJiHui,
+	GuanGuanJiuSheXian,
+	GuangMang,
+	KuaFuBiWu,
+	LieMoTaLu,
+	LoveNations,
+	PersonalFuBen,
+	Rare_BOSS,
+	RealTimeZhanMengQieCuo,
+	SDKPrivileges,
+	SGDJ_AIDA,
+	SGDJ_KINGS,
+	TianChongLin,
+	TianHuoZhuXing,
+	TianShenLvLi,
+	WBZhiDing,
+	WEAK_BOSS,
+	WaSiKnight,
+	WorldBoss2,
+	WorldBoss3,
+	XuanLing,
+	YongZhe_ZhanChang,
+	YunYingHuoDongFenQiChongZhi,
+	YunYingHuoDongJieRiYouHui,
+	YunYingHuoDongTeHuiShangDian,
+	ZQQiangDao,
+	ZQSheGong,
+	ZQShouCheng,
+	ZhanMengShiLian,
+	ZhanYaoChangHuangYuanZhan,
+	DiGuoXunLuo = EmpirePatrol,
+	EscortActivity = Escort,
+	MingXiangXiuLian = MingXiang,
+	PetMiJing = PetMJ,
+	ShiLiRenWu = EmpireTask,
+	WaterCrystal = ShuiJingHuanJing
 }
 public enum ActivityRedDotType
 {
@@ -99,7 +135,11 @@ public enum ActivityRedDotType
 	DailyTarget,
 	Other,
 	MopUp,
-	Max
+	Max,
+	CanPlay = EraActivity,
+	ActivityPoint = DailyTarget,
+	CanGoto = Other,
+	CanMopUp = MopUp
 }
 public enum EraInvokeMethod
 {

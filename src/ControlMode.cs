@@ -7,7 +7,9 @@ public enum ETargetPos
 	SelfCurrentPos,
 	LockTarget,
 	Mouse,
-	SelfStartPos
+	SelfStartPos,
+	Buble,
+	Sphere
 }
 public enum BuffDurType
 {

@@ -6,5 +6,6 @@ public enum EJewelType
 	/// <summary>
 	/// The explicit 3 matches this member's position, so it only pins the code.
 	/// </summary>
-	EOriginal = 3
+	EOriginal = 3,
+	EJEWELTYPE_BLUE
 }

@@ -11,7 +11,8 @@ public enum FashionType
 	Wing,
 	FootEffect,
 	Throne,
-	XingHuan
+	XingHuan,
+	HunQi = 9
 }
 /// <summary>
 /// These codes differ from FashionType: Wing is 4 here but 7 there.

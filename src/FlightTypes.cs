@@ -16,7 +16,8 @@ public enum FlyState
 	Glide,
 	JumpFall,
 	GlideLanding,
-	None
+	None,
+	JumpFalling = JumpFall
 }
 public enum FlyAnType
 {

@@ -22,6 +22,8 @@ public enum GoodsOwnerTypes
     SelfRuneBag = 29,
     Archangel = 30, //天使使用物品
     XiangQianGem = 31,//镶嵌宝石
+    Bag = SelfBag,
+    Role = OtherRole,
 };
 
 /// <summary>
@@ -243,6 +245,10 @@ public enum InteractOption
 {
     Start,
     End,
+    Selected = Start,
+    Closed = End,
+    REQUEST = Start,
+    DROP_END = End,
 }
 
 
@@ -433,6 +439,10 @@ public enum ItemCategories
 
     //副本素材
     ExcellentExchange = 128,//卓越材料
+    EquipRing = JieZhi,
+    Mount = ZuoJi,
+    Pet = ChongWu,
+    Throne = ThroneComponent,
 }
 
 public enum ItemTypes
@@ -501,7 +511,16 @@ public enum MainProp
     Strength = 9995,
     Intelligence = 9996,
     Dexterity = 9997,
-    Constitution = 9998
+    Constitution = 9998,
+    MaxHp,
+    CV_Range,
+    BoWu_Range,
+    Attack_Range,
+    MagAtk_Range,
+    FruitStrength,
+    FruitDexterity,
+    FruitIntelligence,
+    FruitConstitution
 
 }
 
@@ -568,6 +587,9 @@ public enum MapPointType
     UnderCityMonster,
 
     None,
+    CrystalElite = FogSiteTreasureBox2,
+    CrystalTreasure = FogSiteTreasureBox3,
+    UnderCityTeleportGate = UnderCityTeleport,
 
 };
 
@@ -605,6 +627,8 @@ public enum MapTypes
     /// Takes 42, one past ZhanMengLingDi, not the number of map types.
     /// </summary>
     Max,
+    Plot,
+    Dream = DreamMap,
 }
 
 /// <summary>
@@ -621,6 +645,10 @@ public enum ModGoodsTypes
     ModValue = 3,
     Destroy = 4,
     SaleToNpc = 5, // 卖给NPC。
+    Default,
+    EquipUnloadToSlot,
+    EquipLoadFromSlot,
+    EquipLoadOfInherit,
 };
 
 /// <summary>
@@ -718,6 +746,53 @@ public enum MoneyTypes
 
     RMB = 200,
     Error = 201,
+    Archangel,
+    COIN,
+    CangKuHei,
+    CangKuHong,
+    CangKuLv,
+    CatchPigCoin,
+    ClanAreTokenAfter,
+    ClanAreTokenBefore,
+    Coins,
+    DaojiCoin,
+    DeadTrainingGold,
+    Godhead,
+    GuildExperience,
+    GuildGongxun,
+    GuildJiangong,
+    HonorForAddiction,
+    IntegralZhiDouBind,
+    KfwuHunBiType,
+    KuaFuDBXiuWei,
+    LimitCoin,
+    NewYuanVasCoin,
+    PeakAreanScore,
+    QianMingJinbi,
+    RadiationHarm,
+    RongYuDian,
+    SevenDayCoin,
+    SuperNiuZhuanCoin,
+    T_ZHAN_QU_POINT,
+    TuCaoYuanbao,
+    UnBindBindJinBi,
+    WorldBossXpType,
+    YaoShi,
+    eCoin,
+    eHYBCoin,
+    green_diamond,
+    MoneyTypeEnd,
+    ArchangelFragement = ArchangelFragment,
+    Diamond = GoldenDiamond,
+    Yuanbao = GoldenDiamond,
+    BindMoney = BindJinBi,
+    Gold = JinBi,
+    TongQian = JinBi,
+    JinMang = DoubleJinBi,
+    MTYPE_RESOURCE = JinBi,
+    MTYPE_SILVER = DoubleJinBi,
+    Experience = Exp,
+    T_BIND_GOLD = BindJinBi,
 }
 
 public enum MonsterTypes
@@ -807,7 +882,8 @@ public enum MonsterTypes
     Preserve3007 = 3007,
     Preserve3008 = 3008,
     Preserve3009 = 3009,
-    Preserve3010 = 3010
+    Preserve3010 = 3010,
+    EventCollectNoStop
 }
 public enum MopUpShowType
 {
@@ -856,6 +932,8 @@ public enum NPCTaskStates
     DOINGTASK = 2,
     OKTASK = 3,
     NOTCONDDITION = 4,
+    ACCEPTED = DOINGTASK,
+    COMP = OKTASK,
 }
 // NameTaskStateType repeats the enum in NamedTaskStateMachine.cs, the one built.
 #if false
@@ -1032,6 +1110,11 @@ public enum Occupation
     /// Count of occupations 0 to 5; None = -1 falls outside the range.
     /// </summary>
     MaxOccupation = 6,
+    Magic,
+    Sword,
+    MagicKnight,
+    Hunter,
+    Barbarian = 3,
 }
 public enum OperateWays
 {
@@ -1261,6 +1344,7 @@ public enum RoleCommonUseIntParamsIndexs
     PortableBag1IsOpen, // 随身背包1是否开放
     HistoryGetAngelEquip, //是否获得过大天使之翼装备
     RefineSecondExclusiveId,//第二个专属值
+    ShenQiLv = ShenQiLevel,
 }
 public enum RoleSex
 {
@@ -1344,6 +1428,26 @@ public enum SaleGoodsConsts
     UniqueSkillFragmentBag = 1027, //无双技能碎片
     GemElementBag = 1028, // 宝石元素修改背包
     HorseEquipBag = 1029, //坐骑装备的背包
+    Equip,
+    Crystal,
+    Skill_Book,
+    Stone_Bag,
+    BackUp_Bag,
+    Inventory2,
+    Inventory3,
+    Ride,
+    Ride_Equip_Bag,
+    BagXunBao,
+    BindDiamond,
+    Inventory = BagGoodsID,
+    Storage = CangKu1,
+    WareHouse2 = CangKu2,
+    WareHouse3 = CangKu3,
+    WareHouse4 = CangKu4,
+    BagChouJiang = ChouJiangBag,
+    LingYu_Bag = LingYuBag,
+    Pet = PetBagGoodsID,
+    Element_Equip_Bag = UsingElementBaoShiSite,
 };
 public enum SceneStates
 {
@@ -1365,7 +1469,9 @@ public enum SceneStates
     /// <summary>
     /// Same value as Remain; comparing against either name gives the same result.
     /// </summary>
-    BOSS = 202
+    BOSS = 202,
+    Normal,
+    NORMAL_ACTION_STATE
 };
 public enum SeasonDetailState
 {

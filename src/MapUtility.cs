@@ -8,7 +8,9 @@ public enum EnvPeriod
 	Dawn,
 	Daylight,
 	Sunset,
-	Night
+	Night,
+	Day = Daylight,
+	Dust = Sunset
 }
 /// <summary>
 /// Sunday is 0, so an unset value reads as Sunday.

@@ -40,6 +40,8 @@ public enum TipsType
     XingHun = 2,
     WingSkill = 3,
     Rune = 4,
+    WingEquip,
+    RUNE = Rune,
 }
 
 public enum TitleTabTypes

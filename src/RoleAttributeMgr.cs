@@ -366,7 +366,11 @@ public enum ExtProp
 	/// <summary>
 	/// Max is 346, one past DownResistance. None (-1) falls below the range 0 to Max.
 	/// </summary>
-	Max = 346
+	Max = 346,
+	Strength,
+	Dexterity,
+	Intelligence,
+	Constitution
 }
 public enum EFunctionType
 {

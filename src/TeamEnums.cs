@@ -141,4 +141,7 @@ public enum TeamTargetType
     GoldenArmyCS16 = 165,
     GoldenArmyCS17 = 166,
     GoldenArmyCS18 = 167,
+    Map,
+    Lottery,
+    AutoZhaoDuiCopy,
 }

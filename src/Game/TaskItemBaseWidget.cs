@@ -300,7 +300,7 @@ using PELLAREX;
                     }
                     mCompleteEffect.Visibility = UIVisibility.SelfHitTestInvisible;
                 }
-                else if (task.IsTargetType1(AldaRix.GameLogic.TaskTargetType.Target_InPlayerInteract))
+                else if (task.IsTargetType1((int)AldaRix.GameLogic.TaskTargetType.Target_InPlayerInteract))
                 {
                     // During an interaction, both the text and the bar count down instead of
                     // showing a count.

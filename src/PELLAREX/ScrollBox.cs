@@ -69,12 +69,12 @@ namespace PELLAREX
         /// Forwards the widget's native pointer; unlike ScrollWidgetIntoViewWidget, a zero pointer
         /// is not filtered out here.
         /// </summary>
-        public void ScrollWidgetIntoView(PrefabWidget MainWindow, bool animateScroll, EDescendantScrollDestination scrollDestination)
+        public void ScrollWidgetIntoView(PrefabWidget MainWindow, bool animateScroll = false, EDescendantScrollDestination scrollDestination = EDescendantScrollDestination.IntoView)
         {
             ScrollWidgetIntoView(MainWindow.m_CachedPtr, animateScroll, scrollDestination);
         }
 
-        public void ScrollWidgetIntoView(IntPtr widgetToFind, bool animateScroll, EDescendantScrollDestination scrollDestination)
+        public void ScrollWidgetIntoView(IntPtr widgetToFind, bool animateScroll = false, EDescendantScrollDestination scrollDestination = EDescendantScrollDestination.IntoView)
         {
             Internal_ScrollWidgetIntoView(m_CachedPtr, widgetToFind, animateScroll, (int)scrollDestination);
         }

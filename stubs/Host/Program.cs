@@ -1,7 +1,8 @@
 // Stands in for the engine: the program that embeds Mono and runs the game's scripts. It loads
 // Game.dll, registers every InternalCall method in it with Mono as a native no-op answering zero
-// of the method's return kind, then calls AldaRix.EngineFramework's private static hooks as the
-// engine does. Usage: Host.exe [Game.dll] [--frames N] [--fps N] [--level NAME]
+// of the method's return kind (or with the managed stand-in "<Type>Native" where stubs/ has one),
+// then calls AldaRix.EngineFramework's private static hooks as the engine does.
+// Usage: Host.exe [Game.dll] [--frames N] [--fps N] [--level NAME]
 //   [--key NAME:EVENT] [--axis NAME:VALUE] [--click X,Y] [--pause] [--resume]
 // Input is delivered in the order given, one item before each frame's OnUpdate.
 using System;
@@ -19,6 +20,7 @@ namespace Host
     public static class InternalCalls
     {
         [DllImport("__Internal")] static extern void mono_add_internal_call(string name, IntPtr method);
+        [DllImport("__Internal")] static extern void mono_dangerous_add_raw_internal_call(string name, IntPtr method);
         [DllImport("__Internal")] static extern IntPtr mmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
         [DllImport("libgcc_s.so.1")] static extern void __clear_cache(IntPtr begin, IntPtr end);
 
@@ -50,6 +52,14 @@ namespace Host
                         foreach (var (m, s) in overloads.Zip(stub, (m, s) => (m, s)))
                             mono_add_internal_call(overloads.Key + "(" + string.Join(",", m.GetParameters().Select(p => Desc(p.ParameterType))) + ")", s);
                     mono_add_internal_call(overloads.Key, stub[0]);
+                    // A stand-in "<Type>Native" in the game's stubs with a static method of the same name and
+                    // parameters answers the call in managed code (raw: it runs without leaving managed mode).
+                    foreach (var m in overloads)
+                    {
+                        var native = game.GetType(m.DeclaringType.FullName + "Native")?.GetMethod(m.Name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static, null, m.GetParameters().Select(p => p.ParameterType).ToArray(), null);
+                        if (native != null)
+                            mono_dangerous_add_raw_internal_call(overloads.Key + "(" + string.Join(",", m.GetParameters().Select(p => Desc(p.ParameterType))) + ")", native.MethodHandle.GetFunctionPointer());
+                    }
                 }
             }
         }

@@ -92,6 +92,14 @@ namespace PELLAREX
             Internal_ResetToOriginal(m_CachedPtr);
         }
 
+        /// <summary>
+        /// Puts every animation of the prefab back to its start.
+        /// </summary>
+        public void ResetAnimation()
+        {
+            Internal_ResetAnimation(m_CachedPtr);
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern IntPtr Internal_LoadUI(string path, bool async, bool loadImmediatly);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -108,5 +116,7 @@ namespace PELLAREX
         private static extern bool Internal_IsVisibleRecursive(IntPtr self, IntPtr widget);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_ResetToOriginal(IntPtr self);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        private static extern void Internal_ResetAnimation(IntPtr self);
     }
 }

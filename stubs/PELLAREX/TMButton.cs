@@ -90,6 +90,14 @@ namespace PELLAREX
             SetPressedSprite(path, isTexture);
         }
 
+        /// <summary>
+        /// matchSize is for images; a button keeps its own size.
+        /// </summary>
+        public void SetSprite(string path, bool matchSize, bool isTexture)
+        {
+            SetSprite(path, isTexture);
+        }
+
         public void SetNormalSprite(string path, bool isTexture = false)
         {
             InternalSetSprite(m_CachedPtr, EUIButtonType.ENormal, path, isTexture);

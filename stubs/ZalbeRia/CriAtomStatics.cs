@@ -12,11 +12,11 @@ namespace ZalbeRia
         [MethodImpl(MethodImplOptions.InternalCall)]
         public static extern void PreloadSoundCue(string cue, CriCueCacheType cacheType);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public static extern long PlayCue3DAsync(string cue, Vector3 position, Vector3 eulerAngles, float volume = 1f);
+        public static extern int PlayCue3DAsync(string cue, Vector3 position, Vector3 eulerAngles, float volume = 1f);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public static extern long PlayCue3D(string cue, Vector3 position, Vector3 eulerAngles, float volume = 1f);
+        public static extern int PlayCue3D(string cue, Vector3 position, Vector3 eulerAngles, float volume = 1f);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public static extern void StopCuePlayer(long player);
+        public static extern void StopCuePlayer(int player);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public static extern void SetVolume(string category, float volume);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -7,12 +7,16 @@ namespace ZalbeRia
     public static class TMMoviePlayer
     {
         /// <summary>
-        /// onFinish gets whether the movie played.
+        /// onStart gets whether the movie started, so its texture can be bound; a looped movie
+        /// plays until StopMovie.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public static extern void Play(string path, Action<bool> onFinish);
+        public static extern void Play(string path, Action<bool> onStart, bool loop = false);
+        /// <summary>
+        /// Like Play, and onEnd is told when the movie has ended.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public static extern void PlayEnd(string path, Action<bool> onFinish);
+        public static extern void PlayEnd(string path, Action<bool> onStart, bool loop, Action<bool> onEnd);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public static extern void StopMovie(string path = null);
     }

@@ -77,7 +77,7 @@ namespace AldaRix.FlyGame
         {
             get
             {
-                return BaseData.LifeV;
+                return (float)BaseData.LifeV;
             }
         }
 
@@ -85,7 +85,7 @@ namespace AldaRix.FlyGame
         {
             get
             {
-                return BaseData.MaxLifeV;
+                return (float)BaseData.MaxLifeV;
             }
         }
 

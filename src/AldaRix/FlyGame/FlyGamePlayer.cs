@@ -87,7 +87,7 @@ namespace AldaRix.FlyGame
 
 			// If the role body is already loaded, finish setup now; otherwise the same handler
 			// runs once loading completes.
-			if (Sprite.SpriteType == ESpriteClass.Role && Sprite.Animation)
+			if ((Sprite.SpriteType == GSpriteTypes.Leader || Sprite.SpriteType == GSpriteTypes.Other) && Sprite.Animation)
 			{
 				OnRoleBodyLoadComplete(Sprite);
 			}
@@ -404,7 +404,7 @@ namespace AldaRix.FlyGame
             FlyGameScene.Instance.Contex.Monsters.TryGetValue(targetID, out monster);
 			if (!syncServer)
 			{
-                mCurrentActPlayer = ActEffectManager.Instance.PlayAct(vo.GetEffectGroupID, skillID, Sprite, targetID, mWorldPosition, mWorldPosition, Sprite.RootTrans.rotation, false, Sprite.SpriteType == ESpriteClass.Role ? ActParticleLimitType.Player : ActParticleLimitType.Monster, false);
+                mCurrentActPlayer = ActEffectManager.Instance.PlayAct(vo.GetEffectGroupID, skillID, Sprite, targetID, mWorldPosition, mWorldPosition, Sprite.RootTrans.rotation, false, (Sprite.SpriteType == GSpriteTypes.Leader || Sprite.SpriteType == GSpriteTypes.Other) ? ActParticleLimitType.Player : ActParticleLimitType.Monster, false);
                 if (mCurrentActPlayer == null)
                 {
                     Debug.LogError("No Effect config for Skill " + skillID);

@@ -8,6 +8,7 @@ namespace AldaRix.FlyGame
     using AldaRix.Network;
     using ProtoBuf.Serializers;
     using Server.Data;
+    using Server.Tools;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
@@ -1176,7 +1177,7 @@ namespace AldaRix.FlyGame
             byte[] p = DataHelper.ObjectToBytes<FlyGameEntityMoveToData>(moveData);
 
             var cmd = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, p, 0, p.Length,
-                (int)(TCPGameClientCmds.CMD_SPR_3D_MOVE));
+                (int)(TCPGameServerCmds.CMD_SPR_3D_MOVE));
             GameInstance.Game.GameClient.SendData(cmd);
         }
 
@@ -1193,7 +1194,7 @@ namespace AldaRix.FlyGame
             byte[] p = DataHelper.ObjectToBytes<SCFlyGameSprMoveEnd>(stopData);
 
             var cmd = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, p, 0, p.Length,
-                (int)(TCPGameClientCmds.CMD_SPR_3D_MOVEEND));
+                (int)(TCPGameServerCmds.CMD_SPR_3D_MOVEEND));
             GameInstance.Game.GameClient.SendData(cmd);
         }
 
@@ -1216,7 +1217,7 @@ namespace AldaRix.FlyGame
             attackData.clientTicks = TimeManager.GetCorrectLocalTime();
 
             byte[] cmdData = attackData.toBytes();
-            TCPOutPacket cmd = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, cmdData, 0, cmdData.Length, (int)TCPGameClientCmds.CMD_SPR_ATTACK);
+            TCPOutPacket cmd = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, cmdData, 0, cmdData.Length, (int)TCPGameServerCmds.CMD_SPR_ATTACK);
             GameInstance.Game.GameClient.SendData(cmd);
         }
 
@@ -1226,7 +1227,7 @@ namespace AldaRix.FlyGame
             collectData.caiJiRoleID = monsterID;
             byte[] p = DataHelper.ObjectToBytes<CSCaiJiDataReq>(collectData);
             var cmd = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, p, 0, p.Length,
-                (int)TCPGameClientCmds.CMD_SPR_CAIJI);
+                (int)TCPGameServerCmds.CMD_SPR_CAIJI);
             GameInstance.Game.GameClient.SendData(cmd);
         }
 
@@ -1237,7 +1238,7 @@ namespace AldaRix.FlyGame
             req.MonsterRoleID = monsterID;
             byte[] p = DataHelper.ObjectToBytes<CSAirFightCollide>(req);
             var cmd = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, p, 0, p.Length,
-                (int)TCPGameClientCmds.CMD_AIRFIGHT_COLLIDE_MONSTER);
+                (int)TCPGameServerCmds.CMD_COPY_AIR_FIGHT_COLLIDE);
             GameInstance.Game.GameClient.SendData(cmd);
         }
         #endregion

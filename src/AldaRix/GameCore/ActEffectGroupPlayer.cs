@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
+using AldaRix.GameCore.Skills.Behaviours.Players.Effects;
 using ZalbeRia;
 
 namespace AldaRix.GameCore

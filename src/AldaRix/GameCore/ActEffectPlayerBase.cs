@@ -122,12 +122,12 @@ namespace AldaRix.GameCore
         public abstract void InternalUpdate();
         public abstract void OnStop();
         public abstract void Release(bool forceRemoveEffect);
-        public abstract void Pause();
-        public abstract void Resume();
+        public virtual void Pause() { }
+        public virtual void Resume() { }
         
         /// <summary>
         /// Let callers seek the effect to time t.
         /// </summary>
-        public abstract void SetTime(float t);
+        public virtual void SetTime(float t) { }
     }
 }

@@ -119,6 +119,10 @@ namespace AldaRix.GameCore
         {
             return PlayAct(groupID, skillId, invoker, ObjectsManager.FindSprite(targetID), invokePos, targetPos, castRotation, isUI, limitType, isJoystick);
         }
+        public ActEffectGroupPlayer PlayAct(int groupID, int skillId, GSprite invoker, GSprite target, Vector3 invokePos = default(Vector3))
+        {
+            return PlayAct(groupID, skillId, invoker, target, invokePos, Vector3.zero, Quaternion.identity);
+        }
         /// <summary>
         /// Takes a player from the pool or makes a new one. Limited players beyond their cap still
         /// play, but with particles disabled. Each call gets the next EffectUID.

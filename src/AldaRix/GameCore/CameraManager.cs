@@ -1177,7 +1177,7 @@ namespace AldaRix.GameCore
             if (!leader.RoleAction.IsOnGround)
                 return false;
 
-            if (leader.RoleAction.ActiveChildState != EStateIdleRun.EIdle || leader.IsAutoFindRoad)
+            if (leader.RoleAction.ActiveChildState != GActions.Stand || leader.IsAutoFindRoad)
                 return false;
 
             if (!GameModeBehaviour.CanSwitchToSafeRegionCamera())

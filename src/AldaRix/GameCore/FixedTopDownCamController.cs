@@ -1,5 +1,6 @@
 namespace AldaRix.GameCore
 {
+    using AldaRix.GameLogic;
     using ZalbeRia;
 
 

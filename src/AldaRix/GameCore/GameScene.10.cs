@@ -6,6 +6,7 @@ using AldaRix.Core;
 using AldaRix.GameCore;
 using AldaRix.Grid;
 using AldaRix.GameFramework;
+using Framework.Hotfix;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
 using SOPackFmt;

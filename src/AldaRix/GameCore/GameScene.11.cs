@@ -728,7 +728,7 @@ namespace AldaRix.GameCore
         public void ClickSceneSprite(long roleID)
         {
             ISceneObject sprite = null;
-            sprite = GameFramework.ObjectsManager.FindObject(roleID);
+            sprite = ObjectsManager.FindObject(roleID);
 
             GSprite touchedSprite = sprite as GSprite;
 
@@ -749,7 +749,7 @@ namespace AldaRix.GameCore
                     {
                         // 点击地图传送点自动寻路
                         GameInstance.Game.GameScene.AutoFindRoad(GameFramework.Global.Data.roleData.MapCode, teleport.Coordinate);
-                        AldaRix.GameLogic.GuideArrawManager.Instance.NotifyTaskAutoFindPathGuide(Leader.RootTrans.position, teleport.Coordinate, false);
+                        GuideArrawManager.Instance.NotifyTaskAutoFindPathGuide(Leader.RootTrans.position, teleport.Coordinate, false);
                     }
                 }
                 return;
@@ -784,7 +784,7 @@ namespace AldaRix.GameCore
 								cajiMon.ClickMonster (sp.ExtensionID);
 							}
                             AutoFindRoad(GameFramework.Global.Data.roleData.MapCode, touchedSprite.Coordinate, 
-                                new AldaRix.GameLogic.DistOffsetPathModifier(LOGIC_TICK_CHECK_MILL), ExtActionTypes.EXTACTION_CAIJI);
+                                new DistOffsetPathModifier(LOGIC_TICK_CHECK_MILL), ExtActionTypes.EXTACTION_CAIJI);
                         }
                         // Gathering never leaves a combat selection behind.
                         AutoTargetSprite = null;
@@ -836,7 +836,7 @@ namespace AldaRix.GameCore
                     if (!Leader.RoleAction.IsOnGround && SettingMapVO.CanFly())
                     {
                         AutoFindRoad(GameFramework.Global.Data.roleData.MapCode, coord, 
-                            new AldaRix.GameLogic.DistOffsetPathModifier(LOGIC_TICK_CHECK_MILL), ExtActionTypes.EXTACTION_CAIJI);
+                            new DistOffsetPathModifier(LOGIC_TICK_CHECK_MILL), ExtActionTypes.EXTACTION_CAIJI);
                     }
                     else
                     {
@@ -857,7 +857,7 @@ namespace AldaRix.GameCore
 								cajiNPC.ClickSceneNPC (touchedSprite.RoleID);
 							}
 							AutoFindRoad(GameFramework.Global.Data.roleData.MapCode, touchedSprite.Coordinate, 
-                                new AldaRix.GameLogic.DistOffsetPathModifier(LOGIC_TICK_CHECK_MILL), ExtActionTypes.EXTACTION_CAIJI);
+                                new DistOffsetPathModifier(LOGIC_TICK_CHECK_MILL), ExtActionTypes.EXTACTION_CAIJI);
                         }
                     }
                 }
@@ -898,7 +898,7 @@ namespace AldaRix.GameCore
                         // Paths to the NPC, and the dialog action runs on arrival.
                         GameFramework.GameInstance.LocalData.TaskTargetNpcID = npcVo.ID; // 主要用于二次寻路(寻路结束开启对话框时目标变化)
 
-                        AutoFindRoad(GameFramework.Global.Data.roleData.MapCode, coord, new AldaRix.GameLogic.ToNpcPathModifier(npcVo.MapCode, npcVo.ID), ExtActionTypes.EXTACTION_NPCDLG);
+                        AutoFindRoad(GameFramework.Global.Data.roleData.MapCode, coord, new ToNpcPathModifier(npcVo.MapCode, npcVo.ID), ExtActionTypes.EXTACTION_NPCDLG);
                         GameFramework.GameInstance.Game.GameScene.SelectTargetNpcSprite = npcSp;
                     }
                 }

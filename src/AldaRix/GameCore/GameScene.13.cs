@@ -264,7 +264,7 @@ namespace AldaRix.GameCore
             // Point.zero means "no gate chosen", so a gate placed exactly at the origin would be
             // treated as none.
             bool hasDoorNpc = curRoadItem.GatePos != Point.zero;
-            ExtActionTypes extActionType = curRoadItem.MapID == Global.Data.roleData.MapCode ? GameInstance.LocalData.AutoRoadExtAction : ExtActionTypes.EXTACTION_NULL;
+            ExtActionTypes extActionType = curRoadItem.MapID == Global.Data.roleData.MapCode ? GameInstance.LocalData.AutoRoadExtAction : ExtActionTypes.EXTACTION_NONE;
 
             NPCInfoVO npcinfo = FlatBufferVO<NPCInfoVO>.Instance.GetData(GameInstance.LocalData.TargetExtensionID);
             if (npcinfo != null && npcinfo.IsGatherNPC)

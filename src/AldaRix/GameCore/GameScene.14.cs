@@ -1015,7 +1015,7 @@ namespace AldaRix.GameCore
                 StartAutoFly(path, extActionType);
         }
 
-        public void StartAutoFlyToTarget(AirPath path, ExtActionTypes extActionType)
+        public void StartAutoFlyToTarget(AirPath path, ExtActionTypes extActionType = ExtActionTypes.EXTACTION_NONE)
         {
             if (path != null && path.Count > 0)
             {

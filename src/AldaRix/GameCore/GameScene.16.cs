@@ -397,7 +397,7 @@ namespace AldaRix.GameCore
         /// <param name="startCoord">起始点坐标</param> 
         /// <param name="endCoord">终点坐标</param>
         /// <param name="gridValidator">用于验证当前格子点是否有障碍物</param>
-        public List<ANode> Find2DPath(GSprite sprite, Point endCoord, IPathModifier pathModifier, System.Func<GSprite, Point, bool> gridValidator, bool isCanFlyWithoutDistance = false)
+        public List<ANode> Find2DPath(GSprite sprite, Point endCoord, IPathModifier pathModifier = null, System.Func<GSprite, Point, bool> gridValidator = null, bool isCanFlyWithoutDistance = false)
         {
             return Find2DPath(sprite, sprite.Coordinate, endCoord, pathModifier, gridValidator, isCanFlyWithoutDistance);
         }
@@ -549,8 +549,8 @@ namespace AldaRix.GameCore
                 GetFarestGridToTarget(fromGrid, toGrid, sprite.StandLayer, out toGridTmp);
                 return CurrentMapData.Grid2CentiMeter(toGridTmp);
             }
-            byte regionMark = CurrentMapData.ContinueRegionMarks[fromGrid.X + fromGrid.Y * CurrentMapData.GridSizeXNum];
-            byte tagRegionMark = CurrentMapData.ContinueRegionMarks[toGrid.X + toGrid.Y * CurrentMapData.GridSizeXNum];
+            ushort regionMark = CurrentMapData.ContinueRegionMarks[fromGrid.X + fromGrid.Y * CurrentMapData.GridSizeXNum];
+            ushort tagRegionMark = CurrentMapData.ContinueRegionMarks[toGrid.X + toGrid.Y * CurrentMapData.GridSizeXNum];
             // Same region mark and a free target cell means the target is reachable by walking.
             if (isCanFlyWithoutDistance || (toGridValid && regionMark == tagRegionMark))
             {//一定可以走到的一个区域

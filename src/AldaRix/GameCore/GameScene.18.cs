@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using AldaRix.GameCore;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
+using Framework.Hotfix;
 using AldaRix.GameLogic;
 using Server.Data;
 using ZalbeRia;

@@ -415,7 +415,7 @@ namespace AldaRix.GameCore
                 // null check, so a missing config entry ends in an exception.
                 if (monsterVO.Select == 5 || monsterVO.Select == 6) return false;
                 //过滤bossboss
-				if (isAutoFighting && GameInstance.LocalData.AutoFightData.DontAttackBigBoss && MapGameModeUtil.GetMapSceneUIClass(-1) == MapSceneUnitTypes.NormalMap && monsterVO.MonsterType > 101 && monsterVO.MonsterType < 501)
+				if (isAutoFighting && GameInstance.LocalData.AutoFightData.DontAttackBigBoss && MapGameModeUtil.GetMapSceneUIClass(-1) == MapGameMode.Normal && monsterVO.MonsterType > 101 && monsterVO.MonsterType < 501)
                 {
                     return false;
                 }

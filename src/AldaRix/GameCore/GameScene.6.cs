@@ -353,7 +353,7 @@ namespace AldaRix.GameCore
             if (gridPos != npc.OldGrid)
             {
                 npc.OldGrid = gridPos;
-                npc.IsInWaterRegion = CurrentMapData.IsInWaterRegion(npc.Coordinate);
+                npc.IsInWaterRegion = CurrentMapData.IsInWaterRegion(npc.Coordinate, npc.StandLayer);
             }
         }
 

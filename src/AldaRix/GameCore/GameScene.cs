@@ -77,7 +77,7 @@ namespace AldaRix.GameCore
         };
 
         public int LeaderLastAttackMillisecs; //主角最后一个释放技能的时间
-        public ExtActionTypes TargetExtActionType = ExtActionTypes.ExtActionType_1;
+        public ExtActionTypes TargetExtActionType = ExtActionTypes.EXTACTION;
 
         public GameObject mObsCubeObj;
         public InstancedStaticMeshComponent mObsInstanceMesh;

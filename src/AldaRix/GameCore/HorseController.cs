@@ -45,7 +45,7 @@ namespace AldaRix.GameCore {
         /// and LoadHorseComplete does the setup. With isAnim the callback waits until the get-on
         /// animation ends.
         /// </summary>
-        public void LoadHorse(bool isAnim, System.Action callback = null, GameObject ReadyObject = null) {
+        public void LoadHorse(bool isAnim = false, System.Action callback = null, GameObject ReadyObject = null) {
             if (mRole.HorseID <= 0) return;
 
             //屏蔽屏幕外的显示
@@ -300,7 +300,7 @@ namespace AldaRix.GameCore {
         /// <summary>
         /// Returns the clip length, or 0 when there is no animation component.
         /// </summary>
-        public float PlayHorseAnim(string name, WrapMode wrapMode, bool withoutBlend = false) {
+        public float PlayHorseAnim(string name, WrapMode wrapMode = WrapMode.Default, bool withoutBlend = false) {
             if (mAnimation) {
                 float length = mAnimation.Play(name, wrapMode, withoutBlend);
                 return length;

@@ -92,7 +92,7 @@ namespace AldaRix.GameCore
         /// Initialize.
         /// </summary>
         public HudWidgetAttachment(ZalbeRia.GameObject gameObject, RoleSpriteBase sprite, string titleName,
-            string zmName, string zmJobName, float percent, float pinchOffsetHeight, bool showName)
+            string zmName, string zmJobName, float percent, float pinchOffsetHeight, bool showName = true)
         {
             mWidgetComponent = gameObject.GetComponent<ZalbeRia.TMWidgetComponent>();
             if (!mWidgetComponent)

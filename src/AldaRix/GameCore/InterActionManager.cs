@@ -115,8 +115,8 @@ namespace AldaRix.GameCore
 				// Only talk targets count; Parameters is read as a comma list of NPC ids compared
 				// as text against the sprite id, so "12" matches only an entry that is exactly
 				// "12".
-				if ((data.TargetType1 == (int)E_TaskTargetType.E_TaskTarget_Talk) 
-					|| (data.TargetType2 == (int)E_TaskTargetType.E_TaskTarget_Talk))
+				if ((data.TargetType1 == (int)TaskTargetTypes.TaskTarget_TalkToNpc) 
+					|| (data.TargetType2 == (int)TaskTargetTypes.TaskTarget_TalkToNpc))
                 {
                     args = data.Parameters.Split(',');
                     if ((args == null) || (args.Length == 0))

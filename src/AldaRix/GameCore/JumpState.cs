@@ -38,14 +38,14 @@ namespace AldaRix.GameCore {
             if (mSprite.SpriteType == GSpriteTypes.Leader) {
                 mSprite.SetSuitEffectVisible(false);
                 // Horizontal jump speed is MoveSpeed scaled by 100.
-                JumpHorizontal = mSprite.MoveSpeed * 100;
+                JumpHorizontal = (float)mSprite.MoveSpeed * 100;
 
                 // The leader's jump direction comes from facing when waiting to glide, from facing
                 // when moving, or from the joystick mapped onto the camera. A still rider on a
                 // horse does not jump.
                 if (mController.Vars.IsWaitingGlide) { //若向前摔倒，则设置摔倒前座力方向为朝向
                     JumpHorizontalDir = (Vector2)(mSprite.RootTrans.rotation * Vector3.forward).normalized;
-                } else if (JoystickModule.ThumbDir == Vector2.zero) {
+                } else if (Global.JoystickModule.ThumbDir == Vector2.zero) {
                     if (mSprite.IsMoving) {
                         JumpHorizontalDir = (Vector2)(mSprite.RootTrans.rotation * Vector3.forward).normalized;
                     } else {
@@ -61,7 +61,7 @@ namespace AldaRix.GameCore {
                     // The camera right vector crossed with up gives a front direction flat on the
                     // ground, so camera pitch does not change the jump heading.
                     Vector3 CameraFront = Vector3.Cross(CameraRight, Vector3.up).normalized;
-                    Vector3 inputDir = CameraRight * JoystickModule.ThumbDir.x + CameraFront * JoystickModule.ThumbDir.y;
+                    Vector3 inputDir = CameraRight * Global.JoystickModule.ThumbDir.x + CameraFront * Global.JoystickModule.ThumbDir.y;
                     // Only x and y are kept. This game's ground plane is XY with z up.
                     JumpHorizontalDir = new Vector2(inputDir.x, inputDir.y).normalized;
 

@@ -120,12 +120,12 @@ namespace AldaRix.GameCore
 
                 if (CurrentSprite.monsterVo.DieFxType[i] == (int)EDieFxType.InDissolve)
                 {
-                    effectValue.Add((int)EMaterialKeyword._USEENVIRONMENTMAP);
+                    effectValue.Add((int)EMaterialKeyword.M_Dissolve);
 
                 }
                 else if (CurrentSprite.monsterVo.DieFxType[i] == (int)EDieFxType.InStone)
                 {
-                    effectValue.Add((int)EMaterialKeyword._SELECT);
+                    effectValue.Add((int)EMaterialKeyword.M_Stone);
                 }
                 else
                 {
@@ -150,7 +150,7 @@ namespace AldaRix.GameCore
                 // so each action uses its own effect's values.
                 action.startAction = delegate
                 {
-                    if (keywordEnum == (int)EMaterialKeyword._USEENVIRONMENTMAP)
+                    if (keywordEnum == (int)EMaterialKeyword.M_Dissolve)
                     {
                         meshComponent.SetMaterialFloat(RoleSpriteBase.MATERIAL_DISSOLVE_DIRECTION_PROPERTY, 1f);
                         meshComponent.SetMaterialFloat(RoleSpriteBase.MATERIAL_DISSOLVE_DURATION_PROPERTY, percent);

@@ -198,7 +198,7 @@ namespace AldaRix.GameCore
 					CSChangeMapAction action = new CSChangeMapAction();
 					action.actionType = (int)CSActionType.BasicTravelStart;
 					byte[] dataBytes = action.ObjectToBytes<CSChangeMapAction>();
-					GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, dataBytes, 0, dataBytes.Length, (ushort)MessageIdent.CHANGE_MAP_ACTION));
+					GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, dataBytes, 0, dataBytes.Length, (ushort)TCPGameServerCmds.CMD_CHANGEMAP_ACTION));
 				}
 			}
 		}
@@ -231,7 +231,7 @@ namespace AldaRix.GameCore
 				    CSChangeMapAction action = new CSChangeMapAction();
 				    action.actionType = (int)CSActionType.BasicTravelStop;
 				    byte[] dataBytes = action.ObjectToBytes<CSChangeMapAction>();
-				    GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, dataBytes, 0, dataBytes.Length, (ushort)MessageIdent.CHANGE_MAP_ACTION));
+				    GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, dataBytes, 0, dataBytes.Length, (ushort)TCPGameServerCmds.CMD_CHANGEMAP_ACTION));
                 }
 				JoystickModule joy = GameFramework.Global.JoystickModule;
 				joy.UpdateSkillPanelState(true);

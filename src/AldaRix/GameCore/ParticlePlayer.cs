@@ -154,7 +154,7 @@ namespace AldaRix.GameCore
             if(IsFinish) return;
             // Only effects on the sprite's default hang point are moved; ones bound to a named
             // socket are left in place.
-            if (ConfigData.HangType == HangNodeType.HangPoint && string.IsNullOrEmpty(ConfigData.HangSocket))
+            if (ConfigData.HangType == EffectHangType.Self && string.IsNullOrEmpty(ConfigData.HangSocket))
             {
                 Transform trans = null;
                 if (mParticle != null)

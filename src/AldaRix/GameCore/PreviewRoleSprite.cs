@@ -2,7 +2,7 @@ using System;
 using Server.Data;
 using ZalbeRia;
 using AldaRix.GameLogic;
-using AldaRix.GameLogic.UnifiedConfig;
+using static AldaRix.GameLogic.UnifiedConfig;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 using Server.Protocol;

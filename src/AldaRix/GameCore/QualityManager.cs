@@ -185,7 +185,7 @@ namespace AldaRix.GameCore
             // Rank 1 is the fallback when no DeviceRank, ChipRank or GPURank entry matches.
             deviceRank = 1;
 
-			if (Application.platformID == RuntimePlatform.WindowsPlayer && !Application.cachedIsEditor)
+			if (Application.platformID == EPlatformID.PC && !Application.cachedIsEditor)
             {
 				// Windows players are ranked by performance index and looked up under the profile
 				// name "Window", never by the XML rank tables.

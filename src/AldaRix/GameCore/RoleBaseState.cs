@@ -53,7 +53,7 @@ namespace AldaRix.GameCore
         /// Fires JumpGlideOverAction once when a glide ends, or when a fall that followed a jump
         /// ends, and then always clears it, even if it did not fire.
         /// </summary>
-        public void CheckJumpGlideAction(RoleBaseState prevState, bool isGround)
+        public void CheckJumpGlideAction(RoleBaseState prevState, bool isGround = false)
         {
             if (mController.JumpGlideOverAction != null)
             {

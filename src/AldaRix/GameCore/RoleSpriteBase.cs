@@ -4901,6 +4901,14 @@ namespace AldaRix.GameCore
             SpriteHeadInfoManager.SetLegionCarryInfo(RoleID, quality, state, mRoleData.LegionCarryTransitionFinish && mRoleData.RoleID == Global.Data.RoleID);
         }
 
+        /// <summary>
+        /// Whether a move path from the server may be converted before the role walks it.
+        /// </summary>
+        public virtual bool allowConvertMovePath
+        {
+            get { return false; }
+        }
+
         public virtual bool IsCanFly()
         {
             return true;

@@ -43,6 +43,15 @@ namespace AldaRix.GameCore
             }
             return outv;
         }
+
+        /// <summary>
+        /// Parses "r,g,b,a" into the colour, the same way as InitFromStr(string).
+        /// </summary>
+        public static void InitFromStr(this ref Color color, string str)
+        {
+            Vector4 v = InitFromStr(str);
+            color = new Color(v.a, v.b, v.c, v.d);
+        }
     }
 
 }

@@ -29,7 +29,7 @@ namespace AldaRix.GameCore
         {
         }
         
-        public void InitWingObject(ZalbeRia.GameObject wingObj, bool showParticle)
+        public void InitWingObject(ZalbeRia.GameObject wingObj, bool showParticle = false)
         {
             WingObject = wingObj;
             WingAnim = wingObj.GetComponent<ZalbeRia.Animation>();

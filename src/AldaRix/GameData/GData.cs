@@ -16,9 +16,12 @@ namespace AldaRix.GameData
             get { return CurrentSession.roleData; }
         }
 
+        /// <summary>
+        /// -1 while no role is logged in (MSDKHub reports the role only when it is not -1).
+        /// </summary>
         public long RoleID
         {
-            get { return CurrentSession.roleData != null ? CurrentSession.roleData.RoleID : 0; }
+            get { return CurrentSession.roleData != null ? CurrentSession.roleData.RoleID : -1; }
         }
 
         public int RoleSex

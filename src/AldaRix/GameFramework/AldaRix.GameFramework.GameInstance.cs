@@ -824,7 +824,7 @@ namespace AldaRix.GameFramework
             if (Global.Data.PlayGame == false)
                 return;
 
-            ZalbeRia.Debug.LogWarning("SpriteInteractNpc  : " + npcExID + " | " + (AldaRix.GameLogic.InteractOption)option, false);
+            ZalbeRia.Debug.LogWarning("SpriteInteractNpc  : " + npcExID + " | " + (InteractOption)option, false);
             SyncNpcTalkReq pck = new SyncNpcTalkReq();
             pck.roleId = roleID;
             pck.NpcID = npcExID;

@@ -468,7 +468,7 @@ namespace AldaRix.GameFramework
             roleManager.LoadWing(InternalLoadModelWing, false);
             roleManager.LoadHunQi(InternalLoadModelHunQi, false);
 
-            roleManager.showRoleManagerHotfix?.Invoke(UIConst.LoadStr, new object[] { roleManager.BodyObject, roleManager.GetRoleData });
+            roleManager.showRoleManagerHotfix?.Invoke(GameCore.UIConst.LoadStr, new object[] { roleManager.BodyObject, roleManager.GetRoleData });
 
             roleManager.ShowSuitEffect();
             roleManager.ShowFashionSuitEffect();
@@ -782,7 +782,7 @@ namespace AldaRix.GameFramework
                     showRoleManager.PreviewLoadHunQi(VO, InternalLoadModelHunQi, inAwakeResStr);
                 }
 
-                showRoleManager.showRoleManagerHotfix?.Invoke(UIConst.LoadStr, new object[] { roleManager.BodyObject, roleManager.GetRoleData, VO, inAwakeResStr });
+                showRoleManager.showRoleManagerHotfix?.Invoke(GameCore.UIConst.LoadStr, new object[] { roleManager.BodyObject, roleManager.GetRoleData, VO, inAwakeResStr });
 
                 if (type == AldaRix.GameLogic.Fashion3DType.Wing)
                 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using Framework.Hotfix;
 using AldaRix.GameLogic;
+using AldaRix.UI;
 using ZalbeRia;
 
 namespace AldaRix.GameFramework

@@ -12,6 +12,12 @@ namespace AldaRix.GameLogic
     /// </summary>
     public class AdvanceData
     {
+        public enum AdvanceType
+        {
+            Normal,
+            Upgrade,
+            DaTianShi,
+        }
 
         #region DateModel
         /// <summary>

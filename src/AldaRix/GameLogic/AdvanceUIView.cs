@@ -172,7 +172,7 @@ namespace AldaRix.GameLogic
                 mEmptyTitle = mMainWindow.GetWidgetByName("TextBlock_47") as TextBlock;
                 mEmptyContent = mMainWindow.GetWidgetByName("TextBlock") as TextBlock;
 
-                RegisterUIEvent(AdvanceModule.EventType.ADVANCE_UPDATE, OnAdvanceUpdate);
+                RegisterUIEvent((int)ModuleEventID.EquipAdvanceResult, OnAdvanceUpdate);
                 RegisterUIEvent(HeroModule.EventType.LOAD_EQUIP, OnLoadEquip);
 
                 // Must run before InitUIDatas, which relies on the widgets found here.

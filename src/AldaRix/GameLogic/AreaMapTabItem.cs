@@ -167,11 +167,11 @@ namespace AldaRix.GameLogic
         {
             m_SelectedPanel.Visibility = sel ? PELLAREX.UIVisibility.Visible : PELLAREX.UIVisibility.Collapsed;
             m_NormalPanel.Visibility = !sel ? PELLAREX.UIVisibility.Visible : PELLAREX.UIVisibility.Collapsed;
-            m_ScrollBox.Visibility = sel ? PELLAREX.UIVisibility.Inherited : PELLAREX.UIVisibility.Hidden;
+            m_ScrollBox.Visibility = sel ? PELLAREX.UIVisibility.Visible : PELLAREX.UIVisibility.Hidden;
             // The double negation goes through the widget's implicit bool conversion, so the image
             // is set only when it was found.
             if(!!mImage_QuYuXian)
-                mImage_QuYuXian.Visibility = (sel && IsLieMo) ? UIVisibility.Inherited : UIVisibility.Hidden;
+                mImage_QuYuXian.Visibility = (sel && IsLieMo) ? UIVisibility.Visible : UIVisibility.Hidden;
         }
 
         public void HideScroll()

@@ -626,7 +626,7 @@ namespace AldaRix.GameLogic
         /// <param name="gd">物品数据</param>
         /// <param name="count">数量</param>
         /// <param name="targetBagType">目标背包类型</param>
-        public static void MoveGoodsToBag(GoodsData gd, int count, int targetBagType)
+        public static void MoveGoodsToBag(GoodsData gd, int count, int targetBagType = BagSystemConstDefine.BAG_DEFAULT_TAB)
         {
             if (gd == null || count > gd.GCount)
             {

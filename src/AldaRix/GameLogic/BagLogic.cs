@@ -874,7 +874,7 @@ namespace AldaRix.GameLogic
             cs.replaceDbid = replaceDbid;
             Debug.LogError("SpriteModGoods | RoleID: " + cs.roleId + " | modType: " + modType + " | id: " + id + " | goodsID: " + goodsID + " | isusing: " + isusing);
             byte[] bytes = DataHelper.ObjectToBytes<CSModGoods>(cs);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (ushort)SocketCommand.MODIFYGOODS);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (ushort)TCPGameServerCmds.CMD_SPR_MOD_GOODS);
             GameInstance.Game.GameClient.SendData(packet);
         }
 
@@ -885,7 +885,7 @@ namespace AldaRix.GameLogic
         public static void CMD_BAGITEM_BATCHSALE_Request(CSGoodsData_BatchSale data)
         {
             byte[] bytes = DataHelper.ObjectToBytes<CSGoodsData_BatchSale>(data);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (ushort)SocketCommand.BAGITEM_BATCHSALE);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (ushort)TCPGameServerCmds.CMD_BAGITEM_BATCHSALE);
             GameInstance.Game.GameClient.SendData(packet);
         }
 

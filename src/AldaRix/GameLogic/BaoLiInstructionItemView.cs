@@ -1,5 +1,6 @@
 using ZalbeRia;
 using PELLAREX;
+using AldaRix.GameFramework;
 using UnityEngine;
 namespace AldaRix.GameLogic
 {

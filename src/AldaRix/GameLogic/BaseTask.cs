@@ -21,6 +21,7 @@ namespace AldaRix.GameLogic
     public class BaseTask
     {
         public const int FAKE_MAIN_TASK_ID = -100;
+        public const int NO_1 = 1;
 
         /// <summary>
         /// Static, so it is shared by every task instance.

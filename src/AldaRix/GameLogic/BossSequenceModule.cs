@@ -50,7 +50,7 @@ namespace AldaRix.GameLogic
             UIEventCenter.Instance.UnRegisterObserver(EventType.SequenceBossShow, CloseBossInfo);
         }
 
-        public void Init(int sequenceId, int skipFlag, int extTag, bool bNeedAutoFight = false)
+        public void Init(int sequenceId, int skipFlag = 0, int extTag = 0, bool bNeedAutoFight = false)
         {
             this.bNeedAutoFight = bNeedAutoFight;
             // Only a skipFlag of 1 shows the skip button. Any other value hides it.

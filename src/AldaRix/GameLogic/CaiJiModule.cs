@@ -75,7 +75,7 @@ namespace AldaRix.GameLogic
         /// The auto-combat flag is decided before the new state is set, so StopCaiJi knows whether
         /// to restart auto-combat afterwards.
         /// </summary>
-        public void StartCaiJi(long milliseconds, string text, long targetID, int targetType, CaijiTypes type)
+        public void StartCaiJi(long milliseconds, string text, long targetID, int targetType, CaijiTypes type = CaijiTypes.None)
         {
             // Auto-combat is cancelled only when the game mode allows it to resume after
             // gathering, and it is remembered so it can be restarted.

@@ -27,6 +27,13 @@ namespace AldaRix.GameLogic
 		ZhanQuTrumpet,		//占区喇叭
         FightTeam,          //战趣组队频道
         Max,                //聊天频道总数
+        World2,
+        KuaFuChannel,
+        System_Buttom,
+        System_Middle,
+        Support,
+        Mail,
+        End,
 		/// <summary>
 		/// FactionBox is pinned to 30, outside the 0..Max range, so loops or arrays sized by Max
 		/// never include it.

@@ -2366,7 +2366,7 @@ namespace AldaRix.GameLogic
             else
             {
                 // Moving away is refused on non-normal map types.
-                if (ConfigMap.GetMapType(Global.Data.roleData.MapCode) != MapType.Normal)
+                if (ConfigMap.GetMapType(Global.Data.roleData.MapCode) != MapTypes.Normal)
                 {
                     Super.HintMainText("CantFindPath");
                     return;
@@ -2432,7 +2432,7 @@ namespace AldaRix.GameLogic
         }
 
         //超链格式为：<a id="TMHyperlink" HyperLinkStr="coo_1|100_50" style="Green">坐标</>
-        public static void onLinkClicked(string linkText, ChatMsg chatMsg)
+        public static void onLinkClicked(string linkText, ChatMsg chatMsg = null)
         {
             string[] args = null;
             // Role links take no action here.

@@ -48,6 +48,14 @@ namespace AldaRix.GameLogic
 		Pedal,     			//马镫
 		Romal,        		//马缰绳
 		Rein,        	    //马笼头
+		RightHand = WuQi,
+		LeftHand = FuWuQi,
+		FuShou = FuWuQi,
+		eEGTY_WUQI = WuQi,
+		eEGTY_CHIBANG = Rein + 1,
+		eEGTY_SHENGJIA,
+		eEGTY_HUFU,
+		eEGTY_HUFU_LEFT,
 	}
 
 	// 装备 强化 追加 镶嵌 套装 时尚

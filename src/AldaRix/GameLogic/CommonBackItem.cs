@@ -38,7 +38,7 @@ namespace AldaRix.GameLogic
         {
             if (this.commonBackView != null)
             {
-                this.commonBackView.SetVisibility(isVisible ? UIVisibility.Visible : UIVisibility.Hide);
+                this.commonBackView.SetVisibility(isVisible ? UIVisibility.Visible : UIVisibility.Hidden);
             }
         }
 

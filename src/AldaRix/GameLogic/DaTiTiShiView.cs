@@ -1,5 +1,6 @@
 using ZalbeRia;
 using PELLAREX;
+using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic
 {

@@ -123,7 +123,7 @@ namespace AldaRix.GameLogic
             {
                 // Only daily task class entries get text; any other class, a missing entry or
                 // missing prestige data returns an empty string.
-                if(taskVO.TaskClass == (int)TaskClassID.DailyTask)
+                if(taskVO.TaskClass == (int)TaskClasses.DailyTask)
                 {
                     DailyPrestigeData dailyPrestigeData = Global.Data.roleData.dailyPrestigeData;
                     if(dailyPrestigeData != null)

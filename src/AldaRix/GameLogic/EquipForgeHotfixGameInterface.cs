@@ -5,6 +5,8 @@ using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
 
+using Server.Data;
+
 namespace AldaRix.GameLogic
 {
     /// <summary>

@@ -1071,7 +1071,7 @@ namespace AldaRix.GameLogic
 
         #region 强化，追加等UI共用
         public static void CreateAttributeItemUI(PELLAREX.BasePanel vBox, Dictionary<int, AttributeDataForUIShow> vFrontAttributes,
-    Dictionary<int, AttributeDataForUIShow> vBackAttributes, bool vSetLineBg = true, string vPrefabPath = "",
+    Dictionary<int, AttributeDataForUIShow> vBackAttributes = null, bool vSetLineBg = true, string vPrefabPath = "",
     bool vPlayAttriEffect = false, string vSpecialColor = "", string vFrontSpecialColor = "", bool vIsShowFrontZero = false)
         {
             if (vBox == null) return;

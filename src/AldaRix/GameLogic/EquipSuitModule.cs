@@ -454,7 +454,7 @@ namespace AldaRix.GameLogic
             {
                 // An empty Property string leaves the list empty, so no attribute lines are
                 // produced.
-                passiveList = vCurrentVo.Property.ParseAttribute();
+                passiveList = TableUtil.ParseAttribute(vCurrentVo.Property);
             }
             var propertyList = passiveList.GetAttributeDataForDic("");
             foreach (var kv in propertyList)

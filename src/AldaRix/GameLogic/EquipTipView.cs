@@ -321,11 +321,11 @@ namespace AldaRix.GameLogic
             // other categories use the plain per-category search.
             if ((categoriy >= 11) && (categoriy <= 24))
             {
-                findWuQi = BagUtil.FindWuQi(categoriy, actionType, handType, false);
+                findWuQi = BagUtil.FindWuQi(categoriy, actionType, handType);
             }
             else
             {
-                findWuQi = BagUtil.FindEquip(categoriy, true, false);
+                findWuQi = BagUtil.FindEquip(categoriy, true);
             }
             if ((findWuQi != null) && (findWuQi.Count > 0))
             {
@@ -472,8 +472,8 @@ namespace AldaRix.GameLogic
                 // identification and are not award previews.
                 if (((this.mGoodsData.Using <= 0) && !GoodsManager.IsNeedJianDing(this.mGoodsData, false, false)) && !this.mGoodsData.isAward)
                 {
-                    int handType = BagUtil.FindEquipBagIndex(this.mGoodsData.Id, false);
-                    this.m_ComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, handType, null);
+                    int handType = BagUtil.FindEquipBagIndex(this.mGoodsData.Id);
+                    this.m_ComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, handType);
                     // When no worn item of this category is found, mount equipment is tried next
                     // through the hotfix module.
                     if (this.m_ComparegoodsData == null)
@@ -493,7 +493,7 @@ namespace AldaRix.GameLogic
                             int num3 = (handType == 0) ? 1 : 0;
                             if (((categoriy >= 11) && (categoriy <= 24)) || (categoriy == 6))
                             {
-                                this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3, null);
+                                this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3);
                             }
                         }
                     }
@@ -568,7 +568,7 @@ namespace AldaRix.GameLogic
                     // shown.
                     if (data.OccupationIdIsContain(Global.Data.roleData.OccupationID, false))
                     {
-                        this.m_ComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, index, null);
+                        this.m_ComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, index);
                         if (this.m_ComparegoodsData == null)
                         {
                             object[] objArray3 = new object[] { data.Categoriy };
@@ -586,7 +586,7 @@ namespace AldaRix.GameLogic
                 }
                 else
                 {
-                    this.m_ComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, index, null);
+                    this.m_ComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, index);
                     if (this.m_ComparegoodsData == null)
                     {
                         object[] objArray4 = new object[] { data.Categoriy };
@@ -610,12 +610,12 @@ namespace AldaRix.GameLogic
                         {
                             if (data.GetHandType(this.mGoodsData.OccId) == 2)
                             {
-                                this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3, null);
+                                this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3);
                             }
                         }
                         else if (categoriy == 6)
                         {
-                            this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3, null);
+                            this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3);
                         }
                     }
                 }
@@ -1017,7 +1017,7 @@ namespace AldaRix.GameLogic
                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
                 if (data != null)
                 {
-                    double[] numArray = GoodVOLogic.GetGoodsEquipPropsDoubleList(this.mGoodsData, null);
+                    double[] numArray = GoodVOLogic.GetGoodsEquipPropsDoubleList(this.mGoodsData);
                     Debug.LogError("装备基础属性字符串长度" + numArray.Length, false, false);
                     int categoriy = data.Categoriy;
                     if (!GoodsManager.IsArchangelEquipments(data))
@@ -1818,7 +1818,7 @@ namespace AldaRix.GameLogic
                                 }
                             }
                             GoodVO vo = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
-                            Dictionary<int, long> baoShiInfo = GoodsManager.GetBaoShiInfo(this.mGoodsData, null);
+                            Dictionary<int, long> baoShiInfo = GoodsManager.GetBaoShiInfo(this.mGoodsData);
                             if (!GoodsManager.IsNeedJianDing(this.mGoodsData, false, false) && (vo.Categoriy != 9))
                             {
                                 if ((baoShiInfo != null) && (baoShiInfo.Count > 0))
@@ -2112,7 +2112,7 @@ namespace AldaRix.GameLogic
         public void GetBaoShiAttributeStr(RoleData roleData)
         {
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
-            Dictionary<int, long> baoShiInfo = GoodsManager.GetBaoShiInfo(this.mGoodsData, null);
+            Dictionary<int, long> baoShiInfo = GoodsManager.GetBaoShiInfo(this.mGoodsData);
             if (!GoodsManager.IsNeedJianDing(this.mGoodsData, false, false) && (data.Categoriy != 9))
             {
                 if ((baoShiInfo != null) && (baoShiInfo.Count > 0))
@@ -2618,11 +2618,11 @@ namespace AldaRix.GameLogic
                         this.mRefineButton.OnClick = new Action(() => {
                             this.CloseWindow();
                             UIViewManager.Instance.CloseWindow(UIViewID.EquipTipContrast);
-                            int hitPoint = BagUtil.FindEquipBagIndex(goodsData.Id, false);
+                            int hitPoint = BagUtil.FindEquipBagIndex(goodsData.Id);
                             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);
                             if (data != null)
                             {
-                                GoodsData data2 = BagUtil.FindUsingEuip(data.Categoriy, hitPoint, null);
+                                GoodsData data2 = BagUtil.FindUsingEuip(data.Categoriy, hitPoint);
                                 if (data2 != null)
                                 {
                                     Global.ShowUI(UIViewID.Advance, false, null, new object[] { 1, data2 });
@@ -2645,11 +2645,11 @@ namespace AldaRix.GameLogic
                             }
                             else
                             {
-                                int bagIndex = BagUtil.FindEquipBagIndex(goodsData.Id, false);
+                                int bagIndex = BagUtil.FindEquipBagIndex(goodsData.Id);
                                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);
                                 if (data != null)
                                 {
-                                    GoodsData data2 = BagUtil.FindUsingEuip(data.Categoriy, bagIndex, null);
+                                    GoodsData data2 = BagUtil.FindUsingEuip(data.Categoriy, bagIndex);
                                     if (data2 != null)
                                     {
                                         Global.ShowUI(UIViewID.Advance, false, null, new object[] { 1, data2 });
@@ -2676,7 +2676,7 @@ namespace AldaRix.GameLogic
                             else
                             {
                                 int hitPoint = BagUtil.FindOtherEquipIndex(goodsData);
-                                GoodsData data2 = BagUtil.FindUsingEuip(goodVO.Categoriy, hitPoint, null);
+                                GoodsData data2 = BagUtil.FindUsingEuip(goodVO.Categoriy, hitPoint);
                                 if (data2 != null)
                                 {
                                     GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(data2.GoodsID);
@@ -2815,7 +2815,7 @@ namespace AldaRix.GameLogic
                         }
                         else
                         {
-                            this.m_ComparegoodsData = BagUtil.FindUsingEuip(goodVO.Categoriy, this.mGoodsData.BagIndex, null);
+                            this.m_ComparegoodsData = BagUtil.FindUsingEuip(goodVO.Categoriy, this.mGoodsData.BagIndex);
                             if (this.m_ComparegoodsData == null)
                             {
                                 Super.HintMainText("LeaderNoEquip", false, false);
@@ -2886,7 +2886,7 @@ namespace AldaRix.GameLogic
                         GoodVO goodsvo = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
                         WardrobeVO wardrobeVO = WardrobeModule.GetVObyLevel(WardrobeModule.CurrLevel);
                         bool flag = false;
-                        Dictionary<int, long> baoShiInfo = GoodsManager.GetBaoShiInfo(this.mGoodsData, null);
+                        Dictionary<int, long> baoShiInfo = GoodsManager.GetBaoShiInfo(this.mGoodsData);
                         if (baoShiInfo != null)
                         {
                             foreach (KeyValuePair<int, long> pair in baoShiInfo)
@@ -3167,7 +3167,7 @@ namespace AldaRix.GameLogic
                     bool flag2 = WardrobeModule.IsCombatForceHigher(_goodsData, false);
                     if ((equipZhanLiCompareState <= 0.0) && !flag2)
                     {
-                        int hitPoint = BagUtil.FindEquipBagIndex(_goodsData.Id, false);
+                        int hitPoint = BagUtil.FindEquipBagIndex(_goodsData.Id);
                         GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(_goodsData.GoodsID);
                         if (data != null)
                         {
@@ -3175,7 +3175,7 @@ namespace AldaRix.GameLogic
                             {
                                 return false;
                             }
-                            GoodsData data3 = BagUtil.FindUsingEuip(data.Categoriy, hitPoint, null);
+                            GoodsData data3 = BagUtil.FindUsingEuip(data.Categoriy, hitPoint);
                             if ((data3 != null) && AdvanceModule.IsShowRefineIcon(data3, _goodsData))
                             {
                                 return true;

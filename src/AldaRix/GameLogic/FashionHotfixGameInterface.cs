@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 
+using Server.Data;
+
 namespace AldaRix.GameLogic
 {
 	/// <summary>

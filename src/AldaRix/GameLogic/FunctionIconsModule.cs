@@ -29,6 +29,7 @@ namespace AldaRix.GameLogic{
 			onPaiMaiHangEffectEvent = 3,//拍卖行
 			onEffectEvent = 4,
 			onChouJiangMainEvent = 5,
+			HotFixCommonRedDotLogic,
 		}
 			
         /// <summary>

@@ -18,6 +18,7 @@ namespace AldaRix.GameLogic
 		PreAction = 0,
 		Actioning = 1,
 		PostAction = 2,
+		Hand,
 	}
 
 	// 防沉迷认证

@@ -1921,7 +1921,7 @@ namespace AldaRix.GameLogic
             }
             int completeTaskId = (int)defaultEventObject.Param[0];
             TaskVO taskVO = FlatBufferVO<TaskVO>.Instance.GetData(completeTaskId);
-            if (taskVO.TaskClass == EMTaskClass.EMTaskClass_MainTask)
+            if (taskVO.TaskClass == (int)TaskClasses.Main)
             {
                 return;
             }
@@ -1968,7 +1968,7 @@ namespace AldaRix.GameLogic
             TaskVO newTaskVO = FlatBufferVO<TaskVO>.Instance.GetData((int)defaultEventObject.Param[0]);
             if (newTaskVO != null)
             {
-                if (newTaskVO.TaskClass == EMTaskClass.EMTaskClass_MainTask)
+                if (newTaskVO.TaskClass == (int)TaskClasses.Main)
                 {
                     NewMaintaskId = (int)defaultEventObject.Param[0];
                 }

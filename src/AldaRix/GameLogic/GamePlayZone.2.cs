@@ -340,7 +340,7 @@ namespace AldaRix.GameLogic
                                 // Mounts and pets are kept out of the worn-equipment cache even
                                 // when marked in use.
                                 if (goodVO != null && GoodsManager.IsEquip(goodVO)
-                                    && goodVO.Categoriy != (int)DataHelper.EquipCategoriy.Horse
+                                    && goodVO.Categoriy != (int)EquipCategoriy.Horse
                                     && goodVO.Categoriy != (int)EquipCategoriy.Pet)
                                 {
                                     GameInstance.LocalData.RoleUsingGoodsDataList[goodsData.Id] = goodsData;

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;
 
+using Server.Data;
+
 namespace AldaRix.GameLogic
 {
     public class GemStarHotfixGameInterface

@@ -181,10 +181,10 @@ namespace AldaRix.GameLogic
 
             itemData.originalPrice = Cur.goodsInfo.BeforePri;
 
-            itemData.mLimitType = (StoreItemLimitType)Cur.GetLimitBuyType();
+            itemData.mLimitType = (StoreLimitBuyType)Cur.GetLimitBuyType();
             // Offers that can be bought forever have no count limit, so both counts are set to
             // MAX_COUNT (-1).
-            if (StoreItemLimitType.Forever != itemData.mLimitType)
+            if (StoreLimitBuyType.Life != itemData.mLimitType)
             {
                 itemData.availableCount = Cur.GetAvailableCount();
                 itemData.maxCount = Cur.GetLimitBuyNum();
@@ -223,7 +223,7 @@ namespace AldaRix.GameLogic
             mStoreData.selectedItemCount = 1;
 
             int totalPrice;
-            if (StoreItemLimitType.Forever != itemData.mLimitType)
+            if (StoreLimitBuyType.Life != itemData.mLimitType)
             {
                 // With a limited offer, zero remaining purchases stops the buy with a tip. Forever
                 // offers skip this check.

@@ -1595,7 +1595,7 @@ namespace AldaRix.GameLogic
             //卓越属性显示
             if (gd.isAward || gd.ExcellenceDic == null || gd.ExcellenceDic.Count == 0) //读配置而来
             {
-                attrStr = string.Format("<{0}>{1}</>", DropColorVO.GetRichTextColorKey(goodVo.GoodsQuality), goodVo.EquipeDrop.GetLangConfig());
+                attrStr = string.Format("<{0}>{1}</>", DropColorVO.GetRichTextColorKey(goodVo.GoodsQuality), MultiLangModule.GetLangConfig(goodVo.EquipeDrop));
                 AddBaseStyleLine(attrStr);
             }
             else    //正常装备自带的卓越属性

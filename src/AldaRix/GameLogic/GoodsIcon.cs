@@ -156,7 +156,7 @@ namespace AldaRix.GameLogic
             SetCountDownInfo(true);
         }
 
-        public void SetGoodsDataByID(int goodsId, int count, bool binding = false)
+        public void SetGoodsDataByID(int goodsId, int count = 0, bool binding = false)
         {
             GoodsData data = GoodsManager.Parse(goodsId);
             if (data != null)

@@ -3240,7 +3240,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        public static void CheckGuoShi(int goodsId)
+        public static void CheckGuoShi(int goodsId = 0)
         {
             try
             {

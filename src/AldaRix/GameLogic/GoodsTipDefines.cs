@@ -104,6 +104,11 @@ namespace AldaRix.GameLogic
         EquipRefineAndGradeUp,
         EquipRefineCantGradeUp,
         daTianShi,
+        None = none,
+        equip,
+        EquipRefine,
+        EquipGradeUp,
+        shengShi,
     }
 
     /// <summary>
@@ -114,6 +119,8 @@ namespace AldaRix.GameLogic
         ShengQiLevelUp = 1,
         EquipStarUp,
         EquipAdvance,
+        CoinExpend,
+        DiamondExpend,
     }
 
     public enum ShowXHType

@@ -80,7 +80,7 @@ namespace AldaRix.GameLogic
             ZuoQiHotfixInterface.UpdateShouLanRed();
         }
 
-        public void UpdateNPCDetection(object sender, EventArgs e)
+        public void UpdateNPCDetection(object sender = null, EventArgs e = null)
         {
             //截图中，靠近NPC按钮不刷新
             if ((bool)HotfixGameInterface.InvokeModuleMethod("AldaRix.GameLogic.ScreenShotModule", "GetIsInScreenShot")) return;

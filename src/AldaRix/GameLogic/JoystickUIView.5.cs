@@ -383,7 +383,7 @@ public partial class JoystickUIView : UIView
             OnClickRideStateButtonState();
         }
 
-        public void UpdateJumpButtonState(EventObject obj)
+        public void UpdateJumpButtonState(EventObject obj = null)
         {
             bool useGlide = FlatBufferVO<SettingMapVO>.Instance.GetData(Global.Data.roleData.MapCode).IfJumpG;
 

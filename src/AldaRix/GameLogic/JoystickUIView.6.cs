@@ -13,7 +13,7 @@ namespace AldaRix.GameLogic
     public partial class JoystickUIView : UIView
     {
         #region 刷新物品绑定装备使用状态
-        public void UpdateGoodsData(EventObject obj)
+        public void UpdateGoodsData(EventObject obj = null)
         {
             // Item-use state is rebuilt on the next frame, not inside the event.
             EventFrameManager.AddFrameEvent(InitGoodUse);

@@ -183,7 +183,7 @@ namespace AldaRix.GameLogic
             }
             else
             {
-                this.Super.ShowTextTipMessage(Global.GetLang("Knowledge15"), false);
+                Super.ShowTextTipMessage(Global.GetLang("Knowledge15"), false);
             }
         }
 
@@ -195,7 +195,7 @@ namespace AldaRix.GameLogic
             }
             else
             {
-                this.Super.ShowTextTipMessage(Global.GetLang("Knowledge16"), false);
+                Super.ShowTextTipMessage(Global.GetLang("Knowledge16"), false);
             }
         }
 

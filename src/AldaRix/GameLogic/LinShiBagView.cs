@@ -139,12 +139,12 @@ namespace AldaRix.GameLogic
             List<ResData> Res_list = LinShiBagModule.CurrentResList;
             for (int i = 0; i < Res_list.Count; i++)
             {
-                if (Res_list[i].moneyType == (int)MONEYTYPE.COIN)
+                if (Res_list[i].moneyType == (int)MoneyTypes.JinBi)
                 {
                     Coin = Res_list[i].count;
                 }
 
-                if (Res_list[i].moneyType == (int)MONEYTYPE.BindCOIN)
+                if (Res_list[i].moneyType == (int)MoneyTypes.BindJinBi)
                 {
                     BindCoin = Res_list[i].count;
                 }

@@ -7,5 +7,6 @@ namespace AldaRix.GameLogic
     {
         MESHMODIFY_BODY = 0,
         MESHMODIFY_FACE,
+        MESHMODIFY_NONE,
     }
 }

@@ -44,6 +44,7 @@ namespace AldaRix.GameLogic
         PointDirection,
         RoundNoDirection,
         RoundSelection,
+        NoTouch = None,
     }
 
     public enum MoXiClueClickType

@@ -70,7 +70,7 @@ namespace AldaRix.GameLogic
             req.roleID = Global.Data.RoleID;
             req.itemID = itemID;
             byte[] sendData = DataHelperEx.ObjectToBytes(req);
-            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, sendData, 0, sendData.Length, (ushort)CommandID.CHANGE_ROLE_NAME));
+            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, sendData, 0, sendData.Length, (ushort)TCPGameServerCmds.CMD_CHANGE_ROLE_NAME));
         }
 
         public override void OnReconnect()

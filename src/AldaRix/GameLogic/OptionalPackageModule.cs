@@ -86,6 +86,8 @@ namespace AldaRix.GameLogic
     public class ErrorCode
     {
         public const int Success = 0;
+        public const int ERR_SUCCEED = 0;
+        public const int LimitActivity_Success = 0;
         public const int Params_Error = -1;
         public const int Lack_Res = -2; //资源不足
         public const int Lack_Item = -3; //物品不足

@@ -78,5 +78,10 @@ KuaFuPlayerCombat = 150,        // GC跨服玩家战斗力排行
         /// added after Battle5v5KuaFuServer.
         /// </summary>
         NewPaiHangMax,
+        ZhanMeng_Day_Sorce,
+        ZhanMeng_BaoShi_Sorce,
+        ZhanMeng_ClanRace_Sorce,
+        ZhanMeng_Dared_Boss_Sorce,
+        ZhanMeng_EL_Sorce,
     }
 }

@@ -779,7 +779,7 @@ namespace AldaRix.GameLogic
         /// Requires goods data and the name text widget. The name is coloured by the goods' quality
         /// colour.
         /// </summary>
-        public void SetQualityTextName(bool IsShow)
+        public void SetQualityTextName(bool IsShow = true)
         {
             if (IsShow)
             {

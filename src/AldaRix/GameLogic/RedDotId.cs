@@ -299,5 +299,6 @@ namespace AldaRix.GameLogic
         TencentAiWan = 200201,
         TencentFriendInvite = 200202,
         QianNengShengJi = 200700,
+        SheShouYaoQing,
     }
 }

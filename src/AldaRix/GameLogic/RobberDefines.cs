@@ -10,6 +10,11 @@ namespace AldaRix.GameLogic
         WAIT_END,
         RESIST_END,
         ACTIVE_END,
+        NotActive,
+        Open,
+        MonsterInvade,
+        GetAward,
+        Close,
     }
 
     public enum RobberActivity
@@ -34,6 +39,7 @@ namespace AldaRix.GameLogic
         Boss,
         OutdoorNpc,
         FreedomNpc,
+        BossInvade,
     }
 
     /// <summary>
@@ -45,6 +51,10 @@ namespace AldaRix.GameLogic
         ROBBING,
         FIGNTING,
         DEAD,
+        Undefined,
+        FightToNo,
+        FightToOther,
+        SafeInNpc,
     }
 
     public enum RobbingBossAwardState

@@ -1990,7 +1990,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public override bool OnHandleAndroidBackBtnClicked()
         {
-            if (CurrentKeyboardView != null && CurrentKeyboardView.IsUIVisible)
+            if (CurrentKeyboardView != null && CurrentKeyboardView.IsVisible)
             {
                 CurrentKeyboardView.SetVisibility(UIVisibility.Hidden);
                 return true;

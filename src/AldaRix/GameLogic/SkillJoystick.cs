@@ -1462,7 +1462,7 @@ namespace AldaRix.GameLogic
             };
         }
 
-        public void InitBianShenSkill(int id, PrefabWidget mMainWindow, TMButton btn, PrefabWidget effect)
+        public void InitBianShenSkill(int id, PrefabWidget mMainWindow, TMButton btn = null, PrefabWidget effect = null)
         {
             // The transformation panel is rebuilt only when the id changes. An id of 0 or less
             // just clears the skill list.

@@ -1636,7 +1636,7 @@ namespace AldaRix.GameLogic
                                 return roleUsingGood;
                             }
                         }
-                        else if (hadHandleType == (int)HandType.DOUBLE_HAND)
+                        else if (hadHandleType == (int)EHandType.EHT_Double)
                         {
                             if (handType == 0 && roleUsingGood.BagIndex == 0)
                             {

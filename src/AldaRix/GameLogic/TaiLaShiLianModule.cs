@@ -102,6 +102,7 @@ namespace AldaRix.GameLogic
             KillJingYingMonster = 6,
             CenterRectAddSorce = 7,
             FakeRoleAddSorce = 8,
+            JiFenemy,
         }
 
         public static int QiZhiSideA = 670006;

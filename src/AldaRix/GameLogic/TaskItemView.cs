@@ -656,7 +656,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 关闭当前的追踪任务
         /// </summary>
-        public void OnCancelTrack(EventObject eventObj)
+        public void OnCancelTrack(EventObject eventObj = null)
         {
             if(task != null)
             {

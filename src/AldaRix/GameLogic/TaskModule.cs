@@ -20,6 +20,11 @@ namespace AldaRix.GameLogic
     /// </summary>
     public class TaskModule : LogicModuleBase
     {
+        public enum ClickTaskItemReason
+        {
+            GuideDaily,
+        }
+
         /// <summary>
         /// Task waiting to be completed. No code here reads or writes it; it is only declared.
         /// </summary>

@@ -379,22 +379,22 @@ namespace AldaRix.GameLogic
         #region 任务信息监听
         public void AddListener()
         {
-            RegisterUIEvent(EventType.OnAddTask, OnAddTask);
-            RegisterUIEvent(EventType.OnRefrushTaskProgress, OnRefreshTask);
-            RegisterUIEvent(EventType.OnRefrushTaskTargetProgress, OnLoopRefreshTask);
-            RegisterUIEvent(EventType.OnRemoveTask, OnRemoveTask);
-            RegisterUIEvent(EventType.OnCompleteTask, OnCompleteTask);
-            RegisterUIEvent(EventType.OnRefrushTaskList, OnRefreshTaskList);
-            RegisterUIEvent(EventType.OnGetTaskDataList, OnGetTaskDataList);
+            RegisterUIEvent(EventType.AddTask, OnAddTask);
+            RegisterUIEvent(EventType.RefreshTask, OnRefreshTask);
+            RegisterUIEvent(EventType.LoopRefreshTask, OnLoopRefreshTask);
+            RegisterUIEvent(EventType.RemoveTask, OnRemoveTask);
+            RegisterUIEvent(EventType.CompleteTask, OnCompleteTask);
+            RegisterUIEvent(EventType.RefreshTaskList, OnRefreshTaskList);
+            RegisterUIEvent(EventType.GetTaskDataList, OnGetTaskDataList);
             RegisterUIEvent(EventType.OnTreeFinish, OnTreeFinish);
             RegisterUIEvent(EventType.OnGatherFinish, OnGatherFinish);
-            RegisterUIEvent(EventType.OnLevelUp, OnLevelUp);
+            RegisterUIEvent(EventType.LevelUp, OnLevelUp);
             RegisterUIEvent(EventType.OnPackageChange, OnUpdateMoneyEvent);
-            RegisterUIEvent(EventType.OnRefreshTaskTime, OnRefreshTaskTime);
-            RegisterUIEvent(EventType.OnClickTaskIsStartTimer, OnClickTaskIsStartTimerEvent);
-            RegisterUIEvent(EventType.OnRealJoyStickPressDown, OnRealJoyStickPressDownEvent);
-            RegisterUIEvent(EventType.OnAutoFight, OnAutoFightEvent);
-            RegisterUIEvent(EventType.OnCombatPowerChange, CombatPowerChange);
+            RegisterUIEvent(EventType.RefreshTaskTime, OnRefreshTaskTime);
+            RegisterUIEvent(EventType.ClickTaskIsStartTimer, OnClickTaskIsStartTimerEvent);
+            RegisterUIEvent(EventType.RealJoyStickPressDown, OnRealJoyStickPressDownEvent);
+            RegisterUIEvent(EventType.AutoFight, OnAutoFightEvent);
+            RegisterUIEvent(EventType.CombatPowerChange, CombatPowerChange);
         }
 
         #endregion
@@ -1080,7 +1080,7 @@ namespace AldaRix.GameLogic
             {
                 // Gather/tree tasks are run again after the leader has been idle for 1000 ms; any
                 // non-idle frame resets the wait.
-                if (GameInstance.Game.GameScene.Leader.RoleAction.ActiveChildState != EntityCommonState.DoIdle)
+                if (GameInstance.Game.GameScene.Leader.RoleAction.ActiveChildState != GActions.Stand)
                     mReDoTaskTime = 0;
                 else if (mReDoTaskTime == 0)
                     mReDoTaskTime = Time.milliseconds + 1000;

@@ -272,7 +272,7 @@ namespace AldaRix.GameLogic
                          if (costGoods.CheckArrayBound(0))
                          {
                              //材料
-                             int[] costInfos = costGoods[0].ParseStringToIntArray(',');
+                             int[] costInfos = TMTools.ParseStringToIntArray(costGoods[0], ',');
                              int goodNum = GoodsManager.GetTotalGoodsCountByIDIncludeWarehouse(costInfos[0], false);
                              if (goodNum < costInfos[1])
                              {
@@ -283,7 +283,7 @@ namespace AldaRix.GameLogic
                          if (costGoods.CheckArrayBound(1))
                          {
                              //材料
-                             int[] costInfos = costGoods[1].ParseStringToIntArray(',');
+                             int[] costInfos = TMTools.ParseStringToIntArray(costGoods[1], ',');
                              int goodNum = GoodsManager.GetTotalGoodsCountByIDIncludeWarehouse(costInfos[0], false);
 
                              if (goodNum < costInfos[1])

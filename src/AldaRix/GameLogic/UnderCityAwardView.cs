@@ -5,6 +5,8 @@ using PELLAREX;
 using System.Collections.Generic;
 using Server;
 
+using Server.Data;
+
 namespace AldaRix.GameLogic
 {
     /// <summary>

@@ -299,7 +299,7 @@ namespace AldaRix.GameLogic
                 case SlotType.Normal:
                     // goodsData is set even when data is null, so empty and locked slots carry no
                     // stale item.
-                    slot.goodsData = data;
+                    slot.userData = data;
                     var icon = slot.GetWidgetByName("XingHunImage") as TMImage;
                     icon.SetVisibility(true);
                     AddQualityEffect(data, slot,true);
@@ -312,7 +312,7 @@ namespace AldaRix.GameLogic
                     AddSlotClick(slot, data, type);
                     break;
                 case SlotType.Empty:
-                    slot.goodsData = data;
+                    slot.userData = data;
                     AddQualityEffect(data,slot,false);
                     (slot.GetWidgetByName("XingHunImage") as TMImage).SetVisibility(false, true);
                     (slot.GetWidgetByName("UnlockImage") as TMImage).SetVisibility(false, true);
@@ -322,7 +322,7 @@ namespace AldaRix.GameLogic
                     AddSlotClick(slot, data, type);
                     break;
                 case SlotType.Locked:
-                    slot.goodsData = data;
+                    slot.userData = data;
                     AddQualityEffect(data, slot,false);
                     (slot.GetWidgetByName("UnlockImage") as TMImage).Visibility = UIVisibility.Visible;
                     AddSlotClick(slot, data, type);

@@ -161,7 +161,7 @@ namespace AldaRix.GameLogic
 
             storeItemData.originalPrice = mStoreItemData.goodsInfo.BeforePri;
             storeItemData.mLimitType = mStoreItemData.GetLimitBuyType();
-            if (storeItemData.mLimitType != StoreLimitType.NoLimit)
+            if (storeItemData.mLimitType != StoreLimitBuyType.None)
             {
                 storeItemData.availableCount = mStoreItemData.GetAvailableCount();
                 storeItemData.maxCount = mStoreItemData.GetLimitBuyNum();
@@ -197,7 +197,7 @@ namespace AldaRix.GameLogic
             int totalPrice;
             // The limit is checked before prestige, so a used-up limit shows only the buy-times
             // tip.
-            if (storeItemData.mLimitType != StoreLimitType.NoLimit && storeItemData.availableCount == 0)
+            if (storeItemData.mLimitType != StoreLimitBuyType.None && storeItemData.availableCount == 0)
             {
                 string hint = string.Format(Global.GetLang("Store_BuyTimes"));
                 Super.ShowTextTipMessage(hint);

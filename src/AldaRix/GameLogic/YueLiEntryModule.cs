@@ -75,13 +75,13 @@ namespace AldaRix.GameLogic
 
         protected internal override void InternalOpen(params object[] argument)
         {
-            UIEventCenter.Instance.RegisterObserver(EventType.ON_GET_BAG_GOODS_DATA, OnGetBagGoodsData);
+            UIEventCenter.Instance.RegisterObserver(EventType.GetBagGoodData, OnGetBagGoodsData);
 
-            UIEventCenter.Instance.RegisterObserver(EventType.ON_GOODS_ADD, OnGoodsChanged);
-            UIEventCenter.Instance.RegisterObserver(EventType.ON_GOODS_CHANGE, OnGoodsChanged);
+            UIEventCenter.Instance.RegisterObserver(EventType.AddGoodsData, OnGoodsChanged);
+            UIEventCenter.Instance.RegisterObserver(EventType.UpdateGoodsData, OnGoodsChanged);
             UIEventCenter.Instance.RegisterObserver(EventType.ON_GOODS_SET, OnGoodsChanged);
 
-            UIEventCenter.Instance.RegisterObserver(EventType.ON_LEVEL_CHANGE, OnLevelUp);
+            UIEventCenter.Instance.RegisterObserver(EventType.LevelUp, OnLevelUp);
 
 
             UIEventCenter.Instance.RegisterObserver(EventType.RefreshYueLiRedDotCaculate, DetectedRedDot);
@@ -104,12 +104,12 @@ namespace AldaRix.GameLogic
 
         protected override void InternalClose()
         {
-            UIEventCenter.Instance.UnRegisterObserver(EventType.ON_GET_BAG_GOODS_DATA, OnGetBagGoodsData);
+            UIEventCenter.Instance.UnRegisterObserver(EventType.GetBagGoodData, OnGetBagGoodsData);
 
-            UIEventCenter.Instance.UnRegisterObserver(EventType.ON_GOODS_ADD, OnGoodsChanged);
-            UIEventCenter.Instance.UnRegisterObserver(EventType.ON_GOODS_CHANGE, OnGoodsChanged);
+            UIEventCenter.Instance.UnRegisterObserver(EventType.AddGoodsData, OnGoodsChanged);
+            UIEventCenter.Instance.UnRegisterObserver(EventType.UpdateGoodsData, OnGoodsChanged);
             UIEventCenter.Instance.UnRegisterObserver(EventType.ON_GOODS_SET, OnGoodsChanged);
-            UIEventCenter.Instance.UnRegisterObserver(EventType.ON_LEVEL_CHANGE, OnLevelUp);
+            UIEventCenter.Instance.UnRegisterObserver(EventType.LevelUp, OnLevelUp);
 
             UIEventCenter.Instance.UnRegisterObserver(EventType.RefreshYueLiRedDotCaculate, DetectedRedDot);
 

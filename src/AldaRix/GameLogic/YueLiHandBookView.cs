@@ -1186,7 +1186,7 @@ namespace AldaRix.GameLogic
                                 QuadGoodsIcon goodsIcon = new QuadGoodsIcon(mPWAwardIcon, goodsData);
                                 goodsIcon.AddGoodsTipEvent();
                                 // The count text is hidden when the reward count is zero or less.
-                                goodsIcon.SetGoodsCountTextVisibility(goodsCount > 0 ? UIVisibility.Inherited : UIVisibility.Hidden);
+                                goodsIcon.SetGoodsCountTextVisibility(goodsCount > 0 ? UIVisibility.Visible : UIVisibility.Hidden);
                                 if (goodsCount > 0)
                                 {
                                     goodsIcon.SetGoodsCountText(goodsCount.ToString());
@@ -1384,7 +1384,7 @@ namespace AldaRix.GameLogic
 
                             QuadGoodsIcon goodsIcon = new QuadGoodsIcon(mPWAwardIcon, goodsData);
                             goodsIcon.AddGoodsTipEvent();
-                            goodsIcon.SetGoodsCountTextVisibility(goodsCount > 0 ? UIVisibility.Inherited : UIVisibility.Hidden);
+                            goodsIcon.SetGoodsCountTextVisibility(goodsCount > 0 ? UIVisibility.Visible : UIVisibility.Hidden);
                             if (goodsCount > 0)
                             {
                                 goodsIcon.SetGoodsCountText(goodsCount.ToString());

@@ -317,7 +317,7 @@ namespace AldaRix.GameLogic
             RegisterUIEvent(EventType.UpdateGoodsData, UpdateGoodsData);
             // The guild ranking is requested once on open; the personal ranking is requested from
             // UpdateRoleLevel when the bracket is found.
-            mRankModule.Send_GetRankListData((int)PaiHangModule.PaiHangType.BCBHRanking, 0);
+            mRankModule.Send_GetRankListData((int)PaiHangTypes.BloodCastleScoreBH, 0);
         }
         public override string GetUIPath()
         {
@@ -351,7 +351,7 @@ namespace AldaRix.GameLogic
         public void BuildTestData()
         {
             PaiHangData data = new PaiHangData();
-            data.PaiHangType = (int)PaiHangModule.PaiHangType.BCPersonRanking;
+            data.PaiHangType = (int)PaiHangTypes.BloodCastleScorePersion;
             data.myRankInfo = new MyRankInfo() { MyValues = new List<long>() { 3750 } };
             data.PaiHangList = new List<PaiHangItemData>(50);
             for (int i = 0; i < 50; ++i)
@@ -359,7 +359,7 @@ namespace AldaRix.GameLogic
                 PaiHangItemData itemData = new PaiHangItemData() { RoleName = "Role" + i, FactionName = "BH" + i, values = new List<long>() { (5000 - i * 100 + ZalbeRia.Random.Range(20, 80)) } };
                 data.PaiHangList.Add(itemData);
             }
-            mRankModule.PaiHangDataDic[(int)PaiHangModule.PaiHangType.BCPersonRanking] = data;
+            mRankModule.PaiHangDataDic[(int)PaiHangTypes.BloodCastleScorePersion] = data;
         }
 #endregion
         public void InitUI()
@@ -417,7 +417,7 @@ namespace AldaRix.GameLogic
                     // The personal ranking is requested only when the bracket changes, so repeated
                     // level-up events inside one bracket send no new request.
                     if (fubenInfo != mPlayFubenInfo)
-                        mRankModule.Send_GetRankListData((int)PaiHangModule.PaiHangType.BCPersonRanking, fubenInfo.ID);
+                        mRankModule.Send_GetRankListData((int)PaiHangTypes.BloodCastleScorePersion, fubenInfo.ID);
                     mPlayFubenInfo = fubenInfo;
                     break;
                 }
@@ -470,7 +470,7 @@ namespace AldaRix.GameLogic
         public void RefreshPersonRank()
         {
             PaiHangData rankData;
-            mRankModule.PaiHangDataDic.TryGetValue((int)PaiHangModule.PaiHangType.BCPersonRanking, out rankData);
+            mRankModule.PaiHangDataDic.TryGetValue((int)PaiHangTypes.BloodCastleScorePersion, out rankData);
             if (rankData == null)
             {
                 // Clearing the cached list keeps OnBuildRankItem from drawing rows of the previous
@@ -505,7 +505,7 @@ namespace AldaRix.GameLogic
         public void RefreshBHRank()
         {
             PaiHangData rankData;
-            mRankModule.PaiHangDataDic.TryGetValue((int)PaiHangModule.PaiHangType.BCBHRanking, out rankData);
+            mRankModule.PaiHangDataDic.TryGetValue((int)PaiHangTypes.BloodCastleScoreBH, out rankData);
             if (rankData == null)
             {
                 mRankListView.ClearItems();
@@ -641,11 +641,11 @@ namespace AldaRix.GameLogic
             // matching tab is redrawn when selected.
             if ( rankData == null) return;
             bool isPerson = mSelectedTab == 0;
-            if (isPerson && rankData.PaiHangType == (int)PaiHangModule.PaiHangType.BCPersonRanking)
+            if (isPerson && rankData.PaiHangType == (int)PaiHangTypes.BloodCastleScorePersion)
             {
                 RefreshPersonRank();
             }
-            else if (!isPerson && rankData.PaiHangType == (int)PaiHangModule.PaiHangType.BCBHRanking)
+            else if (!isPerson && rankData.PaiHangType == (int)PaiHangTypes.BloodCastleScoreBH)
             {
                 RefreshBHRank();
             }

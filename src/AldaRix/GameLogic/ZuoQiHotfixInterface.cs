@@ -27,7 +27,7 @@ namespace AldaRix.GameLogic
 
         public static List<RideRegisterVO> list = new List<RideRegisterVO>();
 
-        public static void UpdateRed(int goodsID)
+        public static void UpdateRed(int goodsID = 0)
         {
             CheckHongDianForJiHuo(goodsID);
         }

@@ -27,6 +27,12 @@ namespace AldaRix.Grid
             Y = (int)y;
         }
 
+        public void Set(int x, int y)
+        {
+            X = x;
+            Y = y;
+        }
+
         public long sqrMagnitude
         {
             get { return (long)X * X + (long)Y * Y; }

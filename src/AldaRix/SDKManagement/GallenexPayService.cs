@@ -9,7 +9,7 @@ using System;
 using ZalbeRia;
 using Timer = AldaRix.GameFramework.Timer;
 using ZalbeRia.MSDK;
-using AldaRix.GameLogic.UnifiedConfig;
+using static AldaRix.GameLogic.UnifiedConfig;
 
 namespace AldaRix.SDKManagement
 {

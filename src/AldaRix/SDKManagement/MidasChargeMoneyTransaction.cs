@@ -5,7 +5,6 @@ using XLua;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 
-#if UNITY_STANDALONE_WIN
 
 namespace AldaRix.SDKManagement
 {
@@ -244,4 +243,3 @@ namespace AldaRix.SDKManagement
 
     }
 }
-#endif

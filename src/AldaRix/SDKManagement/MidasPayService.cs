@@ -8,7 +8,7 @@ using Server.Tools;
 using System;
 using Timer = AldaRix.GameFramework.Timer;
 using ZalbeRia;
-using AldaRix.GameLogic.UnifiedConfig;
+using static AldaRix.GameLogic.UnifiedConfig;
 using ZalbeRia.MSDK;
 using KeyValuePair = System.Collections.Generic.KeyValuePair<string, string>;
 

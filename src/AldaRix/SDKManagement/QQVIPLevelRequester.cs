@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using AldaRix.GameLogic.UnifiedConfig;
+using static AldaRix.GameLogic.UnifiedConfig;
 using LitJson;
 using Server.Tools;
 using ZalbeRia;

@@ -3,7 +3,7 @@ using ZalbeRia;
 using ZalbeRia.TMPlatSDK;
 using System;
 using AldaRix.GameLogic;
-using AldaRix.GameLogic.UnifiedConfig;
+using static AldaRix.GameLogic.UnifiedConfig;
 using Server.Data;
 using Server.Tools;
 using System.Collections.Generic;

@@ -733,7 +733,7 @@ namespace AldaRix.SceneNav3D
 			}
 
 			int halfGridSize = mMapGridSize >> 1;
-			Vector2 lastPosition = new Vector2(-mPathNodeList[1].gridX * mMapGridSize + halfGridSize, mPathNodeList[1].gridY * mMapGridSize + halfGridSize);
+			Vector2 lastPosition = new Vector2(-mPathNodeList[1].gridX * mMapGridSize - halfGridSize, mPathNodeList[1].gridY * mMapGridSize + halfGridSize);
 			mPathData.Add(new Vector3(lastPosition.x, lastPosition.y, mPathNodeList[1].coordZ));
 
 			for (int i = 0; i < mPathSegmentsList.Count; i++)
@@ -747,7 +747,7 @@ namespace AldaRix.SceneNav3D
 					if (mPathNodeList[j].heightType == 0)
 						continue;
 
-					Vector2 curPosition = new Vector2(-mPathNodeList[j].gridX * mMapGridSize + halfGridSize, mPathNodeList[j].gridY * mMapGridSize + halfGridSize);
+					Vector2 curPosition = new Vector2(-mPathNodeList[j].gridX * mMapGridSize - halfGridSize, mPathNodeList[j].gridY * mMapGridSize + halfGridSize);
 					Vector2 DXY = curPosition - lastPosition;
 					// x is negated because world x is mirrored relative to grid x. DP is the
 					// distance of this node along the segment from its start point.
@@ -766,7 +766,7 @@ namespace AldaRix.SceneNav3D
 					}
 				}
 
-				lastPosition = new Vector2(-mPathNodeList[curSec.endIndex].gridX * mMapGridSize + halfGridSize, mPathNodeList[curSec.endIndex].gridY * mMapGridSize + halfGridSize);
+				lastPosition = new Vector2(-mPathNodeList[curSec.endIndex].gridX * mMapGridSize - halfGridSize, mPathNodeList[curSec.endIndex].gridY * mMapGridSize + halfGridSize);
 				mPathData.Add(new Vector3(lastPosition.x, lastPosition.y, mPathNodeList[curSec.endIndex].coordZ));
 			}
 

@@ -34,6 +34,11 @@ namespace Mellalia.Xml
             return attributes != null && attributes.Count > 0;
         }
 
+        public bool HasAttribute(string name)
+        {
+            return Attribute(name) != null;
+        }
+
         /// <summary>
         /// Null when the element has no attribute of that name.
         /// </summary>
@@ -228,7 +233,7 @@ namespace Mellalia.Xml
         /// <summary>
         /// Null or empty text gives null; a part that is not a number reads as 0.
         /// </summary>
-        public static int[] String2IntArray(string str, char separator)
+        public static int[] String2IntArray(string str, char separator = ',')
         {
             string[] strs = String2StringArray(str, separator);
             if (strs == null)

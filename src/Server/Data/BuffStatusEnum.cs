@@ -53,6 +53,11 @@ namespace Server.Data
         /// </summary>
         PurpleName,
         YinShen = 62,
-        Guarding
+        Guarding,
+        /// <summary>
+        /// Other names for 冰冻 (BingDong) and 定身 (DingShen), used by the skill checks.
+        /// </summary>
+        BufStatus_Frozen = BingDong,
+        BufStatus_BindMove = DingShen
     }
 }

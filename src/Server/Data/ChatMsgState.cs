@@ -1,7 +1,7 @@
 namespace Server.Data
 {
 	/// <summary>
-	/// Values run from 0 to 5 in declaration order, so the order must stay fixed.
+	/// Values run from 0 to 6 in declaration order, so the order must stay fixed.
 	/// </summary>
 	public enum ChatMsgState
 	{
@@ -10,6 +10,7 @@ namespace Server.Data
 		FightTeamRecruit,
 		XiaoLaBa,
 		HongBao,
-		HongBaoResult
+		HongBaoResult,
+		LuckyMsg
 	}
 }

@@ -52,5 +52,9 @@ namespace Server.Data
         /// 一键通关扫荡次数
         /// </summary>
         public int QuickPass;
+        /// <summary>
+        /// 目标完成状态, handed on to FuBenTargetData.nState
+        /// </summary>
+        public List<int> nState;
 	}
 }

@@ -235,6 +235,26 @@ namespace Server.Data
 
         public int RunePageID;
 
+        /// <summary>
+        /// 1 when the record shows a currency in an award list, 0 for goods.
+        /// </summary>
+        public int IsMoney;
+
+        /// <summary>
+        /// Sort key of award lists: the ShowItemFirst level, int.MaxValue when unconfigured.
+        /// </summary>
+        public int FirstShowLv;
+
+        /// <summary>
+        /// 衣橱槽位
+        /// </summary>
+        public int WardrobeSlot;
+
+        /// <summary>
+        /// 元素宝石信息, kept like Jewellist
+        /// </summary>
+        public string ElementGemList;
+
 
         /// <summary>
         /// A shallow copy made with MemberwiseClone. Value fields and strings are duplicated, but

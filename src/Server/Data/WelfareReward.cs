@@ -143,7 +143,7 @@ namespace Server.Data {
         /// 新增imme platform合作方字段 小月会员标志位
         /// </summary>
         [ProtoMember(17)]
-        public int melbetia = 0;
+        public int xingyue = 0;
 
         /// <summary>
         /// immeplatform 合作方字段 标识该玩家是否是大R玩家 0:普通玩家 1:小R玩家 2:中R玩家 3:大R玩家 

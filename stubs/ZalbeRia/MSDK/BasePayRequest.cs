@@ -13,5 +13,12 @@ namespace ZalbeRia.MSDK
         public string pf;
         public string pfKey;
         public string payChannel;
+        public string productId;
+        public string payItem;
+        public string saveValue;
+        public string channelExtras;
+        public string appExtends;
+        public string extras;
+        public string acctType;
     }
 }

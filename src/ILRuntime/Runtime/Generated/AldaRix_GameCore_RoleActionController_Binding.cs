@@ -9,6 +9,7 @@ using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
 using ILRuntime.Reflection;
 using ILRuntime.CLR.Utils;
+using AldaRix.GameCore;
 
 namespace ILRuntime.Runtime.Generated
 {

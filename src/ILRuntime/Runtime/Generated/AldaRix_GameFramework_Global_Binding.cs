@@ -4,6 +4,7 @@ using System.Reflection;
 
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
+using ILRuntime.CLR.Utils;
 
 using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
 
@@ -2144,6 +2145,20 @@ namespace ILRuntime.Runtime.Generated
 
             global::AldaRix.GameFramework.Global.BeginPlayTweenAlpha(@widget, @from, @to, @duration, @delay);
             return __ret;
+        }
+
+        static unsafe ILRuntime.Runtime.Stack.StackObject* GetParams_112(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method;
+            ILRuntime.Runtime.Stack.StackObject* __ret = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+
+            ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+            global::PELLAREX.Widget @widget = (global::PELLAREX.Widget)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(global::PELLAREX.Widget), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            var result_of_this_method = global::AldaRix.GameFramework.Global.GetParams<TweenAlpha>(@widget);
+            return ILRuntime.Runtime.Intepreter.ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
 
         static unsafe ILRuntime.Runtime.Stack.StackObject* SafeRunAction_113(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj)

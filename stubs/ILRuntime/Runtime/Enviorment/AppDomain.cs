@@ -184,16 +184,28 @@ namespace ILRuntime.Runtime.Enviorment
             return GetType(((ILRuntime.Mono.Cecil.TypeReference)token).Type);
         }
 
+        /// <summary>
+        /// An object of a hot-update class; null, as in ILRuntime, where the name is no class of
+        /// the hot-update assembly (none is loaded, or it names a CLR type).
+        /// </summary>
         public ILTypeInstance Instantiate(string type, object[] args = null)
         {
-            var t = (ILType)GetType(type);
+            IType it;
+            var t = LoadedTypes.TryGetValue(type, out it) ? it as ILType : null;
+            if (t == null)
+                return null;
             var obj = Activator.CreateInstance(t.ReflectionType, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, ToNative(args), null);
             return Wrap(t, obj);
         }
 
+        /// <summary>
+        /// The object's CLR side (its adaptor) as T; default where there is no such class
+        /// (UIViewFactory passes the null view on).
+        /// </summary>
         public T Instantiate<T>(string type, object[] args = null)
         {
-            return (T)Instantiate(type, args).CLRInstance;
+            var ins = Instantiate(type, args);
+            return ins != null ? (T)ins.CLRInstance : default(T);
         }
 
         public object Invoke(string type, string method, object instance, params object[] p)

@@ -1,0 +1,10 @@
+namespace AldaRix.GameCore
+{
+	/// <summary>
+	/// Camp values set on a character's Camp.
+	/// </summary>
+	public enum CampType
+	{
+		Leader,
+	}
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameCore
+{
+	/// <summary>
+	/// Keys of DecorationVO records.
+	/// </summary>
+	public enum DecorationType
+	{
+		YTLDS,
+	}
+}

@@ -1,0 +1,11 @@
+namespace AldaRix.GameCore
+{
+	/// <summary>
+	/// Monster death effect kinds listed in MonsterVO.DieFxType.
+	/// </summary>
+	public enum EDieFxType
+	{
+		InDissolve,
+		InStone,
+	}
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Activity categories.
+    /// </summary>
+    public enum ActivityCategory
+    {
+        Forecast
+    }
+}

@@ -1,0 +1,12 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Activity types and ids (ActivityVO).
+    /// </summary>
+    public enum ActivityType
+    {
+        Timing,
+        Daily,
+        XSCBBattle
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Award show ids.
+    /// </summary>
+    public enum AwardResValue
+    {
+        ResJianDing
+    }
+}

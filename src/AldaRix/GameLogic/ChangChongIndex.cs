@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Indexes of the under city copies.
+    /// </summary>
+    public enum ChangChongIndex
+    {
+        HongHuang
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Instruction texts of the command instruction view.
+    /// </summary>
+    public enum CommandTextType
+    {
+        CTType_Skill
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Instruction texts of the common instruction view.
+    /// </summary>
+    public enum CommonInstructionType
+    {
+        GetReward
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Model parts checked for download.
+    /// </summary>
+    public enum EModelType
+    {
+        Body
+    }
+}

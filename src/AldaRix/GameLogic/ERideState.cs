@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Ride requests.
+    /// </summary>
+    public enum ERideState
+    {
+        EvidenceGetRid
+    }
+}

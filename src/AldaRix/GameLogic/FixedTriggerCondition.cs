@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Fixed trigger conditions of a system open.
+    /// </summary>
+    public enum FixedTriggerCondition
+    {
+        ServerOpenDay
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Map codes of special games.
+    /// </summary>
+    public enum MapGameType
+    {
+        Dungeon
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// NPC ids of fixed services.
+    /// </summary>
+    public enum NPCTypes
+    {
+        UnderCityNPCID
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Award states of the robber boss.
+    /// </summary>
+    public enum RobberAwardState
+    {
+        BossGetted
+    }
+}

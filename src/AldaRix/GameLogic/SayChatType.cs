@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Chat channels a role speaks in.
+    /// </summary>
+    public enum SayChatType
+    {
+        SayChatMap
+    }
+}

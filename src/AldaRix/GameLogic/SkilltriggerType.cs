@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Skill trigger sources.
+    /// </summary>
+    public enum SkilltriggerType
+    {
+        EquipSkill
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Task request types (TaskVO.TargetType1).
+    /// </summary>
+    public enum TaskRequestType
+    {
+        Type_ChooseMainTask
+    }
+}

@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Team target types.
+    /// </summary>
+    public enum TeamUpType
+    {
+        Robber
+    }
+}

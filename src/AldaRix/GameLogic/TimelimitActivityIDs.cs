@@ -1,0 +1,10 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// Time-limited activity ids.
+    /// </summary>
+    public enum TimelimitActivityIDs
+    {
+        BangPai
+    }
+}

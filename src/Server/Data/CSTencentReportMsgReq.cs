@@ -1,0 +1,49 @@
+using System;
+using ProtoBuf;
+using Mellalia.Contract;
+
+namespace Server.Data
+{
+    /// <summary>
+    /// 腾讯数据上报: the game time to report
+    /// </summary>
+    [ProtoContract]
+    public class CSTencentReportMsgReq : IProtoBuffData
+    {
+        [ProtoMember(1)]
+        public long time;
+
+        /// <summary>
+        /// Reads the tags declared above; an unknown tag throws, as in SpriteLifeChangeData.
+        /// </summary>
+        public int fromBytes(byte[] data, int offset, int count)
+        {
+            int back = offset;
+            int n = 0;
+            while (n < count)
+            {
+                int field = -1, wireType = -1;
+                ProtoUtil.GetTag(data, ref back, ref field, ref wireType, ref n);
+                switch (field)
+                {
+                    case 1:
+                        this.time = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        break;
+                    default:
+                        throw new Exception(field + "error!!! 请更新服务器");
+                }
+            }
+            return back;
+        }
+
+        public byte[] toBytes()
+        {
+            int count = 0;
+            count += ProtoUtil.GetLongSize(this.time, true, 1, true, 0);
+            byte[] data = new byte[count];
+            int offset = 0;
+            ProtoUtil.LongMemberToBytes(data, 1, ref offset, this.time, true, 0);
+            return data;
+        }
+    }
+}

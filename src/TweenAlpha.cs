@@ -1,0 +1,36 @@
+using PELLAREX;
+using ZalbeRia;
+
+/// <summary>
+/// Fades a widget's render opacity from From to To over duration seconds, after delay seconds. PlayForward starts it; OnUpdate, called
+/// once a frame by its owner, applies the value for the time passed and holds To at the end.
+/// </summary>
+public class TweenAlpha
+{
+    public float From;
+    public float To;
+    public float duration;
+    public float delay;
+
+    private Widget mWidget;
+    private float mStartTime;
+
+    public TweenAlpha(Widget widget)
+    {
+        mWidget = widget;
+    }
+
+    public void PlayForward()
+    {
+        mStartTime = Time.time + delay;
+        OnUpdate();
+    }
+
+    public void OnUpdate()
+    {
+        if (mWidget == null || Time.time < mStartTime)
+            return;
+        float factor = duration > 0f ? Mathf.Clamp01((Time.time - mStartTime) / duration) : 1f;
+        mWidget.renderOpacity = From + (To - From) * factor;
+    }
+}
