@@ -1,4 +1,3 @@
-using Att;
 
 public enum ActivityPointAwardState
 {

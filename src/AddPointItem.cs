@@ -1,4 +1,3 @@
-using Server.Protocol;
 using System;
 using ZalbeRia;
 using PELLAREX;

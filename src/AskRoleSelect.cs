@@ -1,7 +1,3 @@
-using Att;
-using Cross;
-using EC;
-using UnityEngine;
 
 /// <summary>
 /// Positional from 0: NPCMoBai is 0 and JunTuanMember is 4.

@@ -1,4 +1,3 @@
-using UnityEngine;
 
 /// <summary>
 /// Counts from 1, so ZMGoldenBoss is 4 and 0 names none.

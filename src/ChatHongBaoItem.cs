@@ -2,7 +2,6 @@ using Server.Data;
 using System;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using Client.Debug;
 using AldaRix;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using UnityEngine;
 
 /// <summary>
 /// Counts from 1, so IncomeOutput is 11 and 0 names no scene.

@@ -1,9 +1,3 @@
-using ArpgGame.Main;
-using ArpgGame.State;
-using IXVELIX;
-using IXVELIX.Communication;
-using IXVELIX.Geometry;
-using UnityEngine;
 
 /// <summary>
 /// Clockwise from 0, so (d + 4) % 8 is the opposite, e.g. 2 to 6.

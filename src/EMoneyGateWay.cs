@@ -1,5 +1,4 @@
 using ProtoBuf;
-using UnityEngine;
 
 /// <summary>
 /// This is the only member, so default(EMoneyGateWay) is 0, which names no member.

@@ -1,4 +1,3 @@
-using UnityEngine;
 
 public enum FashionType
 {

@@ -1,5 +1,3 @@
-using IXVELIX;
-using UnityEngine;
 
 public enum FBCalculateType
 {

@@ -2,7 +2,6 @@ using AldaRix.GameLogic;
 using AldaRix.GameData;
 using Server.Data;
 using Server.Tools;
-using Client.Debug;
 using AldaRix.GameFramework;
 using AldaRix.Network;
 using AldaRix.GameCore;

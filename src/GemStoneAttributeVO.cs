@@ -4,7 +4,6 @@ using Mellalia.Xml;
 using AldaRix.GameLogic;
 using Server.Data;
 using AldaRix.GameFramework;
-using AldaRix.TMla;
 using AldaRix;
 /// <summary>
 /// Gem set bonus tier row. The player qualifies once the summed point value of socketed gems

@@ -1,7 +1,3 @@
-using ArpgGame.Main;
-using IXVELIX;
-using IXVELIX.Communication;
-using UnityEngine;
 
 public enum EnvPeriod
 {

@@ -1,8 +1,6 @@
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using AldaRix.GameResource;
-using AldaRix.TMla;
 using ZalbeRia;
 
 

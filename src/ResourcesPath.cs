@@ -1,4 +1,3 @@
-using UnityEngine;
 using ZalbeRia;
 
 public static class ResourcesPath{

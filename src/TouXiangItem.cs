@@ -2,7 +2,6 @@ using System;
 using ZalbeRia;
 using PELLAREX;
 using Server.Data;
-using Server.Protocol;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.SDKManagement;

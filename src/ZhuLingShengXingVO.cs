@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Mellalia.Xml;
 using AldaRix.GameLogic;
-using AldaRix.TMla;
 using AldaRix;
 /// <summary>
 /// Star-upgrade row. The string fields come from XML, and the parsed properties are built lazily

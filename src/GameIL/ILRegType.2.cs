@@ -9,7 +9,6 @@ using ILRuntime.Runtime.Stack;
 using ILRuntime.Reflection;
 using ILRuntime.CLR.Utils;
 using System.Runtime.CompilerServices;
-using ILRuntime.Runtime.Intepreter.OpCodes;
 
 namespace GameIL
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using AldaRix.GameCore;
 using AldaRix.GameLogic;
-using UnityEngine;
 
 namespace ZalbeRia
 {

@@ -1,4 +1,3 @@
-using tsv;
 using AldaRix.GameLogic;
 using ZalbeRia;
 using AldaRix.GameCore;

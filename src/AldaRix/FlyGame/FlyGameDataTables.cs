@@ -1,13 +1,6 @@
-using Client;
 using AldaRix.GameLogic;
 using Mellalia.Contract;
-using Mellalia.Contract.Const;
 using ZalbeRia;
-using Tsm.GameConfig;
-using Tsv.Buff;
-using Tsv.TemplateArrays;
-using Tsv.Templates;
-using TSV.Templates;
 using Mellalia.Xml;
 
 

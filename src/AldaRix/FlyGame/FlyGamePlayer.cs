@@ -5,7 +5,6 @@ using AldaRix.Audio;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using GamePlayerData = AldaRix.GameCore.GamePlayerData;
 
 
 namespace AldaRix.FlyGame

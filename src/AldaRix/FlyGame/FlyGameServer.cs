@@ -3,7 +3,6 @@ using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.GameCore;
-using ItemData = AldaRix.GameCore.PackageItemData;
 
 namespace AldaRix.FlyGame
 {

@@ -1,4 +1,3 @@
-using GameData;
 using AldaRix.GameLogic;
 
 namespace AldaRix.GameCore

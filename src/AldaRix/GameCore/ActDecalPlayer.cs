@@ -1,12 +1,8 @@
-using Process;
-using UnityEngine;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.Grid;
-using AldaRix.Resource.ResLoad;
 using AldaRix.UI;
 using ZalbeRia;
-using GameInput = AldaRix.GameFramework.GameInput;
 namespace AldaRix.GameCore
 {
     /// <summary>

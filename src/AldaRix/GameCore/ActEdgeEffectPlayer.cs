@@ -1,4 +1,3 @@
-using GameData;
 
 namespace AldaRix.GameCore
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.GameCore.Skills.Behaviours.Players.Effects;

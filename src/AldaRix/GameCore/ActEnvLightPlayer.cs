@@ -1,4 +1,3 @@
-using GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using ZalbeRia;

@@ -1,7 +1,5 @@
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using Process;
-using UnityEngine;
 using ZalbeRia;
 namespace AldaRix.GameCore
 {

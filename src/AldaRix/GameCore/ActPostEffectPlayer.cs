@@ -1,5 +1,3 @@
-using Process;
-using UnityEngine;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using System.Text;

@@ -1,8 +1,6 @@
 using AldaRix.Audio;
 using AldaRix.GameFramework;
-using Process;
 using ZalbeRia;
-using UnityEngine;
 
 namespace AldaRix.GameCore
 {

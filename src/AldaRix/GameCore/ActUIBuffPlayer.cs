@@ -1,6 +1,4 @@
-using Process;
 using ZalbeRia;
-using UnityEngine;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 

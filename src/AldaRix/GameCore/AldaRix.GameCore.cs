@@ -1,11 +1,9 @@
 using System;
 using System.Xml.Serialization;
 using AldaRix;
-using AldaRix.HGamedef;
 using AldaRix.GameData;
 using AldaRix.GameCore;
 using ZalbeRia;
-using ZalbeRia.TMObjects;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameCore

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using AldaRix.GameText;
 
 namespace AldaRix.GameCore
 {

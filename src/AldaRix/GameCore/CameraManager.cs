@@ -1,21 +1,15 @@
 using AldaRix.GameLogic;
-using AldaRix.Utils;
 
 using ZalbeRia;
 
-using SolraViaTable.GameModes;
 using AldaRix.GameFramework;
 using AldaRix.GameData;
-using AldaRix.GameLogic.Arena;
 
 using AldaRix.Network;
-using AldaRix.GameMap;
 
 using System.Runtime.CompilerServices;
-using AldaRix.GameLogic.EffectSystem;
 using AldaRix.Audio;
 
-using AldaRix.GameLogic.MonsterComponent;
 
 namespace AldaRix.GameCore
 {

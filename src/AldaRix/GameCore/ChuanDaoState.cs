@@ -1,13 +1,9 @@
-using AldaRix.Common;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
-using AldaRix.GameModules;
 using System;
 using ZalbeRia;
-using AldaRix.GameUI;
 
 using Object = ZalbeRia.Object;
-using AldaRix.GameModules.BountyArenaModule;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameCore

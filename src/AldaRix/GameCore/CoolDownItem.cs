@@ -1,8 +1,4 @@
-using DashFire;
-using GameFramework;
-using ScriptableFramework;
 using PELLAREX;
-using UnityEngine;
 
 namespace AldaRix.GameCore
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AldaRix.KFCSharp.Unity;
 using AldaRix.GameCore;
 using AldaRix.GameLogic;
 

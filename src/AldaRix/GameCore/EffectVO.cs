@@ -2,7 +2,6 @@ using System;
 using Mellalia.Xml;
 using ZalbeRia;
 using AldaRix.GameLogic;
-using AldaRix.Harness;
 using Server.Data;
 
 namespace AldaRix.GameCore

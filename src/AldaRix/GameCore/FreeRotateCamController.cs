@@ -1,5 +1,4 @@
 using ZalbeRia;
-using AldaRix.GameDefine;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 namespace AldaRix.GameCore

@@ -4,8 +4,6 @@ using System.Text;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.Grid;
-using AldaRix.Logger;
-using AldaRix.ModuleObject;
 using Server.Data;
 using ZalbeRia;
 using PELLAREX;

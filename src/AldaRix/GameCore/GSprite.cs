@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 using AldaRix.GameFramework;
-using Server.Protocol;
-using AldaRix.GameFramework.ObjectEvents;
 using ZalbeRia;
-using AldaRix.Tool.AStarPath;
 using AldaRix.Grid;
-using SelnoLia.SelectTarget;
 
 namespace AldaRix.GameCore
 {

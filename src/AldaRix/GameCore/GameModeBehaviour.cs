@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using UnityEngine;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using Server.Data;
 using AldaRix.GameLogic;
 using PELLAREX;
 using System;
-using AldaRix.GameFramework.Network;
 
 namespace AldaRix.GameCore
 {

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using ZalbeRia;
-using AldaRix.Core;
 using AldaRix.GameCore;
 using AldaRix.Grid;
 using AldaRix.GameFramework;
 using Framework.Hotfix;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
-using SOPackFmt;
 
 using Server.Data;
 

@@ -5,9 +5,6 @@ using AldaRix.Grid;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using AldaRix.Item;
-using AldaRix.Shader;
-using AldaRix.Input;
 using Server.Data;
 using ZalbeRia;
 

@@ -2,25 +2,15 @@ using System;
 using System.Collections.Generic;
 
 using ZalbeRia;
-using RenneDex.Asset;
-using AldaRix.Global;
 using AldaRix.GameCore;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.SceneNav3D;
-using AldaRix.Zone;
 using AldaRix.Grid;
 
 using Server.Data;
-using Server.Protocol;
-using Skill;
-using FSMInterface;
-using FSMInterface.InterfaceImpl;
-using Effect;
-using ZalbeRia.Procedure;
 using Server;
-using IL;
 
 namespace AldaRix.GameCore
 {

@@ -5,26 +5,11 @@ using ZalbeRia;
 using AldaRix.GameData;
 using AldaRix.Grid;
 using AldaRix.GameFramework;
-using Game.UI;
 using AldaRix.GameLogic;
 
-using Game.UI.UnifiedLevelGift;
-using Server.Protocol;
-using Proto;
-using Google.Protobuf;
-using Ratel;
-using Google.Protobuf.WellKnownTypes;
 using AldaRix.Network;
-using Client.Data.Quark;
-using Client.Data.Quark.Agent;
-using AldaRix.GameDataSystem;
-using AldaRix.GameLogic.event_center;
-using AldaRix.GameLogic.message_pool;
-using AldaRix.PhotoViewGame;
 using AldaRix.FlyGame;
-using AldaRix.FlyGame.UI;
 using AldaRix.SceneNav3D;
-using TMDotNetData.ExtractScript;
 
 namespace AldaRix.GameCore
 {

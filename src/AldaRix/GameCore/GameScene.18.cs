@@ -7,7 +7,6 @@ using Framework.Hotfix;
 using AldaRix.GameLogic;
 using Server.Data;
 using ZalbeRia;
-using TMTimer;
 
 namespace AldaRix.GameCore
 {

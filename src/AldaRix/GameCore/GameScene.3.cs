@@ -1,32 +1,13 @@
 using System;
 using AldaRix.Grid;
-using GStateLib;
 using ZalbeRia;
-using GStateLib.State;
-using AldaRix.GameMedia;
 using AldaRix.GameLogic;
-using EngineUtility.Extend;
-using Server.Protocol;
 using Server.Data;
-using ProtocolBuf;
 using AldaRix.Network;
-using EngineUtility.Log;
 using AldaRix.GameFramework;
-using GDatabase;
-using AldaRix.GameNet.NetInterface;
-using GameSpriteAction;
-using NpcMNSpace;
-using AldaRix.Timer;
 using AldaRix.GameData;
-using GDefine;
-using AldaRix.GameModeLogic;
-using TMDebug;
 using System.IO;
 using AldaRix.GameCore;
-using HSSkillEffectEditor;
-using ServerShared.State;
-using Dream;
-using GCGame.Table;
 
 
 namespace AldaRix.GameCore

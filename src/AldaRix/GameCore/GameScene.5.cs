@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using ZalbeRia;
-using AldaRix.Message;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
 using AldaRix.GameLogic;
-using Framework.MessageKit;
 using Framework.Hotfix;
 using Server.Data;
 using AldaRix.GameData;

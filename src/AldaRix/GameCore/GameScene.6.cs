@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Engine;
 using AldaRix;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;

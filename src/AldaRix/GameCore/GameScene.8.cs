@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using AldaRix.Grid;
 using ZalbeRia;
-using Server.Command;
 using Server.Data;
-using Server.Protocol;
 using Server.Tools;
-using GameServer.Server;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.GComponent;
 using AldaRix.GameFramework.ModuleManager.Managers;
 using AldaRix.GameLogic;
 

@@ -1,29 +1,11 @@
-using GameLogic;
-using GameLoopCoroutine;
 
-using FSM;
 
-using GoodsMgrQuick;
 using Server.Data;
-using ProtocolBuffer;
-using Utils;
-using Server.Protocol;
 using ZalbeRia;
-using GameClient.ProtoCommon;
-using Modes.FlyGame;
-using GUISystem;
-using FixedUpdates;
 using AldaRix.Audio;
 using AldaRix.Grid;
 using AldaRix.GameFramework;
-using AldaRix.GfxEffect;
-using AldaRix.GameSystem;
 using AldaRix.GameLogic;
-using ZalbeRia.Math.APathFindingTmNameSpace;
-using FSMCoroutine;
-using GSystem;
-using GfxEffect;
-using AldaRix.GameCore.SpriteBehaviour;
 using System.Collections.Generic;
 using System;
 

@@ -5,12 +5,9 @@ using Server.Data;
 using Server.Tools;
 using ZalbeRia;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Global;
-using AldaRix.GameFramework.Const;
+using static AldaRix.GameFramework.Global;
 using AldaRix.Network;
-using AldaRix.GameFramework.GameInstance;
-using AldaRix.GameFramework.ModLoader;
-using AldaRix.GameFramework.GameComponent;
+using static AldaRix.GameFramework.GameInstance;
 using AldaRix.FlyGame;
 using AldaRix.GameLogic;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AldaRix.Camera;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 using AldaRix.Grid;

@@ -1,8 +1,6 @@
 using System;
 using AldaRix.Grid;
 using ZalbeRia;
-using TMDebug;
-using TMPlugin;
 
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;

@@ -1,7 +1,7 @@
 namespace AldaRix.GameCore
 {
     using AldaRix.GameFramework;
-    using AldaRix.GameFramework.GameInstance;
+    using static AldaRix.GameFramework.GameInstance;
     using AldaRix.GameLogic;
     using Server.Data;
     using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using TaldeVex;
 using ZalbeRia;
 
 namespace AldaRix.GameCore

@@ -1,4 +1,3 @@
-using LorlenixSDK.Common;
 using AldaRix.Network;
 using AldaRix.GameLogic;
 using ZalbeRia;

@@ -1,4 +1,3 @@
-using AldaRix.Common;
 using ZalbeRia;
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;

@@ -1,5 +1,5 @@
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Global;
+using static AldaRix.GameFramework.Global;
 using AldaRix.GameLogic;
 using ZalbeRia;
 

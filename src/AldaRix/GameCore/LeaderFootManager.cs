@@ -4,7 +4,6 @@ using ZalbeRia;
 using AldaRix.Audio;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using AldaRix.GameNetwork;
 using AldaRix.GameData;
 
 namespace AldaRix.GameCore

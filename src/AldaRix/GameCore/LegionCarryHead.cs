@@ -1,8 +1,5 @@
 using System.Runtime.CompilerServices;
-using GameFramework;
-using ScriptableFramework;
 using PELLAREX;
-using UnityEngine;
 
 namespace AldaRix.GameCore
 {

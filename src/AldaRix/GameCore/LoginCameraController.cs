@@ -1,8 +1,6 @@
 using System;
-using AldaRix.GameDefine;
 using AldaRix.GameFramework;
 using ZalbeRia;
-using AldaRix.GameAsset.AssetLoader;
 using AldaRix.GameLogic;
 namespace AldaRix.GameCore
 {

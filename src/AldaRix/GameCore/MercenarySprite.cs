@@ -2,7 +2,6 @@ using System;
 using ZalbeRia;
 using AldaRix.Grid;
 using Server.Data;
-using AldaRix.Inspect;
 using AldaRix.GameFramework;
 using AldaRix.GameData;
 using AldaRix.UI;

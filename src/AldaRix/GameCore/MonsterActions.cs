@@ -1,8 +1,6 @@
 using AldaRix.Audio;
-using AldaRix.CostumeSystem;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using AldaRix.Library;
 using System;
 using System.Collections.Generic;
 using ZalbeRia;

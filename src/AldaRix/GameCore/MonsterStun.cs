@@ -1,7 +1,4 @@
-using Server.Protocol;
 using Server.Data;
-using GameLogic;
-using AldaRix.Sprite;
 using ZalbeRia;
 
 namespace AldaRix.GameCore

@@ -1,9 +1,7 @@
 using AldaRix.GameLogic;
 using System.Collections.Generic;
-using AldaRix.GameFramework.Sound;
 using PELLAREX;
 using AldaRix.GameFramework;
-using AldaRix.Common;
 using ZalbeRia;
 using System;
 

@@ -1,4 +1,3 @@
-using AldaRix.Inspect;
 
 namespace AldaRix.GameCore
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.Grid;
-using CallaRix.SavingD;
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;
 namespace AldaRix.GameCore

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;
 using AldaRix.GameData;
-using AldaRix.Network.Protocol.XProtocols;
 using AldaRix.Grid;
-using AldaRix.FAT;
 using ZalbeRia;
 using AldaRix.Audio;
 

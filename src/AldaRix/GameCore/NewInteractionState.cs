@@ -1,8 +1,6 @@
 using ZalbeRia;
 using System;
 using AldaRix.GameFramework;
-using AldaRix.Network.Protocol;
-using AldaRix.Network.Protocol.XProtocols;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
 using AldaRix.Grid;

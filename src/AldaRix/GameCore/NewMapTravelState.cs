@@ -1,5 +1,4 @@
 using AldaRix.Audio;
-using AldaRix.Common;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.Network;

@@ -1,6 +1,5 @@
 using System;
 using AldaRix.Audio;
-using AldaRix.Common;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using ZalbeRia;

@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.Grid;
 using AldaRix.GameFramework;
-using Database;
 using AldaRix.GameLogic;
 using PELLAREX;
 using Server.Data;
-using TableConfig;
-using Lite.Condition;
-using CustomerizeBox;
-using AldaRix.GameCore.GameStateMachine;
 
 namespace AldaRix.GameCore
 {

@@ -5,7 +5,6 @@ using AldaRix.Grid;
 using AldaRix.GameData;
 using AldaRix.GameCore;
 using AldaRix.GameLogic;
-using AldaRix.GameLogic.UI;
 
 namespace AldaRix.GameCore
 {

@@ -1,7 +1,6 @@
 using ZalbeRia;
 using AldaRix.Grid;
 using AldaRix.GameFramework;
-using AldaRix.Scene;
 using AldaRix.GameLogic;
 
 namespace AldaRix.GameCore

@@ -1,5 +1,4 @@
 using AldaRix.GameLogic;
-using LuaInterface;
 using ZalbeRia;
 using PELLAREX;
 

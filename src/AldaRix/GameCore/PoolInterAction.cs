@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LorlenixSDK.Common;
 using AldaRix.Network;
 using AldaRix.GameLogic;
 using ZalbeRia;

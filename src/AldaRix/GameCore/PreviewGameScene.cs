@@ -1,11 +1,8 @@
 using System;
 using ZalbeRia;
 
-using AldaRix.GameModules;
 using AldaRix.GameLogic;
-using AldaRix.Common;
 using AldaRix.GameData;
-using AldaRix.GameUI;
 using Object = ZalbeRia.Object;
 
 namespace AldaRix.GameCore

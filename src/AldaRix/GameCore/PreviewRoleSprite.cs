@@ -5,7 +5,6 @@ using AldaRix.GameLogic;
 using static AldaRix.GameLogic.UnifiedConfig;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
-using Server.Protocol;
 using Debug = ZalbeRia.Debug;
 using System.Collections.Generic;
 using Component = ZalbeRia.Component;

@@ -8,15 +8,11 @@ using System.Text;
 using Server;
 using Server.Data;
 
-using AldaRix.Utility;
 using AldaRix.GameLogic;
 
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 
-using AldaRix.Graphics;
-using AldaRix.GameSubSystem;
-using AldaRix.GameFramework.CG;
 
 namespace AldaRix.GameCore
 {

@@ -1,16 +1,12 @@
 #region Using
 
-using HS.Network;
 using Server;
 using ZalbeRia;
 using AldaRix.GameData;
-using AldaRix.Rules;
 using AldaRix.Audio;
-using AldaRix.Operation;
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;
 using Type = System.Type;
-using GameCore.Audio;
 using Game.Hotfix.Interface;
 
 #endregion

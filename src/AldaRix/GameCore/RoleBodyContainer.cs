@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using ZalbeRia;
-using AldaRix.GameMagic;
-using AldaRix.GameUI;
 using AldaRix.Grid;
 using AldaRix.SceneNav3D;
 using AldaRix.GameLogic;

@@ -1,7 +1,6 @@
 namespace AldaRix.GameCore
 {
     using AldaRix.GameFramework;
-    using AldaRix.GameFramework.Asset;
     using System;
     using System.Collections.Generic;
     using ZalbeRia;

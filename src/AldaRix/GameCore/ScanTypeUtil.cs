@@ -1,8 +1,6 @@
 using System;
 using AldaRix.GameLogic;
-using Server.CmdPacket;
 using Server.Data;
-using Server.Protocol;
 
 namespace AldaRix.GameCore
 {

@@ -2,7 +2,6 @@ using System;
 using AldaRix.GameLogic;
 using ZalbeRia;
 using AldaRix.GameFramework;
-using TMProtocol;
 
 namespace AldaRix.GameCore
 {

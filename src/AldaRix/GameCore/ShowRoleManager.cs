@@ -7,7 +7,6 @@ using AldaRix.GameData;
 using System.Runtime.CompilerServices;
 using AldaRix.GameFramework;
 using Framework.Hotfix;
-using WeldaNix;
 namespace AldaRix.GameCore
 {
     public class ShowRoleManager

@@ -1,16 +1,11 @@
-using Loader;
 using Server;
 using System;
 using System.Collections.Generic;
-using AldaRix.Graphics;
 using Server.Data;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
-using AldaRix.Utility;
-using AldaRix.GameSubSystem;
 using AldaRix.GameFramework;
 using ZalbeRia;
-using AldaRix.GameLogic.FasionPush;
 
 namespace AldaRix.GameCore
 {

@@ -3,14 +3,11 @@ using ZalbeRia;
 using Server;
 using Server.Data;
 
-using AldaRix.Utility;
 using AldaRix.GameLogic;
 
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 
-using AldaRix.Graphics;
-using AldaRix.GameSubSystem;
 
 namespace AldaRix.GameCore
 {

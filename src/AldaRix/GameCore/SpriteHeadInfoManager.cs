@@ -5,7 +5,6 @@ namespace AldaRix.GameCore
     using System;
     using System.Collections.Generic;
     using ZalbeRia;
-    using TMPlugin;
 
     /// <summary>
     /// Static registry of head widgets keyed by RoleID, plus a reuse pool. All the per-role setters

@@ -1,8 +1,6 @@
-using LorlenixSDK.Common;
 using AldaRix.Network;
 using ZalbeRia;
 using Server.Data;
-using Loong.Game;
 using AldaRix.Grid;
 using AldaRix.GameData;
 using AldaRix.GameFramework;

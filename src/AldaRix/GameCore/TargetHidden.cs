@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Client.HotfixGame.Modules.GoodsPackModule;
-using AldaRix.Common;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using ZalbeRia;

@@ -1,6 +1,5 @@
 using Mellalia.Xml;
 using ZalbeRia;
-using tsv;
 
 
 /*

@@ -1,8 +1,6 @@
 using System;
 using AldaRix.GameLogic;
-using AldaRix.Utility;
 using ZalbeRia;
-using UnityEngine;
 
 namespace AldaRix.GameCore
 {

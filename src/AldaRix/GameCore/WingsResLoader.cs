@@ -1,6 +1,5 @@
 using System;
 using ZalbeRia;
-using tsv;
 using AldaRix.GameLogic;
 
 namespace AldaRix.GameCore

@@ -1,7 +1,6 @@
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix;
-using AldaRix.HGamedef;
 
 namespace AldaRix.GameData
 {

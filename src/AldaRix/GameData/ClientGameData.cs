@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Mellalia.Contract;
-using UnitySocket;
 using RoleData = Server.Data.RoleData;
 using AldaRix.GameLogic;
 

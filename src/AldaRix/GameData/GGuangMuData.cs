@@ -1,5 +1,4 @@
 using System;
-using AldaRix.GameAction;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.Grid;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using UnitySocket;
 using AldaRix.Grid;
 using Mellalia.Contract;
-using AldaRix.GameAction;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.SceneNav3D;

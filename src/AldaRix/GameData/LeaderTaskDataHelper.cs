@@ -4,10 +4,7 @@ using Server.Data;
 using Mellalia.Contract;
 using AldaRix.GameLogic;
 using System.Data;
-using AldaRix.GameLogic.cmd;
-using GuildSkill;
 using AldaRix.GameFramework;
-using AldaRix.GameLogic.protocol;
 
 namespace AldaRix.GameData
 {

@@ -6,15 +6,10 @@ using AldaRix.GameLogic;
 using AldaRix.GameData;
 using AldaRix.Network;
 using ZalbeRia;
-using AldaRix.GameFramework.GameStateManager;
-using AldaRix.Tools;
 using System.Linq;
 using Server.Tools;
 using AldaRix.Grid;
 using AldaRix.SDKManagement;
-using TMGame;
-using AldaRix.GameLogic.FirstCharge;
-using GameEngine.SanGuo.Client;
 
 namespace AldaRix.GameFramework
 {

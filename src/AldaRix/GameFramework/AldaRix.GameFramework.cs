@@ -1,12 +1,9 @@
 using System;
 using System.Xml.Serialization;
-using CustomClasses;
 using AldaRix.GameCore;
 using ZalbeRia;
-using ZalbeRia.TMObjects;
 using AldaRix.GameData;
 using System.IO.Compression;
-using UnityEngine;
 
 namespace AldaRix.GameFramework
 {

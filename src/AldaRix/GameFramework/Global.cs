@@ -1,24 +1,13 @@
-using Client.Data;
-using Client.Tools;
-using Client.Utility;
-using DG.Tweening;
 using FlatBuffers;
-using Game.UI;
 
-using AldaRix.GameBase;
 using AldaRix.GameCore;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
-using AldaRix.GameSettings;
 using AldaRix.Grid;
-using AldaRix.LibXml;
 using AldaRix.Network;
 using AldaRix.SDKManagement;
-using AldaRix.Tools;
-using Packets;
 using Server;
 using Server.Data;
-using ssgame;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

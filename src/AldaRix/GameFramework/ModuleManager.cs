@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using AssetManagerment;
-using GameLogic;
 using AldaRix.GameLogic;
 using AldaRix.GameLogic.LogicModuleAdapter;
 using ILRuntime.Reflection;

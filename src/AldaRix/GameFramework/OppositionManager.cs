@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dxx.Util;
 using Server.Data;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;

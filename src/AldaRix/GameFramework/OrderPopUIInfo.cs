@@ -1,5 +1,4 @@
 using PELLAREX;
-using UnityEngine;
 
 namespace AldaRix.GameFramework
 {

@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.GameCore;
 using PELLAREX;
-using AldaRix.GameFramework.GoAction;
 using AldaRix.Grid;
-using AldaRix.GameEngine.Network;
 using AldaRix.GameData;
 using Server.Data;
-using PMessage = Cmd.PMessage;
 using AldaRix.GameLogic;
-using Server.Protocol;
-using Cmd;
 using Mellalia.Contract;
 
 namespace AldaRix.GameFramework

@@ -1,8 +1,6 @@
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using Client.Data;
 using Server.Data;
-using Client;
 using ZalbeRia;
 using PELLAREX;
 

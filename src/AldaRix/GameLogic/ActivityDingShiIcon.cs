@@ -2,12 +2,9 @@ using System;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
-using AldaRix.GameFramework.DB;
 using Server.Data;
 using System.Runtime.CompilerServices;
 using System.Runtime;
-using CaldaLix;
-using SimpleJSON;
 using Server;
 
 namespace AldaRix.GameLogic

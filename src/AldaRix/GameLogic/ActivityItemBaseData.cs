@@ -2,10 +2,7 @@ using System;
 using Server;
 using ZalbeRia;
 using PELLAREX;
-using Framework.Exp;
-using Framework.Store;
 using AldaRix.GameFramework;
-using AldaRix.Constants;
 using AldaRix.Grid;
 using AldaRix.GameCore;
 

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Server.Data;
-using Subsystem.Table;
 using AldaRix.GameFramework;
-using Network.MsdkFriend;
 using AldaRix.Network;
 using AldaRix.GameCore;
-using Network.MsdkData;
 using ProtoBuf.Serializers;
 
 namespace AldaRix.GameLogic

@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Game.Data;
-using Games;
-using Games.Config;
-using Games.GlobeDefine;
 using AldaRix.GameFramework;
 using Server.Data;
 using ZalbeRia;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameFramework;
-using Games;
 using Server.Data;
 
 namespace AldaRix.GameLogic

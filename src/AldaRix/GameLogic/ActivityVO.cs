@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Framework.Data;
 using AldaRix;
 using AldaRix.GameCore;
 using AldaRix.GameData;
@@ -9,10 +8,8 @@ using AldaRix.Grid;
 using AldaRix.SDKManagement;
 using Server.Data;
 using Mellalia.Contract;
-using Mellalia.Contract.Config;
 using Mellalia.Xml;
 using ZalbeRia;
-using TMTools;
 
 namespace AldaRix.GameLogic
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Games.Item;
 using AldaRix.GameFramework;
-using HSPool;
-using pbq;
 using ZalbeRia;
 namespace AldaRix.GameLogic {
     /// <summary>

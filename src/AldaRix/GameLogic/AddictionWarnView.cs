@@ -1,5 +1,4 @@
 using AldaRix.GameFramework;
-using Server.CmdPacket;
 using Server.Data;
 using Server.Tools;
 using ZalbeRia;

@@ -2,7 +2,6 @@ using System;
 using PELLAREX;
 using System.Collections.Generic;
 using Server.Data;
-using Server.Protocol;
 using AldaRix.GameFramework;
 using ZalbeRia;
 

@@ -1,5 +1,4 @@
 using AldaRix.GameFramework;
-using AldaRix.LifeCycle;
 using Server;
 using Server.Data;
 using System.Collections.Generic;

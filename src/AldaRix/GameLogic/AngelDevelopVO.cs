@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using UnityEngine;
 using AldaRix.GameFramework;
 using Server.Data;
 using Mellalia.Xml;

@@ -1,6 +1,5 @@
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using Game.BattleSystem;
 using System.Collections.Generic;
 using ZalbeRia;
 using Debug = ZalbeRia.Debug;

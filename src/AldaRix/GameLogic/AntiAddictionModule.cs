@@ -2,7 +2,6 @@ using System;
 using AldaRix.GameFramework;
 using Server.Tools;
 using Server.Data;
-using Server.CmdPacket;
 using AldaRix.Network;
 using ZalbeRia;
 

@@ -4,7 +4,6 @@ using AldaRix.GameFramework;
 using ZalbeRia;
 using Server.Data;
 using PELLAREX;
-using HotClass;
 
 namespace AldaRix.GameLogic
 {

@@ -2,7 +2,6 @@ using AldaRix.GameFramework;
 using ProtoBuf;
 using Server.Tools;
 using AldaRix.Network;
-using AldaRix.GameFramework.ResourceManager;
 using ZalbeRia;
 
 namespace AldaRix.GameLogic

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Game;
-using GameData;
 using AldaRix.GameFramework;
-using Message;
 using Server.Data;
 using ZalbeRia;
-using ZalbeRia.Data;
 using PELLAREX;
 
 namespace AldaRix.GameLogic

@@ -7,7 +7,6 @@ using PELLAREX;
 using AldaRix.Audio;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using TMProto.Arena;
 
 namespace AldaRix.GameLogic
 {

@@ -1,6 +1,5 @@
 using AldaRix.GameFramework;
 using Server.Data;
-using ZalbeRia.FileSystem;
 using PELLAREX;
 
 namespace AldaRix.GameLogic

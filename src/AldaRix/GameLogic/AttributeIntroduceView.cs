@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AldaRix.GameFramework;
 using PELLAREX;
-using AldaRix.GameFramework.ResourceManager;
 
 namespace AldaRix.GameLogic
 {

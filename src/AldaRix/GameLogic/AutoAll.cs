@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.CodeHotfix;
 using Server.Data;
 using ZalbeRia;
 using PELLAREX;

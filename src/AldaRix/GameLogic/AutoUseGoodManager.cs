@@ -5,7 +5,7 @@ using Server.Data;
 using System;
 using System.Collections.Generic;
 using ZalbeRia;
-using AldaRix.GameFramework.ModuleManager;
+using static AldaRix.GameFramework.ModuleManager;
 using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic

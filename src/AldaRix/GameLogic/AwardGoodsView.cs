@@ -235,7 +235,7 @@ namespace AldaRix.GameLogic
 
 		#endregion
 
-		public static void Show(List<GoodsData> datas, AwardShowConfigVO vo, int multiAwardRate = 1)
+		public static void Show(List<GoodsData> datas, AwardShowConfigVO vo = null, int multiAwardRate = 1)
 		{
 			UIViewManager.Instance.OpenWindow(UIViewID.AwardGoodsView, false, datas, vo, multiAwardRate);
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Resource;
 using Server.Data;
 using PELLAREX;
 

@@ -650,7 +650,7 @@ namespace AldaRix.GameLogic
             }
         }
 
-        public static bool CanAddGoods(GoodsData gd, int targetBagType)
+        public static bool CanAddGoods(GoodsData gd, int targetBagType = BagSystemConstDefine.BAG_DEFAULT_TAB)
         {
             List<GoodsData> targetGoodDataList = GetGoodsDataListByBagType(targetBagType);
             if (targetGoodDataList == null)

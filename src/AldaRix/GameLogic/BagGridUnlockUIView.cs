@@ -1,5 +1,4 @@
 using AldaRix.GameFramework;
-using Server.CommonEnum;
 using ZalbeRia;
 using PELLAREX;
 

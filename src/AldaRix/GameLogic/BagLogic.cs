@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using Server.Tools;
 using Server.Data;
-using Server.Protocol;
-using Server.CommonData;
 
 using ZalbeRia;
 

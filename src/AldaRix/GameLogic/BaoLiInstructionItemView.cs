@@ -1,7 +1,6 @@
 using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameFramework;
-using UnityEngine;
 namespace AldaRix.GameLogic
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using ZalbeRia;
 using PELLAREX;
-using UnityEngine;
 namespace AldaRix.GameLogic
 {
     /// <summary>

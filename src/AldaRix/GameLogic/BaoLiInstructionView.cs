@@ -4,7 +4,6 @@ using PELLAREX;
 using Server.Data;
 
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Sound;
 using System;
 using System.Collections.Generic;
 

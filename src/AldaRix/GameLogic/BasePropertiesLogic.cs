@@ -1,24 +1,9 @@
 using System;
 using System.Collections.Generic;
-using HSPool;
-using HSPool.StringUtil;
 using ZalbeRia;
-using UnityEngine;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using Games.Item;
 using System.Linq;
-using AldaRix.SprIO;
-using Games.GlobeDefine;
-using Games.LogicObj;
-using ZalbeRia.ResManager;
-using HSUtils;
-using Games.InstanceCore;
-using game.main;
-using Games.TimeServer;
-using pet.subsystem;
-using pbq;
-using Games.ResCollect;
 namespace AldaRix.GameLogic {
     /// <summary>
     /// Builds the role's base stat rows (the four attributes, HP and attack ranges) and the sorted

@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.GameData;
-using AldaRix.Tools.AI;
 using ZalbeRia;
-using Config;
 using Server;
 using Server.Data;
 using Server.Tools;
-using ZalbeRiaHelper;
-using ExControls;
-using AldaRix.GameLogic.GameItemLogic;
 
 namespace AldaRix.GameLogic
 {

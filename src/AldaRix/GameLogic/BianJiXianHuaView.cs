@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AldaRix.GameFramework;
 using PELLAREX;
 using ZalbeRia;
-using Common;
 
 namespace AldaRix.GameLogic
 {

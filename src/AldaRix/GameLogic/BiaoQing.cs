@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PELLAREX;
-using Common;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using AldaRix.GameCore;

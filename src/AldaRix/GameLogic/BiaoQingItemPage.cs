@@ -1,7 +1,5 @@
 using ZalbeRia;
 using PELLAREX;
-using TM.Misc;
-using Common;
 
 namespace AldaRix.GameLogic
 {

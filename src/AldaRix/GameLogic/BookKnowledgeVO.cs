@@ -1,5 +1,4 @@
 using System;
-using AldaRix.Resource;
 using Mellalia.Xml;
 
 namespace AldaRix.GameLogic

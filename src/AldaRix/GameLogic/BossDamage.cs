@@ -5,7 +5,6 @@ using Server.Data;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using AldaRix.GameCore;
-using AldaRix.Common;
 
 namespace AldaRix.GameLogic
 {

@@ -1,6 +1,5 @@
 using Framework.Hotfix;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Sound;
 using AldaRix.GameCore;
 using AldaRix.Network;
 using ProtoBuf.Serializers;

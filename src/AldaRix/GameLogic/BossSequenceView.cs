@@ -1,9 +1,6 @@
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Sound;
-using Game.Data;
 using ZalbeRia;
 using PELLAREX;
-using UnityEngine;
 namespace AldaRix.GameLogic
 {    
     /// <summary>

@@ -1,4 +1,3 @@
-using Engine;
 using AldaRix.GameFramework;
 using System;
 using System.Collections.Generic;

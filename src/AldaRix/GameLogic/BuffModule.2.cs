@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Server.Data;
-using Game.Data;
 using ZalbeRia;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using Hello.Framework;
 using Framework.Hotfix;
 
 namespace AldaRix.GameLogic

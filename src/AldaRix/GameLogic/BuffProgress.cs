@@ -3,7 +3,6 @@ using PELLAREX;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using Server.Data;
-using AldaRix.UlsShow;
 namespace AldaRix.GameLogic
 {
   /// <summary>

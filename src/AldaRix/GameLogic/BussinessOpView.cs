@@ -1,7 +1,6 @@
 using AldaRix.FlyGame;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.GameTimer;
 using System;
 using ZalbeRia;
 using PELLAREX;

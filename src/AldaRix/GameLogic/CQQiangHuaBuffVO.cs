@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Engine;
 using Server.Data;
-using CallaRix;
 using Mellalia.Xml;
 
 namespace AldaRix.GameLogic

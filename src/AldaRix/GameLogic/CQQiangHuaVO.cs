@@ -1,4 +1,3 @@
-using Engine;
 using AldaRix.GameFramework;
 using Server.Data;
 using System;

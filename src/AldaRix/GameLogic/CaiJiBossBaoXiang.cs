@@ -1,6 +1,5 @@
 using ZalbeRia;
 using AldaRix.GameFramework;
-using SolraViaCapinfo;
 using AldaRix.GameCore;
 using AldaRix.Grid;
 using Server.Data;

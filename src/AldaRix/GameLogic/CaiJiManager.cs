@@ -4,7 +4,6 @@ using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using Server.Data;
 using AldaRix.GameData;
-using SolraViaCapinfo;
 
 namespace AldaRix.GameLogic
 {

@@ -2,7 +2,6 @@ using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.Grid;
-using SolraViaCapinfo;
 using Server.Data;
 
 namespace AldaRix.GameLogic

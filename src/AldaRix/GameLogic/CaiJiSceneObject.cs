@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
-using Server.Cmd;
 using ZalbeRia;
 
 namespace AldaRix.GameLogic

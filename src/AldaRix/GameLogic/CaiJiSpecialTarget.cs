@@ -1,7 +1,6 @@
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
-using Server.Cmd;
 using Server.Data;
 using ZalbeRia;
 

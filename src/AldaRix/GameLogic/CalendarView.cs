@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Timers;
-using Games;
-using Games.Config;
-using Games.GlobeDefine;
 using AldaRix.GameFramework;
 using Server.Data;
 using ZalbeRia;

@@ -1,4 +1,3 @@
-using Common.ExtendComponent;
 using AldaRix.GameFramework;
 using System.Collections.Generic;
 

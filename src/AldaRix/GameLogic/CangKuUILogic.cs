@@ -1,8 +1,4 @@
 using AldaRix.GameLogic;
-using Games.GlobeDefine;
-using AldaRix.Sprite;
-using Games.Item;
-using Games.LogicObj;
 using ZalbeRia;
 using AldaRix.GameFramework;
 namespace AldaRix.GameLogic {

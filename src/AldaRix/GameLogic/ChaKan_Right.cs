@@ -1,10 +1,5 @@
-using Client;
 using Framework.Hotfix;
-using Framework.Logic.UIComponent;
-using Framework.MVC;
-using HS.Protocol;
 using AldaRix.GameFramework;
-using BrivaNex;
 using Server.Data;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using PELLAREX;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
-using UnityEngine;
 
 namespace AldaRix.GameLogic
 {

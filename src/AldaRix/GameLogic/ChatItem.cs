@@ -2,7 +2,6 @@ using PELLAREX;
 using ZalbeRia;
 using System;
 using System.Collections.Generic;
-using PrileTo;
 using Server;
 using Server.Data;
 using AldaRix.GameFramework;

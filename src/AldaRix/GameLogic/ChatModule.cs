@@ -9,9 +9,6 @@ using AldaRix.Network;
 using AldaRix.Audio;
 using Server.Data;
 using Server.Tools;
-using Server.Interface;
-using Database;
-using Server.CmdSystemCode;
 
 namespace AldaRix.GameLogic
 {

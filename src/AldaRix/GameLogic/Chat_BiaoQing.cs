@@ -5,7 +5,6 @@ using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using Server.Protocol;
 using Server.Data;
 
 namespace AldaRix.GameLogic

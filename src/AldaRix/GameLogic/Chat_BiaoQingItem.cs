@@ -1,19 +1,7 @@
 using System;
-using Games.GlobeDefine;
-using AldaRix.ClientLogic;
 
-using G2U3D;
 
-using LoadFileFrame;
-using Games.ResoureLoad;
-using SG;
-using UnityEngine;
 using PELLAREX;
-using xy3d.gui;
-using MiscUtil.Conversion;
-using GameLogic.UI.ResonseReaction;
-using GameFramework.Network;
-using Games.Mission;
 
 namespace AldaRix.GameLogic
 {

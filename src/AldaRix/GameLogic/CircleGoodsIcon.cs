@@ -2,11 +2,7 @@ using Server.Data;
 using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameFramework;
-using UnityEngine;
-using AldaRix.Main;
-using Framework.Managers;
 using Framework.Hotfix;
-using Shared;
 
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Mellalia.Xml;
 using AldaRix.GameFramework;
-using AldaRix.GameLogic.MainPlayer;
 
 namespace AldaRix.GameLogic
 {

@@ -1,5 +1,4 @@
 using Mellalia.Xml;
-using Engine;
 
 namespace AldaRix.GameLogic
 {

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Server.Data;
 using PELLAREX;
-using TableConfig;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using ZalbeRia;
-using XueSe;
 
 namespace AldaRix.GameLogic
 {

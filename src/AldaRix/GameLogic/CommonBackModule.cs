@@ -1,8 +1,6 @@
 using AldaRix.GameFramework;
 using System;
 using System.Collections.Generic;
-using Module.Log;
-using UnityEngine;
 
 namespace AldaRix.GameLogic
 {

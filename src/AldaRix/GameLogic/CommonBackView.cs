@@ -1,7 +1,5 @@
 using ZalbeRia;
 using PELLAREX;
-using XueSe;
-using TableConfig;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic

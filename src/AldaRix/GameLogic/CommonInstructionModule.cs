@@ -1,9 +1,7 @@
-using UnityEngine;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using System;
 using System.Text;
-using AldaRix.GameFramework.UIMacros;
 
 namespace AldaRix.GameLogic
 {

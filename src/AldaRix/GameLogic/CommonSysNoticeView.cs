@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using Server.Data;
 using ZalbeRia;
 using PELLAREX;
-using XueSe;
-using TableConfig;
 using AldaRix.GameFramework;
-using Server.ServiceProtocol;
 
 
 namespace AldaRix.GameLogic

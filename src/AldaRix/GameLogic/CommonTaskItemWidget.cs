@@ -1,4 +1,3 @@
-using Game.UI;
 using PELLAREX;
 
 namespace AldaRix.GameLogic

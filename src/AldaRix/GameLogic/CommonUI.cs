@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using DBDataType;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Task;
 using Server;
 using Server.Data;
-using Server.HSJson.Parse;
-using TableVO.FlatBuffer;
 using ZalbeRia;
 using PELLAREX;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using System.Text;
-using AldaRix.GameFramework.ResManager;
 using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AldaRix.HotFix;
 using ZalbeRia;
 using System.Text;
 

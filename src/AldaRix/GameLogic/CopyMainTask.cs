@@ -3,7 +3,6 @@ namespace AldaRix.GameLogic
     using AldaRix.GameFramework;
     using Server.Data;
     using System.Text;
-    using TableConfig;
     using ZalbeRia;
 
     public class CopyMainTask : BaseTask

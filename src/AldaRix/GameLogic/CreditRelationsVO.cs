@@ -1,4 +1,3 @@
-using Mellalia.Contract.Const;
 using Mellalia.Contract;
 using Mellalia.Xml;
 

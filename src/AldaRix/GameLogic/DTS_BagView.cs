@@ -4,12 +4,9 @@ using AldaRix.GameFramework;
 using System.Linq;
 using ZalbeRia;
 using PELLAREX;
-using AldaRix.GameFramework.DB;
 using Server.Data;
 using System.Runtime.CompilerServices;
 using System.Runtime;
-using CaldaLix;
-using SimpleJSON;
 using Server;
 
 namespace AldaRix.GameLogic

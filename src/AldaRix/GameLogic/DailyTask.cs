@@ -1,8 +1,6 @@
 using AldaRix;
-using AldaRix.GameComponent;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using AldaRix.GameUI;
 using Server.Data;
 
 namespace AldaRix.GameLogic

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
-using TMLitjson;
-using TMProtoPublic;
 using System;
-using StorySystem;
 
 namespace AldaRix.GameLogic
 {

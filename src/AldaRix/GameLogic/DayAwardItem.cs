@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using PELLAREX;
 using ZalbeRia;
-using Data;
 using AldaRix.GameCore;
 using Server;
 

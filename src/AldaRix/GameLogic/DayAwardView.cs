@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using PELLAREX;
 using ZalbeRia;
-using Data;
 using AldaRix.GameCore;
 using Server;
 using AldaRix.GameFramework;

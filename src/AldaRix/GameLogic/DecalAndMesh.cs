@@ -4,14 +4,8 @@ using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
 using Server.Data;
-using AldaRix.GameFramework.Audio;
-using Server.ThemApi;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using AldaRix.GameFramework.UnrealEngine;
-using AldaRix.GameFramework.UnrealEngine.Actor;
-using AldaRix.GameFramework.UnrealEngine.Components;
-using KillerJsonHelper = Server.KillerJsonHelper;
 
 namespace AldaRix.GameLogic
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using PELLAREX;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using Common;
 using ZalbeRia;
 
 namespace AldaRix.GameLogic

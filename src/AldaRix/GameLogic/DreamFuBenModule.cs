@@ -5,10 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using PELLAREX;
 using ZalbeRia;
-using TMSDK;
 using AldaRix.GameCore;
 using AldaRix.Grid;
-using Server.CommonData;
 
 namespace AldaRix.GameLogic
 {

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using AldaRix.GameFramework;
-using GameData;
-using Common;
 using Mellalia.Contract;
 using ZalbeRia;
-using Databundle;
 using Mellalia.Xml;
 
 namespace AldaRix.GameLogic

@@ -1,10 +1,6 @@
-using UnityEngine;
 using AldaRix.GameFramework;
-using GameData;
-using Common;
 using Mellalia.Contract;
 using ZalbeRia;
-using Databundle;
 using Mellalia.Xml;
 
 namespace AldaRix.GameLogic

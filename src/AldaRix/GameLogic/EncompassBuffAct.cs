@@ -1,12 +1,9 @@
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using Framework.Data;
 using Server.Data;
 using ZalbeRia;
 using PELLAREX;
-using PELLAREX.ScriptParsing;
-using PELLAREX.Image;
-using PELLAREX.Extension;
+using static PELLAREX.Image;
 
 
 namespace AldaRix.GameLogic

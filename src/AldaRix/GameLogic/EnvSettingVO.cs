@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using AldaRix.Mellalia.Contract;
 using ZalbeRia;
 using Mellalia.Xml;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZalbeRia;
-using Framework.Data;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.GameCore;

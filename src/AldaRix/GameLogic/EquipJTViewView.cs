@@ -5,9 +5,7 @@ using AldaRix.GameFramework;
 using Server.Data;
 using PELLAREX;
 using AldaRix.GameLogic;
-using TMDebug;
 using ZalbeRia;
-using AldaRix.UI.GMTools;
 
 namespace AldaRix.GameLogic
 {

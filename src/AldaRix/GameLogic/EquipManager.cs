@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using Server.MsgPacket;
 using System;
 using Server.Data;
 namespace AldaRix.GameLogic

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using UnityEngine;
 using AldaRix.GameFramework;
-using GameData;
-using Common;
 using Mellalia.Contract;
 using ZalbeRia;
-using Databundle;
 using Mellalia.Xml;
 
 namespace AldaRix.GameLogic

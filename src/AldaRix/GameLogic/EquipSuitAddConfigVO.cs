@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using FlatBuffers;
 using AldaRix.GameFramework;
-using GameData;
-using Common;
 using Mellalia.Contract;
 using ZalbeRia;
-using Databundle;
 
 namespace AldaRix.GameLogic
 {

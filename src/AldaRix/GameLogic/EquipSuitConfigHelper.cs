@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using Databundle;
 
 namespace AldaRix.GameLogic
 {

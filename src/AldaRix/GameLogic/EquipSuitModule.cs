@@ -1,14 +1,9 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
-using TableConfig;
 using Server.Data;
-using AldaRix.Sound;
 using AldaRix.Network;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Utility;
-using GameFramework;
-using GameFramework.Event;
 using ZalbeRia;
 
 namespace AldaRix.GameLogic

@@ -1,16 +1,9 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
-using UnityEngine.UI;
 using AldaRix.GameFramework;
 using Server.Data;
-using DClient;
-using Engine;
-using GameClientProto;
-using Engine.Utility;
 using ZalbeRia;
 using PELLAREX;
-using UnityEngine.Rendering;
 
 namespace AldaRix.GameLogic
 {

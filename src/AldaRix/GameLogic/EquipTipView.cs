@@ -1,16 +1,13 @@
 namespace AldaRix.GameLogic
 {
     using AldaRix.GameFramework;
-    using AldaRix.GameLogic.Properties;
     using Server.Data;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Text;
     using ZalbeRia;
-    using ZalbeRia.Graphics;
-    using ZalbeRia.Input;
-    using ZalbeRia.ResourceManagement;
+    using static ZalbeRia.Input;
     using PELLAREX;
 
     public class EquipTipView : UIView

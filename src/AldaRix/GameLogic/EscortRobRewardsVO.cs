@@ -3,7 +3,6 @@ using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using Server;
 using ZalbeRia;
-using Mellalia.Common;
 using Mellalia.Contract;
 using Mellalia.Xml;
 

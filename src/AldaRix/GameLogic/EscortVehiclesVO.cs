@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Mellalia.Xml;
-using AldaRix.Common.Resource;
 
 namespace AldaRix.GameLogic
 {

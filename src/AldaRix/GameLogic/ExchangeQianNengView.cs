@@ -1,6 +1,5 @@
 using AldaRix.GameFramework;
 using PELLAREX;
-using AldaRix.Common;
 using Server.Data;
 using AldaRix.Audio;
 

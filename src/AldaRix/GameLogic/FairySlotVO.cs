@@ -1,6 +1,5 @@
 using System;
 using AldaRix.GameLogic;
-using AldaRix.GameEngine.Language;
 using PELLAREX;
 using Mellalia.Xml;
 using AldaRix.GameFramework;

@@ -4,7 +4,6 @@ using ProtoBuf;
 using AldaRix.GameFramework;
 using Mellalia.Xml;
 using AldaRix.GameLogic;
-using TableConfig;
 using ZalbeRia;
 using Server.Data;
 

@@ -1,9 +1,7 @@
 using ProtoBuf;
 using AldaRix.GameFramework;
 using Mellalia.Xml;
-using UnityEngine;
 using AldaRix.GameLogic;
-using TableConfig;
 using ICSharpCode.SharpZipLib.GZip;
 
 namespace AldaRix.GameLogic

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using AldaRix.GameFramework;
 using Mellalia.Xml;
-using UnityEngine;
 using AldaRix.GameLogic;
-using TableConfig;
 using ICSharpCode.SharpZipLib.GZip;
 
 namespace AldaRix.GameLogic

@@ -4,7 +4,6 @@ using ZalbeRia;
 using Server.Data;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using GUIMain;
 
 namespace AldaRix.GameLogic
 {

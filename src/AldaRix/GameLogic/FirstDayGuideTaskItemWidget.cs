@@ -3,7 +3,6 @@
 //================================
 using PELLAREX;
 using System.Collections.Generic;
-using Game.UI;
 using Server.Data;
 using AldaRix.GameFramework;
 using AldaRix.GameData;

@@ -4,7 +4,6 @@ using ProtoBuf;
 using AldaRix.GameFramework;
 using Mellalia.Xml;
 using AldaRix.GameLogic;
-using TableConfig;
 using ICSharpCode.SharpZipLib.GZip;
 using ZalbeRia;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using Server.Data;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;

@@ -1,13 +1,9 @@
-using AldaRix.GameEngine;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Module;
-using AldaRix.GameEngine.GameEvent;
 using ZalbeRia;
 using System;
 using System.Text;
 using System.Collections.Generic;
 using Server.Data;
-using AldaRix.GameFramework.GameScene.GameMap;
 using AldaRix.GameCore;
 using AldaRix.Network;
 

@@ -8,7 +8,6 @@ using Server.Data;
 using PELLAREX;
 using ZalbeRia;
 using System.Text;
-using AldaRix.SPCommand;
 
 namespace AldaRix.GameLogic
 {

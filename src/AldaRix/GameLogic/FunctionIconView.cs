@@ -2,41 +2,13 @@ using System;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using SystemOpenID = SystemOpenVOPartID;
 
 using ZalbeRia;
-using LanriRel.Module.Town;
 using PELLAREX;
-using SystemOpenHotfixGameInterface = AldaRix.GameLogic.SystemOpenHotfixGameInterface;
-using HaiWaiHiddenHotfixGameInterface = AldaRix.GameLogic.HaiWaiHiddenHotfixGameInterface;
 using AldaRix.Audio;
-using UpLevelArgsHotfixGameInterface = AldaRix.GameLogic.UpLevelArgsHotfixGameInterface;
-using UnifiedConfigHotfixHotfixGameInterface = AldaRix.GameLogic.UnifiedConfigHotfixHotfixGameInterface;
-using MapCodeHotfixChatPanelCSharpHotfixGameInterface = AldaRix.GameLogic.MapCodeHotfixChatPanelCSharpHotfixGameInterface;
-using MoveableButtonHotfixMainUIViewExtGeneratedrHotfixGameInterface = AldaRix.GameLogic.MoveableButtonHotfixMainUIViewExtGeneratedrHotfixGameInterface;
-using BagWinHotfixUIExtHotfixGameInterface = AldaRix.GameLogic.BagWinHotfixUIExtHotfixGameInterface;
-using ObjectsManagerHotfixGameInterface = AldaRix.GameLogic.ObjectsManagerHotfixGameInterface;
-using InteractiveObjectHotfixGameInterface = AldaRix.GameLogic.InteractiveObjectHotfixGameInterface;
-using ConversionHelperHotfixGameInterface = AldaRix.GameLogic.ConversionHelperHotfixGameInterface;
 using SJHJHotfixGameInterface = AldaRix.GameLogic.SJHJHotfixGameInterface;
 using ShiLiHotfixGameInterface = AldaRix.GameLogic.ShiLiHotfixGameInterface;
-using IconMailHotfixChatPanelCSharpHotfixGameInterface = AldaRix.GameLogic.IconMailHotfixChatPanelCSharpHotfixGameInterface;
-using TaskListModuleHotfixGameInterface = AldaRix.GameLogic.TaskListModuleHotfixGameInterface;
-using EventObject = AldaRix.GameFramework.EventObject;
-using DefaultEventObject = AldaRix.GameFramework.DefaultEventObject;
-using EveryDayModuleHotfixGameInterface = AldaRix.GameLogic.EveryDayModuleHotfixGameInterface;
-using IoUHotfixGameInterface = AldaRix.GameLogic.IoUHotfixGameInterface;
-using HashSetExtendHotfixGameInterface = AldaRix.GameLogic.HashSetExtendHotfixGameInterface;
-using UIWindowHotfixGameInterface = AldaRix.GameLogic.UIWindowHotfixGameInterface;
-using IconCarryModuleHotfixGameInterface = AldaRix.GameLogic.IconCarryModuleHotfixGameInterface;
-using UnsafeCollectionsHelperHotfixGameInterface = AldaRix.GameLogic.UnsafeCollectionsHelperHotfixGameInterface;
-using MessageTipsUtilHotfixGameInterface = AldaRix.GameLogic.MessageTipsUtilHotfixGameInterface;
-using CanvasPanelHotfixGameInterface = AldaRix.GameLogic.CanvasPanelHotfixGameInterface;
-using ToggleHotfixGameInterface = AldaRix.GameLogic.ToggleHotfixGameInterface;
-using WidgetHitTestHotfixGameInterface = AldaRix.GameLogic.WidgetHitTestHotfixGameInterface;
-using DateTimeExtendsHotfixGameInterface = AldaRix.GameLogic.DateTimeExtendsHotfixGameInterface;
 using DateTimeHotfixGameInterface = System.DateTime;
-using ToggleButtonHotfixGameInterface = AldaRix.GameLogic.ToggleButtonHotfixGameInterface;
 
 
 namespace AldaRix.GameLogic

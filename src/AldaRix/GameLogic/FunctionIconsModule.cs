@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using Framework.Data;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using Framework.Hotfix;
@@ -9,12 +8,8 @@ using AldaRix.GameLogic;
 using AldaRix.Network;
 using AldaRix.SDKManagement;
 using Server.Data;
-using Server.Operate;
-using Server.Protocol;
 using ZalbeRia;
 using PELLAREX;
-using PELLAREX.Extension;
-using PELLAREX.ScriptParsing;
 
 namespace AldaRix.GameLogic{
 	/// <summary>

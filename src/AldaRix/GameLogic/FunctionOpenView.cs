@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using UnityEngine;
 using System;
 using ZalbeRia;
-using GameConfigData;
 using Server.Data;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;

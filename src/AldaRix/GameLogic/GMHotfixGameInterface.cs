@@ -1,4 +1,3 @@
-using UnityEngine;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using Framework.Hotfix;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using AldaRix.Config;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.Grid;
-using AldaRix.Tools;
 using ZalbeRia;
 
 namespace AldaRix.GameLogic

@@ -1,5 +1,3 @@
-using UnityEngine;
-using Loong.Game;
 
 namespace AldaRix.GameLogic
 {

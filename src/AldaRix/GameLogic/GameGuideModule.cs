@@ -7,7 +7,6 @@ using AldaRix.GameData;
 using AldaRix.Grid;
 using AldaRix.Network;
 using Server.Data;
-using Skill;
 using ProtoBuf;
 using ProtoBuf.Serializers;
 using PELLAREX;

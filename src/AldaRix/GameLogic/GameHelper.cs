@@ -1,8 +1,4 @@
 using System;
-using Loong.Game;
-using AldaRix.GameLogic.Server.Data;
-using Object = UnityEngine.Object;
-using Server.Data.KuaFu;
 
 namespace AldaRix.GameLogic
 {

@@ -8,19 +8,9 @@ using ZalbeRia;
 using Server;
 using Server.Data;
 using Server.Tools;
-using Server.Protocol;
-using AldaRix.GameFramework.Battle;
-using AldaRix.GameFramework.UIViewData;
 using Object = ZalbeRia.Object;
-using Hotfix;
 using System.Linq;
 using AldaRix.Audio;
-using AldaRix.GameCore.GameEvents;
-using ZGame;
-using ZFrame;
-using AldaRix.ClientData;
-using Client;
-using AldaRix.GameFramework.Modules.WeChatMoments;
 
 namespace AldaRix.GameLogic
 {

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
-using AldaRix.Grid.SceneObjects;
 using AldaRix.Network;
-using AldaRix.Data;
 using AldaRix.GameData;
 using AldaRix.GameCore;
 using Server.Data;
 using Server.Tools;
-using StageView;
-using StageView.Tools;
-using AldaRix.GameData.Activity;
-using AldaRix.GameFramework.Util;
 
 namespace AldaRix.GameLogic
 {

@@ -1,23 +1,15 @@
 using System;
 using System.Collections.Generic;
-using AldaRix.Logic.GameFramework;
-using AldaRix.Logic.GameData;
 using AldaRix.GameData;
-using AldaRix.GameLogic.WRFightingHotSpecial;
 using ZalbeRia;
 using Server.Tools;
 using Server.Data;
 using AldaRix.Network;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using UnityEngine.Serialization;
-using AldaRix.GameFramework.ComponentManager;
-using UnityEngine.UI;
 using PELLAREX;
 using Object = System.Object;
-using DG.Tweening;
 using AldaRix.Audio;
-using TLBattleDmg;
 
 namespace AldaRix.GameLogic
 {

@@ -5,15 +5,11 @@ using ZalbeRia;
 
 using Server.Data;
 using Server.Tools;
-using Server.Protocol;
 using AldaRix.Network;
 using AldaRix.GameCore;
-using AldaRix.GameResource;
 using AldaRix.GameFramework;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
-using AldaRix.GameFramework.GameUI;
-using AldaRix.GameData.VO;
 
 
 namespace AldaRix.GameLogic

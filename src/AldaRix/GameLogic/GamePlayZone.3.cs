@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using AldaRix.Network;
 using AldaRix.GameLogic;
-using AldaRix.GameUI;
 using Server.Data;
 using Server.Tools;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using ZalbeRia;
-using DG.Tweening;
 
 namespace AldaRix.GameLogic
 {

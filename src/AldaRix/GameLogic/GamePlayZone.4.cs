@@ -7,20 +7,14 @@ using Framework.Hotfix;
 using AldaRix.FlyGame;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.UILogic.GM;
 using AldaRix.GameLogic;
 using AldaRix.Network;
 using AldaRix.SDKManagement;
 using Server.Data;
 using ZalbeRia;
 using PELLAREX;
-using AldaRix.TMDebug;
 using System.IO;
-using TalveDex.Debug;
 using AldaRix.GameData;
-using AldaRix.GameFramework.UIModule.Hint;
-using AldaRix.GameFramework.Module.ZhanLiChange;
-using AldaRix.GameFramework.ModuleSystem.PinchPanel;
 
 namespace AldaRix.GameLogic
 {
@@ -299,7 +293,7 @@ namespace AldaRix.GameLogic
         /// <param name="length"></param>
         /// <param name="msg"></param>
         /// <returns></returns>
-        public bool AssertNetworkException(bool result, int length, object msg = null)
+        public bool AssertNetworkException(bool result, int length = 0, object cmdID = null)
         {
             // Returns the input result unchanged. On false, it logs the packet length and the
             // optional message, and the caller decides how to stop.
@@ -308,7 +302,7 @@ namespace AldaRix.GameLogic
 
             StringBuilder sb = new StringBuilder(Global.GetLang("STR_101424"));
             sb.Append(length);
-            if (msg != null) sb.Append(Global.GetLang("STR_101417")).Append(msg.ToString());
+            if (cmdID != null) sb.Append(Global.GetLang("STR_101417")).Append(cmdID.ToString());
             Debug.LogError(sb.ToString(), false, true);
 
             return false;

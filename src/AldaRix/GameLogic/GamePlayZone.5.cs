@@ -3,15 +3,12 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 
 
-using Server.Protocol;
 using Server.Tools;
 using Server.Data;
-using Server.CmdProcesses;
 using Share.Protocol;
 
 using ZalbeRia;
 
-using AldaRix.GameEngine.TaskInterface;
 
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
@@ -19,10 +16,6 @@ using AldaRix.SDKManagement;
 
 using AldaRix.Grid;
 using AldaRix.Network;
-using AldaRix.GameEngine;
-using AldaRix.Graphics;
-using AldaRix.Graphics.GUI;
-using UnityEngine;
 using System.Drawing;
 
 using Color = System.Drawing.Color;

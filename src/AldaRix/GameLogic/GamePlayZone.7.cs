@@ -1,5 +1,4 @@
 using AldaRix.GameFramework;
-using MELLALIA.Contract.CfgData;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
@@ -9,13 +8,8 @@ using AldaRix.FlyGame;
 using AldaRix.Grid;
 using AldaRix.Network;
 using Server.Data;
-using Server.Protocol.Attributes;
 using Server.Tools;
 using ZalbeRia;
-using Excel_Data;
-using Server.Tools.Pattern;
-using Server.Transformation.Datas;
-using MapTable = Server.Data.MapTable;
 
 
 namespace AldaRix.GameLogic

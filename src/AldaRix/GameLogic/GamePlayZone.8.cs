@@ -5,20 +5,12 @@ using System.Security;
 using System.Security.Permissions;
 using ZalbeRia;
 using Server.Data;
-using Server.Settings;
 using Server.Tools;
-using Server.Protocol;
-using GameData;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.ActionSystem;
 using AldaRix.GameCore;
-using AldaRix.GameCore.Actions;
-using AldaRix.GameCore.SpecialGameData;
 using AldaRix.Network;
 using AldaRix.Grid;
-using AldaRix.GameCore.JumpMap;
 using AldaRix.GameData;
-using AldaRix.GameFramework.AutoPath;
 using AldaRix.FlyGame;
 
 

@@ -1,27 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Resources;
-using UnityEngine;
 using AldaRix.Network;
 using ZalbeRia;
 using Server.Data;
-using Server.CmdPacket;
 using Server.Tools;
-using TMProtocol;
 
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using AldaRix.GameCore.Animation;
 using AldaRix.GameLogic;
-using AldaRix.GameCore.AI;
-using AldaRix.GameCore.Sprites;
-using AldaRix.Network.Sockets;
 using AldaRix.SDKManagement;
-using GameLogic;
 using AldaRix.Grid;
-using MSDKTool;
-using AldaRix.GameFramework.ModuleMgr;
-using ZalbeRia.UI;
 using Game.Hotfix.Interface;
 
 

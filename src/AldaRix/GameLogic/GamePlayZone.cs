@@ -5,14 +5,12 @@ using System.Text;
 using Framework.Hotfix;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using Net;
 using AldaRix.Network;
 using Server;
 using Server.Data;
 using ZalbeRia;
 using AldaRix.GameData;
 using AldaRix.SDKManagement;
-using XmlConfig;
 
 namespace AldaRix.GameLogic
 {

@@ -1,5 +1,4 @@
 /// GameReport
-using UnityEngine;
 using PELLAREX;
 using ZalbeRia;
 using AldaRix.GameFramework;

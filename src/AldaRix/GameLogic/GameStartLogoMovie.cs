@@ -1,5 +1,4 @@
 using AldaRix.GameFramework;
-using TMUI;
 using PELLAREX;
 using ZalbeRia;
 using ZalbeRia.MSDK;

@@ -1,9 +1,7 @@
 using AldaRix.Network;
 using ZalbeRia;
 using AldaRix.GameFramework;
-using AldaRix.Multiplay;
 using AldaRix;
-using Server.BinaryData;
 using Server.Data;
 
 namespace AldaRix.GameLogic

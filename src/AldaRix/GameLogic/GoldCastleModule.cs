@@ -1,4 +1,3 @@
-using Client;
 using Server;
 using ProtoBuf;
 using ProtoBuf.Serializers;

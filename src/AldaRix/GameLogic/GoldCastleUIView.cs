@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using ZalbeRia;
-using ZalbeRia.MathLab;
 using PELLAREX;
 using AldaRix.GameFramework;
 using Server.Data;

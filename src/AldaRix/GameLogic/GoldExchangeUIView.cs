@@ -1,5 +1,4 @@
 using ZalbeRia;
-using GameConfigData;
 using PELLAREX;
 using Server.Data;
 using AldaRix.GameFramework;

@@ -1,18 +1,11 @@
 using System;
 using PELLAREX;
 using Server.Data;
-using Server.CmdProcess;
 using Server.Tools;
 using ZalbeRia;
 using AldaRix.GameFramework;
-using AldaRix.Logic.GameFramework;
-using UnityEngine.EventSystems;
-using AldaRix.GameFramework.id;
-using UnityEngine.UI;
 using AldaRix.GameCore;
-using AldaRix.Logic.GameEngine;
 using AldaRix.GameLogic;
-using AldaRix.Logic.GameData;
 
 
 namespace AldaRix.GameLogic

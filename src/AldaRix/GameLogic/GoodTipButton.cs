@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using Game.Hotfix.Interface;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using AldaRix.HotFix.PB;
 using Server;
 using Server.Data;
 using ZalbeRia;

@@ -1,4 +1,3 @@
-using AldaRix.GameEngine;
 using AldaRix.GameFramework;
 
 

@@ -1,4 +1,3 @@
-using AldaRix.GameFramework.Module;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic

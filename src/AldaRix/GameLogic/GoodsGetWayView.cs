@@ -170,7 +170,7 @@ namespace AldaRix.GameLogic
 
         }
 
-        public static void Show(int goodId, int fromViewId, object fromParamter)
+        public static void Show(int goodId, int fromViewId = 0, object fromParamter = null)
         {
             GameFramework.UIViewManager.Instance.OpenWindow(GameFramework.UIViewID.GetWay, true, goodId, fromViewId, fromParamter);
         }
@@ -178,7 +178,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 弹出式大背景响应区域挡住箭头问题，显示箭头新增参数
         /// </summary>
-        public static void Show(int[] GoodsGetWay, Vector2 localOffset,
+        public static void Show(int[] GoodsGetWay, Vector2 localOffset = default(Vector2),
             Widget widget = null, PositionType positionType = PositionType.Center, int fromViewId = 0, object fromParamter = null)
         {
             if (widget != null)

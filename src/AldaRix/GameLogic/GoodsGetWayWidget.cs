@@ -1,8 +1,6 @@
-using UnityEngine;
 using System;
 using System.Collections.Generic;
 using AldaRix;
-using AldaRix.Data;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.Grid;

@@ -4,18 +4,10 @@ namespace AldaRix.GameLogic
     using AldaRix.Audio;
     using AldaRix.GameCore;
     using AldaRix.GameFramework;
-    using AldaRix.GameFramework.Data;
-    using AldaRix.GameLogic.BagModule;
-    using AldaRix.GameLogic.EquipForgeHotfix;
-    using AldaRix.GameUI;
-    using AldaRix.GameUI.Res;
-    using AldaRix.Logic;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using ZalbeRia;
-    using ZalbeRia.xls;
-    using TMShared;
 
     public class GoodsManager
     {
@@ -2927,7 +2919,7 @@ namespace AldaRix.GameLogic
             return true;
         }
 
-        public static bool CanUseGoodsAttr(int goodsID, bool errHint, GoodVO gVO = null)
+        public static bool CanUseGoodsAttr(int goodsID, bool isShowHint = true, GoodVO gVO = null)
         {
             GoodVO vo = gVO;
             if (vo == null)
@@ -2943,7 +2935,7 @@ namespace AldaRix.GameLogic
             int toSex = vo.ToSex;
             string toType = vo.ToType.ToString();
             string toTypeProperty = vo.ToTypeProperty.ToString();
-            if (!CanUseGoodsByExtraTypeProperty(toType, toTypeProperty, errHint))
+            if (!CanUseGoodsByExtraTypeProperty(toType, toTypeProperty, isShowHint))
             {
                 return false;
             }

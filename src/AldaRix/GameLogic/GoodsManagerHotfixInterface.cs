@@ -1,5 +1,4 @@
 using AldaRix.GameFramework;
-using UnityEngine;
 using PELLAREX;
 
 namespace AldaRix.GameLogic

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using AldaRix.GameFramework;
 using Server.Data;
-using Shared;
 using ZalbeRia;
 using PELLAREX;
-using AldaRix.Main;
-using Framework.Managers;
 
 namespace AldaRix.GameLogic
 {

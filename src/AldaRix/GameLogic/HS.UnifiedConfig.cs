@@ -1,8 +1,5 @@
-using UnityEngine;
 using System.Text;
 using System.Collections.Generic;
-using GAMF.Utility;
-using Assets.Script.Common;
 using System;
 using ZalbeRia;
 

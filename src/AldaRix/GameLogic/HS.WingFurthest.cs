@@ -1,5 +1,3 @@
-using ExcelTable;
-using UnityEngine;
 using System;
 using System.Xml.Serialization;
 using FlatBuffers;

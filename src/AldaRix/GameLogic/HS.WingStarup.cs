@@ -1,7 +1,5 @@
-using ExcelTable;
 using System;
 using System.Xml.Serialization;
-using UnityEngine;
 using FlatBuffers;
 using ZalbeRia;
 

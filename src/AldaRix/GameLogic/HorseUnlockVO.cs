@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using AldaRix.GameFramework;
 using Mellalia.Xml;
-using UnityEngine;
 using AldaRix.GameLogic;
-using TableConfig;
 using ICSharpCode.SharpZipLib.GZip;
 using ZalbeRia;
 

@@ -1,6 +1,5 @@
 using AldaRix.GameFramework;
 using AldaRix.Network;
-using Server.CmdPacket;
 using Server.Data;
 using Server.Tools;
 using System;

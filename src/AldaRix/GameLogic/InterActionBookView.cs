@@ -1,11 +1,8 @@
 using System;
 using ZalbeRia;
 using PELLAREX;
-using TMUtility;
 using Server.Data;
-using Server.Protocol;
 using AldaRix.Audio;
-using AldaRix.Behaviac;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic 

@@ -1,10 +1,7 @@
 using ZalbeRia;
 using PELLAREX;
-using TMUtility;
 using Server.Data;
-using Server.Protocol;
 using AldaRix.Audio;
-using AldaRix.Behaviac;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic 

@@ -8,7 +8,6 @@ namespace AldaRix.GameLogic
     using AldaRix.Network;
     using ZalbeRia;
     using Server.Data;
-    using AldaRix.GameEngine.Network.Proto;
     using ProtoBuf.Serializers;
 
 

@@ -1,11 +1,4 @@
 using System.Collections.Generic;
-using Apollo.DataLibrary;
-using Apollo.NGUI;
-using Apollo.Unity;
-using AldaRix.LocalString;
-using AldaRix.Network.Protocols;
-using NGUI;
-using UnityEngine;
 
 namespace AldaRix.GameLogic
 {

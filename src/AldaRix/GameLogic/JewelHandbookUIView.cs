@@ -7,7 +7,6 @@ namespace AldaRix.GameLogic
     using Server.Data;
     using ZalbeRia;
     using PELLAREX;
-    using UnityEngine;
 
     public class JewelHandbookUIView : UIView
     {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using AldaRix.GameLogic;
 using Server.Data;
 using ZalbeRia;
-using TMFramework;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic

@@ -1,7 +1,6 @@
 namespace AldaRix.GameLogic
 {
     using System;
-    using Engine;
     using GameFramework;
     using Server.Data;
     using ZalbeRia;

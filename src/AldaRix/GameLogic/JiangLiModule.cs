@@ -2,7 +2,6 @@ namespace AldaRix.GameLogic
 {
 	using ProtoBuf.Serializers;
 	using System.Collections.Generic;
-	using Engine;
 	using GameFramework;
 	using Network;
 	using Server;

@@ -1,13 +1,11 @@
 namespace AldaRix.GameLogic
 {
-    using Common.Data;
     using AldaRix.GameFramework;
     using AldaRix.Network;
     using Server;
     using Server.Data;
     using System;
     using System.Collections.Generic;
-    using TableConfig;
 
     /// <summary>
     /// Client state for equipment re-rolls: caches the local player's re-roll info per equip slot

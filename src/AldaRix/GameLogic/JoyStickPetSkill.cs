@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Accumulator;
-using AldaRix.GameFramework.Message;
-using AldaRix.GameFramework.Statistics;
-using AldaRix.GameFramework.UMG;
-using AldaRix.GameFramework.VO;
 
 namespace AldaRix.GameLogic
 {

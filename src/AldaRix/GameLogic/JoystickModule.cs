@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZalbeRia;
 using AldaRix.Grid;
-using AldaRix.Framework;
 using AldaRix.Network;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;

@@ -1,12 +1,9 @@
 using System;
 using ZalbeRia;
-using UnifiedConfig;
 using PELLAREX;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.Audio;
-using AldaRix.GameFramework.TSLangPackage;
-using AldaRix.GameFramework.SystemDataDeclare;
 
 namespace AldaRix.GameLogic
 {

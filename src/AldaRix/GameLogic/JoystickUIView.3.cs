@@ -8,7 +8,6 @@ using AldaRix.GameCore;
 using AldaRix.SDKManagement;
 using Server;
 using Server.Data;
-using AldaRix.GameLogic.ModuleData;
 
 namespace AldaRix.GameLogic
 {

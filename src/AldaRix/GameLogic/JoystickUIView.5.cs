@@ -1,9 +1,7 @@
-using AldaRix.Framework;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using PELLAREX;
 using ZalbeRia;
-using TMMediaParsing.Assets;
 
 namespace AldaRix.GameLogic
 {

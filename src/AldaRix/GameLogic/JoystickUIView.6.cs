@@ -5,7 +5,6 @@ using AldaRix.GameFramework;
 using PELLAREX;
 using ZalbeRia;
 using Server.Data;
-using Client;
 using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic

@@ -1,17 +1,8 @@
 using System;
 using AldaRix.GameFramework;
-using AldaRix.GameAI;
 using AldaRix.GameCore;
 using Server.Data;
-using AldaRix.Utils;
-using ZalbeRia = AldaRix.ZalbeRia;
-using PELLAREX = AldaRix.PELLAREX;
-using Service.Config;
-using AldaRix.Log;
-using AldaRix.SDKLogic;
 using Server;
-using AldaRix.Level;
-using AldaRix.Runtime;
 using System.Linq;
 using AldaRix.Audio;
 namespace AldaRix.GameLogic

@@ -2,19 +2,12 @@ using System;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using ZM.Zone;
 
-using Server.Network;
-using ZM2;
 using Server.Data;
 using AldaRix.Network;
-using AldaRix.Multiplay;
 using ZalbeRia;
-using ZalbeRia.CollectedData;
 using System.Collections.Generic;
-using Server.BinaryData;
 using PELLAREX;
-using ShareCode;
 
 namespace AldaRix.GameLogic
 {

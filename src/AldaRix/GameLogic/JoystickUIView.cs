@@ -1,35 +1,12 @@
-using GMDataBase;
-using HS.BuffRes;
-using HS.Framework;
-using HS.Framework.Hotfix;
-using HS.Hotfix.Event;
-using Hotfix.UI.UILogic.CosmosMall;
-using HS.Hotfix.UI.UILogic.SpaceCrystal;
-using HS.LevelPackage.Model;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using ICSharpCode.SharpZipLib.Zip;
-using Regulus.Collection;
-using Regulus.Serialization;
 using Server.Data;
-using Server.Protocol;
-using Server.Protocol.Client;
-using Server.Protocol.LootGoods;
-using Server.Protocol.ServerAction;
 using Server.Tools;
-using Shared;
-using Spine.Unity;
 using System;
 using System.Collections.Concurrent;
 using ZalbeRia;
 using PELLAREX;
-using TMProtocol;
-using TMProtocol.Buff;
-using TMProtocol.GMProtocol;
-using TMProtocol.Player;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.UI;
 
 
 namespace AldaRix.GameLogic

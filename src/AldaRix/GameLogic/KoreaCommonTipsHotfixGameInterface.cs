@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 using AldaRix.GameFramework;
 using Framework.Hotfix;
 

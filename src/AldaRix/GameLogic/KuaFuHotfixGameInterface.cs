@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using PELLAREX;
 using ZalbeRia;
 using AldaRix.GameCore;
-using AldaRix.GameEngine;
 using ProtoBuf;
-using Google.Protobuf;
 using Server;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
-using TMGuide;
-using UnityEngine;
 
 namespace AldaRix.GameLogic
 {

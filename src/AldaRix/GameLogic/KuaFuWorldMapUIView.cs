@@ -1,7 +1,6 @@
 using System;
 using PELLAREX;
 using ZalbeRia;
-using TMFramework;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
 using AldaRix.GameLogic;

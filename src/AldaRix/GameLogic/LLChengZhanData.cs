@@ -1,7 +1,6 @@
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using Server.Data;
-using Server.Protocol;
 using ZalbeRia;
 
 namespace AldaRix.GameLogic

@@ -1,11 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
-using Mellalia.Contract.Const;
 using Mellalia.Contract;
 using Server.Tools;
-using GameServer.Core.GameEvent;
 using Server.Data;
-using Mellalia.Contract.Config;
-using Server.Tools.Pattern;
 
 namespace AldaRix.GameLogic
 {

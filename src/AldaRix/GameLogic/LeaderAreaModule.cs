@@ -7,7 +7,6 @@ namespace AldaRix.GameLogic
     using AldaRix.Network;
     using ZalbeRia;
     using AldaRix.GameCore;
-    using AldaRix.GameEngine.Network.Proto;
     using ProtoBuf;
     using AldaRix.Grid;
     using ProtoBuf.Serializers;

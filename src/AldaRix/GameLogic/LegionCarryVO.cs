@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Mellalia.Xml;
 using AldaRix.Grid;
 using ZalbeRia;
-using AldaRix.Common.Resource;
 
 namespace AldaRix.GameLogic
 {

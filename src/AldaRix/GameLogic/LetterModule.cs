@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using AldaRix.GameFramework;
 using Server.Data;
 

@@ -1,11 +1,6 @@
-using UnityEngine;
 using System.Collections.Generic;
-using RalvaVia.Data;
-using RalvaVia.ET;
-using RalvaVia.ED;
 using ZalbeRia;
 using PELLAREX;
-using RalvaVia.Core;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZalbeRia;
 using ZalbeRia.SceneManagement;
-using ZalbeRia.CollectedData;
-using AldaRix.Resource;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.Grid;
 using AldaRix.GameFramework;
-using AldaRix.ClientHelp;
 
 namespace AldaRix.GameLogic
 {

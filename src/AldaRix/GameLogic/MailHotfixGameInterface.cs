@@ -1,4 +1,3 @@
-using UnityEngine;
 using AldaRix.GameFramework;
 using Framework.Hotfix;
 

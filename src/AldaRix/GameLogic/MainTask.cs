@@ -1,7 +1,5 @@
 using Server.Data;
 using ZalbeRia;
-using FlatBuffer;
-using RalvaVia;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic

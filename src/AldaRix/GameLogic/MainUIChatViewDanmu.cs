@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;
-using AldaRix.GameFramework.DB;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic

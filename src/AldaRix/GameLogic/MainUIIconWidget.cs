@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DataTable;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.SDKManagement;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AldaRix.Common.Resource;
 using Mellalia.Xml;
 
 namespace AldaRix.GameLogic

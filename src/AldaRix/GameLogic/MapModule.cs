@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MU3D;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using ProtoBuf;

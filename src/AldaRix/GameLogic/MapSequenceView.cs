@@ -1,8 +1,6 @@
 using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
-using Game.Data;
-using UnityEngine;
 using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic

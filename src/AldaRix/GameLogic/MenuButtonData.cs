@@ -1,17 +1,10 @@
 using AldaRix.Audio;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Entity;
-using AldaRix.Login;
-using AldaRix.Resource;
-using AldaRix.Sound;
 using Server.Data;
 using ZalbeRia;
-using ZalbeRia.Physics;
+using static ZalbeRia.Physics;
 using PELLAREX;
-using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.SceneManagement;
 
 namespace AldaRix.GameLogic
 {

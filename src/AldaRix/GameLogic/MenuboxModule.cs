@@ -1,4 +1,3 @@
-using MU3D;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;

@@ -1,17 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using TableConfig;
 using Server.Data;
 using Server.Tools;
 using AldaRix.UI;
 using AldaRix.GameFramework;
 using AldaRix.Network;
-using AldaRix.NetworkStructs;
 using AldaRix.GameData;
 using PELLAREX;
-using HSNetwork;
-using ZhuaHuangMi;
-using ZhuaHuangMi.Utils;
 
 namespace AldaRix.GameLogic
 {

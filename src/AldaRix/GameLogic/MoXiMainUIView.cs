@@ -7,10 +7,7 @@ using AldaRix.GameLogic;
 using Server.Data;
 using PELLAREX;
 using ZalbeRia;
-using AldaRix.UserPref;
 using AldaRix.SDKManagement;
-using AldaRix.Core;
-using AldaRix.Log;
 using AldaRix.Audio;
 
 namespace AldaRix.GameLogic

@@ -1,8 +1,6 @@
 namespace AldaRix.GameLogic
 {
     using AldaRix.GameFramework;
-    using AldaRix.GameFramework.AssetManage;
-    using AldaRix.Logic;
     using AldaRix.Network;
     using Server;
     using Server.Data;

@@ -2,10 +2,8 @@ using System.Text;
 using AldaRix.GameFramework;
 using Server;
 using Server.Data;
-using Server.Tools.CsvExporter;
 using AldaRix.Network;
 using AldaRix.GameCore;
-using AldaRix.NetWork;
 using ZalbeRia;
 
 

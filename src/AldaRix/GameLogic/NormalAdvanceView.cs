@@ -1,4 +1,3 @@
-using Library.StateMachine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +6,6 @@ using PELLAREX;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix;
-using AldaRix.Logic;
 using AldaRix.GameLogic;
 
 

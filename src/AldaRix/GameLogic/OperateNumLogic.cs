@@ -1,7 +1,5 @@
 using AldaRix.GameFramework;
-using UnityEngine;
 using Server.Data;
-using AldaRix.Main;
 
 namespace AldaRix.GameLogic
 {

@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;
-using Protocol;
 using Server.Data;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.GameItem;
 using AldaRix.GameLogic;
-using AldaRix.GameLogic.GameLogicLib;
-using ArchAngel.Client.Module.Wardrobe;
 
 namespace AldaRix.GameLogic
 {

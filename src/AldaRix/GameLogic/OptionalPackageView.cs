@@ -4,7 +4,6 @@ using ZalbeRia;
 using PELLAREX;
 using Server.Data;
 using System.Collections.Generic;
-using UnifiedConfig;
 
 namespace AldaRix.GameLogic
 {

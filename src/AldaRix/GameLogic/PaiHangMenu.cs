@@ -4,7 +4,6 @@ using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
 using Server.Data;
-using UnifiedConfig;
 
 namespace AldaRix.GameLogic
 {

@@ -1,13 +1,10 @@
 using System.Collections.Generic;
-using UnityEngine;
 using ProtoBuf;
 using Server.Data;
-using Server.Protocol;
 using Server.Tools;
 using AldaRix.GameFramework;
 using AldaRix.Network;
 using Framework.Hotfix;
-using AldaRix.Data;
 using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic

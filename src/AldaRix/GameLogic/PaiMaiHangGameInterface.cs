@@ -1,4 +1,3 @@
-using UnityEngine;
 using AldaRix.GameFramework;
 using Server.Data;
 using Framework.Hotfix;

@@ -1,4 +1,3 @@
-using AldaRix.Common.Resource;
 using System.Collections.Generic;
 using Mellalia.Xml;
 

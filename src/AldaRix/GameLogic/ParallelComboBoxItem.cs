@@ -1,5 +1,4 @@
 using System;
-using AldaRix.GameLogic.HSPlayerManager;
 using PELLAREX;
 using ZalbeRia;
 using Server.Data;

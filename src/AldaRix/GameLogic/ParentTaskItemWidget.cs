@@ -1,5 +1,4 @@
 using PELLAREX;
-using Game.UI;
 
 namespace AldaRix.GameLogic
 {

@@ -2,7 +2,6 @@ using System;
 using ZalbeRia;
 using Server.Data;
 using AldaRix.GameFramework;
-using TMTimer;
 using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Interface;
 using AldaRix.SDKManagement;
 using ZalbeRia;
 

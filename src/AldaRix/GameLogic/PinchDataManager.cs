@@ -1,4 +1,3 @@
-using AldaRix.Server.Data;
 using System;
 using System.Collections.Generic;
 using System.IO;

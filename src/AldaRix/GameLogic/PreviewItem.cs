@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Text;
-using TableConfig;
 using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameFramework;
-using XueSe;
 using Server.Data;
 
 namespace AldaRix.GameLogic

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using ZalbeRia;
 
-using Data.TableData;
 
 using AldaRix.GameFramework;
 using AldaRix.Network;

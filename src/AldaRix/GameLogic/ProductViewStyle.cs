@@ -1,4 +1,3 @@
-using UnityEngine;
 
 namespace AldaRix.GameLogic
 {

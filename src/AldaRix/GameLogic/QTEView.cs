@@ -4,7 +4,6 @@ using System.Linq;
 using PELLAREX;
 using AldaRix.GameFramework;
 using Server.Data;
-using Protocol;
 using AldaRix.GameCore;
 using ZalbeRia;
 using AldaRix.Audio;

@@ -1,11 +1,9 @@
-using UnityEngine;
 using System.Collections.Generic;
 
 using ZalbeRia;
 using PELLAREX;
 
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Sound;
 
 using Server.Data;
 

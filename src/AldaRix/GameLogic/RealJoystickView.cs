@@ -4,8 +4,6 @@ using AldaRix.GameCore;
 using ZalbeRia;
 using AldaRix.Grid;
 using PELLAREX;
-using Game.Event;
-using Game.UI;
 
 
 namespace AldaRix.GameLogic

@@ -1,5 +1,4 @@
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Hotfix;
 
 
 namespace AldaRix.GameLogic

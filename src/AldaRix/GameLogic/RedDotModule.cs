@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using HSCLib.Core;
 using ZalbeRia;
 using Server.Data;
 using AldaRix.GameFramework;

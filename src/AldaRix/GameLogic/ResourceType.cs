@@ -3,7 +3,6 @@
 
 using System.IO.Compression;
 using System.Security.Cryptography;
-using UnityEngine;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace AldaRix.GameLogic

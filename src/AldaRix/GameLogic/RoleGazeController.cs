@@ -1,7 +1,6 @@
 using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using Game.CameraSystem;
 
 namespace AldaRix.GameLogic
 {

@@ -3,19 +3,9 @@ using AldaRix.Grid;
 using System;
 using System.Collections.Generic;
 using AldaRix.GameCore;
-using Framework.Data;
-using Framework.Base;
-using Framework.Data;
 using Framework.Hotfix;
 using Server.Data;
-using UnityEngine;
-using Framework.UI;
-using Server.ServerTime;
-using Server.ServerCmd;
-using Server.ServerMessage;
 using Server;
-using ProgressBar;
-using Server.Protocol;
 namespace AldaRix.GameLogic
 {
     /// <summary>

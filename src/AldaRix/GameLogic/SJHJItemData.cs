@@ -1,7 +1,5 @@
 using ZalbeRia;
 using AldaRix.GameFramework;
-using AldaRix.NotifyCenter;
-using AldaRix.SceneManagement;
 
 namespace AldaRix.GameLogic
 {

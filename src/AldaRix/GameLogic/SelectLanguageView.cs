@@ -1,4 +1,3 @@
-using UnityEngine;
 using System;
 using PELLAREX;
 using Server.Data;

@@ -1,14 +1,9 @@
 namespace AldaRix.GameLogic
 {
-    using Framework.Data;
     using Framework.Hotfix;
-    using UnityEngine;
-    using Framework.UI;
     using Server.Data;
     using AldaRix.GameFramework;
-    using Server.Protocol;
     using Server;
-    using gprotocol.MessageRecord;
     /// <summary>
     /// Static bridge to the hotfix ShiLuoZhiTaModule; arguments are packed into object arrays.
     /// </summary>

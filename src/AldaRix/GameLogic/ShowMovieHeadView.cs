@@ -1,8 +1,6 @@
 using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
-using TMLitjson;
-using TMProtoPublic;
 
 namespace AldaRix.GameLogic
 {

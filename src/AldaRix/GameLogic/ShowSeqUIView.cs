@@ -1,9 +1,6 @@
 using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
-using TMLitjson;
-using TMProtoPublic;
-using StorySystem;
 
 namespace AldaRix.GameLogic
 {

@@ -2,8 +2,6 @@ using System;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
-using TMLitjson;
-using TMProtoPublic;
 
 namespace AldaRix.GameLogic
 {

@@ -1,6 +1,5 @@
 using ZalbeRia;
 using PELLAREX;
-using Data;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic

@@ -1,4 +1,3 @@
-using UnityEngine;
 using Server.Data;
 using PELLAREX;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;
-using TMLitjson;
-using TMProtoPublic;
 
 namespace AldaRix.GameLogic
 {

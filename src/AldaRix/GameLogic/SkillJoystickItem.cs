@@ -1,7 +1,6 @@
 using System;
 using ZalbeRia;
 using PELLAREX;
-using AldaRix.Game;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.GameLogic;

@@ -1,4 +1,3 @@
-using UnityEngine;
 using PELLAREX;
 using System;
 using Server.Data;

@@ -1,10 +1,8 @@
-using UnityEngine;
 using PELLAREX;
 using System;
 using Server.Data;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using GameConstDefine;
 
 namespace AldaRix.GameLogic
 {

@@ -5,15 +5,10 @@ using System.Text;
 using PELLAREX;
 using Server.Data;
 using ZalbeRia;
-using AldaRix.GameFramework.ARPG;
 using AldaRix.GameCore;
-using ZalbeRia.Serializer;
 using AldaRix.GameFramework;
-using AldaRix.Base;
 using AldaRix.Grid;
 using AldaRix.Audio;
-using AldaRix.Text;
-using ZalbeRia.Tools;
 using AldaRix.GameLogic;
 
 namespace AldaRix.GameLogic

@@ -1,5 +1,3 @@
-using Framework.Core;
-using FlatBuffer;
 using FlatBuffers;
 using Framework;
 using Framework.Hotfix;
@@ -8,19 +6,13 @@ using System.Collections.Generic;
 using System.Linq;
 using ZalbeRia;
 using PELLAREX;
-using DataAnnotations;
 using Server.Data;
 using AldaRix;
-using AldaRix.Attachments;
-using AldaRix.GameClient;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.GameLogic;
 using AldaRix.Grid;
-using AldaRix.Math;
 using AldaRix.Network;
-using AldaRix.Pathfinding;
-using AldaRix.Util;
 
 namespace AldaRix.GameLogic
 {

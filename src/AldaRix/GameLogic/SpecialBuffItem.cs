@@ -1,5 +1,4 @@
 using AldaRix.GameFramework;
-using AldaRix.Server.Data;
 using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;

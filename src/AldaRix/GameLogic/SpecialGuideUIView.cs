@@ -1,12 +1,8 @@
 using AldaRix.GameCore;
-using AldaRix.Data;
 using Server.Data;
 using AldaRix.GameFramework;
-using Server.Protocol;
 using PELLAREX;
-using UnityEngine;
 using ZalbeRia;
-using ZalbeRia.UI;
 using AldaRix.Network;
 
 namespace AldaRix.GameLogic

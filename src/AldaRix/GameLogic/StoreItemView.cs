@@ -1,6 +1,3 @@
-using Client;
-using Engine;
-using Engine.Utility;
 using AldaRix.GameFramework;
 using Server;
 using Server.Data;

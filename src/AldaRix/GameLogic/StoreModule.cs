@@ -1,13 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
 using Server.Data;
-using Server.Tools.Pattern;
 using Server.Tools;
 using ProtoBuf.Serializers;
 using LitJson;
 using System;
-using Server.Tools.WebRequest;
-using UDWrapper;
 using AldaRix.GameFramework;
 using AldaRix.Network;
 using AldaRix.SDKManagement;

@@ -1,7 +1,5 @@
 using AldaRix.GameData;
-using AldaRix.GameEngine.Network;
 using System;
-using Server.Protocol;
 using Server.Data;
 using Mellalia.Contract;
 

@@ -3,18 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using UnityEngine;
 using ZalbeRia;
 using PELLAREX;
 using FlatBuffers;
 using AldaRix.Audio;
 using Server.Data;
-using Game.Message;
 
 using AldaRix.GameFramework;
 using AldaRix.GameData;
 using AldaRix.GameLogic;
-using AldaRix.GameFramework.GameInstance;
+using static AldaRix.GameFramework.GameInstance;
 
 namespace AldaRix.GameLogic
 {

@@ -1,5 +1,4 @@
 using Server;
-using Data;
 using PELLAREX;
 using ZalbeRia;
 using AldaRix.GameFramework;

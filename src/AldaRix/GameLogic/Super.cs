@@ -4,19 +4,14 @@ using String = System.String;
 using System.IO;
 
 using AldaRix.GameCore ;
-using AldaRix.Resource;
-using AldaRix.Sound ;
 using AldaRix.GameFramework;
-using AldaRix.GUIHelper;
 using Server.Data;
-using ZalbeRia.Device;
-using ZalbeRia.TM;
 using PELLAREX ;
 using ZalbeRia;
 using AldaRix.GameData;
 using AldaRix.SDKManagement;
 using AldaRix.Grid;
-using ZalbeRia.Component;
+using static ZalbeRia.Component;
 
 namespace AldaRix.GameLogic
 {

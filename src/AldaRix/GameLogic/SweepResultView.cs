@@ -1,19 +1,9 @@
 using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;
-using TMUtility;
 using Server.Data;
-using Server.Protocol;
-using AldaRix.AI;
 using AldaRix.Audio;
-using AldaRix.Behaviac;
-using AldaRix.Core.ECS;
 using AldaRix.GameFramework;
-using AldaRix.GameLogic.AI;
-using AldaRix.GameLogic.Config;
-using AldaRix.GameLogic.ECS;
-using AldaRix.GameLogic.ECS.Components;
-using AldaRix.Graphic.Resource;
 
 
 

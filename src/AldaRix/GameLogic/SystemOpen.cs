@@ -4,9 +4,6 @@ using ZalbeRia;
 using ZalbeRia.MSDK;
 using Server.Data;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Common;
-using AldaRix.GameFramework.Common.Flash;
-using UnifiedConfig;
 
 #pragma warning disable 1591,0436
 namespace AldaRix.GameLogic

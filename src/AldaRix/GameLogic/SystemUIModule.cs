@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using ZalbeRia;
 using Server.Data;
-using HSCLib.Core;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using AldaRix.Input;
 using AldaRix.Network;
 using Server;
 

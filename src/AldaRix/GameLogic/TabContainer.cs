@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AldaRix.GameFramework;
-using SolraViaDataModel.Netpool.DataModel;
 using PELLAREX;
-using PELLAREX.Util;
 using ZalbeRia;
-using BestHTTP;
-using AldaRix.GameMod.Widgets;
 
 namespace AldaRix.GameLogic
 {

@@ -8,7 +8,6 @@ using AldaRix.Grid;
 using AldaRix.Network;
 using ProtoBuf.Serializers;
 using Server.Data;
-using SuperCore;
 using ZalbeRia;
 
 // ReSharper disable ConvertToAutoProperty

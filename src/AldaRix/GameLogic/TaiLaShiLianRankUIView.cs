@@ -4,8 +4,6 @@ using PELLAREX;
 using ZalbeRia;
 using Server.Data;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.AppFacade;
-using AldaRix.GameFramework.ApplicationStateManager;
 
 namespace AldaRix.GameLogic
 {

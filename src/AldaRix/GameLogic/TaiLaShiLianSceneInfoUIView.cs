@@ -6,8 +6,6 @@ using AldaRix.GameFramework;
 using Server.Data;
 using ZalbeRia;
 using PELLAREX;
-using TMProtocol;
-using TMProtocol.Session;
 
 
 namespace AldaRix.GameLogic

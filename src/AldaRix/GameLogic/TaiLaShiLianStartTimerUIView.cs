@@ -1,6 +1,4 @@
-using AldaRix.GameBuff;
 using AldaRix.GameData;
-using AldaRix.GameEngine.Network;
 using AldaRix.GameFramework;
 using ZalbeRia;
 using PELLAREX;

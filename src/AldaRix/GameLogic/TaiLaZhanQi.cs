@@ -6,13 +6,7 @@ using AldaRix.GameData;
 using AldaRix.GameCore;
 using Server.Data;
 using Mellalia.Contract;
-using AldaRix.GameBuff;
-using PMessage = Cmd.PMessage;
-using Server.Protocol;
-using Cmd;
-using AldaRix.GameEngine.Network;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.GoAction;
 using AldaRix.Grid;
 namespace AldaRix.GameLogic
 {

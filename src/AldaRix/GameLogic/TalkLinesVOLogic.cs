@@ -1,8 +1,6 @@
 using System.Text;
 using System.Collections.Generic;
-using AldaRix.GameFramework.Common;
 using ZalbeRia;
-using Mellalia.Config;
 using Mellalia.Xml;
 
 #pragma warning disable 1591,0436

@@ -4,7 +4,6 @@ using ZalbeRia;
 using ProtoBuf;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using MU3D;
 using AldaRix.GameLogic;
 using Server.Data;
 

@@ -1,17 +1,13 @@
 using ZalbeRia;
 using Server.Data;
-using Client.Logic;
 using System;
 using System.Collections.Generic;
 using AldaRix.Audio;
-using AldaRix.Common;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.GameData;
-using AldaRix.GameCore.DataStruct;
 
 using PELLAREX;
-using TMGSDK;
 
 namespace AldaRix.GameLogic
 {

@@ -8,7 +8,6 @@ using FlatBuffers;
 using AldaRix.GameFramework;
 using Mellalia.Contract;
 using AldaRix.GameLogic;
-using Assets.Scripts.Utils;
 
 namespace AldaRix.GameLogic
 {

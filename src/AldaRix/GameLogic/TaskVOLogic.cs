@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using AldaRix.GameFramework.ModuleManager;
+using static AldaRix.GameFramework.ModuleManager;
 using AldaRix.GameFramework;
 using AldaRix.GameData;
 using Server.Tools;
-using GameMain.GlobalManager;
 using Server.Data;
 using ZalbeRia;
 using Client_Data = Server.Data;

@@ -1,5 +1,5 @@
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.GameInstance;
+using static AldaRix.GameFramework.GameInstance;
 using AldaRix.GameLogic;
 using ZalbeRia;
 using PELLAREX;

@@ -1,15 +1,12 @@
 using System;
-using HotfixDelegateLib;
 using AldaRix;
 using AldaRix.GameLogic;
 using Server.Data;
 using AldaRix.GameFramework;
 using ProtoBuf;
-using Server.Data.Utility;
 using AldaRix.Network;
 using AldaRix.GameCore;
 using PELLAREX;
-using Server.CmdDataFormat;
 
 namespace AldaRix.GameLogic
 {

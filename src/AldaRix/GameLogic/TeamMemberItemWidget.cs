@@ -1,7 +1,6 @@
 using AldaRix.GameFramework;
 using ProtoBuf;
 using Server.Data;
-using Server.Message;
 using PELLAREX;
 using ZalbeRia;
 using AldaRix.Grid;

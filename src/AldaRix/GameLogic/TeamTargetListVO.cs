@@ -3,10 +3,8 @@ namespace AldaRix.GameLogic
     using System.Collections.Generic;
     using Mellalia.Xml;
     using System;
-    using UnityEngine;
-    using DalnoTix;
     using AldaRix.GameFramework;
-    using AldaRix.GameFramework.ModuleManager;
+    using static AldaRix.GameFramework.ModuleManager;
     using AldaRix.GameCore;
     using Server.Data;
     using ZalbeRia;

@@ -1,5 +1,3 @@
-using Common.Base;
-using Common.ExtendComponent;
 using AldaRix.GameFramework;
 using Server.Data;
 using System.Collections.Generic;

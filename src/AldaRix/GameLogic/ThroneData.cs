@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common.ExtendComponent;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic

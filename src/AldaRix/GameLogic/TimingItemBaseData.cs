@@ -1,6 +1,5 @@
 using ZalbeRia;
 using AldaRix.GameFramework;
-using AldaRix.NotifyCenter;
 using Server;
 
 namespace AldaRix.GameLogic

@@ -1,5 +1,4 @@
 using System;
-using Framework.Data;
 using Framework.Hotfix;
 using AldaRix.GameFramework;
 using Server;

@@ -4,7 +4,6 @@ using System;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 using ZalbeRia;
-using Protocol;
 
 namespace AldaRix.GameLogic
 {

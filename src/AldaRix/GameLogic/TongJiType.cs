@@ -3,7 +3,6 @@
 
 using AldaRix.Network;
 using Server.Data;
-using UnityEngine;
 
 namespace AldaRix.GameLogic
 {

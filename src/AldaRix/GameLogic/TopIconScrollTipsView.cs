@@ -6,10 +6,6 @@ using PELLAREX;
 using AldaRix;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using Skylight.Template;
-using AldaRix.GameProto;
-using AldaRix.GameConfig;
-using ZalbeRia.IL;
 using AldaRix.SDKManagement;
 
 namespace AldaRix.GameLogic

@@ -1,5 +1,3 @@
-using Client.Data;
-using Client;
 
 using PELLAREX;
 using ZalbeRia;

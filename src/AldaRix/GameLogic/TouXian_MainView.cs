@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameFramework;
-using Client.Data;
-using Client;
 using Server.Data;
 
 

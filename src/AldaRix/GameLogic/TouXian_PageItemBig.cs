@@ -1,10 +1,8 @@
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Plugins;
 using Server.Data;
 using System;
 using System.Runtime.CompilerServices;
 using PELLAREX;
-using UnityEngine;
 
 namespace AldaRix.GameLogic
 {

@@ -1,6 +1,5 @@
 using ZalbeRia;
 using PELLAREX;
-using AldaRix.Event;
 using AldaRix.GameFramework;
 using AldaRix.Network;
 

@@ -4,10 +4,8 @@ using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 
-using UnifiedConfig = AldaRix.GameUnified.UnifiedConfig;
 using PELLAREX;
 using AldaRix.Audio;
-using AldaRix.Network.Connect;
 
 #region << Corresponding definition >>
 namespace AldaRix.GameLogic

@@ -1,5 +1,4 @@
 using System;
-using AldaRix.Sprite;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.Grid;

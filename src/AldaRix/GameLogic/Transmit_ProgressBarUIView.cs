@@ -3,7 +3,6 @@ using System.Linq;
 using AldaRix.GameFramework;
 using PELLAREX;
 using ZalbeRia;
-using Game.UI;
 
 namespace AldaRix.GameLogic
 {

@@ -3,7 +3,6 @@ using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameCore;
 using Server;
-using Data;
 using AldaRix.GameFramework;
 namespace AldaRix.GameLogic
 {

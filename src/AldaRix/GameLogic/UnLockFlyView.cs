@@ -1,7 +1,6 @@
 using AldaRix.Audio;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using ProtobufProtocol;
 using Server.Data;
 using System;
 using ZalbeRia;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using PELLAREX;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using AldaRix.GameFramework.Modules;
 using AldaRix.GameCore;
 using Server.Data;
 

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using AldaRix.AutoFight;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.Grid;
 using AldaRix.SDKManagement;
 using Server.Data;
 using PELLAREX;
-using TableBoolean = ZalbeRia.TableBoolean;
 using RoleSaveData = ZalbeRia.RoleSaveData;
 using ZalbeRia;
 using Time = ZalbeRia.Time;

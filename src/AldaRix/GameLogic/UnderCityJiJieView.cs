@@ -1,6 +1,5 @@
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using AldaRix.Resource;
 using ZalbeRia;
 using PELLAREX;
 

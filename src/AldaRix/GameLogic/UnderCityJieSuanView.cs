@@ -7,7 +7,6 @@ using Server.Data;
 using AldaRix.Audio;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Entity;
 
 namespace AldaRix.GameLogic
 {

@@ -1,6 +1,4 @@
 using Mellalia.Xml;
-using DalnoTix;
-using UnityEngine;
 using AldaRix.GameFramework;
 
 

@@ -1,7 +1,6 @@
 using AldaRix.GameCore;
 using ZalbeRia;
 using PELLAREX;
-using Data;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic

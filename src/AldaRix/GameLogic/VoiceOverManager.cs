@@ -1,8 +1,5 @@
 using ZalbeRia;
-using TableConfig;
 using AldaRix.GameFramework;
-using ZalbeRia.AssetBundles;
-using ZalbeRia.Utilitys;
 
 namespace AldaRix.GameLogic
 {

@@ -7,9 +7,6 @@ using Server.Data;
 using ProtoBuf;
 using ProtoBuf.Serializers;
 using ZalbeRia;
-using TableAsset;
-using SyncShared;
-using AldaRix.GameStream;
 using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic

@@ -1,4 +1,3 @@
-using Server.Protocol;
 using PELLAREX;
 using AldaRix.GameFramework;
 

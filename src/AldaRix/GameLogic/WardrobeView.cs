@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZalbeRia;
 using PELLAREX;
-using TMPlatform;
-using Config;
 using Server;
 using AldaRix.GameFramework;
 using UIView = AldaRix.GameFramework.UIView;

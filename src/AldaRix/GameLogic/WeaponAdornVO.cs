@@ -1,8 +1,6 @@
 using System;
-using ExcelTable;
 using Mellalia.Xml;
 using System.Xml.Serialization;
-using UnityEngine;
 
 namespace AldaRix.GameLogic
 {

@@ -3,7 +3,6 @@ using ZalbeRia;
 using PELLAREX;
 using AldaRix.Audio;
 using AldaRix;
-using AldaRix.GameConfig;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 

@@ -1,7 +1,4 @@
-using ExcelTable;
-using UnityEngine;
 using System.Xml.Serialization;
-using Assets.Script.Common;
 using System;
 
 namespace AldaRix.GameLogic

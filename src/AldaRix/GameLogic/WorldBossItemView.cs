@@ -3,7 +3,6 @@ using AldaRix.GameData;
 using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameFramework;
-using AldaRix.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using ZalbeRia;
 using Server.Data;
 using AldaRix.GameFramework;
-using FlatBuffer;
 
 namespace AldaRix.GameLogic
 {

@@ -1,10 +1,7 @@
-using RalvaVia.Proto;
 using ZalbeRia;
 using Server.Data;
-using RalvaVia;
 using PELLAREX;
 using AldaRix.GameFramework;
-using FlatBuffer;
 using System;
 
 namespace AldaRix.GameLogic

@@ -1,11 +1,6 @@
-using RalvaVia;
-using RalvaVia.Proto;
 using ZalbeRia;
-using RalvaVia.Data;
 using AldaRix.GameFramework;
 using PELLAREX;
-using TMCode;
-using FlatBuffer;
 using Server.Data;
 
 namespace AldaRix.GameLogic

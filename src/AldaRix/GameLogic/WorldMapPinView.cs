@@ -1,7 +1,6 @@
 using ZalbeRia;
 
 using AldaRix.GameFramework;
-using AldaRix.GameLogic.GameEffects;
 
 namespace AldaRix.GameLogic
 {

@@ -1,10 +1,6 @@
-using Framework.Data;
 using Framework.Hotfix;
-using UnityEngine;
-using Framework.UI;
 using Server.Data;
 using AldaRix.GameFramework;
-using Server.Protocol;
 
 namespace AldaRix.GameLogic
 {

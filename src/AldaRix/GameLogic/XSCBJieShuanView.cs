@@ -4,12 +4,8 @@ using System.Text;
 using ZalbeRia;
 using PELLAREX;
 using Server.Data;
-using AldaRix.Client.Buff;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
-using AldaRix.UlsShow;
-using AldaRix.UlsShow.UIAnimator;
-using MUCQ;
 namespace AldaRix.GameLogic
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.GameTimer;
-using AldaRix.Server.Data;
 using System;
 using System.Collections.Generic;
 using ZalbeRia;

@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using ZalbeRia;
-using Anim;
 using Server;
 using Server.Data;
 using AldaRix.Network;
 using AldaRix.GameCore;
-using AldaRix.GameLogic.Utils;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.BehaviourModules.Role;
 
 namespace AldaRix.GameLogic
 {

@@ -2,7 +2,6 @@ using ZalbeRia;
 using AldaRix.Network;
 using AldaRix.GameCore;
 using AldaRix.GameLogic;
-using AldaRix.GameLogic.Utils;
 using AldaRix.GameFramework;
 
 using Server.Data;

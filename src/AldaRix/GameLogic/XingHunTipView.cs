@@ -1,7 +1,5 @@
 using AldaRix.GameFramework;
-using Client.Data;
 using Server.Data;
-using Client;
 using ZalbeRia;
 using PELLAREX;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using AldaRix.GameFramework;
 using PELLAREX;
 using ZalbeRia;
-using GodSeries;
 using Server.Data;
-using Server.Message;
 
 namespace AldaRix.GameLogic
 {

@@ -178,7 +178,7 @@ namespace AldaRix.GameLogic
 		/// active count are masked with their unlock level. In quick-wash mode those rows are left
 		/// out in ShowLocked and ShowAll, but None still adds them.
 		/// </summary>
-		public void RefreshAdditionAttrPanel(GoodsData data, TMGridCanvasPanel grid, ShowType type, bool isFresh = false, bool isQuickXL = false)
+		public void RefreshAdditionAttrPanel(GoodsData data, TMGridCanvasPanel grid, ShowType type = ShowType.None, bool isFresh = false, bool isQuickXL = false)
 		{
 			grid.ClearChildren();
 			this.mAddAttrWidgetList.Clear();

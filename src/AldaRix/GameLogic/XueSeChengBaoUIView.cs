@@ -8,7 +8,6 @@ using AldaRix.GameFramework;
 
 using Server.Data;
 using Server.Tools;
-using Server.CmdPacket;
 
 namespace AldaRix.GameLogic
 {

@@ -4,7 +4,6 @@ using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 
-using UnifiedConfig = AldaRix.GameUnified.UnifiedConfig;
 using PELLAREX;
 using AldaRix.Audio;
 

@@ -1,6 +1,5 @@
 using ZalbeRia;
 using AldaRix.GameFramework;
-using UI;
 using Server;
 using Server.Data;
 using PELLAREX;

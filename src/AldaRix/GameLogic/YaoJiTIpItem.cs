@@ -1,9 +1,7 @@
 using System;
 using ZalbeRia;
 using PELLAREX;
-using TMUtility;
 using Server.Data;
-using Server.Protocol;
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;
 

@@ -1,6 +1,5 @@
 using PELLAREX;
 using System.Collections.Generic;
-using Game.UI;
 using Server.Data;
 using AldaRix.GameFramework;
 using AldaRix.GameData;

@@ -2,16 +2,7 @@ using ZalbeRia;
 using AldaRix;
 using AldaRix.GameFramework;
 using TMDebug = ZalbeRia.Debug;
-using TMNetwork;
-using FairyGUI.Utils;
-using FairyGUI;
-using Config;
-using UnityEngine;
 using AldaRix.GameCore;
-using ObneBex;
-using DataVO;
-using DataVO.GameLogic;
-using ConfigVO.GameLogic;
 
 namespace AldaRix.GameLogic
 {

@@ -1,8 +1,6 @@
-using UnityEngine;
 using AldaRix.GameFramework;
 using Server.Data;
 using AldaRix.Network;
-using AldaRix.GameFramework.SceneSystem;
 using ProtoBuf.Serializers;
 
 namespace AldaRix.GameLogic

@@ -1,9 +1,6 @@
 using Framework.Hotfix;
-using Framework.UI;
-using Framework.Utility;
 using Server.Data;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.Animation;
 using ZalbeRia;
 using PELLAREX;
 using ProtoBuf.Serializers;

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using XLua;
-using Module.Log;
 using ZalbeRia;
 using PELLAREX;
-using HS.Config;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using AldaRix.SDKManagement;

@@ -1,12 +1,9 @@
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;
 using Server.Data;
-using AldaRix.Tool.ArTableSystem;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using TableTool;
-using AldaRix.Tool.AppSetting;
 using ZalbeRia;
 
 namespace AldaRix.GameLogic

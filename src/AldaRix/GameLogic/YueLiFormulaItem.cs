@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using HSEngineWrapper;
 using ZalbeRia;
 using PELLAREX;
-using UnityEngine;
-using WG;
 
 namespace AldaRix.GameLogic
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using Server.Data;
-using Game.UI;
 
 namespace AldaRix.GameLogic
 {

@@ -5,8 +5,6 @@ using Server.Data;
 using ProtoBuf.Serializers;
 using AldaRix.Network;
 using PELLAREX;
-using Module_Action;
-using AldaRix.GameLogic.YueLiModule;
 
 namespace AldaRix.GameLogic
 {

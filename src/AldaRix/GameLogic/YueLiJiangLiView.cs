@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.GameFramework;
-using AldaRix.Sdk;
 using Server;
 using Server.Data;
 using PELLAREX;

@@ -4,7 +4,6 @@ using Framework.Hotfix;
 using PELLAREX;
 using Server.Data;
 using ZalbeRia;
-using UnityEngine;
 using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic

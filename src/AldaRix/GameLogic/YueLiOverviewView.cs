@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.GameFramework;
-using AldaRix.Sdk;
 using Server.Data;
 using PELLAREX;
 

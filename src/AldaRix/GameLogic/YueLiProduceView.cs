@@ -3,7 +3,6 @@ using AldaRix.Audio;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.SDKManagement;
-using WG;
 using ZalbeRia;
 using PELLAREX;
 

@@ -1,13 +1,8 @@
-using Framework.Data;
 using Framework.Hotfix;
-using UnityEngine;
-using Framework.UI;
 using Server.Data;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using Server.Protocol;
 using Server;
-using gprotocol.MessageRecord;
 
 namespace AldaRix.GameLogic
 {

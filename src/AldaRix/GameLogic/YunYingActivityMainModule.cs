@@ -1,13 +1,8 @@
-using UnityEngine;
 using System;
-using Server.ServerMessage;
 using Server;
-using Framework.Data;
 using System.Collections.Generic;
 using Server.Data;
 using AldaRix.GameFramework;
-using Server.Protocol;
-using Framework.UI;
 using Framework.Hotfix;
 
 namespace AldaRix.GameLogic

@@ -1,6 +1,5 @@
 using PELLAREX;
 using ZalbeRia;
-using Data;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 namespace AldaRix.GameLogic

@@ -4,9 +4,6 @@ using AldaRix;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.Audio;
-using AldaRix.GameConfig;
-using AldaRix.GameProto;
-using ZalbeRia.IL;
 
 namespace AldaRix.GameLogic
 {

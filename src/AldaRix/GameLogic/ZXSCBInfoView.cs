@@ -5,7 +5,6 @@ using AldaRix.SDKManagement;
 using ZalbeRia;
 using PELLAREX;
 using Server.Data;
-using Server.CanonicalData;
 
 
 namespace AldaRix.GameLogic

@@ -1,7 +1,5 @@
 using AldaRix.GameFramework;
 using ZalbeRia;
-using DataModel;
-using TableConfig;
 namespace AldaRix.GameLogic
 {
     public class ZhanLiShowData

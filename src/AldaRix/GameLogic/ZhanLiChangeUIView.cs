@@ -1,6 +1,5 @@
 using AldaRix.Audio;
 using AldaRix.GameFramework;
-using ProtobufProtocol;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,14 +1,9 @@
-using Framework.Data;
 using Framework.Hotfix;
 using AldaRix.Grid;
-using UnityEngine;
-using Framework.UI;
 using Server.Data;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using Server.Protocol;
 using Server;
-using gprotocol.MessageRecord;
 
 namespace AldaRix.GameLogic
 {

@@ -5,10 +5,8 @@ using AldaRix.GameCore;
 using AldaRix.Network;
 using Server.Data;
 using AldaRix.Grid;
-using Zaldara.Components.TimeUtilities;
 using Server.Tools;
 using ZalbeRia;
-using TMLanguage;
 using Random = ZalbeRia.Random;
 
 namespace AldaRix.GameLogic

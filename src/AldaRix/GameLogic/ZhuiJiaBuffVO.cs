@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
 using ZalbeRia;
-using UnifiedConfig;
 
 namespace AldaRix.GameLogic
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Server.Protocol;
 using PELLAREX;
 using AldaRix.GameFramework;
 using Server.Data;

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Server.Protocol;
 using PELLAREX;
 using AldaRix.GameFramework;
 using System.Linq;
-using AldaRix.GameLogic.Properties;
 using System;
 using Server.Data;
 

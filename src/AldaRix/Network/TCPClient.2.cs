@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using UnityEngine;
 using AldaRix.GameLogic;
 
 namespace AldaRix.Network

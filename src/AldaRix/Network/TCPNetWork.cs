@@ -1,9 +1,6 @@
 using System;
 using System.Net.Sockets;
-using UnityEngine;
 using AldaRix.GameLogic;
-using Object = UnityEngine.Object;
-using AldaRix.GameLogic.Server.Data;
 
 namespace AldaRix.Network
 {

@@ -2,7 +2,6 @@ using Game.AldaRix.Common;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using ProtoBuf;
-using Server.ClientPlateform;
 using Server.Data;
 using ZalbeRia;
 

@@ -7,7 +7,6 @@ using Server;
 using Server.Tools;
 using System;
 using ZalbeRia;
-using Timer = AldaRix.GameFramework.Timer;
 using ZalbeRia.MSDK;
 using static AldaRix.GameLogic.UnifiedConfig;
 

@@ -1,7 +1,6 @@
 using System;
 using ZalbeRia;
 using ZalbeRia.MSDK;
-using XLua;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 

@@ -6,7 +6,6 @@ using LitJson;
 using Server;
 using Server.Tools;
 using System;
-using Timer = AldaRix.GameFramework.Timer;
 using ZalbeRia;
 using static AldaRix.GameLogic.UnifiedConfig;
 using ZalbeRia.MSDK;

@@ -1,11 +1,8 @@
 using System;
-using ZalbeRia.TMPlatSDK;
-using Server.Network;
 using Server.Tools;
 using ZalbeRia;
 using AldaRix.GameLogic;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.ManagerDef;
 
 namespace AldaRix.SDKManagement
 {    

@@ -3,7 +3,6 @@ using Server.Tools;
 using System.Text;
 using Game.AldaRix.Common;
 using ZalbeRia;
-using Server.ClientPlateform;
 
 namespace AldaRix.SDKManagement
 {

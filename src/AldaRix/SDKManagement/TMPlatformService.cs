@@ -1,6 +1,5 @@
 using System.Collections;
 using ZalbeRia;
-using ZalbeRia.TMPlatSDK;
 using System;
 using AldaRix.GameLogic;
 using static AldaRix.GameLogic.UnifiedConfig;
@@ -9,7 +8,6 @@ using Server.Tools;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
 using ZalbeRia.MSDK;
-using AldaRix.GameFramework.ManagerDef;
 
 namespace AldaRix.SDKManagement
 {

@@ -2,12 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using AldaRix.GameFramework;
-using AldaRix.Tools.AvatarTool;
 using AldaRix.GameLogic;
 using ZalbeRia;
 using MSDK = ZalbeRia.MSDK;
 using Server.Tools;
-using AldaRix.Tools.MUTool;
 using System.Linq;
 using Random = ZalbeRia.Random;
 

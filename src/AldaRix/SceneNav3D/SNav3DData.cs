@@ -1,7 +1,6 @@
 using System;
 
 using ZalbeRia;
-using ZalbeRia.MapData;
 
 namespace AldaRix.SceneNav3D
 {

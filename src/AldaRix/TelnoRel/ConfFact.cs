@@ -1,6 +1,4 @@
-using GameData;
 using AldaRix.GameFramework.Logic;
-using UnityEngine;
 
 namespace AldaRix.TelnoRel
 {

@@ -3,9 +3,6 @@ using AldaRix.GameFramework;
 using AldaRix.GameData;
 using PELLAREX;
 using ZalbeRia;
-using Events;
-using TableConfig;
-using Module;
 using AldaRix.GameLogic;
 namespace AldaRix.UI
 {

@@ -8,7 +8,6 @@ using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
 using ILRuntime.Mono.Cecil.Pdb;
 using ILRuntime.Mono.Cecil;
-using ILRuntime.Mono.Cecil.Mdb;
 using ILRuntime.CLR.TypeSystem;
 using ILRuntime.CLR.Method;
 using System.Reflection;

@@ -1,5 +1,3 @@
-using Framework.AssetBundleEngine;
-using Local.Plugins.Engine.Data;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using UnityEngine;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
-using ZalbeRia.PlatformSDK;
 
 
 namespace ZalbeRia.MSDK

@@ -1,8 +1,4 @@
 using System;
-using AssetManagerment;
-using Framework.Core.Events;
-using Framework.Management;
-using Logic;
 
 #if UNITY_IOS
 #endif

@@ -1,5 +1,3 @@
-using Framework.Net;
-using Framework.Net.ServerList;
 using HotfixGame.UIModule;
 using HotfixGame.UIModule.NetTestTool;
 using GameInstance = AldaRix.GameFramework.GameInstance;

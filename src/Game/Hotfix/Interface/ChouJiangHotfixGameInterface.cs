@@ -1,11 +1,7 @@
-using Client.Data;
-using AldaRix.GameFramework.GameInstance;
+using static AldaRix.GameFramework.GameInstance;
 using AldaRix.GameLogic;
 using AldaRix.Network;
-using Plugins.SilentCore.Network;
 using Server.Data;
-using Server.MessageItem;
-using Server.Protocol;
 
 namespace Game.Hotfix.Interface
 {

@@ -1,7 +1,6 @@
 using Framework.Hotfix;
 using AldaRix.GameLogic;
 using Server.Data;
-using Server.MessageItem;
 
 namespace Game.Hotfix.Interface
 {

@@ -8,7 +8,7 @@ using ILRuntime.CLR.TypeSystem;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
-using AldaRix.GameCore.MonsterInfoManager;
+using static AldaRix.GameCore.MonsterInfoManager;
 using ILRuntime.Runtime.Generated;
 namespace ILRuntime.Runtime.Generated
 {

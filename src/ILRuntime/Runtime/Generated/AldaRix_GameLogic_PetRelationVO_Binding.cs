@@ -11,7 +11,6 @@ using ILRuntime.Runtime.Stack;
 using ILRuntime.Runtime;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
-using ILRuntime.Runtime.Debugger;
 using ILRuntime.Reflection;
 namespace ILRuntime.Runtime.Generated
 {

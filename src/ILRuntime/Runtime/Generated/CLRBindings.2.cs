@@ -8,19 +8,7 @@ using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
 using ILRuntime.Reflection;
 using ILRuntime.CLR.Utils;
-using UnityEngine;
-using Client;
-using DPTable;
-using Game.GuideSystem;
-using Framework.UI;
-using Framework.UIEvent;
-using Framework.Storage;
 using Server.Data;
-using Client.Network;
-using Client.Control;
-using Framework.UIComponent;
-using Game.Resource;
-using Server.MessageType;
 
 namespace ILRuntime.Runtime.Generated
 {
