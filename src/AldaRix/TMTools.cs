@@ -10,7 +10,7 @@ using AldaRix.GameFramework;
 
 namespace AldaRix
 {
-	public class TMTools
+	public static class TMTools
 	{
 		public static void Unimplemented()
 		{
@@ -78,7 +78,7 @@ namespace AldaRix
         }
 
         //检查数组索引是否越界
-        public static bool CheckArrayBound<T>(T[] itemArray, int index)
+        public static bool CheckArrayBound<T>(this T[] itemArray, int index)
 		{
 			// True only for a non-null array and 0 <= index < Length, so an empty array always
 			// gives false.
@@ -90,7 +90,7 @@ namespace AldaRix
 		}
 
 		//检查列表索引是否越界
-		public static bool CheckListBound<T>(List<T> itemList, int index)
+		public static bool CheckListBound<T>(this List<T> itemList, int index)
 		{
 			if (itemList != null && index >= 0 && index <= itemList.Count - 1)
 			{

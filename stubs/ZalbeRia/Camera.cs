@@ -28,9 +28,9 @@ namespace ZalbeRia
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_set_fieldOfView(IntPtr self, float value);
 
-        public void PlayAnim(string animName)
+        public float PlayAnim(string animName)
         {
-            Internal_PlayAnim(m_CachedPtr, animName);
+            return Internal_PlayAnim(m_CachedPtr, animName);
         }
 
         public void StopAnim(string animName)
@@ -89,7 +89,7 @@ namespace ZalbeRia
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern void Internal_PlayAnim(IntPtr self, string animName);
+        private static extern float Internal_PlayAnim(IntPtr self, string animName);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_StopAnim(IntPtr self, string animName);
         [MethodImpl(MethodImplOptions.InternalCall)]

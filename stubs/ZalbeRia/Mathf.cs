@@ -42,6 +42,14 @@ namespace ZalbeRia
             return max;
         }
 
+        public static int Max(params int[] values)
+        {
+            int max = values.Length > 0 ? values[0] : 0;
+            foreach (var v in values)
+                max = v > max ? v : max;
+            return max;
+        }
+
         public static float Clamp(float value, float min, float max)
         {
             return value < min ? min : (value > max ? max : value);

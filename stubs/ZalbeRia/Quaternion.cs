@@ -76,6 +76,11 @@ namespace ZalbeRia
             result = new Quaternion(axis.x * s, axis.y * s, axis.z * s, (float)Math.Cos(half));
         }
 
+        public static Quaternion Inverse(Quaternion q)
+        {
+            return Inverse(ref q);
+        }
+
         public static Quaternion Inverse(ref Quaternion q)
         {
             float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;

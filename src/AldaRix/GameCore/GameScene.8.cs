@@ -5,7 +5,6 @@ using ZalbeRia;
 using Server.Data;
 using Server.Tools;
 using AldaRix.GameFramework;
-using AldaRix.GameFramework.ModuleManager.Managers;
 using AldaRix.GameLogic;
 
 

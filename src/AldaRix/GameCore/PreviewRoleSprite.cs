@@ -996,7 +996,7 @@ namespace AldaRix.GameCore
             RefreshTitleView();
             RefreshTouXian();
 
-            BuffModule.UpdateStatusEffects(mRoleData.RoleID, mRoleData.BuffStatus);
+            BuffModule.UpdateStatusEffects(mRoleData.RoleID, mRoleData.BuffStatus, 0L);
             // LoadRoleComplete fires once and is then cleared, so reloading the body does not call
             // an earlier subscriber a second time.
             if (LoadRoleComplete != null)

@@ -83,7 +83,7 @@ namespace AldaRix.GameData
         /// <summary>
         /// 与指定帮会的关系 (enemy list first, then the league)
         /// </summary>
-        public BangHuiRelationShip GetBangHuiRelationShip(int bhid, int zoneID)
+        public BangHuiRelationShip GetBangHuiRelationShip(long bhid, int zoneID)
         {
             if (mBangHuiEnemyListData != null && mBangHuiEnemyListData.listBangHuiEnemyData != null)
             {

@@ -326,7 +326,7 @@ namespace AldaRix.GameFramework
         /// <summary>
         /// Move request, command 92. The send is also recorded for ping measurement.
         /// </summary>
-        public void SpriteMoveTo(AldaRix.Grid.Point from, AldaRix.Grid.Point to, int action, int extAction, List<int> path)
+        public void SpriteMoveTo(AldaRix.Grid.Point from, AldaRix.Grid.Point to, int action = 1, int extAction = 0, List<int> path = null)
         {
             if (Global.Data.PlayGame == false) return;
             movePack.roleID = Global.Data.RoleID;
@@ -557,7 +557,7 @@ namespace AldaRix.GameFramework
         /// Action request, command 120. The direction is truncated to an int, and the send is
         /// recorded for ping measurement.
         /// </summary>
-        public void SpriteAction(double direction, int action, AldaRix.Grid.Point to, AldaRix.Grid.Point targetPos, int yAngle, AldaRix.Grid.Point moveTo)
+        public void SpriteAction(double direction, int action, AldaRix.Grid.Point to, AldaRix.Grid.Point targetPos, int yAngle, AldaRix.Grid.Point moveTo = default(AldaRix.Grid.Point))
         {
             if (Global.Data.PlayGame == false) return;
             SpriteActionData pck = new SpriteActionData();
@@ -617,7 +617,7 @@ namespace AldaRix.GameFramework
         /// Attack request, command 794. Its tick follows the same moving-leader rule as movement,
         /// so the attack lines up in time with the current move.
         /// </summary>
-        public void SpriteAttack(AldaRix.Grid.Point selfPos, long enemy, ZalbeRia.Vector3Int enemyPos, int magicCode, AldaRix.Grid.Point forward)
+        public void SpriteAttack(AldaRix.Grid.Point selfPos, long enemy, ZalbeRia.Vector3Int enemyPos, int magicCode, AldaRix.Grid.Point forward = default(AldaRix.Grid.Point))
         {
             if (Global.Data.PlayGame == false) return;
             SpriteAttackData attackDataPack = new SpriteAttackData();
@@ -929,7 +929,7 @@ namespace AldaRix.GameFramework
         /// <summary>
         /// npcRoleID is cast to int, so values beyond the int range do not survive.
         /// </summary>
-        public void SpriteCompleteTask(long npcRoleID, int taskID, int useYuanBao, int taskParam = 0)
+        public void SpriteCompleteTask(long npcRoleID, int taskID, int useYuanBao = 0, int taskParam = 0)
         {
             if (Global.Data.PlayGame == false) return;
 

@@ -7,7 +7,14 @@ namespace AldaRix.GameFramework
     /// </summary>
     public enum BagType
     {
+        Equip,
+        Store,
+        Gem,
+        EQUIPWARE,
+        MOUNTSTAND,
         PlayerBagType = BagSystemConstDefine.BAG_DEFAULT_TAB,
         PlayerWarehouseType = BagSystemConstDefine.CANGKU_TAB_1,
+        Bag = BagSystemConstDefine.BAG_DEFAULT_TAB,
+        Warehouse = BagSystemConstDefine.CANGKU_TAB_1,
     }
 }

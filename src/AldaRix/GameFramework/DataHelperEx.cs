@@ -12,7 +12,7 @@ namespace AldaRix.GameFramework
             return DataHelper.BytesToObject<T>(bytesData, offset, length);
         }
 
-        public static byte[] ObjectToBytes<T>(T instance)
+        public static byte[] ObjectToBytes<T>(this T instance)
         {
             return DataHelper.ObjectToBytes<T>(instance);
         }

@@ -137,7 +137,7 @@ namespace AldaRix.GameFramework
             }
         }
 
-        public static void ReconnectServer(int delay) {
+        public static void ReconnectServer(int delay = 0) {
             
             UIEventCenter.Instance.Execute(EventType.OffLineOnReconnect);
             // A reconnect already in flight is never restarted; the UI event above is still raised

@@ -3401,7 +3401,7 @@ namespace AldaRix.GameFramework
         /// <summary>
         /// 货币获取显示
         /// </summary>
-        public static void ShowMoneyWayView(MoneyTypes type, object fromParameter, bool isOnlyShowGetWay)
+        public static void ShowMoneyWayView(MoneyTypes type, object fromParameter, bool isOnlyShowGetWay = false)
         {
             int goodsId = GetMoneyGoodsIdByType(type);
             ShowGoodsWayView(goodsId, -1, fromParameter, isOnlyShowGetWay);

@@ -469,6 +469,13 @@ namespace AldaRix.GameFramework
             return cmd;
         }
 
+        public SimpleYieldCommand RegisterSimpleYieldCommandByTime(int milliseconds, Action command)
+        {
+            SimpleYieldCommand cmd = SimpleYieldCommand.WaitForMilliSeconds(milliseconds, command);
+            mYieldCommandList.Add(cmd);
+            return cmd;
+        }
+
         #endregion
 
         #region 物品图标
@@ -517,6 +524,17 @@ namespace AldaRix.GameFramework
         public void ModelResetZoom(bool immediately = false)
         {
             mModelZoom = 1f;
+            if (m3DModelCamera != null)
+            {
+                m3DModelCamera.localPosition = mModelZoomTarget;
+            }
+        }
+
+        /// <summary>
+        /// Puts the model camera back at the zoom target and keeps the current zoom.
+        /// </summary>
+        public void ModelRecoverZoom()
+        {
             if (m3DModelCamera != null)
             {
                 m3DModelCamera.localPosition = mModelZoomTarget;

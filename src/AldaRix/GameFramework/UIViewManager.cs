@@ -642,7 +642,7 @@ namespace AldaRix.GameFramework
             }
         }
 
-        public void CloseWindowBySystemId(int SystemID, LayerTypeEnum layerType)
+        public void CloseWindowBySystemId(int SystemID, LayerTypeEnum layerType = LayerTypeEnum.UISystem)
         {
             UILayer data = GetLayer(layerType);
             if (data == null)

@@ -17,7 +17,22 @@ namespace AldaRix.GameFramework
             return collection == null || collection.Count == 0;
         }
 
-        public static List<int> ConvertStringToIntList(string str, string split)
+        public static bool IsNullOrEmpty<T>(this List<T> list)
+        {
+            return list == null || list.Count == 0;
+        }
+
+        public static bool IsNullOrEmpty<T>(this T[] array)
+        {
+            return array == null || array.Length == 0;
+        }
+
+        public static bool IsNullOrEmpty<K, V>(this Dictionary<K, V> dictionary)
+        {
+            return dictionary == null || dictionary.Count == 0;
+        }
+
+        public static List<int> ConvertStringToIntList(string str, string split = ",")
         {
             List<int> result = new List<int>();
             List<string> parts = ConvertStringToStringList(str, split);

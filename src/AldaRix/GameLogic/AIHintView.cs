@@ -51,7 +51,7 @@ namespace AldaRix.GameLogic
             #region 获取UI组件
             Panel                    = mMainWindow.GetWidgetByName("Panel") as CanvasPanel;
    			mHorizontalBox_517       = mMainWindow.GetWidgetByName("HorizontalBox_517") as HorizontalBox;
-            mHorizontalBox_517.SetVisibility(visibility: false);
+            mHorizontalBox_517.SetVisibility(false);
    			TMText                 = mMainWindow.GetWidgetByName("RichTextBlock_TaiLa") as RichTextBlock;
             text = mMainWindow.GetWidgetByName("text") as BMTextBlock;
             BMTextBlock_0 = mMainWindow.GetWidgetByName("BMTextBlock_0") as BMTextBlock;
@@ -60,7 +60,7 @@ namespace AldaRix.GameLogic
             mTMImage_195               = mMainWindow.GetWidgetByName("TMImage_195") as TMImage;
             mTMImage_195.SetVisibility(true);
    			mHorizontalBox_137       = mMainWindow.GetWidgetByName("HorizontalBox_137") as HorizontalBox;
-            mHorizontalBox_137.SetVisibility(visibility: false);
+            mHorizontalBox_137.SetVisibility(false);
             // UI End
             #endregion
 
@@ -199,7 +199,7 @@ namespace AldaRix.GameLogic
 
                 EndTime = 0;
 
-                if (ViewID != UIViewID.ZhuMianBanHint)
+                if (ViewID != (int)UIViewID.ZhuMianBanHint)
                 {
                     mMainWindow.PlayUMGAnimationByName("ExitAnim", 0.0f, 1);
                 }

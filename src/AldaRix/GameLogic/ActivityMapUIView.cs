@@ -117,7 +117,7 @@ namespace AldaRix.GameLogic
       m_CanvasPanel_JingYan.SetVisibility(isOpenFirstEraModule);
       if (isOpenFirstEraModule)
       {
-        RegisterUIEvent(UIEventType.EraUIExpUpdateUI, OnEraUIExpUpdateUIUIEvent);
+        RegisterUIEvent(EventType.EraUIExpUpdateUI, OnEraUIExpUpdateUIUIEvent);
         EraHotfixGameInterface.RequestTodayLimitExp();
       }
 

@@ -5,6 +5,7 @@ using AldaRix.GameFramework;
 using AldaRix.Network;
 using AldaRix.GameCore;
 using ProtoBuf.Serializers;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {
@@ -607,7 +608,7 @@ namespace AldaRix.GameLogic
             CSGetActivation send = new CSGetActivation();
             send.ActId = activityid;
             byte[] byteData = DataHelperEx.ObjectToBytes<CSGetActivation>(send);
-            SocketClient client = GameInstance.Game.GameClient;
+            TCPClient client = GameInstance.Game.GameClient;
             client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, byteData, 0, byteData.Length, (int)TCPGameServerCmds.CMD_SPR_ACTIVATION_FINISH_ACT));
         }
 
@@ -617,7 +618,7 @@ namespace AldaRix.GameLogic
             CSGetActivation send = new CSGetActivation();
             send.ActId = activityid;
             byte[] byteData = DataHelperEx.ObjectToBytes<CSGetActivation>(send);
-            SocketClient client = GameInstance.Game.GameClient;
+            TCPClient client = GameInstance.Game.GameClient;
             client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, byteData, 0, byteData.Length, (int)TCPGameServerCmds.CMD_SPR_ACTIVATION_GET_ACTIVITY_POINT));
         }
 
@@ -662,7 +663,7 @@ namespace AldaRix.GameLogic
             CSActivitySignUp send = new CSActivitySignUp();
             send.activityid = activityid;
             byte[] byteData = DataHelperEx.ObjectToBytes<CSActivitySignUp>(send);
-            SocketClient client = GameInstance.Game.GameClient;
+            TCPClient client = GameInstance.Game.GameClient;
             client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, byteData, 0, byteData.Length, (int)TCPGameServerCmds.CMD_SPR_ACTIVITY_SIGNUP));
         }
 
@@ -716,7 +717,7 @@ namespace AldaRix.GameLogic
         {
             ActivationDataReq send = new ActivationDataReq();
             byte[] byteData = DataHelperEx.ObjectToBytes<ActivationDataReq>(send);
-            SocketClient client = GameInstance.Game.GameClient;
+            TCPClient client = GameInstance.Game.GameClient;
             client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, byteData, 0, byteData.Length, (int)TCPGameServerCmds.CMD_SPR_ACTIVATION_DATA));
         }
 
@@ -728,7 +729,7 @@ namespace AldaRix.GameLogic
             ActivationRecAwardReq send = new ActivationRecAwardReq();
             send.AwardID = id;
             byte[] byteData = DataHelperEx.ObjectToBytes<ActivationRecAwardReq>(send);
-            SocketClient client = GameInstance.Game.GameClient;
+            TCPClient client = GameInstance.Game.GameClient;
             client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, byteData, 0, byteData.Length, (int)TCPGameServerCmds.CMD_SPR_ACTIVATION_REC_AWARD));
         }
 
@@ -813,7 +814,7 @@ namespace AldaRix.GameLogic
             }
             
             byte[] byteData = DataHelperEx.ObjectToBytes<ActiveSaoDangReq>(send);
-            SocketClient client = GameInstance.Game.GameClient;
+            TCPClient client = GameInstance.Game.GameClient;
             client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, byteData, 0, byteData.Length, (int)TCPGameServerCmds.CMD_SPR_ACTIVE_SAODANG));
         }
         /// <summary>
@@ -856,7 +857,7 @@ namespace AldaRix.GameLogic
             // Param.
             send.AwardIDDict.Add(inAwardID, inAwardNum);
             byte[] byteData = DataHelperEx.ObjectToBytes<ParseAward_Request>(send);
-            SocketClient client = GameInstance.Game.GameClient;
+            TCPClient client = GameInstance.Game.GameClient;
             client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, byteData, 0, byteData.Length, (int)TCPGameServerCmds.CMD_SPR_PARSE_AWARDID));
         }
 

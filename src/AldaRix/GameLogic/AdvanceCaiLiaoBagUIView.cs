@@ -125,7 +125,7 @@ namespace AldaRix.GameLogic
 
             // A trailing empty slot is always added, even for an empty list. Clicking it opens the
             // ways to obtain the main equipment.
-            QuadGoodsIcon emptyIcon = new QuadGoodsIcon(null);
+            QuadGoodsIcon emptyIcon = new QuadGoodsIcon((GoodsData)null);
             emptyIcon.SetGoodsIconImageVisibility(false);
 
             emptyIcon.SetNeedMaskImageVisibility(UIVisibility.Visible, OnClickEmptyGoodsIdon);

@@ -5,6 +5,7 @@ using System.Linq;
 using PELLAREX;
 using Server.Data;
 using ZalbeRia;
+using Framework.Hotfix;
 
 namespace AldaRix.GameLogic
 {
@@ -115,7 +116,7 @@ namespace AldaRix.GameLogic
 
             // The actor must exist before the animation controller wraps it and before equipment
             // models are loaded onto it.
-            peldatecActor = LoadModel(ACTOR_VIEW_FILENAME, isDecroateActor: true, jobId: 100009);
+            peldatecActor = LoadModel(ACTOR_VIEW_FILENAME, true, 100009);
             m_peldatecCtrl = new PeldaTecAnimationController(peldatecActor);
             EquipManager.LoadAllEquipmentModel(peldatecActor,false);
 
@@ -173,7 +174,7 @@ namespace AldaRix.GameLogic
                 mEmptyContent = mMainWindow.GetWidgetByName("TextBlock") as TextBlock;
 
                 RegisterUIEvent((int)ModuleEventID.EquipAdvanceResult, OnAdvanceUpdate);
-                RegisterUIEvent(HeroModule.EventType.LOAD_EQUIP, OnLoadEquip);
+                RegisterUIEvent(EventType.LoadEquip, OnLoadEquip);
 
                 // Must run before InitUIDatas, which relies on the widgets found here.
                 InitUIComponents();
@@ -267,7 +268,7 @@ namespace AldaRix.GameLogic
                     // the cost.
                     if (moneyType == MoneyTypes.BindJinBi || moneyType == MoneyTypes.JinBi)
                     {
-                        int bindGold = Global.GetMoneyByType(MoneyTypes.BindJinBi);
+                        int bindGold = (int)Global.GetMoneyByType(MoneyTypes.BindJinBi);
                         // Example: with 500 bound gold, a cost of 500 counts as enough and a cost
                         // of 501 turns the text red.
                         if (bindGold >= mAdvanceData.moneyCost)//金币足够
@@ -287,7 +288,7 @@ namespace AldaRix.GameLogic
             else
             {
                 //更新金币数量的显示：红色/白色
-                int bindGold = Global.GetMoneyByType(MoneyTypes.BindJinBi);
+                int bindGold = (int)Global.GetMoneyByType(MoneyTypes.BindJinBi);
                 if (bindGold >= mAdvanceData.moneyCost)//金币足够
                 {
                     mAdvanceData.isMoneyEnough = true;
@@ -305,7 +306,7 @@ namespace AldaRix.GameLogic
         /// Bag data was refreshed, so every cached GoodsData is swapped for the current object with
         /// the same Id. The widgets then call SetData again to redraw with the new values.
         /// </summary>
-        public void GetBagGoodDataUIEvent(Game.Event.EventObject obj)
+        public void GetBagGoodDataUIEvent(EventObject obj)
         {
             // Only the gold advance tab keeps these lists.
             if (mAdvanceData == null || mAdvanceData.tabIndex != 0)
@@ -411,8 +412,8 @@ namespace AldaRix.GameLogic
             // Both lists are emptied first so each rebuild starts clean.
             mAdvanceData.GradeUpWardrobeEquipList.Clear();
             mAdvanceData.GradeUpWearEquipList.Clear();
-            mAdvanceData.CollectSortedEquipList(ItemData.JinJieType.EquipRefineAndGradeUp, 0, true);
-            mAdvanceData.CollectSortedEquipList(ItemData.JinJieType.EquipRefineCantGradeUp, 0, true);
+            mAdvanceData.CollectSortedEquipList(JinJieType.EquipRefineAndGradeUp, 0, true);
+            mAdvanceData.CollectSortedEquipList(JinJieType.EquipRefineCantGradeUp, 0, true);
 
             // Worn equipment comes first, then wardrobe equipment. List order is also the order of
             // the widgets.
@@ -617,8 +618,8 @@ namespace AldaRix.GameLogic
             currFilter = filter;
             mAdvanceData.GradeUpWardrobeEquipList.Clear();
             mAdvanceData.GradeUpWearEquipList.Clear();
-            mAdvanceData.CollectSortedEquipList(ItemData.JinJieType.EquipRefineAndGradeUp, currFilter, true);
-            mAdvanceData.CollectSortedEquipList(ItemData.JinJieType.EquipRefineCantGradeUp, currFilter, true);
+            mAdvanceData.CollectSortedEquipList(JinJieType.EquipRefineAndGradeUp, currFilter, true);
+            mAdvanceData.CollectSortedEquipList(JinJieType.EquipRefineCantGradeUp, currFilter, true);
 
             mAdvanceData.sortedEquipGoodsDataList.Clear();
             if (currFilter == 0)

@@ -162,7 +162,7 @@ namespace AldaRix.GameLogic
             // The timer starts from now; Update counts 50 ms steps from here.
             mCountDownInitTime = Time.milliseconds;
             mWhetherUnSealCountDown = true;
-            GameInstance.Game.SpriteAction(GameInstance.Game.GameScene.Leader.Direction, Config.Action.appear, GameInstance.Game.GameScene.Leader.Coordinate, GameInstance.Game.GameScene.Leader.EnemyTarget, GameInstance.Game.GameScene.Leader.YAngle, new Grid.Point(0, 0));
+            GameInstance.Game.SpriteAction(GameInstance.Game.GameScene.Leader.Direction, (int)GActions.Collect, GameInstance.Game.GameScene.Leader.Coordinate, GameInstance.Game.GameScene.Leader.EnemyTarget, GameInstance.Game.GameScene.Leader.YAngle, new Grid.Point(0, 0));
             // These ids are used by OverUnSealMonster when the item is finally used, and later by
             // ShowQuickUse.
             mAllianceBellOfGoodsDBId = lGoodsDBId;

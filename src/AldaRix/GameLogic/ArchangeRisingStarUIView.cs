@@ -812,7 +812,7 @@ namespace AldaRix.GameLogic
                         messageBoxView.CloseWindow();
                         if (mAdvanceData.isMaterialEnough)
                         {
-                            if (!GoodsManager.CanUseGoodsAttr(mAdvanceData.resultGoodsData.GoodsID, isShowHint: false))
+                            if (!GoodsManager.CanUseGoodsAttr(mAdvanceData.resultGoodsData.GoodsID, errHint: false))
                             {
                                 Super.ShowTextTipMessage(Global.GetLang("EquipShengJi_Text4"));
                             }
@@ -829,7 +829,7 @@ namespace AldaRix.GameLogic
                             Global.ShowGoodsWayView(goodsData);
                         }
                     }
-                    , isShowCloseBtn: true
+                    , true
                     , -1
                     , null
                     , MessageBoxType.None
@@ -839,7 +839,7 @@ namespace AldaRix.GameLogic
             {
                 if (mAdvanceData.isMaterialEnough)
                 {
-                    if (!GoodsManager.CanUseGoodsAttr(mAdvanceData.resultGoodsData.GoodsID, isShowHint: false))
+                    if (!GoodsManager.CanUseGoodsAttr(mAdvanceData.resultGoodsData.GoodsID, errHint: false))
                     {
                         Super.ShowTextTipMessage(Global.GetLang("EquipShengJi_Text4"));
                     }
@@ -1458,7 +1458,7 @@ namespace AldaRix.GameLogic
                         {
                             mAdvanceModule.UpgradeStar_UpMsg(mAdvanceData.mainGoodsData.Id);
                         }
-                    }, isShowInstruction: false);
+                    });
                     MessageBoxNewView.ShowMessageBoxNew(mData);
                 }
             }
@@ -2052,7 +2052,7 @@ namespace AldaRix.GameLogic
                                     mAdvanceModule.NormalEquipRisingStar_UpMsg(mSelectedEquipItemData.Id, mStarMaterialIdList, 1);
                                     messageBoxView1.CloseWindow();
                                 }
-                                , isShowCloseBtn: true
+                                , true
                                 , -1
                                 , null
                                 , MessageBoxType.None
@@ -2064,7 +2064,7 @@ namespace AldaRix.GameLogic
                             }
                             messageBoxView.CloseWindow();
                         }
-                        , isShowCloseBtn: true
+                        , true
                         , -1
                         , null
                         , MessageBoxType.None
@@ -2086,7 +2086,7 @@ namespace AldaRix.GameLogic
                             mAdvanceModule.NormalEquipRisingStar_UpMsg(mSelectedEquipItemData.Id, mStarMaterialIdList, 1);
                             messageBoxView.CloseWindow();
                         }
-                        , isShowCloseBtn: true
+                        , true
                         , -1
                         , null
                         , MessageBoxType.None

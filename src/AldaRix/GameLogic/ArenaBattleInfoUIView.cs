@@ -253,7 +253,7 @@ namespace AldaRix.GameLogic
                 return;
             this.mBeChallengedPlayerName_Text.text = mSysModule.BeChallengedPlayerData.roleName;
             this.mBeChallengedPlayerIcon_Image.SetSprite(OccupationVO.GetHeadIcon(mSysModule.BeChallengedPlayerData.occupationId, mSysModule.BeChallengedPlayerData.sex));
-            Fashion2DVO.ShowHeadUrl(mSysModule.BeChallengedPlayerData.sex, this.mBeChallengedPlayerIcon_Image, mSysModule.BeChallengedPlayerData.Fashion2Data, mSysModule.BeChallengedPlayerData.occupationId);
+            Fashion2DVO.ShowHeadUrl(mSysModule.BeChallengedPlayerData.sex, this.mBeChallengedPlayerIcon_Image, mSysModule.BeChallengedPlayerData.Fashion2Data, mSysModule.BeChallengedPlayerData.occupationId, null);
             this.mHpProgress.value = 0;
             RoleData tBeChallengedRoleData = null;
             if (Global.Data.OtherRoles.TryGetValue(mSysModule.BeChallengedSpriteId, out tBeChallengedRoleData))

@@ -477,7 +477,7 @@ namespace AldaRix.GameLogic
                 _PlayerName_Text.text = Global.Data.roleData.RoleName;
                 // A custom head icon URL is used when set; otherwise the default icon for the
                 // occupation and sex is used.
-                Item.Init(Global.Data.roleData.RoleSex, 0, Global.Data.roleData.SchoolID, Global.Data.roleData.Level, Global.Data.roleData.Occupation, string.IsNullOrEmpty(Global.Data.roleData.headIconURL) ? OccupationVO.GetHeadIcon(Global.Data.roleData.Occupation, Global.Data.roleData.RoleSex) : Global.Data.roleData.headIconURL, fashionData: Global.Data.roleData.fashion2DData);
+                Item.Init(Global.Data.roleData.RoleSex, 0, Global.Data.roleData.SchoolID, Global.Data.roleData.Level, Global.Data.roleData.Occupation, string.IsNullOrEmpty(Global.Data.roleData.headIconURL) ? OccupationVO.GetHeadIcon(Global.Data.roleData.Occupation, Global.Data.roleData.RoleSex) : Global.Data.roleData.headIconURL, fashion2DData: Global.Data.roleData.fashion2DData);
             }
             else
             {
@@ -503,7 +503,7 @@ namespace AldaRix.GameLogic
                 _PlayerLevel_Text.text = Global.GetShowLevel2(vPlayerData.SchoolId, vPlayerData.roleLevel, vPlayerData.occupationId);
                 _PlayerName_Text.text = vPlayerData.roleName;
                 // Opponents always use the default occupation icon.
-                Item.Init(vPlayerData.sex, 0, vPlayerData.SchoolId, vPlayerData.roleLevel, vPlayerData.occupationId, OccupationVO.GetHeadIcon(vPlayerData.occupationId, vPlayerData.sex), fashionData: vPlayerData.Fashion2Data);
+                Item.Init(vPlayerData.sex, 0, vPlayerData.SchoolId, vPlayerData.roleLevel, vPlayerData.occupationId, OccupationVO.GetHeadIcon(vPlayerData.occupationId, vPlayerData.sex), fashion2DData: vPlayerData.Fashion2Data);
             }
         }
     }

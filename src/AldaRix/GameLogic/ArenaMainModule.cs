@@ -9,6 +9,7 @@ namespace AldaRix.GameLogic
     using AldaRix.GameCore;
     using AldaRix.GameData;
     using ZalbeRia;
+    using Server.Tools;
 
     public class ArenaMainModule : LogicModuleBase
     {
@@ -48,7 +49,7 @@ namespace AldaRix.GameLogic
             nSendData.beChallengerId = nRoleId;
             nSendData.beChallengeRanking = nRankNum;
 
-            byte[] nBytesData = ProtoBuf.Serializers.DataHelper.ObjectToBytes(nSendData);
+            byte[] nBytesData = Server.Tools.DataHelper.ObjectToBytes(nSendData);
             TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, nBytesData, 0, nBytesData.Length, (ushort)TCPGameServerCmds.CS_JINGJI_CHALLENGE);
             GameInstance.Game.GameClient.SendData(packet);
 
@@ -269,7 +270,7 @@ namespace AldaRix.GameLogic
             }
 
             TCPClient tcpClient = GameInstance.Game.GameClient;
-            byte[] nBytesData = ProtoBuf.Serializers.DataHelper.ObjectToBytes(nSendData);
+            byte[] nBytesData = Server.Tools.DataHelper.ObjectToBytes(nSendData);
             TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, nBytesData, 0, nBytesData.Length, (ushort)TCPGameServerCmds.CS_JINGJI_DETAIL);
             GameInstance.Game.GameClient.SendData(packet);
         }
@@ -1065,7 +1066,7 @@ namespace AldaRix.GameLogic
 
             List<int> ResultResList = new List<int>();
 
-            Random mRandomNumber = new Random();
+            System.Random mRandomNumber = new System.Random();
             // nLength tracks how many indices remain in NeedOutPut, so Next(0, nLength) always
             // lands on a remaining one; the loop also stops early when the pool runs out.
             for (int i = 0; i < ChallengedPerGroupCount && nLength > 0; i++)

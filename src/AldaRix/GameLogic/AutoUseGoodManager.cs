@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using ZalbeRia;
 using static AldaRix.GameFramework.ModuleManager;
 using AldaRix.GameCore;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -124,7 +124,7 @@ namespace AldaRix.GameLogic {
                 // and kept in userData; later passes only Reset and refill it.
                 QuadGoodsIcon goodsIcon = mPanelIcon.userData as QuadGoodsIcon;
                 if (goodsIcon == null) {
-                    goodsIcon = base.GetGoodsIcon(null);
+                    goodsIcon = base.GetGoodsIcon((GoodsData)null);
                     mPanelIcon.AddChild(goodsIcon.MainWidget);
                     mPanelIcon.userData = (object)goodsIcon;
                     goodsIcon.SupportCD = true;

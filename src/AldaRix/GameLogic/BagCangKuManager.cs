@@ -1,3 +1,4 @@
+using Server.Tools;
 namespace AldaRix.GameLogic
 {
     using Game.Hotfix.Interface;
@@ -831,7 +832,7 @@ namespace AldaRix.GameLogic
             req.m_dest_type = dest;
             TCPClient client = GameInstance.Game.GameClient;
             byte[] packetBytes = DataHelper.ObjectToBytes<MsgBagGoodsMoveAll>(req);
-            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (ushort)Server.CMD_SPRITE.CMD_SPR_BAG_MOVE_ALL));
+            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (ushort)TCPGameServerCmds.CMD_SPR_BAG_MOVE_ALLGOODS));
         }
 
 
@@ -846,7 +847,7 @@ namespace AldaRix.GameLogic
             Server.Data.MsgBagGoodsDataReq gdReq = new MsgBagGoodsDataReq();
             gdReq.m_type = tabIndex;
             byte[] packetBytes = DataHelperEx.ObjectToBytes<Server.Data.MsgBagGoodsDataReq>(gdReq);
-            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (ushort)Server.CMD_SPRITE.CMD_SPR_BAG_DATA_REQUEST));
+            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (ushort)TCPGameServerCmds.CMD_SPR_BAG_GET_GOODS));
         }
 
         /// <summary>
@@ -861,7 +862,7 @@ namespace AldaRix.GameLogic
             req.m_type = id;
             byte[] reqBytes = DataHelper.ObjectToBytes<MsgBagUnlockReq>(req);
             Debug.LogError("SendUnLockCangKu " + id);
-            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, reqBytes, 0, reqBytes.Length, (ushort)Server.CMD_SPRITE.CMD_SPR_BAG_UNLOCK));
+            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, reqBytes, 0, reqBytes.Length, (ushort)TCPGameServerCmds.CMD_SPR_BAG_UNLOCK));
         }
 
         /// <summary>
@@ -887,7 +888,7 @@ namespace AldaRix.GameLogic
             gdReq.m_goodsCount = count;
             gdReq.m_goodsDbId = dbID;
             byte[] packetBytes = DataHelperEx.ObjectToBytes<Server.Data.MsgBagGoodsMoveReq>(gdReq);
-            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (ushort)Server.CMD_SPRITE.CMD_SPR_BAG_MOVE));
+            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (ushort)TCPGameServerCmds.CMD_SPR_BAG_MOVE_GOODS));
         }
 
         public static void SendSetAccessSetting(byte value)
@@ -980,7 +981,7 @@ namespace AldaRix.GameLogic
             req.m_type = src;
             TCPClient client = GameInstance.Game.GameClient;
             byte[] packetBytes = DataHelper.ObjectToBytes<MsgBagResetReq>(req);
-            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (ushort)Server.CMD_SPRITE.CMD_SPR_BAG_RESET));
+            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (ushort)TCPGameServerCmds.CMD_SPR_BAG_RESET));
         }
 
         #endregion

@@ -122,7 +122,7 @@ namespace AldaRix.GameLogic
                 mAutoOpenTimeText.text = string.Format(Global.GetLang("STR_101809"), mRemainTime / 86400, mRemainTime % 86400 / 3600, mRemainTime % 3600 / 60);
             }
 
-            if (Global.GetMoneyByType(Server.CommonEnum.MoneyTypes.DoubleJinBi) < mRemainCost)
+            if (Global.GetMoneyByType(MoneyTypes.DoubleJinBi) < mRemainCost)
             {
                 mDirOpenCostText.text = Global.ToString_Region(mRemainCost);
                 mDirOpenCostText.SetColor("960500");
@@ -139,7 +139,7 @@ namespace AldaRix.GameLogic
         {
             // Checked again on click because the balance may have changed since the last frame's
             // display.
-            if (Global.GetMoneyByType(Server.CommonEnum.MoneyTypes.DoubleJinBi) < mRemainCost)
+            if (Global.GetMoneyByType(MoneyTypes.DoubleJinBi) < mRemainCost)
             {
                 Super.ShowTextTipMessage(Global.GetLang("GoldCoinNotEnough"));
                 return;
@@ -147,7 +147,7 @@ namespace AldaRix.GameLogic
             Super.CostGoldMoneyCheck("BagExpand", mRemainCost, () =>
             {   //开格子
                 mModule.RequestOpenGridByMoney(mOpenGridNum, mModule.BagType, (int)mRemainCost);
-            }, 0L, Global.GetMoneyIconPathByType(Server.CommonEnum.MoneyTypes.JinBi));
+            }, 0L, Global.GetMoneyIconPathByType(MoneyTypes.JinBi));
         }
 
         protected override void OnClose()

@@ -346,7 +346,7 @@ namespace AldaRix.GameLogic
 
                     //增加作用判断
                     EGoodCategory category = (EGoodCategory)goodsVO.Categoriy;
-                    GoodsManager.LoadEquip(goodsData, category, bagPos);
+                    GoodsManager.LoadEquip(goodsData, (int)category, bagPos);
                 }
             }
             else
@@ -360,7 +360,7 @@ namespace AldaRix.GameLogic
                         //增加作用判断
                         EGoodCategory category = (EGoodCategory)goodsVO.Categoriy;
                         int bagIndex = BagUtil.FindEquipBagIndex(goodsData.Id);
-                        GoodsManager.LoadEquip(goodsData, category, bagIndex);
+                        GoodsManager.LoadEquip(goodsData, (int)category, bagIndex);
                     }
                 }
             }
@@ -671,7 +671,7 @@ namespace AldaRix.GameLogic
             cs.type = 1;
 
             var bytes = DataHelperEx.ObjectToBytes<CSEquipSeting>(cs);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (ushort)SocketCommand.EQUIP_ISVISIBLE);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (ushort)TCPGameServerCmds.CMD_TOUKUI_SHOWSTATE);
             GameInstance.Game.GameClient.SendData(packet);
         }
 
@@ -725,7 +725,7 @@ namespace AldaRix.GameLogic
             cs.type = 2;
 
             var bytes = DataHelperEx.ObjectToBytes<CSEquipSeting>(cs);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (ushort)SocketCommand.EQUIP_ISVISIBLE);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (ushort)TCPGameServerCmds.CMD_TOUKUI_SHOWSTATE);
             GameInstance.Game.GameClient.SendData(packet);
         }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Mellalia.Xml;
 using AldaRix.GameFramework;
 using ZalbeRia;
-using AldaRix.GameFramework.ModuleManager.MapModule;
 
 namespace AldaRix.GameLogic
 {

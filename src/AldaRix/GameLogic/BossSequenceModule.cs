@@ -5,6 +5,7 @@ using AldaRix.Network;
 using ProtoBuf.Serializers;
 using Server.Data;
 using ZalbeRia;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -595,7 +595,7 @@ namespace AldaRix.GameLogic
                 {
                     return;
                 }
-                UIEventCenter.Instance.Execute(Server.EventType.ChatAtName, chatMsg.sSpeakerName);
+                UIEventCenter.Instance.Execute(EventType.ChatAtName, chatMsg.sSpeakerName);
             };
 
             //点击头像

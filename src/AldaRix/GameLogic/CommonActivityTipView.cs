@@ -34,12 +34,27 @@ namespace AldaRix.GameLogic
 
             SetPositionByDevice(mActivityGrid, mActivityGrid.slotPosition.y);
 
-            RegisterUIEvent(XueSe.EventType.AddNewActivityTip, RefreshActivityEvent);
+            RegisterUIEvent(EventType.AddNewActivityTip, RefreshActivityEvent);
         }
 
         public override System.String GetUIPath()
         {
             return "/Game/UI/XueSe/commonActivityTip";
+        }
+
+        /// <summary>
+        /// Puts the widget at height y of the design screen (Screen.Game_Width x Game_Height). A
+        /// screen relatively taller than the design shows more design height, and y keeps its share
+        /// of it.
+        /// </summary>
+        private void SetPositionByDevice(Widget widget, float y)
+        {
+            float height = Screen.Game_Height;
+            if (Screen.width != 0 && (float)Screen.height / Screen.width > (float)Screen.Game_Height / Screen.Game_Width)
+            {
+                height = (float)Screen.Game_Width * Screen.height / Screen.width;
+            }
+            widget.slotPosition = new Vector2(widget.slotPosition.x, y * height / Screen.Game_Height);
         }
 
         /// <summary>

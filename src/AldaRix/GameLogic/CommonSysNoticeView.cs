@@ -96,7 +96,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         private void PlayNext()
         {
-            Server.ServiceProtocol.MsgInfo Info = CommonSysNoticeModule.GetNextMsg();
+            MsgInfo Info = CommonSysNoticeModule.GetNextMsg();
 
             if (Info == null)
             {

@@ -49,7 +49,7 @@ namespace AldaRix.GameLogic
             TextBlock_1 = this.mMainWindow.GetWidgetByName("TextBlock_1") as TextBlock;
             TMTextBlock_130 = this.mMainWindow.GetWidgetByName("TMTextBlock_130") as TMTextBlock;
             InitData(1022);
-            RegisterUIEvent(Server.EventType.UpdateGoodsData, this.Refresh);
+            RegisterUIEvent(EventType.UpdateGoodsData, this.Refresh);
 
             IconClick = HaveGoodGridClick;
 

@@ -26,7 +26,7 @@ namespace AldaRix.GameLogic
             AddToViewport();
             mListView = this.mMainWindow.GetWidgetByName("_ListView") as ListView;
             InitData(0);
-            RegisterUIEvent(Server.EventType.UpdateGoodsData, this.Refresh);
+            RegisterUIEvent(EventType.UpdateGoodsData, this.Refresh);
             IconClick = HaveGoodGridClick;
             mClose = this.mMainWindow.GetWidgetByName("_Close") as TMButton;
             this.mClose.OnClick = () =>

@@ -79,7 +79,7 @@ namespace AldaRix.GameLogic
             {
                 // Each reward good gets its own icon with its count and a tip. The order follows
                 // NeedGoodList.
-                QuadGoodsIcon mQuadGoodsIcon = new QuadGoodsIcon(null);
+                QuadGoodsIcon mQuadGoodsIcon = new QuadGoodsIcon((Server.Data.GoodsData)null);
                 mQuadGoodsIcon.SetGoodsId(mloginrewardVO.NeedGoodList[i].ID);
                 mQuadGoodsIcon.SetGoodsCount(mloginrewardVO.NeedGoodList[i].Count);
                 mQuadGoodsIcon.SetGoodsCountTextVisibility(UIVisibility.SelfHitTestInvisible);

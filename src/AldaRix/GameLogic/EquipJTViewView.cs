@@ -643,7 +643,7 @@ namespace AldaRix.GameLogic
                     mHorizontalBox_Goods.ClearChildren();
                     for (int i = 0; i < NeedGoodList.Count; i++)
                     {
-                        QuadGoodsIcon quadGoodsIcon = new QuadGoodsIcon(null);
+                        QuadGoodsIcon quadGoodsIcon = new QuadGoodsIcon((GoodsData)null);
                         quadGoodsIcon.SetGoodsId(NeedGoodList[i].ID, 1);
                         quadGoodsIcon.NeedGoodsCount = NeedGoodList[i].Count;
                         quadGoodsIcon.SetGoodsCountTextVisibility(UIVisibility.SelfHitTestInvisible);

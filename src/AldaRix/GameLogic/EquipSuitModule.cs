@@ -451,7 +451,7 @@ namespace AldaRix.GameLogic
                 // produced.
                 passiveList = TableUtil.ParseAttribute(vCurrentVo.Property);
             }
-            var propertyList = passiveList.GetAttributeDataForDic("");
+            var propertyList = UtilityFunctions.GetAttributeDataForDic(passiveList, "");
             foreach (var kv in propertyList)
             {
                 var tAttributeData = kv.Value;
@@ -1398,7 +1398,7 @@ namespace AldaRix.GameLogic
             var erl = new CSSuitActive();
             erl.SuitType = (int)vType;
             erl.SuitID = vBuffId;
-            byte[] data = erl.ObjectToBytes();
+            byte[] data = Server.Tools.DataHelper.ObjectToBytes(erl);
             SendData(data, TCPGameServerCmds.CMD_SPR_SUIT_ACTIVE);
         }
 

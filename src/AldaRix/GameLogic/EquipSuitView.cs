@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using AldaRix.GameFramework;
 using Server.Data;
 using ZalbeRia;

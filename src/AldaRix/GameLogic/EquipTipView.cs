@@ -9,6 +9,7 @@ namespace AldaRix.GameLogic
     using ZalbeRia;
     using static ZalbeRia.Input;
     using PELLAREX;
+    using AldaRix.GameLogic.Properties;
 
     public class EquipTipView : UIView
     {
@@ -150,7 +151,7 @@ namespace AldaRix.GameLogic
                 UIViewManager.Instance.CloseWindow(this.ViewID);
                 UIViewManager.Instance.CloseWindow(UIViewID.EquipTipContrast);
                 this.ContrastTipsView = null;
-                Global.SafeRunAction(this.OnClickCloseAction, null);
+                Global.SafeRunAction(this.OnClickCloseAction);
             };
             this.icon = this.mMainWindow.GetWidgetByName("icon") as TMImage;
             this.mJiPin = this.mMainWindow.GetWidgetByName("JiPin") as CanvasPanel;
@@ -433,7 +434,7 @@ namespace AldaRix.GameLogic
             }
             if (navBtn != null)
             {
-                Global.SafeRunAction(navBtn.OnClick, null);
+                Global.SafeRunAction(navBtn.OnClick);
             }
         }
 

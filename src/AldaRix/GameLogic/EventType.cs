@@ -1286,6 +1286,10 @@ namespace AldaRix.GameLogic
         XHQualityUp,
         XHStarUp,
         XingShuBagUpdate,
+        TaiLaShiLianShowFirstAwardTag,
+        Operate_Function_Set,
+        Refresh_BagCangKuByOtherGoods,
+        Bag_Model_Load_Completed,
 
         /// <summary>
         /// Always the last member. Its value is one more than the final real event, so it can serve

@@ -4,6 +4,7 @@ using PELLAREX;
 using ZalbeRia;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
+using Server.Data;
 
 namespace AldaRix.GameLogic
 {

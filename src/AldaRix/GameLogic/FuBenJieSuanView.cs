@@ -459,7 +459,7 @@ namespace AldaRix.GameLogic
         /// 功能显示同mUI视图
         /// </summary>
         List<ArenaBattleResultSuccessfulUIView.CurrencyUIInfo> mListForCurrencyUI = new List<ArenaBattleResultSuccessfulUIView.CurrencyUIInfo>();
-        AldaRix.Framework.Hotfix. HotfixObject jinMangFlyEffect = null;
+        Framework.Hotfix.HotfixObject jinMangFlyEffect = null;
 
         public void GetCurrencyAwardUIInfo()
         {

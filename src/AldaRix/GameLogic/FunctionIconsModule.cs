@@ -523,7 +523,7 @@ namespace AldaRix.GameLogic{
         public static void Send_Get_Faceboook_AWARD()
         {
             string str = "";
-			byte[] bytes = ProtoBuf.Serializers.DataHelper.ObjectToBytes(str);
+			byte[] bytes = Server.Tools.DataHelper.ObjectToBytes(str);
             TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, 15497);
             GameInstance.Game.GameClient.SendData(packet);
         }

@@ -11,6 +11,7 @@ using ProtoBuf;
 using ProtoBuf.Serializers;
 using PELLAREX;
 using AldaRix.GameFramework;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {
@@ -1356,7 +1357,7 @@ namespace AldaRix.GameLogic
             NPCInfoVO npc = FlatBufferVO<NPCInfoVO>.Instance.GetData(npcExtensionID);
             ActivityVO aVO = npc != null ? ActivityVO.GetActivityVOByNpcID(npc.ID) : null;
 
-            if (npc != null && aVO != null && npc.Type == (int)NpcType.NpcOpenView && aVO.NpcOpenViewID > 0 && aVO.IsConditionReached(false))
+            if (npc != null && aVO != null && npc.Type == (int)NPCType.NpcOpenView && aVO.NpcOpenViewID > 0 && aVO.IsConditionReached(false))
             {
                 // The shared config object for ACTIVITY_SERVERCE_ID is written into directly, so
                 // its Name and Para fields hold the last activity shown. This line assumes that

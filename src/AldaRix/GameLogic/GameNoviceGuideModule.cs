@@ -1243,7 +1243,7 @@ namespace AldaRix.GameLogic
                     else
                     {
                         var layer = UIViewManager.Instance.GetLayer(LayerTypeEnum.Dialog);
-                        if (layer.OpenViewSize == 1 && layer.GetView(UIViewID.CommonHint, true) != null)
+                        if (layer.OpenViewSize == 1 && layer.GetView((int)UIViewID.CommonHint, true) != null)
                         {
 
                         }
@@ -1601,7 +1601,7 @@ namespace AldaRix.GameLogic
                         else
                         {
                             var tempUILayer = UIViewManager.Instance.GetLayer(LayerTypeEnum.Dialog);
-                            if (tempUILayer.OpenViewSize == 1 && tempUILayer.GetView(UIViewID.CommonHint, true) != null)
+                            if (tempUILayer.OpenViewSize == 1 && tempUILayer.GetView((int)UIViewID.CommonHint, true) != null)
                             {
                                 isDialog = true;
                             }
@@ -3668,7 +3668,7 @@ namespace AldaRix.GameLogic
         //消息上报服务器相关
         static public void OnRegisterCmd(GamePlayZone playZone)
         {
-            playZone.RegisterGameCommandCallback(TCPGameServerCmds.CMD_SPR_TASK_GUIDE_RECORD, CMD_SPR_TASK_GUIDE_RECORD);
+            playZone.RegisterGameCommandCallback((int)TCPGameServerCmds.CMD_SPR_TASK_GUIDE_RECORD, CMD_SPR_TASK_GUIDE_RECORD);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace AldaRix.GameLogic
     {
         public void ShowCompleteTaskWizard(int taskID)
         {
-            Server.Data.TaskVO taskVO = AldaRix.GameData.FlatBufferVO<Server.Data.TaskVO>.Instance.GetData(taskID);
+            TaskVO taskVO = FlatBufferVO<TaskVO>.Instance.GetData(taskID);
             if(taskVO==null)
                 return;
 
@@ -665,7 +665,7 @@ namespace AldaRix.GameLogic
             }
             else if (addGoodsData.site == (int)SaleTypes.EquipmentBag)
             {
-                System.Collections.Generic.List<Server.Data.GoodsData> goodsDataList = BagCangKuManager.GetGoodsDataListByBagType((int)AldaRix.GameData.HSGEnumBagSite.EquipmentBag);
+                System.Collections.Generic.List<Server.Data.GoodsData> goodsDataList = BagCangKuManager.GetGoodsDataListByBagType((int)SaleTypes.EquipmentBag);
                 if (goodsDataList != null)
                 {
                     goodsDataList.Add(corp);
@@ -753,7 +753,7 @@ namespace AldaRix.GameLogic
                         if (GoodsManager.IsNeedJianDing(goodsData))
                         {
                             bool bisick = false;
-                            GoodVO goodVO = AldaRix.GameData.FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);                          
+                            GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);                          
                             if(goodVO != null)
                             {
                                 // Above the configured quality the item counts as a trade

@@ -43,7 +43,7 @@ namespace AldaRix.GameLogic
                 // entry whose bit is either in NewLongData or newly set (present now, absent
                 // before) wins, and the loop breaks. Iteration order of DictBuffDmgInfo therefore
                 // decides which text appears when several bits change at once.
-                foreach (var it in Data.BuffStatusMask.DictBuffDmgInfo)
+                foreach (var it in BuffStatusMask.DictBuffDmgInfo)
                 {
                     if ((it.Key & rsp.NewLongData) != 0)
                     {
@@ -61,15 +61,15 @@ namespace AldaRix.GameLogic
                 // the same bit of the old status tells whether that bit flipped. For example, if
                 // the old status had JinYan and the new one has only Fear, both bits differ, so
                 // the joystick is greyed (true).
-                long jinyanDiff = Data.BuffStatusMask.JinYan & rsp.LongData;
-                long chaofengDiff = Data.BuffStatusMask.ChaoFeng & rsp.LongData;
-                long fearDiff = Data.BuffStatusMask.Fear & rsp.LongData;
-                long petChoumu = Data.BuffStatusMask.PetChenMo & rsp.LongData;
+                long jinyanDiff = BuffStatusMask.JinYan & rsp.LongData;
+                long chaofengDiff = BuffStatusMask.ChaoFeng & rsp.LongData;
+                long fearDiff = BuffStatusMask.Fear & rsp.LongData;
+                long petChoumu = BuffStatusMask.PetChenMo & rsp.LongData;
 
                 //巫术 背景变灰
-                if (((Data.BuffStatusMask.ChaoFeng & oldBuffStatus) != chaofengDiff ||
-                    (Data.BuffStatusMask.JinYan & oldBuffStatus) != jinyanDiff ) ||
-                    (Data.BuffStatusMask.Fear & oldBuffStatus) != fearDiff)
+                if (((BuffStatusMask.ChaoFeng & oldBuffStatus) != chaofengDiff ||
+                    (BuffStatusMask.JinYan & oldBuffStatus) != jinyanDiff ) ||
+                    (BuffStatusMask.Fear & oldBuffStatus) != fearDiff)
                 {
                     // A single grey flag covers all three effects. It stays grey while any one of
                     // them is still set, even when another one has just cleared.
@@ -77,7 +77,7 @@ namespace AldaRix.GameLogic
                 }
 
                 //宠物沉默 背景变灰
-                if ((Data.BuffStatusMask.PetChenMo & oldBuffStatus) != petChoumu)
+                if ((BuffStatusMask.PetChenMo & oldBuffStatus) != petChoumu)
                 {
                     // Pet icon greying is tracked separately from the skill joystick and changes
                     // only when the PetChenMo bit flips.

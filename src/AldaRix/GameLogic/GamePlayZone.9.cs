@@ -43,7 +43,7 @@ namespace AldaRix.GameLogic
 
             // Teleport objects are keyed by their type base plus teleID, so a teleID from the
             // message maps to exactly one registered GTeleport.
-            GTeleport newTeleObj = ObjectsManager.FindObject((int)ObjectTypes.OT_TELEPORT + teleID) as GTeleport;
+            GTeleport newTeleObj = ObjectsManager.FindObject(2135425024L + teleID) as GTeleport;
             if (null != newTeleObj)
             {
                 //根据传送点的活动标志决定隐藏或者显示物件血量条
@@ -733,7 +733,7 @@ namespace AldaRix.GameLogic
                 //属性改变的时候去检查是否可以装备称号
                 RedDotModule.Instance.SetRedDotActive(RedDotId.TitleCanUse, TitleHotfixGameInterface.HaveCanUseTitle());
 
-                GMUtils.GetInstance().OutRoleAttributeToFile(Server.Tools.GMRoleAttributeTriggerReason.PropertyChange);
+                GMUtils.GetInstance().OutRoleAttributeToFile(GMRoleAttributeTriggerReason.PropertyChange);
 
                 ShiLuoZhiTaHotfixGameInterface.UpdateHongDian();
             }

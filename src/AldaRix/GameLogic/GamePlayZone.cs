@@ -421,7 +421,7 @@ namespace AldaRix.GameLogic
 
                             // The observer is added on each confirm click, and the dungeon request
                             // is sent from inside it, so entry waits for the team-quit reply.
-                            UIEventCenter.Instance.RegisterObserver(Framework.EventType.TeamQuit, (o) =>
+                            UIEventCenter.Instance.RegisterObserver(EventType.TeamQuit, (o) =>
                             {
                                 UIEventCenter.Instance.UnRegisterObserver((int)UIViewID.TeamPartner);
 

@@ -2,6 +2,7 @@ using AldaRix.GameFramework;
 using PELLAREX;
 using ZalbeRia;
 using ZalbeRia.MSDK;
+using Framework.Hotfix;
 
 namespace AldaRix.GameLogic
 {

@@ -170,7 +170,7 @@ namespace AldaRix.GameLogic
 
             // A Discount of -1 marks an undiscounted offer. Approximately is used because the
             // value is a float.
-            if (Mathf.Approximately(Cur.goodsInfo.Discount, -1f))
+            if (Mathf.Approximately((float)Cur.goodsInfo.Discount, -1f))
             {
                 itemData.isDiscount = false;
             }

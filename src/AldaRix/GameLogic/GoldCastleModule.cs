@@ -7,6 +7,7 @@ using AldaRix.Network;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
 using PELLAREX;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

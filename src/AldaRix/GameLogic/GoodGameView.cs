@@ -23,7 +23,7 @@ namespace AldaRix.GameLogic
         public TMImage TMImage_1;
 
         public MultiLangModule module;
-        protected internal override void OnOpen(params Object[] parameters)
+        protected internal override void OnOpen(params object[] parameters)
         {
             mMainWindow = LoadUI("/Game/UI/Atlas/0_20/UI_Content_Zh/HaiWaiAdd/5xing/goodgame", true);
             AddToViewport();
@@ -94,7 +94,7 @@ namespace AldaRix.GameLogic
                 {
                     int key = int.Parse(arr2[0]);
                     int num = int.Parse(arr2[1]);
-                    QuadGoodsIcon quadIcon = new QuadGoodsIcon(null);
+                    QuadGoodsIcon quadIcon = new QuadGoodsIcon((GoodsData)null);
                     quadIcon.SetGoodsDataByID(key, num, false);
                     quadIcon.AddGoodsTipEvent(false, UIViewID.None, false);
                     _TMGridCanvasPanel_goods.AddChildToReposition(quadIcon.MainWidget, true);

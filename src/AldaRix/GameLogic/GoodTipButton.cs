@@ -248,7 +248,7 @@ namespace AldaRix.GameLogic
 
                     // The crafting view is opened with the item id and a previous-view entry for
                     // view 1100.
-                    Global.ShowUI((UIViewID)2500, false, new PrevUIViewData((UIViewID)1100, false, new object[0]), new object[]
+                    Global.ShowUI((UIViewID)2500, false, new PrevUIViewData(1100, false, new object[0]), new object[]
                     {
                         this.m_GoodsData.GoodsID
                     });
@@ -397,7 +397,7 @@ namespace AldaRix.GameLogic
 					}
 					else if (viewID == 5300)
 					{
-						GoodVO goodsXmlNodeByID = ConfigGoods.GetGoodsXmlNodeByID(this.m_GoodsData.GoodsID);
+						GoodVO goodsXmlNodeByID = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
 						if (goodsXmlNodeByID != null && !goodsXmlNodeByID.OccupationIdIsContain(Global.Data.roleData.OccupationID, false))
 						{
 							Super.HintMainText(Global.GetLang("STR_111380"), false, false);

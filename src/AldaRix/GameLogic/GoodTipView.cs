@@ -361,9 +361,9 @@ namespace AldaRix.GameLogic
                         {
                             mHideBtns = new List<int>();
                         }
-                        if (!mHideBtns.Contains(GoodsTipsButtons.PetRecover))
+                        if (!mHideBtns.Contains((int)GoodsTipsButtons.PetRecover))
                         {
-                            mHideBtns.Add(GoodsTipsButtons.PetRecover);
+                            mHideBtns.Add((int)GoodsTipsButtons.PetRecover);
                         }
                     }
                 }
@@ -1265,7 +1265,7 @@ namespace AldaRix.GameLogic
             if (UIViewManager.Instance.IsWindowOpen(UIViewID.OperateNum))
                 UIViewManager.Instance.CloseWindow(UIViewID.OperateNum);
 
-            UIEventCenter.Instance.UnRegisterObserver(EventType.RongYaoCard);
+            UIEventCenter.Instance.UnRegisterObserver((int)EventType.RongYaoCard);
 
             mGoodsGetWayView.Clear();
 

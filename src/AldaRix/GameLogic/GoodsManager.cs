@@ -2919,7 +2919,7 @@ namespace AldaRix.GameLogic
             return true;
         }
 
-        public static bool CanUseGoodsAttr(int goodsID, bool isShowHint = true, GoodVO gVO = null)
+        public static bool CanUseGoodsAttr(int goodsID, bool errHint = true, GoodVO gVO = null)
         {
             GoodVO vo = gVO;
             if (vo == null)
@@ -2935,7 +2935,7 @@ namespace AldaRix.GameLogic
             int toSex = vo.ToSex;
             string toType = vo.ToType.ToString();
             string toTypeProperty = vo.ToTypeProperty.ToString();
-            if (!CanUseGoodsByExtraTypeProperty(toType, toTypeProperty, isShowHint))
+            if (!CanUseGoodsByExtraTypeProperty(toType, toTypeProperty, errHint))
             {
                 return false;
             }

@@ -6,6 +6,7 @@ using ProtoBuf.Serializers;
 using Server.Data;
 using System;
 using System.Collections.Generic;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -1,4 +1,5 @@
 using System;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -40,7 +40,7 @@ namespace AldaRix.GameLogic
         private bool m_IsElementUIOpen = false;
         private int m_OccupationElementType = 0;
 
-        internal protected internal override void OnOpen(params object[] parameters)
+        protected internal override void OnOpen(params object[] parameters)
         {
             if (!parameters.IsNullOrEmpty())
             {

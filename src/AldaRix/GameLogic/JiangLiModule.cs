@@ -1,3 +1,4 @@
+using Server.Tools;
 namespace AldaRix.GameLogic
 {
 	using ProtoBuf.Serializers;

@@ -316,7 +316,7 @@ namespace AldaRix.GameLogic
                 GoodsManager.CommonJieSuanSort(goodsList);
                 for (int i = 0; i < goodsList.Count; i++)
                 {
-                    QuadGoodsIcon goods = new QuadGoodsIcon(null);
+                    QuadGoodsIcon goods = new QuadGoodsIcon((GoodsData)null);
                     mTMGrid_AwardList.AddChildToReposition(goods.MainWidget, true);
                     goods.GoodsDataObject = goodsList[i];
                     goods.SetGoodsCount(goodsList[i].GCount);
@@ -359,7 +359,7 @@ namespace AldaRix.GameLogic
                     sld.GoodsID = Global.GetMoneyGoodsIdByType((MoneyTypes)moneyType);
                     sld.GCount = count;
 
-                    QuadGoodsIcon goods = new QuadGoodsIcon(null);
+                    QuadGoodsIcon goods = new QuadGoodsIcon((GoodsData)null);
                     mTMGrid_AwardList.AddChildToReposition(goods.MainWidget, true);
                     goods.SetGoodsData(sld);
                     goods.AddGoodsTipEvent();

@@ -88,7 +88,7 @@ namespace AldaRix.GameLogic
             mButton.SetVisibility(true, false, true);
             mButton.OnClick = () =>
             {
-                if (SystemOpen.IsGongNengOpend(Server.Data.SystemOpenID.Pet, false))
+                if (SystemOpen.IsGongNengOpend(SystemOpenID.Pet, false))
                 {
                     if (Global.Data.FightingPetList == null || Global.Data.FightingPetList.Count == 0)
                         UIViewManager.Instance.OpenWindow(UIViewID.PetFormation, true);

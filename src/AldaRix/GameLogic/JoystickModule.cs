@@ -269,7 +269,7 @@ namespace AldaRix.GameLogic
                 module.EnterLoginStage(false);
             }
             AutoAll.Open = false;
-            Hotfix.HotfixManager.Instance.InvokeStatic("AldaRix.GameLogic.LieMoTiXing", "SetIsFromMainUI", false);
+            Framework.Hotfix.HotfixManager.Instance.InvokeStatic("AldaRix.GameLogic.LieMoTiXing", "SetIsFromMainUI", false);
             // This is set back to true after the branch-specific login calls have already run with
             // the value chosen earlier, so it holds only for later resets.
             ClientGameData.IsNeedClearAutoRoadData = true;

@@ -103,8 +103,8 @@ namespace AldaRix.GameLogic
             if (param != null && param.Param.Length > 0)
             {
                 bool show = (bool)param.Param[0] && !EscortInterface.IsEscorting();
-                bool isShow = Data.roleData.IsHaveBossPKBuffer();
-                if (Data.roleData.MapCode == 26)
+                bool isShow = Global.Data.roleData.IsHaveBossPKBuffer();
+                if (Global.Data.roleData.MapCode == 26)
                     isShow = true;
                 //26号地图单独处理
                 if(isShow && show)
@@ -555,7 +555,7 @@ namespace AldaRix.GameLogic
                 ulong totalSize = RemoteResourceManager.Instance.TaskTotalSize;
                 // Once the award is held and downloaded equals total, the panel is hidden and the
                 // poll is pushed 200000 ms away; equality also holds when both sizes are zero.
-                if (Data.roleData.hasAward && downloadSize == totalSize)
+                if (Global.Data.roleData.hasAward && downloadSize == totalSize)
                 {
                     mNextDownLoadUITime = ZalbeRia.Time.milliseconds + 200000;
                     mDownloadCanvas.Visibility = PELLAREX.UIVisibility.Hidden;

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Concurrent;
 using ZalbeRia;
 using PELLAREX;
+using Framework.Hotfix;
 
 
 namespace AldaRix.GameLogic
@@ -577,10 +578,10 @@ namespace AldaRix.GameLogic
         public TMImage mDownloadedCircleImage;
 
         /// <summary>
-        /// This starts as ttNone, so the first real connection type seen differs from the stored
+        /// This starts as None, so the first real connection type seen differs from the stored
         /// one and counts as a change.
         /// </summary>
-        public ENetworkConnectionType mConnectionType = ENetworkConnectionType.ttNone;
+        public ENetworkConnectionType mConnectionType = ENetworkConnectionType.None;
 
         public PrefabWidget interActionIcon;
         public PrefabWidget cuttingDownIcon;

@@ -86,21 +86,21 @@ namespace AldaRix.GameLogic
 
         public void RedDotHandler(int type, RedDotItem redDotItem)
         {
-            if (type == RedDotId.YueLiJiangLi)
+            if (type == (int)RedDotId.YueLiJiangLi)
             {
                 if (mCatalogItemTabUIView != null)
                 {
                     mCatalogItemTabUIView.SetTabRedDotVisibility(CatalogItemTabUIView.ECatalogType.EReward, redDotItem.IsActive);
                 }
             }
-            else if (type == RedDotId.YueLiLabelUpdate)
+            else if (type == (int)RedDotId.YueLiLabelUpdate)
             {
                 if (mCatalogItemTabUIView != null)
                 {
                     mCatalogItemTabUIView.SetTabRedDotVisibility(CatalogItemTabUIView.ECatalogType.EFieldGuide, redDotItem.IsActive);
                 }
             }
-            else if (type == RedDotId.YueLiLetter)
+            else if (type == (int)RedDotId.YueLiLetter)
             {
                 if (mCatalogItemTabUIView != null)
                 {

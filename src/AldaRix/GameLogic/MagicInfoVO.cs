@@ -248,7 +248,7 @@ namespace AldaRix.GameLogic
              {
                  if (bIsRotateSkill)
                  {
-                     return (int)EMoveType.eAround;
+                     return (int)GSkillMoveType.RotateOnly;
                  }
                  else
                  {
@@ -259,7 +259,7 @@ namespace AldaRix.GameLogic
                      {
                          return moveType;
                      }
-                     return (int)EMoveType.eDirect;
+                     return (int)GSkillMoveType.None;
                  }
              }
          }

@@ -272,7 +272,7 @@ namespace AldaRix.GameLogic
             if (mapLogic.IsInPVPArea != ret_state)
             {
                 mapLogic.IsInPVPArea = ret_state;
-                int viewID = UIViewID.TaskUIView;
+                int viewID = (int)UIViewID.TaskUIView;
                 if (ret_state)
                 {
                     UIViewManager.Instance.CloseWindow(viewID);

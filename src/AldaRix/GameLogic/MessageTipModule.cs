@@ -78,7 +78,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public void SetAniTipsDeactive()
         {
-            mAniTipsDeactiveTimer = AldaRix.GameFramework.UnifiedConfig.SpecialPara.GetFloatData("AniTipsDeactiveTime");
+            mAniTipsDeactiveTimer = UnifiedConfig.SpecialPara.GetFloatData("AniTipsDeactiveTime");
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace AldaRix.GameLogic
 
             mModule = ModuleManager.Instance.GetUILogic<MessageTipModule>();
 
-            if (this.ViewID == UIViewID.SCENE_MESSAGE_TIP_PANEL)
+            if (this.ViewID == (int)UIViewID.SCENE_MESSAGE_TIP_PANEL)
                 mMsgDataQueue = mModule.MsgDataQueue;
             else
                 mMsgDataQueue = mModule.FullGameMsgDataQueue;
@@ -219,12 +219,12 @@ namespace AldaRix.GameLogic
                 }
                 // When disabled, this asks the other panel to take over. It only does so if it is
                 // visible and has queued data.
-                UIEventCenter.Instance.Execute(EventType.SwitchOnActiveTipPanel, (int)(ViewID == UIViewID.SCENE_MESSAGE_TIP_PANEL ? UIViewID.FULL_GAME_MESSAGE_TIP_PANEL : UIViewID.SCENE_MESSAGE_TIP_PANEL));
+                UIEventCenter.Instance.Execute(EventType.SwitchOnActiveTipPanel, (int)(ViewID == (int)UIViewID.SCENE_MESSAGE_TIP_PANEL ? UIViewID.FULL_GAME_MESSAGE_TIP_PANEL : UIViewID.SCENE_MESSAGE_TIP_PANEL));
             }
             else
             {
                 // When enabled, this tells the other panel to give up the slot.
-                UIEventCenter.Instance.Execute(EventType.SwitchOffActiveTipPanel, (int)(ViewID == UIViewID.SCENE_MESSAGE_TIP_PANEL ? UIViewID.FULL_GAME_MESSAGE_TIP_PANEL : UIViewID.SCENE_MESSAGE_TIP_PANEL));
+                UIEventCenter.Instance.Execute(EventType.SwitchOffActiveTipPanel, (int)(ViewID == (int)UIViewID.SCENE_MESSAGE_TIP_PANEL ? UIViewID.FULL_GAME_MESSAGE_TIP_PANEL : UIViewID.SCENE_MESSAGE_TIP_PANEL));
             }
         }
 

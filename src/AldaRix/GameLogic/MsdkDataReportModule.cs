@@ -147,6 +147,21 @@ namespace AldaRix.GameLogic
         {
             
         }
+        private static DownloadOperation mRequester;
+        /// <summary>
+        /// Posts the body to the report address of the special parameters, signed with the key as
+        /// QQVIPLevelRequester signs its request; MsdkDataReportResult runs when the post is done.
+        /// </summary>
+        private static void MsdkDataReport(string body)
+        {
+            string url = UnifiedConfig.SpecialPara.GetStringData("MsdkDataReportUrl");
+            string path = string.Format("channelid={0}&gameid={1}&os={2}&ts={3}&version={4}",
+                SDKInterface.Instance.Result.channelID, MSDK_DataReport_GameId, PlatSDKMgr.MSDKPlatId() == "0" ? 2 : 1,
+                TimeManager.GetCorrectLocalTime() / 1000, MSDK_DataReport_Version);
+            string sig = Server.Tools.MD5Helper.get_md5_string(url + path + body + MSDK_DataReport_SigKey).ToLower();
+            mRequester = DownloadOperation.CreatePostOperation(url + path + "&sig=" + sig, body, false);
+            new SimpleYieldCommand(() => mRequester == null || mRequester.isDone, MsdkDataReportResult);
+        }
         #endregion
         #endregion
 

@@ -24,6 +24,8 @@ namespace AldaRix.GameLogic
         public static Dictionary<string, string> mMultiLangDic = new Dictionary<string, string>();
         public static Dictionary<string, string> mLangConfigDic = new Dictionary<string, string>();
         public static Dictionary<string, string> mMultiLangDic_GM = new Dictionary<string, string>();
+        // Number of the atlas folder (Atlas/0_20) the UI paths point at.
+        public static int ResourceVersion = 20;
         public static int GMStartIndex = 0;
         public static int GMEndIndex = 0;
         public static Dictionary<string, MultiLangFlatVO> LangDict = new Dictionary<string, MultiLangFlatVO>();
@@ -1077,7 +1079,7 @@ namespace AldaRix.GameLogic
 
         public static void OnRegisterCmd(GamePlayZone playZone)//注册协议
         {
-            playZone.RegisterGameCommandCallback(TCPGameServerCmds.CMD_SPR_GoodGame, CMD_SPR_GoodGame);
+            playZone.RegisterGameCommandCallback((int)TCPGameServerCmds.CMD_SPR_GoodGame, CMD_SPR_GoodGame);
         }
 
         public static void OnRegisterData() 
@@ -1114,8 +1116,8 @@ namespace AldaRix.GameLogic
                 return;
 
             // The packet carries Global.Data.RoleID. roleid is only written to the log.
-            byte[] bytes = Tools.DataHelper.ObjectToBytes<long>(Global.Data.RoleID);
-            TCPOutPacket tcpoutpacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, TCPGameServerCmds.CMD_SPR_GoodGame);
+            byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<long>(Global.Data.RoleID);
+            TCPOutPacket tcpoutpacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_SPR_GoodGame);
             GameInstance.Game.GameClient.SendData(tcpoutpacket);
             Debug.LogError("log：向服务器发送协议，TCPGameServerCmds.CMD_SPR_GoodGame，好评领奖  roleID:  "+roleid);
         }
@@ -1139,7 +1141,7 @@ namespace AldaRix.GameLogic
                 return;
             }
 
-            TCPOutPacket tcpoutpacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, liPinMa, TCPGameServerCmds.CMD_SPR_GIFTDUIHUAN);
+            TCPOutPacket tcpoutpacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, liPinMa, (int)TCPGameServerCmds.CMD_SPR_GIFTDUIHUAN);
             GameInstance.Game.GameClient.SendData(tcpoutpacket);
         }
 

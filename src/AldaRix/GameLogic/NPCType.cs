@@ -6,6 +6,7 @@ namespace AldaRix.GameLogic
     public enum NPCType
     {
         NPC = 0,
-        OpenUnderCityView
+        OpenUnderCityView,
+        NpcOpenView
     }
 }

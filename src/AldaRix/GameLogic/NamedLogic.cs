@@ -51,7 +51,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public void CChangeRoleNameTask(string roleName, long itemID)
         {
-            Server.CRCNameCheck crcObj = new Server.CRCNameCheck();
+            Game.AldaRix.Common.CRCGetName crcObj = new Game.AldaRix.Common.CRCGetName();
             crcObj.update(System.Text.Encoding.UTF8.GetBytes(roleName));
             
             // The CRC is taken over the UTF-8 bytes of the name and sent as its decimal string

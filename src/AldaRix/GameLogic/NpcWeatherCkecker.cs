@@ -1,5 +1,6 @@
 using ZalbeRia;
 using Server.Data;
+using AldaRix.GameCore;
 
 namespace AldaRix.GameLogic
 {

@@ -68,7 +68,7 @@ namespace AldaRix.GameLogic
 			
 			// The widgets are empty until this event supplies the item, direction and target, so
 			// the buttons and slider rely on InitShow having run first.
-			RegisterUIEvent (UIEvent.Operate_Function_Set, InitShow);
+			RegisterUIEvent (EventType.Operate_Function_Set, InitShow);
 		}			
 
 		public override string GetUIPath()
@@ -240,9 +240,9 @@ namespace AldaRix.GameLogic
 			IconClick = AddIconClick;
 
 			UIEventCenter.Instance.Execute(EventType.RefreshCangKuBtn, new object[]{});
-			RegisterUIEvent(UIEvent.Refresh_BagCangKuByOtherGoods, Refresh);  //转移了其他道具而触发的刷新
-			RegisterUIEvent(UIEvent.ChangeCangKuTab, ChangeCangKuTab);  
-			RegisterUIEvent(UIEvent.Bag_Model_Load_Completed, BagModelLoadCompleted);  
+			RegisterUIEvent(EventType.Refresh_BagCangKuByOtherGoods, Refresh);  //转移了其他道具而触发的刷新
+			RegisterUIEvent(EventType.ChangeCangKuTab, ChangeCangKuTab);  
+			RegisterUIEvent(EventType.Bag_Model_Load_Completed, BagModelLoadCompleted);  
 		}
 
 		public override string GetUIPath()

@@ -5,7 +5,7 @@ namespace AldaRix.GameLogic
 {
     public class OperateNumLogic : LogicModuleBase
     {
-        public void OpenView(GoodsData data, int opWay, int targetType)
+        public void OpenView(GoodsData data, int opWay, int targetType = BagSystemConstDefine.BAG_DEFAULT_TAB)
         {
             bool isEquip;
             TipPreviewItem.ShowTipPreviewItem = false;

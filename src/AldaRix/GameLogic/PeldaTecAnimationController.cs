@@ -3,6 +3,7 @@ using ZalbeRia;
 using Server.Data;
 using AldaRix.GameFramework;
 using AldaRix.GameCore;
+using Framework.Hotfix;
 
 namespace AldaRix.GameLogic
 {

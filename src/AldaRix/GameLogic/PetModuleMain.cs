@@ -286,7 +286,7 @@ namespace AldaRix.GameLogic
             if (!SystemOpen.IsGongNengOpend(SystemOpenID.Pet, false)) return;
             // When noCheck is set and the dot is already lit, the check is skipped because it can
             // only stay lit.
-            if (noCheck && AldaRix.GameFramework.RedDotModule.Instance.GetRedDotIsActive(102010)) return;
+            if (noCheck && RedDotModule.Instance.GetRedDotIsActive(102010)) return;
             bool hasCheck = false;
             bool uiIsOpen = UIViewManager.Instance.GetView(UIViewID.PetSkillMain) != null;
             Dictionary<int, List<int>> pointDicGet = null;
@@ -571,7 +571,7 @@ namespace AldaRix.GameLogic
                         hasCheck = true;
                         if (!uiIsOpen)
                         {
-                            AldaRix.GameFramework.RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
+                            RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
                             return;
                         }
                         if (pointDicStep == null) pointDicStep = new Dictionary<int, List<int>>();
@@ -581,7 +581,7 @@ namespace AldaRix.GameLogic
                     }
                 }
             }
-            AldaRix.GameFramework.RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
+            RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
 
             if (uiIsOpen)
             {

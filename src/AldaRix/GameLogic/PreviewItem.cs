@@ -4,6 +4,7 @@ using ZalbeRia;
 using PELLAREX;
 using AldaRix.GameFramework;
 using Server.Data;
+using System;
 
 namespace AldaRix.GameLogic
 {

@@ -210,7 +210,7 @@ namespace AldaRix.GameLogic
         [NetworkCallback(TCPGameServerCmds.CMD_PRODUCE_MATERIAL_FORMULA_NONE)]
         public static void HandleProduceMatNoneFormula(SocketConnectEventArgs e)
         {
-            SCProcudeFormulaNone sce = ProtoBuf.Serializers.DataHelper.BytesToObject<SCProcudeFormulaNone>(e.bytesData, 0, e.bytesData.Length);
+            SCProcudeFormulaNone sce = Server.Tools.DataHelper.BytesToObject<SCProcudeFormulaNone>(e.bytesData, 0, e.bytesData.Length);
 
             if (sce.errorCode == 0)
             {
@@ -265,7 +265,7 @@ namespace AldaRix.GameLogic
         [NetworkCallback(TCPGameServerCmds.CMD_PRODUCE_MATERIAL_FORMULA)]
         public static void HandleProduceMatFormula(SocketConnectEventArgs e)
         {
-            SCProdudeFormula sce = ProtoBuf.Serializers.DataHelper.BytesToObject<SCProdudeFormula>(e.bytesData, 0, e.bytesData.Length);
+            SCProdudeFormula sce = Server.Tools.DataHelper.BytesToObject<SCProdudeFormula>(e.bytesData, 0, e.bytesData.Length);
 
             if (sce == null)
                 return;
@@ -312,7 +312,7 @@ namespace AldaRix.GameLogic
         [NetworkCallback(TCPGameServerCmds.CMD_PRODUCE_MATERIAL_FORMULA_ACTIVE)]
         public static void HandleProduceMatFormulaActive(SocketConnectEventArgs e)
         { 
-            SCActiveFormula activeFormula = ProtoBuf.Serializers.DataHelper.BytesToObject<SCActiveFormula>(e.bytesData, 0, e.bytesData.Length);
+            SCActiveFormula activeFormula = Server.Tools.DataHelper.BytesToObject<SCActiveFormula>(e.bytesData, 0, e.bytesData.Length);
 
             if (activeFormula != null)
             {
@@ -350,7 +350,7 @@ namespace AldaRix.GameLogic
         [NetworkCallback(TCPGameServerCmds.CMD_PRODUCE_MATERIAL_INFOS)]
         public static void HandleProduceMatInfos(SocketConnectEventArgs e)
         {
-            SCBuildInfos sce = ProtoBuf.Serializers.DataHelper.BytesToObject<SCBuildInfos>(e.bytesData, 0, e.bytesData.Length);
+            SCBuildInfos sce = Server.Tools.DataHelper.BytesToObject<SCBuildInfos>(e.bytesData, 0, e.bytesData.Length);
 
             if (sce != null && sce.errorCode == 0)
             {

@@ -466,7 +466,7 @@ namespace AldaRix.GameLogic
        public void PlaySaveAnim()
        {
            //播放动画
-           mMainWidget.PlayUMGAnimationByName(animName[Position - 1], 0, 1, UMGSequencePlayMode.Forward);
+           mMainWidget.PlayUMGAnimationByName(animName[Position - 1], 0, 1, EUMGSequencePlayMode.Forward);
        }
     }
 

@@ -161,7 +161,7 @@ namespace AldaRix.GameLogic
             EffectPrefab = mMainWindow.GetWidgetByName("RealJoystick_Effect") as PrefabWidget;
             AllPanel_1 = mMainWindow.GetWidgetByName("AllPanel_1") as CanvasPanel;
 
-            RegisterUIEvent<EventObject>(EventType.MainUILeftButton, OnLeftBottomPanel);
+            RegisterUIEvent(EventType.MainUILeftButton, OnLeftBottomPanel);
             RegisterUIEvent(EventType.ShowKuaiPaoEffect, ShowKuaiPaoEffect);
             RefreshPosByData();
             mCanMove = true;
@@ -392,7 +392,7 @@ namespace AldaRix.GameLogic
                        
                         if (YuYinPanelOpen && touch2.phase == TouchPhase.Began)
                         {
-                            UIEventCenter.Instance.Execute(Game.Event.EventType.CloseMainYuYin);
+                            UIEventCenter.Instance.Execute(EventType.CloseMainYuYin);
                         }
                         if (touch2.phase == TouchPhase.Began && touchPos.x < width && touchPos.y > Yheight)
                         {

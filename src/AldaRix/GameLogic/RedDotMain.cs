@@ -1,4 +1,5 @@
 using AldaRix.GameFramework;
+using Framework.Hotfix;
 
 
 namespace AldaRix.GameLogic

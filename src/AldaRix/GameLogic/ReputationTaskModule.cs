@@ -277,7 +277,7 @@ namespace AldaRix.GameLogic
             Server.Data.DailyPrestigeTaskResetReq req = new Server.Data.DailyPrestigeTaskResetReq();
             req.roleId = Global.Data.RoleID;
 
-            byte[] bytesData = ProtoBuf.Serializers.DataHelper.ObjectToBytes<Server.Data.DailyPrestigeTaskResetReq>(req);
+            byte[] bytesData = Server.Tools.DataHelper.ObjectToBytes<Server.Data.DailyPrestigeTaskResetReq>(req);
             TCPOutPacket outPacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool,
                 bytesData, 0, bytesData.Length, (int)TCPGameServerCmds.CMD_SPR_DAILYPRESTIGE_TASK_RESET);
             GameInstance.Game.GameClient.SendData(outPacket);

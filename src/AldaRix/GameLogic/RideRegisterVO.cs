@@ -22,7 +22,7 @@ namespace AldaRix.GameLogic
         public bool HideWeapon;
         public float ForwardOffset;
         public float BackOffset;
-        public float FlySpeed;
+        public int FlySpeed;
         public float GetOnOffsetPositon;
         public float CapsuleOffset;
         public float CameraOffset;
@@ -60,7 +60,7 @@ namespace AldaRix.GameLogic
             HideWeapon = xml.GetAttributeInt("HideWeapon", -1) > 0;
             ForwardOffset = xml.GetAttributeFloat("ForwardOffset", -1.0f);
             BackOffset = xml.GetAttributeFloat("BackOffset", -1.0f);
-            FlySpeed = xml.GetAttributeFloat("FlySpeed", -1.0f);
+            FlySpeed = xml.GetAttributeInt("FlySpeed", -1);
             GetOnOffsetPositon = xml.GetAttributeFloat("GetOnOffsetPositon", -1.0f);
             CapsuleOffset = xml.GetAttributeFloat("CapsuleOffset", -1.0f);
             CameraOffset = xml.GetAttributeFloat("CameraOffset", -1.0f);

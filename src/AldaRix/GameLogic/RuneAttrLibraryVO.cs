@@ -14,6 +14,15 @@ namespace AldaRix.GameLogic
         public int Library;
         public int PropID;
         public float Power;
+        public List<int> AttrQualityValues { get; private set; }
+        public double AttrMax { get; private set; }
+        public double MinAttrValue { get; private set; }
+        public double MaxAttrValue { get; private set; }
+
+        public int AttrID
+        {
+            get { return PropID; }
+        }
 
         public override void CopyFrom(XElement xml)
         {
@@ -21,6 +30,10 @@ namespace AldaRix.GameLogic
             Library = xml.GetAttributeInt("Library", -1);
             PropID = xml.GetAttributeInt("PropID", -1);
             Power = xml.GetAttributeFloat("Power", -1.0f);
+            AttrQualityValues = xml.GetAttributeIntList("AttrQualityValues", ',');
+            AttrMax = xml.GetAttributeDouble("AttrMax", -1);
+            MinAttrValue = xml.GetAttributeDouble("MinAttrValue", -1);
+            MaxAttrValue = xml.GetAttributeDouble("MaxAttrValue", -1);
         }
 
         /// <summary>
@@ -37,6 +50,33 @@ namespace AldaRix.GameLogic
                 }
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The rows of one library, keyed by AttrID.
+        /// </summary>
+        public static Dictionary<int, RuneAttrLibraryVO> GetVOListByLibraryID(int library)
+        {
+            Dictionary<int, RuneAttrLibraryVO> dict = new Dictionary<int, RuneAttrLibraryVO>();
+            var itr = ConfigVO<RuneAttrLibraryVO>.Instance.GetEnumerator();
+            while (itr.MoveNext())
+            {
+                if (itr.Current.Value.Library == library)
+                {
+                    dict[itr.Current.Value.AttrID] = itr.Current.Value;
+                }
+            }
+            return dict;
+        }
+
+        /// <summary>
+        /// The row of attrId in the library, or null.
+        /// </summary>
+        public static RuneAttrLibraryVO Get(int library, int attrId)
+        {
+            RuneAttrLibraryVO vo;
+            GetVOListByLibraryID(library).TryGetValue(attrId, out vo);
+            return vo;
         }
     }
 }

@@ -154,7 +154,7 @@ namespace AldaRix.GameLogic
             // target is just discarded.
             if (pt != AldaRix.Grid.Point.zero && MapCode != 0 && AldaRix.GameFramework.Global.Data.roleData.MapCode == MapCode)
             {
-                AldaRix.GameFramework.GameInstance.Game.GameScene.AutoFindRoad(MapCode, pt, null, Server.Data.ExtActionTypes.EXTACTION_ATTACKENEMY, 0, false);
+                AldaRix.GameFramework.GameInstance.Game.GameScene.AutoFindRoad(MapCode, pt, null, ExtActionTypes.EXTACTION_ATTACKENEMY, 0, false);
             }
             // Cleared in every case so a saved target is used at most once.
             pt = AldaRix.Grid.Point.zero;

@@ -145,7 +145,7 @@ namespace AldaRix.GameLogic
         public Vector2 DragScreenPositon;
         public long CurrentFrameCount=0;
 
-        void InitData(int skillId)
+        public void InitData(int skillId)
         {
             mRockerVO = SkillRockerVO.GetSkillRockerVO(skillId);
             if (mRockerVO != null)

@@ -12,7 +12,7 @@ namespace AldaRix.GameLogic
     public class SkillRockerVO : TableVO
     {
         public int TouchType;
-        public float SkillRadius;
+        public int SkillRadius;
         public float AngleScale;
         public float HandlePositon;
         public float DefaultChooseDistance;
@@ -26,7 +26,7 @@ namespace AldaRix.GameLogic
         {
             ID = xml.GetAttributeInt("ID", -1);
             TouchType = xml.GetAttributeInt("TouchType", -1);
-            SkillRadius = xml.GetAttributeFloat("SkillRadius", -1.0f);
+            SkillRadius = xml.GetAttributeInt("SkillRadius", -1);
             AngleScale = xml.GetAttributeFloat("AngleScale", -1.0f);
             HandlePositon = xml.GetAttributeFloat("HandlePositon", -1.0f);
             DefaultChooseDistance = xml.GetAttributeFloat("DefaultChooseDistance", -1.0f);

@@ -49,9 +49,9 @@ namespace AldaRix.GameLogic
             // is what routes a click to unlocking.
             if (pos > 0)
             {
-                var sId = Server.Data.SystemOpenID.SkillSettingTab2;
+                var sId = SystemOpenID.SkillSettingTab2;
                 if (Pos == 2)
-                    sId = Server.Data.SystemOpenID.SkillSettingTab3;
+                    sId = SystemOpenID.SkillSettingTab3;
                 TMImage_Lock.SetVisibility(!SystemOpen.IsGongNengOpend(sId, false));
             }
             else
@@ -124,12 +124,12 @@ namespace AldaRix.GameLogic
 
         public void TabUnLock()
         {
-            var sId = Server.Data.SystemOpenID.SkillSettingTab2;
+            var sId = SystemOpenID.SkillSettingTab2;
             string schema = "CostSkillSchema2";
             string hint = "Skill_CostHintScheme2";
             if (Pos == 2)
             {
-                sId = Server.Data.SystemOpenID.SkillSettingTab3;
+                sId = SystemOpenID.SkillSettingTab3;
                 schema = "CostSkillSchema3";
                 hint = "Skill_CostHintScheme3";
             }

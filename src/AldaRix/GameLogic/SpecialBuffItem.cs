@@ -2,6 +2,7 @@ using AldaRix.GameFramework;
 using System.Collections.Generic;
 using ZalbeRia;
 using PELLAREX;
+using Server.Data;
 
 namespace AldaRix.GameLogic
 {

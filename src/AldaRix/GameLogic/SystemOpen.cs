@@ -29,6 +29,11 @@ namespace AldaRix.GameLogic
         public static List<int> currentOpenList = new List<int>();
 
         /// <summary>
+        /// System id of the Vip window (SystemViewVO.SystemID); its value is not in the code.
+        /// </summary>
+        public static int Vip;
+
+        /// <summary>
         /// If a hook is set and returns true, the whole built-in update is skipped and
         /// tempNewOpenList is left untouched.
         /// </summary>
@@ -753,7 +758,7 @@ namespace AldaRix.GameLogic
                     case (int)SystemHelpModes.MaxSkillLevel:
                         return string.Format(Global.GetLang("QianNengLevel_29"), Global.Data.roleData.MaxSkillLevel, inSystemOpenVO.FixedTimeParameters()[inTipIndex]);
                     case (int)SystemHelpModes.DiGuoJiaoGuan:
-                        return string.Format(Global.GetLang("MopTips"), SpecialPara.GetIntData("DiGuoJiaoGuan_RightQuestion"));
+                        return string.Format(Global.GetLang("MopTips"), UnifiedConfig.SpecialPara.GetIntData("DiGuoJiaoGuan_RightQuestion"));
                     case (int)SystemHelpModes.TRIGGER_GEM_GoodsQuality_Orange:
                         if (isRichText)
                             return string.Format(Global.GetLang("SystemOpen_LevelTips"), inSystemOpenVO.FixedTimeParameters()[inTipIndex]);

@@ -733,7 +733,7 @@ namespace AldaRix.GameLogic
 
                 case UIViewID.OtherWing:
                     //查看等级限制、查看是不是穿上了羽翼
-                    if (!SystemOpen.IsGongNengOpend(SystemOpenID.Wings, isHintMsg, ignoreLevelLimit: true) ||
+                    if (!SystemOpen.IsGongNengOpend(SystemOpenID.Wings, isHintMsg, isOther: true) ||
                         AldaRix.GameFramework.GameInstance.LocalData.OtherRoleData.MyWingData == null ||
                         AldaRix.GameFramework.GameInstance.LocalData.OtherRoleData.MyWingData.modelid == 0)
                         return false;
@@ -741,7 +741,7 @@ namespace AldaRix.GameLogic
 
                 case UIViewID.OtherZuoQiMain:
                     //查看等级限制，查看有没有坐骑数据
-                    if (!SystemOpen.IsGongNengOpend(SystemOpenID.ZuoQi, isHintMsg, ignoreLevelLimit: true) ||
+                    if (!SystemOpen.IsGongNengOpend(SystemOpenID.ZuoQi, isHintMsg, isOther: true) ||
                         AldaRix.GameFramework.GameInstance.LocalData.OtherRoleData.rideData == null ||
                         AldaRix.GameFramework.GameInstance.LocalData.OtherRoleData.rideData.rideDataList == null ||
                         AldaRix.GameFramework.GameInstance.LocalData.OtherRoleData.rideData.rideDataList.Count == 0)
@@ -750,14 +750,14 @@ namespace AldaRix.GameLogic
 
                 case UIViewID.OtherShengQi:
                     //查看等级限制，查看有没有圣旗数据
-                    if (!SystemOpen.IsGongNengOpend(SystemOpenID.ShiLi, isHintMsg, ignoreLevelLimit: true) ||
+                    if (!SystemOpen.IsGongNengOpend(SystemOpenID.ShiLi, isHintMsg, isOther: true) ||
                         AldaRix.GameFramework.GameInstance.LocalData.OtherRoleData.PrestigeData == null)//当前没有佩戴圣旗
                         return false;
                     break;
                 case UIViewID.OtherPetMain:
                     //查看有没有宠物数据，查看等级限制
                     if (PetInterface.GetOtherPetCount() <= 0 ||
-                        !SystemOpen.IsGongNengOpend(SystemOpenID.Pet, isHintMsg, ignoreLevelLimit: true) )
+                        !SystemOpen.IsGongNengOpend(SystemOpenID.Pet, isHintMsg, isOther: true) )
                         return false;
                     break;
                 case UIViewID.PetSkillMain:

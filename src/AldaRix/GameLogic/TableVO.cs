@@ -21,6 +21,17 @@ namespace AldaRix.GameLogic
             ID = xml.GetAttributeInt("ID", -1);
         }
 
+        // Binary form of a row, as ConfigVOManager reads and writes it; the base holds only ID.
+        public virtual void ReadStream(ConfigStreamReader sr)
+        {
+            ID = sr.ReadInt();
+        }
+
+        public virtual void WriterStream(ConfigStreamWriter sw)
+        {
+            sw.WriteInt(ID);
+        }
+
         public virtual void OnSwitchLangue()
         {
         }

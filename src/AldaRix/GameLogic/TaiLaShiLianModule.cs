@@ -9,6 +9,7 @@ using AldaRix.Network;
 using ProtoBuf.Serializers;
 using Server.Data;
 using ZalbeRia;
+using Server.Tools;
 
 // ReSharper disable ConvertToAutoProperty
 
@@ -351,7 +352,7 @@ namespace AldaRix.GameLogic
             // This is a one-shot listener. It unregisters itself once the player is back on an
             // allowed map, and it shows the dialog only if the countdown has not run out
             // meanwhile.
-            UIEventCenter.Instance.UnRegisterObserver(UIEventType.Eg_ReceivePlayGameMessageEvent, OnReceivePlayGameMessageShowReadyDialogEvent);
+            UIEventCenter.Instance.UnRegisterObserver(EventType.ReceivePlayGameMessageEvent, OnReceivePlayGameMessageShowReadyDialogEvent);
             UIEventCenter.Instance.UnRegisterObserver(EventType.KuaTianEvent, OnKuaTianEvent);
 
             if (isShowReadyDialogLogicIng && showReadyDialogRemainSec > 0)
@@ -929,7 +930,7 @@ namespace AldaRix.GameLogic
             // for a side not yet reported.
             TaiLaShiLianModule.dictSideSorce[rsp.side] = rsp.score;
 
-            UIEventCenter.Instance.Execute(UIEventType.Eg_TaiLaShiLianUpdateSideScore);
+            UIEventCenter.Instance.Execute(EventType.TaiLaShiLianSceneInforSideSorceChangeUI);
         }
 
         [NetworkCallback(TCPGameServerCmds.CMD_TLSL_NOTIFY_VICTORY_NOTICE)]
@@ -965,7 +966,7 @@ namespace AldaRix.GameLogic
         {
             SCTLSLRoleRankKill rsp = e.bytesData.BytesToObject<SCTLSLRoleRankKill>(0, e.bytesData.Length);
 
-            UIEventCenter.Instance.Execute(UIEventType.Eg_TaiLaShiLianRankKill, rsp);
+            UIEventCenter.Instance.Execute(EventType.TaiLaShiLianSceneInforSideRankSkillChangeUI, rsp);
         }
 
         #region 点柱
@@ -992,7 +993,7 @@ namespace AldaRix.GameLogic
 
             bool isShow = rsp.IsShowRewardTag();
             Instance.isShowTodyFirstWinReceiveTag = isShow;
-            UIEventCenter.Instance.Execute(UIEventType.Eg_TaiLaShiLianShowFirstAwardTag, rsp);
+            UIEventCenter.Instance.Execute(EventType.TaiLaShiLianShowFirstAwardTag, rsp);
         }
         #endregion
 

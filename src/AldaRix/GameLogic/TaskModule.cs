@@ -2719,7 +2719,7 @@ namespace AldaRix.GameLogic
                                 view.CloseWindow();
 
                                 TeamHotfixGameInterface.RequestCreateTeam(-1, -1, teamTargetType, 0, true, true, true, true, 0);
-                            }, bCanClose: true, timeOut: -1, timeOutCallback: null, msgType: MessageBoxType.None);
+                            }, true, -1, null, MessageBoxType.None);
                     }
                 }
             }
@@ -3340,7 +3340,7 @@ namespace AldaRix.GameLogic
                 int destnpcId = -1;
                 int destmap = -1;
                 int destnpcFollowPoint = -1;
-                Server.Utils.Super.GetTaskDestNPCID(taskVO, ref destmap, ref destnpcFollowPoint, ref destnpcId);
+                Super.GetTaskDestNPCID(taskVO, ref destmap, ref destnpcFollowPoint, ref destnpcId);
                 Point npcPoint = ConfigMap.GetNPCPointByID(destmap, destnpcId);
                 GameInstance.Game.GameScene.AutoFindRoad(destmap, (Point3D)npcPoint, new ToNpcPathModifier(destmap, destnpcId), ExtActionTypes.EXTACTION_ENTER_TEAM_FUBEN_LOGIC, 0, false);
 
@@ -3432,7 +3432,7 @@ namespace AldaRix.GameLogic
                         int destnpcId = -1;
                         int destmap = -1;
                         int destnpcFollowPoint = -1;
-                        Server.Utils.Super.GetTaskDestNPCID(taskVO, ref destmap, ref destnpcFollowPoint, ref destnpcId);
+                        Super.GetTaskDestNPCID(taskVO, ref destmap, ref destnpcFollowPoint, ref destnpcId);
                         Point npcPoint = ConfigMap.GetNPCPointByID(destmap, destnpcId);
                         GameInstance.Game.GameScene.AutoFindRoad(destmap, (Point3D)npcPoint, new ToNpcPathModifier(destmap, destnpcId), ExtActionTypes.EXTACTION_ENTER_EMOGUANGCHUANG_LOGIC, 0, false);
                     }

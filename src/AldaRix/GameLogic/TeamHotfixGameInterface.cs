@@ -51,7 +51,7 @@ namespace AldaRix.GameLogic
             HotfixGameInterface.InvokeModuleMethod("AldaRix.GameLogic.TeamModule", "RequestModifyTeam", new object[] { minLv, maxLv, target, BOSSID });
         }
 
-        public static void RequesAddRelation(long roleId, int opType)
+        public static void RequesAddRelation(long roleId, int opType = 0)
         {
             HotfixGameInterface.InvokeModuleMethod("AldaRix.GameLogic.TeamModule", "RequesAddRelation", new object[] { roleId, opType });
         }

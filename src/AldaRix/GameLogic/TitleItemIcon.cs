@@ -25,6 +25,11 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// A null vo leaves the badge unfilled with m_titleId at 0, so SetShow keeps it hidden.
         /// </summary>
+        // The head-top display in the world: no title yet, world scale.
+        public TitleItemIcon(PrefabWidget widget) : this(widget, null, false)
+        {
+        }
+
         public TitleItemIcon(PrefabWidget widget,TitleRegisterVO vo,bool isUI = true)
         {
             m_selfWidget = widget;

@@ -5,6 +5,7 @@ using AldaRix.Grid;
 using Server.Data;
 using ProtoBuf.Serializers;
 using AldaRix.Network;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -331,7 +331,7 @@ namespace AldaRix.GameLogic
             #region 事件监听
             mFuBenLeaveMenu.TMButton_Leave.OnClick = OnClickLeave;
             TMButton_PaiHang.OnClick = delegate(){ UnderCityModule.Request_RankList(); };
-            TMButton_Help.OnClick = delegate { CommonInstructionView.Open(TMButton_Help, 25, null); };
+            TMButton_Help.OnClick = delegate { CommonInstructionView.Open(TMButton_Help, 25); };
             TMButton_Award.OnClick = delegate { UIViewManager.Instance.OpenWindow(UIViewID.UnderCityAward, true); };
             TMButton_Entrance.OnClick = delegate { UIViewManager.Instance.OpenWindow(UIViewID.UnderCityEnter, true); };
             TMButton_Switch.OnClick = delegate { SwitchToSmallMap(Prefab_Damage.isVisibility); };
@@ -351,7 +351,7 @@ namespace AldaRix.GameLogic
                 }
             };
 
-            TMButton_BaoLiZhiBangZhu.OnClick = delegate { CommonInstructionView.Open(TMButton_BaoLiZhiBangZhu, 58, null); };
+            TMButton_BaoLiZhiBangZhu.OnClick = delegate { CommonInstructionView.Open(TMButton_BaoLiZhiBangZhu, 58); };
             TMButton_Boss.OnClick = OnClickBoss;
             #endregion
 

@@ -310,7 +310,7 @@ namespace AldaRix.GameLogic
                 CanEnterLogin = true;
                 // CanEnterLogin is set only after OnAllStageFinished has begun loading the
                 // configuration tables.
-                Context.DownloadAllComplete = true;
+                AldaRix.GameData.Context.DownloadAllComplete = true;
             }
         }
 
@@ -786,7 +786,7 @@ namespace AldaRix.GameLogic
             }
 
             if (PlatformConfigs.UseTDirService && !MultiLangModule.IsHaiwai) {
-                IServerListService.Instance = new TDirService();
+                IServerListService.Instance = new AldaRix.SDKManagement.TDirService();
             }
             else {
                 IServerListService.Instance = new TMPlatformService();

@@ -12,7 +12,7 @@ namespace AldaRix.GameLogic
     public class VoiceOverVO : TableVO
     {
         public int SpeakID;
-        public string SpeakPhoto;
+        public int SpeakPhoto;
         public string m_Details;
         public string Details { get { return MultiLangModule.GetLangConfig(m_Details); } }
         public int ShowTime;
@@ -23,7 +23,7 @@ namespace AldaRix.GameLogic
         {
             ID = xml.GetAttributeInt("ID", -1);
             SpeakID = xml.GetAttributeInt("SpeakID", -1);
-            SpeakPhoto = xml.GetAttributeStr("SpeakPhoto");
+            SpeakPhoto = xml.GetAttributeInt("SpeakPhoto", -1);
             m_Details = xml.GetAttributeStr("Details");
             ShowTime = xml.GetAttributeInt("ShowTime", -1);
             Voice = xml.GetAttributeStr("Voice");

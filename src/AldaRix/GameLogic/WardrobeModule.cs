@@ -8,6 +8,7 @@ using ProtoBuf;
 using ProtoBuf.Serializers;
 using ZalbeRia;
 using AldaRix.GameCore;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -332,7 +332,7 @@ namespace AldaRix.GameLogic
             // listeners.
             UIViewManager.Instance.CloseWindow(UIViewID.XMTipCompare);
 
-            UIEventCenter.Instance.Execute<EventType>(EventType.EquipTipClose);
+            UIEventCenter.Instance.Execute(EventType.EquipTipClose);
         }
     }
 }

@@ -186,8 +186,8 @@ namespace AldaRix.GameLogic
         {
             // Even play counts put the zone on the right range and odd counts on the left. With
             // the counter at 0, the zone is always on the right, at for example 400 to 700.
-            TargetPosition = (CurrentAllPlayTimes % 2) == 0 ? Random.Range(RightMin, RightMax) : Random.Range(LeftMin, LeftMax);
-            TargetSize = Random.Range(SizeMin, SizeMax);
+            TargetPosition = (CurrentAllPlayTimes % 2) == 0 ? ZalbeRia.Random.Range(RightMin, RightMax) : ZalbeRia.Random.Range(LeftMin, LeftMax);
+            TargetSize = ZalbeRia.Random.Range(SizeMin, SizeMax);
             mTMImage_Tiao.slotPosition = new Vector2(TargetPosition, 0);
             float height = mTMImage_Tiao.slotSize.y;
             mTMImage_Tiao.slotSize = new Vector2(TargetSize ,height);
@@ -252,7 +252,7 @@ namespace AldaRix.GameLogic
                 int shenyu_time = TimeOneGame - (int)((TimeManager.GetCorrectLocalTime() - GameStartTime) / 1000);
 
                 //先计算出力道随机变化的情况
-                if (TimeManager.GetCorrectLocalTime() - ChangeTime > Random.Range(MinChange * 1000, MaxChange * 1000))
+                if (TimeManager.GetCorrectLocalTime() - ChangeTime > ZalbeRia.Random.Range(MinChange * 1000, MaxChange * 1000))
                 {
                     Reverse = !Reverse;
                     ChangeTime = TimeManager.GetCorrectLocalTime();
@@ -411,7 +411,7 @@ namespace AldaRix.GameLogic
             {
                 // The upper bound is taken as given by Random.Range. With integer arguments,
                 // whether MaxAnim itself can come up depends on that engine call.
-                TotaljumpTimes = Random.Range(MinAnim, MaxAnim);
+                TotaljumpTimes = ZalbeRia.Random.Range(MinAnim, MaxAnim);
                 _Timer = new DispatcherTimer("RelifePart_Timer");
                 _Timer.IntervalSeconds = Internal;
                 _Timer.Tick = PartTimer_Tick;
@@ -432,7 +432,7 @@ namespace AldaRix.GameLogic
             LeaderSprite Leader = GameFramework.GameInstance.Game.GameScene.Leader;
             ActEffectManager.Instance.PlayAct(3000, 0, Leader, null, Leader.RootTrans.position, Vector3.zero, Quaternion.identity);
 
-            float Angle = Random.Range(0, 360);
+            float Angle = ZalbeRia.Random.Range(0, 360);
             Quaternion Quaternion1 = Quaternion.identity;
             Quaternion.AngleAxis(ref Quaternion1, Angle, Vector3.up);
 

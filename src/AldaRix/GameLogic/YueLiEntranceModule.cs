@@ -2,6 +2,7 @@ using AldaRix.GameFramework;
 using Server.Data;
 using AldaRix.Network;
 using ProtoBuf.Serializers;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -188,7 +188,7 @@ namespace AldaRix.GameLogic
                         // Paging left past the first label opens it on page 3 instead.
                         mEntryData.catalogLeftPageNumber = 1;
                         SetViewState(YueLiViewState.Catalog);
-                        UIEventCenter.Instance.Execute<string, float, float>(UIEventType.PlayShiLiMovie, "YL_PageTure1" , 0.15f , 0.9f);
+                        UIEventCenter.Instance.Execute(EventType.ShiLiMovie, "YL_PageTure1" , 0.15f , 0.9f);
                         
                     };
                 }
@@ -200,7 +200,7 @@ namespace AldaRix.GameLogic
 
                 mAttributePanel = mMainWindow.GetWidgetByName("AttributePanel") as CanvasPanel;
                 if (YueLiEntranceModule.IsPreviewScene) {
-                    mAttributePanel.SetVisibility(false, visibleState: false, isSyncChild: false);
+                    mAttributePanel.SetVisibility(false, false, false);
                 }
                 mKongTextBlock = mMainWindow.GetWidgetByName("TMTextBlock_Kong") as TMTextBlock;
                 mMonsterProgressValueTextBlock = mMainWindow.GetWidgetByName("_MonsterValue") as TMTextBlock;
@@ -230,7 +230,7 @@ namespace AldaRix.GameLogic
                             // Stopping first lets a second press replay the animation from the
                             // beginning instead of being ignored while it is still running.
                             mAttributeEffect.PrefabStopUMGAnimationByName("ZhuiJiaAnim_Huang");
-                            mAttributeEffect.SetVisibility(true, isSyncChild: false, isInvalidate: false);
+                            mAttributeEffect.SetVisibility(true, false, false);
                             mAttributeEffect.PlayUMGAnimationByName("ZhuiJiaAnim_Huang");
                         }
 
@@ -321,7 +321,7 @@ namespace AldaRix.GameLogic
                     UIViewManager.Instance.SafeOpenWindow(UIViewID.YueLiCommon, (view) =>
                     {
                         mCommonView = view as YueLiCommonView;
-                    }, bImmediately: true);
+                    }, true);
                 }
 
                 // Gesture input is needed for the swipe paging. OnClose sets this back to true.
@@ -491,7 +491,7 @@ namespace AldaRix.GameLogic
                 }
             }
 
-            RegisterUIEvent(UIEventType.PlayShiLiMovie, PlayShiLiMovie);
+            RegisterUIEvent(EventType.ShiLiMovie, PlayShiLiMovie);
 
             if (YueLiEntranceModule.IsPreviewScene) {
                 // The catalog is shown directly here only in the preview scene.
@@ -598,13 +598,13 @@ namespace AldaRix.GameLogic
 		public void RedDotJiangLiHandler(int type, RedDotItem redDotItem)
         {
 			if (this.m_ExtendUI.RedDotJiangLiHandler(type, redDotItem)) return;
-            if (type == RedDotId.YueLiJiangLi)
+            if (type == (int)RedDotId.YueLiJiangLi)
             {
                 if (mCatalogItemTabUIView != null)
                     mCatalogItemTabUIView.SetTabRedDotVisibility(CatalogItemTabUIView.ECatalogType.EReward, redDotItem.IsActive);
 
             }
-            else if (type == RedDotId.YueLiLetter)
+            else if (type == (int)RedDotId.YueLiLetter)
             {
                 if (mCatalogItemTabUIView != null)
                     mCatalogItemTabUIView.SetTabRedDotVisibility(CatalogItemTabUIView.ECatalogType.ELetter, redDotItem.IsActive);
@@ -697,7 +697,7 @@ namespace AldaRix.GameLogic
             }
             // The backward page-turn movie plays in both cases, including when the page switches
             // to the catalog.
-            UIEventCenter.Instance.Execute<string, float, float>(UIEventType.PlayShiLiMovie, "YL_PageTureFan2" , 0.15f , 0.7f);
+            UIEventCenter.Instance.Execute(EventType.ShiLiMovie, "YL_PageTureFan2" , 0.15f , 0.7f);
 
         }
         /// <summary>
@@ -710,7 +710,7 @@ namespace AldaRix.GameLogic
             if (knowledgeLabel != null)
             {
                 SetData(knowledgeLabel.ID);
-                UIEventCenter.Instance.Execute<string, float, float>(UIEventType.PlayShiLiMovie, "YL_PageTure2", 0.15f, 0.7f);
+                UIEventCenter.Instance.Execute(EventType.ShiLiMovie, "YL_PageTure2", 0.15f, 0.7f);
                 
             }
             else
@@ -980,7 +980,7 @@ namespace AldaRix.GameLogic
         {
             if (mMonsterOneKeyCommitButton != null)
             {
-                mMonsterOneKeyCommitButton.SetVisibility(active, visibleState: false);
+                mMonsterOneKeyCommitButton.SetVisibility(active, false);
             }
 
             if (YueLiEntranceModule.IsPreviewScene) {
@@ -989,7 +989,7 @@ namespace AldaRix.GameLogic
                     mGuideEffect_Circle.SetVisibility(false, false, false);
                 }
 				if (mMonsterOneKeyCommitButton != null) {
-					mMonsterOneKeyCommitButton.SetVisibility(false, visibleState: false);
+					mMonsterOneKeyCommitButton.SetVisibility(false, false);
 				}
             }else {
                 if (mGuideEffect_Circle != null)
@@ -1001,7 +1001,7 @@ namespace AldaRix.GameLogic
             if (YueLiEntranceModule.IsPreviewScene) {
                 if (mMonsterOneKeyCommitButton != null)
                 {
-                    mMonsterOneKeyCommitButton.SetVisibility(false, visibleState: false);
+                    mMonsterOneKeyCommitButton.SetVisibility(false, false);
                 }
             }
         }

@@ -5,6 +5,7 @@ using Server.Data;
 using ProtoBuf.Serializers;
 using AldaRix.Network;
 using PELLAREX;
+using Server.Tools;
 
 namespace AldaRix.GameLogic
 {

@@ -213,7 +213,7 @@ namespace AldaRix.GameLogic
         //红点事件处理
         public void RedDotHandler(int type, RedDotItem redDotItem)
         {
-            if (type == RedDotId.YueLiJiangLi) 
+            if (type == (int)RedDotId.YueLiJiangLi) 
             {
                 mOneKeGetRedPoint.SetVisibility(redDotItem.IsActive);
 
@@ -222,14 +222,14 @@ namespace AldaRix.GameLogic
                     mCatalogItemTabUIView.SetTabRedDotVisibility(CatalogItemTabUIView.ECatalogType.EReward, redDotItem.IsActive);
                 }
             }
-            else if (type == RedDotId.YueLiLabelUpdate)
+            else if (type == (int)RedDotId.YueLiLabelUpdate)
             {
                 if (mCatalogItemTabUIView != null)
                 {
                     mCatalogItemTabUIView.SetTabRedDotVisibility(CatalogItemTabUIView.ECatalogType.EFieldGuide, redDotItem.IsActive);
                 }
             }
-            else if (type == RedDotId.YueLiLetter)
+            else if (type == (int)RedDotId.YueLiLetter)
             {
                 if (mCatalogItemTabUIView != null)
                 {

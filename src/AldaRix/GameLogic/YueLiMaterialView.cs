@@ -149,7 +149,7 @@ namespace AldaRix.GameLogic
 
         public void OnShow()
         {
-            mMainWindow.PlayUMGAnimationByName("EnterAnimation", 0.0f, 1, UMGPlayMode.PlayForward, 1.0f, false);
+            mMainWindow.PlayUMGAnimationByName("EnterAnimation", 0.0f, 1, EUMGSequencePlayMode.Forward, 1.0f, false);
         }
 
     }

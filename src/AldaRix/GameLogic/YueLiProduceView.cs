@@ -5,6 +5,7 @@ using AldaRix.GameFramework;
 using AldaRix.SDKManagement;
 using ZalbeRia;
 using PELLAREX;
+using Server.Data;
 
 namespace AldaRix.GameLogic
 {

@@ -3576,7 +3576,7 @@ namespace AldaRix.GameLogic
                                     mAutomaticPurchase_Text.text = Global.GetLang("EquipForgeSys_BuyText");
                                     // Example: price 150 × shortfall 3 = 450. int multiplication,
                                     // so very large totals overflow.
-                                    int needCurrency = m_PurchaseTradeData.CostMoneyCount * m_NeedPurchaseAmount;
+                                    int needCurrency = (int)(m_PurchaseTradeData.CostMoneyCount * m_NeedPurchaseAmount);
                                     if (!(ownCurrency < needCurrency))
                                     {
                                         m_AutomaticCurrencyIsEnough = true;

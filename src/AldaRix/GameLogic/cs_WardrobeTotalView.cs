@@ -4,6 +4,7 @@ using AldaRix.GameFramework;
 using System.Linq;
 using System;
 using Server.Data;
+using AldaRix.GameLogic.Properties;
 
 namespace AldaRix.GameLogic
 {

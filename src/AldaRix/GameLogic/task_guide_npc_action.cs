@@ -26,7 +26,7 @@ namespace AldaRix.GameLogic
 
         public TaskGuideNPCVO   m_vo;                                      //配置
         public bool m_bActive;                                            //是否激活，如果激活 update
-        public TMTimer.TimerTask m_curTask;                 
+        public TimerTask m_curTask;                 
 
         public TaskGuideNPCActionType TaskGuideType { get { return (TaskGuideNPCActionType)m_vo.ActionType; } }
         public int ID{ get{return m_vo.ID;} }

@@ -1,10 +1,9 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// NPC types (NPC config Type).
+    /// The range of one axis of a LocalRange.
     /// </summary>
-    public enum NpcType
+    public struct Range
     {
-        NpcOpenView
     }
 }

@@ -1,0 +1,16 @@
+namespace AldaRix.GameLogic
+{
+    /// <summary>
+    /// GoodVO.Categoriy values that the goods tip treats apart. Gem, ZhuLingShiZhen and
+    /// PetSkySealBook are the ItemCategories of the same items; the pet egg and growth stone
+    /// categories are not known here, so they match no category.
+    /// </summary>
+    public static class GoodsTypes
+    {
+        public const int Gem = (int)ItemCategories.ItemJewel;
+        public const int ZhuLingShiZhen = (int)ItemCategories.WingZhuLing;
+        public const int PetSkySealBook = (int)ItemCategories.PetSkillGoods;
+        public const int PetEgg = -1;
+        public const int PetGrowthStone = -2;
+    }
+}
