@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using AldaRix.GameData;
+using AldaRix.GameFramework;
+using AldaRix.GameLogic;
+using AldaRix.Network;
+using Server.Data;
+using Server.Tools;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class ModuleTests : EngineTest
+    {
+        [Fact]
+        public void OpenedModuleAppliesTheServersInheritReplyToTheBagGoods()
+        {
+            var left = new GoodsData { Id = 101, Forge_level = 9, AppendPropLev = 4, ZhuiJiaDic = new Dictionary<int, double> { { 1, 3.0 } } };
+            var right = new GoodsData { Id = 102, Forge_level = 1 };
+            Global.Data = new GData();
+            Global.Data.CurrentSession.roleData = new RoleData { GoodsDataList = new List<GoodsData> { left, right } };
+            ModuleManager.Instance.OpenUILogic<ChuanChengModule>();
+
+            var reply = new EquipInheritData { left_dbid = 101, left_forge_level = 0, left_zhuijia_level = 0, left_jewells = "",
+                right_dbid = 102, right_forge_level = 9, right_zhuijia_level = 4, right_jewells = "3|4",
+                right_zhuijia_props = new Dictionary<int, double> { { 1, 3.0 } } };
+            // As the client does: the packet's body reaches GamePlayZone, which finds the module's handler.
+            GameInstance.Game.PlayZone.OnGameProtocolReceived(null, new SocketConnectEventArgs
+            {
+                CmdID = (int)TCPGameServerCmds.CMD_SPR_INHERIT_FORGE, bytesData = DataHelper.ObjectToBytes(reply)
+            });
+
+            Assert.Equal(0, left.Forge_level);
+            Assert.Empty(left.ZhuiJiaDic);
+            Assert.Equal(9, right.Forge_level);
+            Assert.Equal(4, right.AppendPropLev);
+            Assert.Equal("3|4", right.Jewellist);
+            Assert.Equal(3.0, right.ZhuiJiaDic[1]);
+        }
+    }
+}
