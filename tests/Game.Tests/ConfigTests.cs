@@ -26,5 +26,14 @@ namespace Game.Tests
             Assert.Null(ConfigVO<TaskPlotVO>.Instance.GetData(13));
             Assert.Equal(2, ConfigVO<TaskPlotVO>.Instance.GetDataList().Count);
         }
+
+        [Fact]
+        public void TableWhoseFileIsMissingIsEmptyInsteadOfFailing()
+        {
+            File.Delete(Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "ChatEmoji.xml"));
+            ConfigVO<ChatEmojiVO>.Reload(false);
+            Assert.Null(ConfigVO<ChatEmojiVO>.Instance.GetData(1));
+            Assert.Empty(ConfigVO<ChatEmojiVO>.Instance.GetData());
+        }
     }
 }
