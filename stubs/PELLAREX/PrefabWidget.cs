@@ -1,8 +1,11 @@
 // Stands in for the engine's managed API: a widget tree loaded from a UI prefab. Every loaded
-// prefab is kept until it is destroyed, so Dump can list them.
+// prefab is kept until it is destroyed, so Dump can list them. A prefab's widgets come from its
+// view file under the content folder.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.CompilerServices;
+using ZalbeRia;
 
 namespace PELLAREX
 {
@@ -15,6 +18,10 @@ namespace PELLAREX
             var widget = new PrefabWidget();
             widget.name = path;
             widget.m_CachedPtr = Internal_LoadUI(path, async, loadImmediatly);
+            // The prefab's widgets, where its view file "/Game/<path>" ships as Content/<path>.xml.
+            string view = Path.Combine(Application.streamingAssetsPath, path.Replace("/Game/", "") + ".xml");
+            if (File.Exists(view))
+                widget.AddChildren(System.Xml.Linq.XElement.Load(view));
             mLoaded.Add(widget);
             return widget;
         }

@@ -194,6 +194,21 @@ namespace PELLAREX
             return found;
         }
 
+        /// <summary>
+        /// Holds the widgets a view file names: each element is a PELLAREX widget type, its Name
+        /// attribute the widget's name, its elements the widget's children.
+        /// </summary>
+        internal void AddChildren(System.Xml.Linq.XElement view)
+        {
+            foreach (var element in view.Elements())
+            {
+                var child = (Widget)Activator.CreateInstance(typeof(Widget).Assembly.GetType("PELLAREX." + element.Name.LocalName, true));
+                child.name = (string)element.Attribute("Name");
+                child.AddChildren(element);
+                mChildren.Add(child);
+            }
+        }
+
         private Widget FindHeld(string name)
         {
             foreach (var child in mChildren)

@@ -10,15 +10,17 @@ namespace ZalbeRia
     public static class AssetManager
     {
         /// <summary>
-        /// The file's text, or null when it cannot be read.
+        /// The file's text, or null when it cannot be read. A relative path is under the content folder.
         /// </summary>
         public static string LoadTextFromFile(string path)
         {
+            path = Path.Combine(Application.streamingAssetsPath, path);
             return File.Exists(path) ? File.ReadAllText(path) : null;
         }
 
         public static byte[] LoadBinaryDataFromFile(string path)
         {
+            path = Path.Combine(Application.streamingAssetsPath, path);
             return File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
 

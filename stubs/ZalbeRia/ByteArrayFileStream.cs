@@ -1,6 +1,6 @@
 // Stands in for the engine's managed API: a little-endian reader over a file, read where asked
 // without loading the whole file; FlatBuffers tables read their data through it. Open keeps one
-// stream per path until Release or CloseAll closes it.
+// stream per path until Release or CloseAll closes it. A relative path is under the content folder.
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -16,7 +16,7 @@ namespace ZalbeRia
 
         private ByteArrayFileStream(string path)
         {
-            mStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+            mStream = new FileStream(Path.Combine(Application.streamingAssetsPath, path), FileMode.Open, FileAccess.Read, FileShare.Read);
             mReader = new BinaryReader(mStream);
         }
 

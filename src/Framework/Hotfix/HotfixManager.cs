@@ -58,8 +58,13 @@ namespace Framework.Hotfix
             return this.mApp.Invoke(rHotfixObj, rMethodName, rArgs);
         }
 
+        /// <summary>
+        /// Null until Init has made the app: the frame updates call in from the first frame on.
+        /// </summary>
         public object InvokeStatic(string rTypeName, string rMethodName, params object[] rArgs)
         {
+            if (this.mApp == null)
+                return null;
             return this.mApp.InvokeStatic(rTypeName, rMethodName, rArgs);
         }
 

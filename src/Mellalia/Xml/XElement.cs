@@ -190,13 +190,12 @@ namespace Mellalia.Xml
         }
 
         /// <summary>
-        /// The child elements named name, or all of them for "*". Null when the element has no
-        /// children at all.
+        /// The child elements named name, or all of them for "*"; empty when there are none.
         /// </summary>
         public List<XElement> ElementsList(string name)
         {
             if (children == null)
-                return null;
+                return new List<XElement>();
 
             List<XElement> result = new List<XElement>();
             for (int i = 0; i < children.Count; i++)
