@@ -63,14 +63,6 @@ namespace PELLAREX
             Internal_ShiftChild(m_CachedPtr, index, widget.m_CachedPtr);
         }
 
-        public void ClearPanelObject(string name, bool all)
-        {
-            Internal_ClearPanelObject(m_CachedPtr, name, all);
-        }
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern void Internal_ClearPanelObject(System.IntPtr self, string name, bool all);
-
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern int Internal_GetChildCount(System.IntPtr self);
 

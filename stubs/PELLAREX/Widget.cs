@@ -22,10 +22,6 @@ namespace PELLAREX
 
         protected readonly List<Widget> mChildren = new List<Widget>();
 
-        public Widget()
-        {
-        }
-
         public UIVisibility Visibility
         {
             get { return Internal_GetVisibility(m_CachedPtr); }

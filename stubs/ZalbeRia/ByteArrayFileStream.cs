@@ -25,8 +25,6 @@ namespace ZalbeRia
         /// </summary>
         public int Position { get { return 0; } }
 
-        public int Length { get { return (int)mStream.Length; } }
-
         public static ByteArrayFileStream Open(string path)
         {
             ByteArrayFileStream bfs;

@@ -26,11 +26,6 @@ namespace ZalbeRia
             return new DownloadOperation(Internal_CreateFile(url, crc32, savePath));
         }
 
-        public static DownloadOperation CreateNewOperation(string url, uint crc32, string savePath)
-        {
-            return CreateNewOperation(url, crc32.ToString(), savePath);
-        }
-
         public DownloadState state { get { return Internal_GetState(m_CachedPtr); } }
         public bool isDone { get { var s = state; return s == DownloadState.Complete || s == DownloadState.Error; } }
         public string error { get { return Internal_GetError(m_CachedPtr); } }

@@ -16,7 +16,5 @@ namespace ZalbeRia
         private static extern float Internal_get_intensity(IntPtr self);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_set_intensity(IntPtr self, float value);
-
-
     }
 }

@@ -17,7 +17,6 @@ namespace ZalbeRia
         public static float Sin(float f) { return (float)Math.Sin(f); }
         public static float Cos(float f) { return (float)Math.Cos(f); }
         public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
-        public static float Log(float f) { return (float)Math.Log(f); }
         public static float Floor(float f) { return (float)Math.Floor(f); }
         public static float Acos(float f) { return (float)Math.Acos(f); }
         public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }

@@ -3,9 +3,5 @@ namespace ZalbeRia
 {
     public class StaticMeshActor : GameObject
     {
-        private StaticMeshActor()
-            : base(null)
-        {
-        }
     }
 }

@@ -99,8 +99,8 @@ namespace AldaRix.GameCore
         /// a state is added.
         /// </summary>
         None,
-        Walk,
-        Injure,
-        ReverseDeath,
+        Walk = Move,
+        Injure = Injured,
+        ReverseDeath = BirthReverseDie,
     }
 }

@@ -23,7 +23,7 @@ namespace AldaRix.GameCore
             if (infoVO == null || infoVO.MovePath.Length <= 0)
                 return false;
 
-            NpcSprite npcSprite = ObjectsManager.FindSprite(0x7F000000L + npcID) as NpcSprite;
+            NpcSprite npcSprite = ObjectsManager.FindSprite(ObjectsManager.NPC_ROLE_BEGIN + npcID) as NpcSprite;
             if (npcSprite == null)
                 return false;
 

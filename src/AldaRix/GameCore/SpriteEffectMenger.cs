@@ -36,7 +36,7 @@ namespace AldaRix.GameCore
 		/// 角色预览
 		/// </summary>
 		PreviewRole = 30,
-		HERO,
-		Player,
+		HERO = Leader,
+		Player = Other,
 	}
 }

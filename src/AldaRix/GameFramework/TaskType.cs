@@ -1,12 +1,13 @@
 namespace AldaRix.GameFramework
 {
     /// <summary>
-    /// Kill target types of TaskVO.TargetType1. The numbers are not known: they are given here
-    /// apart from the target types the other callers name by number.
+    /// Kill target types of TaskVO.TargetType1. Kill1 is TaskTypes.KillMonster; Kill_Boss's number
+    /// is not known: it is given one that neither TaskTypes nor the callers that test target types
+    /// by number use.
     /// </summary>
     public enum TaskType
     {
-        Kill1 = 2,
-        Kill_Boss = 4,
+        Kill1 = (int)TaskTypes.KillMonster,
+        Kill_Boss = 18,
     }
 }

@@ -37,7 +37,6 @@ namespace AldaRix.GameFramework
         protected List<KeyValuePair<int, Action<int, RedDotItem>>> mRedDotEventList = new List<KeyValuePair<int, Action<int, RedDotItem>>>();
         protected List<QuadGoodsIcon> mGoodsIconList = new List<QuadGoodsIcon>();
         protected List<SimpleYieldCommand> mYieldCommandList = new List<SimpleYieldCommand>();
-        protected float mModelZoom = 1f;
         protected ZalbeRia.Vector3 mModelZoomTarget;
 
         public PrefabWidget MainWindow
@@ -523,15 +522,11 @@ namespace AldaRix.GameFramework
 
         public void ModelResetZoom(bool immediately = false)
         {
-            mModelZoom = 1f;
-            if (m3DModelCamera != null)
-            {
-                m3DModelCamera.localPosition = mModelZoomTarget;
-            }
+            ModelRecoverZoom();
         }
 
         /// <summary>
-        /// Puts the model camera back at the zoom target and keeps the current zoom.
+        /// Puts the model camera back at the zoom target.
         /// </summary>
         public void ModelRecoverZoom()
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using ZalbeRia;
 using AldaRix.GameCore;
@@ -12,11 +11,6 @@ namespace AldaRix.GameFramework
     /// </summary>
     public static class UtilityFunctions
     {
-        public static bool IsNullOrEmpty(this ICollection collection)
-        {
-            return collection == null || collection.Count == 0;
-        }
-
         public static bool IsNullOrEmpty<T>(this List<T> list)
         {
             return list == null || list.Count == 0;

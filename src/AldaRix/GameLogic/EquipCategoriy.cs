@@ -1,13 +1,15 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// Goods categories of equipment kept out of the normal equipment checks.
+    /// Goods categories of equipment kept out of the normal equipment checks. Horse and Pet are the
+    /// ItemCategories of the mount and the pet; the GongXun and Treasure categories are not known
+    /// here, so they match no category.
     /// </summary>
     public enum EquipCategoriy
     {
-        GongXun,
-        Treasure,
-        Horse,
-        Pet
+        GongXun = -1,
+        Treasure = -2,
+        Horse = ItemCategories.ZuoJi,
+        Pet = ItemCategories.ChongWu
     }
 }

@@ -283,7 +283,7 @@ namespace AldaRix.GameLogic
         }
 
         /// <summary>
-        /// Clicking the icon shows the goods tip, unless OnClick was set by the caller.
+        /// Clicking the icon shows the goods tip of the goods data, in place of any earlier OnClick.
         /// </summary>
         public void AddGoodsTipEvent(bool showButtons = true, UIViewID parentViewID = UIViewID.None, bool isCompare = false)
         {

@@ -1,11 +1,12 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// Ids of the equipment events the advance module raises through UIEventCenter (int ids).
+    /// Ids of the equipment events the advance module raises through UIEventCenter (int ids),
+    /// counted on after EventOptType.
     /// </summary>
     public enum ModuleEventID
     {
-        EquipAdvanceResult,
+        EquipAdvanceResult = EventOptType.ShowPaiMaiHouHintIcon + 1,
         ShowAfterExcellence,
         ExcellentAttributeWashFX,
         EquipWashFinish,

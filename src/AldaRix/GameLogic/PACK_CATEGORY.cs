@@ -1,12 +1,14 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// Goods categories the combat-force check treats apart.
+    /// Goods categories the combat-force check treats apart: the star soul (ItemCategories.XingHun)
+    /// and the wing (ItemCategories.ChiBang); the ZHUANSHI category is not known here, so it
+    /// matches no category.
     /// </summary>
     public enum PACK_CATEGORY
     {
-        XINGMING,
-        WING,
-        ZHUANSHI
+        XINGMING = ItemCategories.XingHun,
+        WING = ItemCategories.ChiBang,
+        ZHUANSHI = -1
     }
 }

@@ -1,11 +1,12 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// Ids of the chat events raised for the hot-update views (int ids).
+    /// Ids of the chat events raised for the hot-update views (int ids), counted on after
+    /// ModuleEventID.
     /// </summary>
     public enum UIEventIDHotfix
     {
-        SAVE_WORD,
+        SAVE_WORD = (int)ModuleEventID.AutomaticPurchaseResult + 1,
         ChatMessageRefresh,
         ChatPrivateNewMessage,
         ChatGroupNewMessage,

@@ -16,9 +16,6 @@ namespace AldaRix.Grid
             this.z = z;
         }
 
-        public int X { get { return x; } }
-        public int Y { get { return y; } }
-
         public static implicit operator Point3D(Point p)
         {
             return new Point3D(p.X, p.Y, 0);

@@ -20,11 +20,6 @@ namespace AldaRix.Grid
             get { return InnerList.Count; }
         }
 
-        public void Clear()
-        {
-            InnerList.Clear();
-        }
-
         protected void SwitchElements(int i, int j)
         {
             T h = InnerList[i];

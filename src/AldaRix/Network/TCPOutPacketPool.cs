@@ -14,11 +14,6 @@ namespace AldaRix.Network
             mPool = new Stack<TCPOutPacket>(capacity);
         }
 
-        public int Count
-        {
-            get { lock (mPool) { return mPool.Count; } }
-        }
-
         public TCPOutPacket Pop()
         {
             lock (mPool)

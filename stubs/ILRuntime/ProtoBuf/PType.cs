@@ -9,8 +9,6 @@ namespace ProtoBuf
     public static class PType
     {
         static Dictionary<string, Type> types = new Dictionary<string, Type>();
-        static Func<string, object> createInstanceFunc;
-        static Func<object, Type> getRealTypeFunc;
 
         public static void RegisterType(string typeName, Type type)
         {
@@ -24,14 +22,19 @@ namespace ProtoBuf
             return type;
         }
 
+        /// <summary>
+        /// The served protobuf-net creates no message through PType, so the function is not kept.
+        /// </summary>
         public static void RegisterFunctionCreateInstance(Func<string, object> func)
         {
-            createInstanceFunc = func;
         }
 
+        /// <summary>
+        /// The served protobuf-net never asks PType for the real type of an object, so the function
+        /// is not kept.
+        /// </summary>
         public static void RegisterFunctionGetRealType(Func<object, Type> func)
         {
-            getRealTypeFunc = func;
         }
     }
 }

@@ -3,11 +3,6 @@ namespace ZalbeRia.MSDK
 {
     public class GoodsPayRequest : BasePayRequest
     {
-        public string productId;
-        public string payItem;
-        public string saveValue;
-        public string channelExtras;
-        public string appExtends;
         public int tokenType;
         public string goodsTokenUrl;
     }

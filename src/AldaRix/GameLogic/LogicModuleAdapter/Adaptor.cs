@@ -14,10 +14,6 @@ namespace AldaRix.GameLogic.LogicModuleAdapter
     {
         private Dictionary<string, IMethod> mMethods = new Dictionary<string, IMethod>();
 
-        public Adaptor()
-        {
-        }
-
         public Adaptor(ILRuntime.Runtime.Enviorment.AppDomain appdomain, ILTypeInstance instance)
         {
             this.AppDomain = appdomain;

@@ -19,24 +19,13 @@ namespace ILRuntime.CLR.Method
         ILRuntime.Runtime.Enviorment.AppDomain appdomain;
         IType[] genericArguments;
 
-        internal CLRMethod(MethodBase method, CLRType type, ILRuntime.Runtime.Enviorment.AppDomain domain)
+        internal CLRMethod(MethodBase method, ILRuntime.Runtime.Enviorment.AppDomain domain)
         {
             this.method = method;
-            DeclearingType = type;
             appdomain = domain;
         }
 
-        public string Name { get { return method.Name; } }
-
-        public IType DeclearingType { get; private set; }
-
-        public int ParameterCount { get { return method.GetParameters().Length; } }
-
-        public bool IsStatic { get { return method.IsStatic; } }
-
         public ConstructorInfo ConstructorInfo { get { return method as ConstructorInfo; } }
-
-        public MethodInfo MethodInfo { get { return method as MethodInfo; } }
 
         public IType[] GenericArguments
         {

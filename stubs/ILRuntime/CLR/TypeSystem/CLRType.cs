@@ -32,13 +32,13 @@ namespace ILRuntime.CLR.TypeSystem
         {
             var flags = declaredOnly ? All | BindingFlags.DeclaredOnly : All;
             var m = TypeForCLR.GetMethods(flags).FirstOrDefault(i => i.Name == name && i.GetParameters().Length == paramCount);
-            return m != null ? new CLRMethod(m, this, appdomain) : null;
+            return m != null ? new CLRMethod(m, appdomain) : null;
         }
 
         public IMethod GetConstructor(List<IType> param)
         {
             var ctor = TypeForCLR.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, param.Select(i => i.TypeForCLR).ToArray(), null);
-            return ctor != null ? new CLRMethod(ctor, this, appdomain) : null;
+            return ctor != null ? new CLRMethod(ctor, appdomain) : null;
         }
 
         internal object GetFieldValue(int hash, object target)

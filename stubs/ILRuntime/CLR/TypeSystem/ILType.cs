@@ -66,7 +66,7 @@ namespace ILRuntime.CLR.TypeSystem
             {
                 var m = t.GetMethods(All | BindingFlags.DeclaredOnly).FirstOrDefault(i => i.Name == name && i.GetParameters().Length == paramCount);
                 if (m != null)
-                    return new ILMethod(m, this);
+                    return new ILMethod(m);
             }
             return null;
         }
@@ -74,7 +74,7 @@ namespace ILRuntime.CLR.TypeSystem
         public IMethod GetConstructor(List<IType> param)
         {
             var ctor = ReflectionType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, param.Select(i => i.ReflectionType).ToArray(), null);
-            return ctor != null ? new ILMethod(ctor, this) : null;
+            return ctor != null ? new ILMethod(ctor) : null;
         }
 
         public override string ToString()

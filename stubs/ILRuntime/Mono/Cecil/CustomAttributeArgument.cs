@@ -4,12 +4,6 @@ namespace ILRuntime.Mono.Cecil
 {
     public struct CustomAttributeArgument
     {
-        internal CustomAttributeArgument(TypeReference type, object value)
-        {
-            Type = type;
-            Value = value;
-        }
-
         public TypeReference Type { get; private set; }
 
         public object Value { get; private set; }

@@ -4,12 +4,6 @@ namespace ILRuntime.Mono.Cecil
 {
     public struct CustomAttributeNamedArgument
     {
-        internal CustomAttributeNamedArgument(string name, CustomAttributeArgument argument)
-        {
-            Name = name;
-            Argument = argument;
-        }
-
         public string Name { get; private set; }
 
         public CustomAttributeArgument Argument { get; private set; }

@@ -4,11 +4,6 @@ namespace ILRuntime.Mono.Cecil
 {
     public class TypeReference
     {
-        internal TypeReference(System.Type type)
-        {
-            Type = type;
-        }
-
         internal System.Type Type { get; private set; }
     }
 }

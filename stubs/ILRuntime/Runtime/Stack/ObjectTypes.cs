@@ -1,6 +1,6 @@
 // Stands in for ILRuntime (no registry serves it): the kinds of value a slot of the interpreter's
-// value stack holds. The order is ILRuntime's: kinds from Object on keep their value in the
-// managed stack.
+// value stack holds, in ILRuntime's order: kinds from Object on keep their value in the managed
+// stack.
 namespace ILRuntime.Runtime.Stack
 {
     public enum ObjectTypes
@@ -12,8 +12,6 @@ namespace ILRuntime.Runtime.Stack
         Double,
         StackObjectReference,
         StaticFieldReference,
-        ValueTypeObjectReference,
-        ValueTypeDescriptor,
         Object,
         FieldReference,
         ArrayReference,
