@@ -395,7 +395,7 @@ namespace ProtoBuf
             if (list == null) list = new List<T>();
             if (typeof(T) == typeof(int) || typeof(T) == typeof(long))
             {
-                int end = wireType == 2 ? offset + (int)ReadVarint(data, ref offset, ref length) : -1;
+                int end = wireType == 2 ? (int)ReadVarint(data, ref offset, ref length) + offset : -1;
                 do
                 {
                     long value = (long)ReadNumber(data, wireType == 2 ? 0 : wireType, ref offset, ref length);
@@ -480,7 +480,7 @@ namespace ProtoBuf
         }
 
         /// <summary>
-        /// Reads the entry whose key the caller has just read, then every entry that follows it
+        /// Reads the entry whose tag the caller has just read, then every entry that follows it
         /// under the same tag while the message (count bytes) lasts. dict is created when null;
         /// a repeated key keeps the last value.
         /// </summary>

@@ -44,6 +44,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PackedListFromTheServerReadsWholeWithTheFieldsAfterIt()
+        {
+            // Field 1 packed (1, 300, 5), then field 2 as a plain varint (7): what a packing server sends.
+            byte[] bytes = { 0x0A, 0x04, 0x01, 0xAC, 0x02, 0x05, 0x10, 0x07 };
+            foreach (var read in new[] { DataHelper.BytesToObject<SC_RemoveCreature>(bytes, 0, bytes.Length),
+                Serializer.Deserialize<SC_RemoveCreature>(new MemoryStream(bytes)) })
+            {
+                Assert.Equal(new long[] { 1, 300, 5 }, read.otherIds);
+                Assert.Equal(new long[] { 7 }, read.goodsPackIds);
+            }
+        }
+
+        [Fact]
         public void BytesToObjectReadsOnlyTheGivenSlice()
         {
             byte[] body = DataHelper.ObjectToBytes(MakeBuff());

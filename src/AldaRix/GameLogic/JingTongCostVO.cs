@@ -33,11 +33,11 @@ namespace AldaRix.GameLogic
             LockCostMoney = xml.GetAttributeIntList("LockCostMoney", ',');
             NeedGoods = xml.GetAttributeStr("NeedGoods");
             LockCostGoods = xml.GetAttributeStringArray("LockCostGoods", '|');
-            NeedGoodList = ParseNeedGoods(NeedGoods);
+            NeedGoodList = TableUtil.ParseNeedGoods(NeedGoods);
             LockCostNeedGoodList = new List<List<NeedGood>>();
             for (int i = 0; LockCostGoods != null && i < LockCostGoods.Length; i++)
             {
-                LockCostNeedGoodList.Add(ParseNeedGoods(LockCostGoods[i].Replace(';', '|')));
+                LockCostNeedGoodList.Add(TableUtil.ParseNeedGoods(LockCostGoods[i].Replace(';', '|')));
             }
         }
 
@@ -48,25 +48,5 @@ namespace AldaRix.GameLogic
 
         public List<NeedGood> NeedGoodList;
         public List<List<NeedGood>> LockCostNeedGoodList;
-
-        // "id,count|id,count"
-        private static List<NeedGood> ParseNeedGoods(string str)
-        {
-            List<NeedGood> list = new List<NeedGood>();
-            if (string.IsNullOrEmpty(str))
-            {
-                return list;
-            }
-            string[] items = str.Split('|');
-            for (int i = 0; i < items.Length; i++)
-            {
-                string[] parts = items[i].Split(',');
-                if (parts.Length == 2)
-                {
-                    list.Add(new NeedGood(Global.SafeConvertToInt32(parts[0]), Global.SafeConvertToInt32(parts[1])));
-                }
-            }
-            return list;
-        }
     }
 }

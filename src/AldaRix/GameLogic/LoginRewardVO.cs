@@ -47,7 +47,7 @@ namespace AldaRix.GameLogic
             SpecAwards = xml.GetAttributeStringArray("SpecAwards", '|');
             InterfaceIds = xml.GetAttributeStr("InterfaceIds");
             NeedGold = xml.GetAttributeInt("NeedGold", -1);
-            NeedGoodList = ParseNeedGoods(Goods);
+            NeedGoodList = TableUtil.ParseNeedGoods(Goods);
         }
 
         public override void OnSwitchLangue()
@@ -56,25 +56,6 @@ namespace AldaRix.GameLogic
         }
 
         public List<NeedGood> NeedGoodList;
-
-        private static List<NeedGood> ParseNeedGoods(string str)
-        {
-            List<NeedGood> list = new List<NeedGood>();
-            if (string.IsNullOrEmpty(str))
-            {
-                return list;
-            }
-            string[] items = str.Split('|');
-            for (int i = 0; i < items.Length; i++)
-            {
-                string[] parts = items[i].Split(',');
-                if (parts.Length == 2)
-                {
-                    list.Add(new NeedGood(Global.SafeConvertToInt32(parts[0]), Global.SafeConvertToInt32(parts[1])));
-                }
-            }
-            return list;
-        }
 
         /// <summary>
         /// The goods, or none when gold is below the row's NeedGold.
@@ -93,7 +74,7 @@ namespace AldaRix.GameLogic
             {
                 return new List<NeedGood>();
             }
-            return ParseNeedGoods(SpecAwards[Math.Min(Math.Max(vipLev, 0), SpecAwards.Length - 1)].Replace(';', '|'));
+            return TableUtil.ParseNeedGoods(SpecAwards[Math.Min(Math.Max(vipLev, 0), SpecAwards.Length - 1)].Replace(';', '|'));
         }
 
         /// <summary>

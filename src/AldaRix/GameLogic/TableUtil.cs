@@ -78,11 +78,19 @@ namespace AldaRix.GameLogic
         }
 
         /// <summary>
-        /// "id,value|id,value" to pairs; empty or malformed parts are skipped.
+        /// "id,value|id,value" to pairs.
         /// </summary>
         public static List<KeyValuePair<int, float>> ParseAttribute(string str)
         {
-            List<KeyValuePair<int, float>> list = new List<KeyValuePair<int, float>>();
+            return TMTools.ParseStringToPropertyPairList(str);
+        }
+
+        /// <summary>
+        /// "id,count|id,count" to goods; parts that are not a pair are skipped.
+        /// </summary>
+        public static List<NeedGood> ParseNeedGoods(string str)
+        {
+            List<NeedGood> list = new List<NeedGood>();
             if (string.IsNullOrEmpty(str))
             {
                 return list;
@@ -91,11 +99,9 @@ namespace AldaRix.GameLogic
             for (int i = 0; i < items.Length; i++)
             {
                 string[] parts = items[i].Split(',');
-                int id;
-                float value;
-                if (parts.Length >= 2 && int.TryParse(parts[0], out id) && float.TryParse(parts[1], out value))
+                if (parts.Length == 2)
                 {
-                    list.Add(new KeyValuePair<int, float>(id, value));
+                    list.Add(new NeedGood(parts[0].SafeConvertToInt32(), parts[1].SafeConvertToInt32()));
                 }
             }
             return list;

@@ -1,14 +1,15 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// Task target types (TaskVO.TargetType1) read by the daily and wood tasks.
+    /// Task target types (TaskVO.TargetType1, a TaskTypes value) read by the daily and wood tasks.
+    /// The wood and interaction numbers are not known from the code: they match no task type.
     /// </summary>
     public enum TaskTargetType
     {
-        TASK_TARGET_TYPE_KILL_MONSTER_BY_COUNT,
-        WoodNumOrigin,
-        WoodNum,
-        WoodNumDaily,
-        Target_InPlayerInteract
+        TASK_TARGET_TYPE_KILL_MONSTER_BY_COUNT = TaskTypes.KillMonster,
+        WoodNumOrigin = -2,
+        WoodNum = -3,
+        WoodNumDaily = -4,
+        Target_InPlayerInteract = -5
     }
 }
