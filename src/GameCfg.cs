@@ -935,7 +935,7 @@ public enum NPCTaskStates
     ACCEPTED = DOINGTASK,
     COMP = OKTASK,
 }
-// NameTaskStateType repeats the enum in NamedTaskStateMachine.cs, the one built.
+// NameTaskStateType as in NamedTaskStateMachine.cs.
 #if false
 public enum NameTaskStateType
 {

@@ -1,4 +1,4 @@
-// Stands in for the FlatBuffers library's Table, the part src/FlatBuffers lacks. This build's
+// Stands in for the FlatBuffers library's Table, the part src/FlatBuffers lacks. The
 // generated config tables read through the engine's ZalbeRia.ByteArrayFileStream instead of the
 // library's ByteBuffer, so the served Google.FlatBuffers Table (bound to its own ByteBuffer)
 // cannot be used; the offsets follow the FlatBuffers format as the library reads it.

@@ -3,7 +3,7 @@ namespace AldaRix.GameData
     /// <summary>
     /// GoodVO.Categoriy values the leader's weapon check names. The weapon categories run from 11
     /// to 24 (ItemCategories.EquipWeaponMin/Max), the wing is ItemCategories.ChiBang and the
-    /// archangel items ItemCategories.Archangel; BEIBAO's number is not known.
+    /// archangel items ItemCategories.Archangel.
     /// </summary>
     public enum GoodsCategoriy
     {

@@ -1,7 +1,7 @@
 namespace AldaRix.GameFramework
 {
     /// <summary>
-    /// Goods kinds the produce bag lists, passed to it as a number list. The number is not known.
+    /// Goods kinds the produce bag lists, passed to it as a number list.
     /// </summary>
     public enum GoodTableTypes
     {

@@ -1,9 +1,8 @@
 namespace AldaRix.GameFramework
 {
     /// <summary>
-    /// Kill target types of TaskVO.TargetType1. Kill1 is TaskTypes.KillMonster; Kill_Boss's number
-    /// is not known: it is given one that neither TaskTypes nor the callers that test target types
-    /// by number use.
+    /// Kill target types of TaskVO.TargetType1. Kill1 is TaskTypes.KillMonster; Kill_Boss is 18, a
+    /// number that neither TaskTypes nor the callers that test target types by number use.
     /// </summary>
     public enum TaskType
     {

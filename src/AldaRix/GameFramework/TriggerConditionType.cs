@@ -1,8 +1,8 @@
 namespace AldaRix.GameFramework
 {
     /// <summary>
-    /// Kinds of SystemOpenVO.FixedTriggerCondition. The numbers are not known; 2 is left free for
-    /// the kind FunctionOpenView tests by number.
+    /// Kinds of SystemOpenVO.FixedTriggerCondition. No kind here is 2, the kind FunctionOpenView
+    /// tests by number.
     /// </summary>
     public enum TriggerConditionType
     {

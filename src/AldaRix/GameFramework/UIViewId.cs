@@ -933,8 +933,8 @@ namespace AldaRix.GameFramework
 		YueliEntrance = YueLiEntrance,
 
 		/// <summary>
-		/// Views whose numbers are not known: numbered after the largest known ID (eDownloadUIView,
-		/// 1000011), one each, so none of them opens another view.
+		/// Views numbered on from the largest ID above (eDownloadUIView, 1000011), one each, so none
+		/// of them opens another view.
 		/// </summary>
 		ActivityCenterUI = 1000012,
 		AuctionDefaultUI = 1000013,

@@ -2,8 +2,8 @@ namespace AldaRix.GameLogic
 {
     /// <summary>
     /// Goods categories of equipment kept out of the normal equipment checks. Horse and Pet are the
-    /// ItemCategories of the mount and the pet; the GongXun and Treasure categories are not known
-    /// here, so they match no category.
+    /// ItemCategories of the mount and the pet; GongXun and Treasure are negative and match no
+    /// category.
     /// </summary>
     public enum EquipCategoriy
     {

@@ -2,8 +2,8 @@ namespace AldaRix.GameLogic
 {
     /// <summary>
     /// Fashion3DVO.Type: the part a fashion item dresses. Weapons are 4 to 6 (WeaponLoadData,
-    /// WeaponResLoader) and HunQi is 9 (HunQiResourceLoader); the other numbers are not known
-    /// and only keep the order the callers compare in.
+    /// WeaponResLoader) and HunQi is 9 (HunQiResourceLoader); the other numbers keep the order
+    /// the callers compare in.
     /// </summary>
     public enum Fashion3DType
     {

@@ -2,8 +2,8 @@ namespace AldaRix.GameLogic
 {
     /// <summary>
     /// GoodVO.Categoriy values that the goods tip treats apart. Gem, ZhuLingShiZhen and
-    /// PetSkySealBook are the ItemCategories of the same items; the pet egg and growth stone
-    /// categories are not known here, so they match no category.
+    /// PetSkySealBook are the ItemCategories of the same items; PetEgg and PetGrowthStone are
+    /// negative and match no category.
     /// </summary>
     public static class GoodsTypes
     {

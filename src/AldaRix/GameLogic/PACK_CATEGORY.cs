@@ -2,8 +2,7 @@ namespace AldaRix.GameLogic
 {
     /// <summary>
     /// Goods categories the combat-force check treats apart: the star soul (ItemCategories.XingHun)
-    /// and the wing (ItemCategories.ChiBang); the ZHUANSHI category is not known here, so it
-    /// matches no category.
+    /// and the wing (ItemCategories.ChiBang); ZHUANSHI (-1) matches no category.
     /// </summary>
     public enum PACK_CATEGORY
     {

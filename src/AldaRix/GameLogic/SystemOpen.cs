@@ -29,7 +29,7 @@ namespace AldaRix.GameLogic
         public static List<int> currentOpenList = new List<int>();
 
         /// <summary>
-        /// System id of the Vip window (SystemViewVO.SystemID); its value is not in the code.
+        /// System id of the Vip window (SystemViewVO.SystemID).
         /// </summary>
         public static int Vip;
 

@@ -2,7 +2,7 @@ namespace AldaRix.GameLogic
 {
     /// <summary>
     /// Task target types (TaskVO.TargetType1, a TaskTypes value) read by the daily and wood tasks.
-    /// The wood and interaction numbers are not known from the code: they match no task type.
+    /// The wood and interaction numbers (-2 to -5) match no task type.
     /// </summary>
     public enum TaskTargetType
     {

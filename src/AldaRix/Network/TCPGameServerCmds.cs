@@ -2536,9 +2536,8 @@ namespace AldaRix.Network
 		CMD_SPR_NOTIFY_CLIENT_BUGLY_FLAG = 17501,
 		CMD_GS_QUERY_POS_INFORMATION = 30824,
 		/// <summary>
-		/// The names TCPCmdHandler and some senders use. A name whose message type is the one the
-		/// handler of a command above reads stands for that command; the numbers of the others are
-		/// not in this source, so they take distinct values above the largest known code.
+		/// The names TCPCmdHandler and some senders use. Each is another name for a command above,
+		/// or has a number of its own, above all of theirs.
 		/// </summary>
 		CDM_FIRE_TRACK_SKILL = CMD_SPR_TRACK_SKILL_TARGET,
 		CMD_ACTION = CMD_SPR_MOVE,

@@ -8,7 +8,7 @@ using Server.Tools;
 namespace Server.Data
 {
     #region 数值服数据类型
-    // A repeat of ChatMsgData; the fuller copy in ChatMsgData.cs is the one built.
+    // ChatMsgData as in ChatMsgData.cs, which holds the fuller class.
 #if false
     /// <summary>
     /// One chat message as sent over the wire and as stored, Base64 encoded, in local history

@@ -23,15 +23,14 @@ namespace ProtoBuf
         }
 
         /// <summary>
-        /// The served protobuf-net creates no message through PType, so the function is not kept.
+        /// The function is not kept: protobuf-net creates no message through PType.
         /// </summary>
         public static void RegisterFunctionCreateInstance(Func<string, object> func)
         {
         }
 
         /// <summary>
-        /// The served protobuf-net never asks PType for the real type of an object, so the function
-        /// is not kept.
+        /// The function is not kept: protobuf-net never asks PType for the real type of an object.
         /// </summary>
         public static void RegisterFunctionGetRealType(Func<object, Type> func)
         {

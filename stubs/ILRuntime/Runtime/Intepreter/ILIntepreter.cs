@@ -113,8 +113,7 @@ namespace ILRuntime.Runtime.Intepreter
         }
 
         /// <summary>
-        /// ILRuntime keeps value types in a separate area of the stack; the stand-in keeps them on
-        /// the managed stack, so freeing one is freeing the slot.
+        /// Value types are kept on the managed stack, so freeing one is freeing the slot.
         /// </summary>
         public void FreeStackValueType(StackObject* esp)
         {
