@@ -3,8 +3,9 @@
 // of the method's return kind (or with the managed stand-in "<Type>Native" where stubs/ has one),
 // then calls AldaRix.EngineFramework's private static hooks as the engine does.
 // Usage: Host.exe [Game.dll] [--frames N] [--fps N] [--level NAME]
-//   [--key NAME:EVENT] [--axis NAME:VALUE] [--click X,Y] [--pause] [--resume]
-// Input is delivered in the order given, one item before each frame's OnUpdate.
+//   [--key NAME:EVENT] [--axis NAME:VALUE] [--click X,Y] [--pause] [--resume] [--wait N]
+// Input is delivered in the order given, one item before each frame's OnUpdate; --wait N lets N
+// frames pass with none.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -126,6 +127,7 @@ namespace Host
                     case "--click": input.Enqueue(("OnSlateClick", args[++i])); break;
                     case "--pause": input.Enqueue(("OnApplicationPaused", null)); break;
                     case "--resume": input.Enqueue(("OnApplicationResume", null)); break;
+                    case "--wait": for (int n = int.Parse(args[++i]); n > 0; n--) input.Enqueue((null, null)); break;
                     default: path = args[i]; break;
                 }
             var game = Assembly.LoadFrom(path);
@@ -143,9 +145,9 @@ namespace Host
                 var clock = Stopwatch.StartNew();
                 for (int frame = 1; frame <= frames; frame++)
                 {
-                    if (input.Count > 0)
+                    var (hook, arg) = input.Count > 0 ? input.Dequeue() : (null, null);
+                    if (hook != null)
                     {
-                        var (hook, arg) = input.Dequeue();
                         var parts = arg?.Split(':', ',');
                         var parameters = engine.GetMethod(hook, Hook).GetParameters();
                         Call(engine, hook, parameters.Length == 0 ? new object[0] : parameters.Length == 1

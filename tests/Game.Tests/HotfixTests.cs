@@ -1,5 +1,7 @@
+using System.IO;
 using System.Reflection;
 using AldaRix.GameFramework;
+using AldaRix.GameLogic;
 using Framework.Hotfix;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
@@ -11,6 +13,59 @@ namespace Game.Tests
 {
     public class HotfixTests : EngineTest
     {
+        const string LoginLogic = "AldaRix.GameLogic.LoginLogic";
+
+        [Fact]
+        public void MainGameDrivesTheHotUpdateAssemblyAndTheLoginStageReachesTheLoginUI()
+        {
+            MainGame.Initialize();
+            var log = new StringWriter();
+            TextWriter console = System.Console.Out;
+            System.Console.SetOut(log);
+            try
+            {
+                MainGame.Instance.OnAppInit();
+                // As the update stage does once its version checks are done.
+                HotfixManager.MountStartDll();
+                HotfixManager.Instance.Init();
+                MainGame.Instance.InitHotfixMainGame();
+                MainGame.Instance.Update();
+                MainGame.Instance.Update();
+                MainGame.Instance.OnApplicationPause(true);
+                ModuleManager.Instance.GetUILogic<UpdateGameModule>().EnterLoginStage(true);
+            }
+            finally
+            {
+                System.Console.SetOut(console);
+            }
+
+            Assert.True(MainGame.IsRunHotfixUpdate);
+            Assert.Contains("[HotfixMainGame] OnApplicationPause True after 2 frames", log.ToString());
+            Assert.Contains("[HotfixGlobal] GetmaxCPUFreqEnough", log.ToString());
+            Assert.Contains("[LoginLogic] OpenLoginUI", log.ToString());
+            Assert.DoesNotContain("[Exception]", log.ToString());
+        }
+
+        [Fact]
+        public void AHotModuleIsOneObjectThatTheGameAndTheHotSideShare()
+        {
+            HotfixManager.MountStartDll();
+            HotfixManager.Instance.Init();
+
+            // What the game holds of a hot module is the hot object itself, with the base fields
+            // that both sides use.
+            var made = HotfixManager.Instance.Instantiate<LogicModuleBase>(LoginLogic);
+            Assert.Equal(LoginLogic, made.GetType().FullName);
+
+            // Hot code opens it as ModuleManager.Instance.OpenUILogic<LoginLogic>(); the game's
+            // calls by name then find that module, and it stays the one kept under its name.
+            MethodInfo open = typeof(ModuleManager).GetMethod("OpenUILogic").MakeGenericMethod(made.GetType());
+            var module = (LogicModuleBase)open.Invoke(ModuleManager.Instance, new object[] { new object[0] });
+            HotfixGameInterface.InvokeModuleMethod(LoginLogic, "OpenLoginUI");
+            Assert.Same(module, ModuleManager.Instance.GetUILogic(made.GetType()));
+            Assert.True(module.IsOpened);
+        }
+
         [Fact]
         public unsafe void GeneratedRedirectionTakesItsArgumentsFromTheStackAndPushesTheGamesResult()
         {

@@ -41,8 +41,8 @@ namespace AldaRix.GameFramework
         }
 
         /// <summary>
-        /// Cached by Type.FullName. A module stored under the same key by the untyped or hotfix
-        /// path is returned through "as T" and may come back null if its type differs.
+        /// Cached by Type.FullName. A module stored under the same key by the untyped path is
+        /// returned through "as T" and may come back null if its type differs.
         /// </summary>
         public T GetUILogic<T>() where T : LogicModuleBase, new()
         {
@@ -57,23 +57,17 @@ namespace AldaRix.GameFramework
         }
 
         /// <summary>
-        /// Hotfix modules are keyed by the script type name. The stored value is the CLR adaptor,
-        /// and the script instance is returned from it.
+        /// Hotfix modules are keyed by the script type name, as GetUILogic&lt;T&gt; keys them. The
+        /// stored value is the module's CLR side, and the script instance is returned from it.
         /// </summary>
         public ILTypeInstance GetHotfixUILogic(ILRuntime.Runtime.Enviorment.AppDomain appdomain, string key)
         {
             LogicModuleBase logic;
             if (mUILogics.TryGetValue(key, out logic))
-            {
-                Adaptor adaptor = logic as Adaptor;
-                return adaptor.ILInstance;
-            }
+                return appdomain.GetInstance(logic);
 
             ILTypeInstance instance = appdomain.Instantiate(key);
-            var adapter = instance.CLRInstance as Adaptor;
-            adapter.ILInstance = instance;
-            adapter.AppDomain = appdomain;
-            mUILogics.Add(key, adapter);
+            mUILogics.Add(key, (LogicModuleBase)instance.CLRInstance);
             return instance;
         }
 

@@ -793,6 +793,7 @@ namespace AldaRix.GameLogic
             }
 
             HotfixManager.Instance.Init();
+            MainGame.Instance.InitHotfixMainGame();
             HotfixManager.Instance.InvokeStatic("HotfixGame.GameFramework.HotfixPreloadManager", "LoadLibrary");
 
             ZalbeRia.MSDK.GallenexAdjustReportMgr.AdjustNormalReport("custom89");

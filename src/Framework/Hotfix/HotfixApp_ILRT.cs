@@ -62,6 +62,8 @@ namespace Framework.Hotfix
             RegisterCrossBindingAdaptor();
             RegisterCLRMethodRedirection();
             RegisterDelegates();
+            GameIL.ILRegType.RegisterMethodDelegate(mApp);
+            GameIL.ILRegType.RegisterFunctionDelegate(mApp);
         }
 
         /// <summary>

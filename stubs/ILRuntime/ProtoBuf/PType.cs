@@ -23,18 +23,23 @@ namespace ProtoBuf
         }
 
         /// <summary>
-        /// The served protobuf-net creates no message through PType, so the function is not kept.
+        /// Makes an object of a hot-update message class by its full name.
         /// </summary>
-        public static void RegisterFunctionCreateInstance(Func<string, object> func)
-        {
-        }
+        public static Func<string, object> CreateInstanceFunc { get; private set; }
 
         /// <summary>
-        /// The served protobuf-net never asks PType for the real type of an object, so the function
-        /// is not kept.
+        /// Names the real class of an object, a hot-update one included.
         /// </summary>
+        public static Func<object, Type> GetRealTypeFunc { get; private set; }
+
+        public static void RegisterFunctionCreateInstance(Func<string, object> func)
+        {
+            CreateInstanceFunc = func;
+        }
+
         public static void RegisterFunctionGetRealType(Func<object, Type> func)
         {
+            GetRealTypeFunc = func;
         }
     }
 }

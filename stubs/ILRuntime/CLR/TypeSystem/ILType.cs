@@ -28,16 +28,12 @@ namespace ILRuntime.CLR.TypeSystem
         public Type ReflectionType { get; private set; }
 
         /// <summary>
-        /// The CLR type that stands for this class on the CLR side: the adaptor of the CLR type it
-        /// derives from, else ILTypeInstance.
+        /// The CLR type that stands for this class on the CLR side: the class itself where it
+        /// derives from an adapted CLR type, else ILTypeInstance.
         /// </summary>
         public Type TypeForCLR
         {
-            get
-            {
-                var adaptor = appdomain.FindAdaptor(ReflectionType);
-                return adaptor != null ? adaptor.AdaptorType : typeof(ILTypeInstance);
-            }
+            get { return appdomain.FindAdaptor(ReflectionType) != null ? ReflectionType : typeof(ILTypeInstance); }
         }
 
         internal FieldInfo[] Fields { get; private set; }

@@ -199,8 +199,8 @@ namespace ILRuntime.Runtime.Enviorment
         }
 
         /// <summary>
-        /// The object's CLR side (its adaptor) as T; default where there is no such class
-        /// (UIViewFactory passes the null view on).
+        /// The object's CLR side as T; default where there is no such class (UIViewFactory passes
+        /// the null view on).
         /// </summary>
         public T Instantiate<T>(string type, object[] args = null)
         {
@@ -258,7 +258,9 @@ namespace ILRuntime.Runtime.Enviorment
         }
 
         /// <summary>
-        /// The one ILTypeInstance of a native hot-update object, with its adaptor made on first use.
+        /// The one ILTypeInstance of a native hot-update object. Where its class derives from an
+        /// adapted CLR type, the native object is a real subclass of that type, so it stands on
+        /// the CLR side itself: the game and the hot-update code share one object and its fields.
         /// </summary>
         internal ILTypeInstance Wrap(ILType type, object obj)
         {
@@ -269,10 +271,17 @@ namespace ILRuntime.Runtime.Enviorment
                 return res;
             res = new ILTypeInstance(type, obj);
             instances.Add(obj, res);
-            var adaptor = FindAdaptor(type.ReflectionType);
-            if (adaptor != null)
-                res.CLRInstance = adaptor.CreateCLRInstance(this, res);
+            if (FindAdaptor(type.ReflectionType) != null)
+                res.CLRInstance = obj;
             return res;
+        }
+
+        /// <summary>
+        /// The ILTypeInstance of an object of a hot-update class that the CLR side holds.
+        /// </summary>
+        public ILTypeInstance GetInstance(object clrInstance)
+        {
+            return Wrap((ILType)GetType(clrInstance.GetType()), clrInstance);
         }
 
         /// <summary>

@@ -23,8 +23,8 @@ namespace ILRuntime.Runtime.Intepreter
         internal object Instance { get; private set; }
 
         /// <summary>
-        /// The adaptor that stands for this object on the CLR side, or the instance itself when
-        /// its class derives from no adapted CLR type.
+        /// What stands for this object on the CLR side: the native object where its class derives
+        /// from an adapted CLR type, else the instance itself.
         /// </summary>
         public object CLRInstance
         {
