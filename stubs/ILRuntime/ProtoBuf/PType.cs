@@ -23,17 +23,23 @@ namespace ProtoBuf
         }
 
         /// <summary>
-        /// The function is not kept: protobuf-net creates no message through PType.
+        /// Makes an object of a hot-update message class by its full name.
         /// </summary>
-        public static void RegisterFunctionCreateInstance(Func<string, object> func)
-        {
-        }
+        public static Func<string, object> CreateInstanceFunc { get; private set; }
 
         /// <summary>
-        /// The function is not kept: protobuf-net never asks PType for the real type of an object.
+        /// Names the real class of an object, a hot-update one included.
         /// </summary>
+        public static Func<object, Type> GetRealTypeFunc { get; private set; }
+
+        public static void RegisterFunctionCreateInstance(Func<string, object> func)
+        {
+            CreateInstanceFunc = func;
+        }
+
         public static void RegisterFunctionGetRealType(Func<object, Type> func)
         {
+            GetRealTypeFunc = func;
         }
     }
 }
