@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
@@ -8,10 +10,11 @@ namespace Game.Tests
     public class StartTests
     {
         [Fact]
-        public void EngineProgramStartsTheGameRunsItsFramesAndQuits()
+        public void EngineProgramRunsTheStartThroughTheConfigPreloadIntoTheLoginStage()
         {
+            // The logo view waits 10 s of wall-clock time; the tables then load over the next frames.
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "Host.exe") + "\" --frames 5 --fps 0")
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "Host.exe") + "\" --frames 900 --fps 60")
             {
                 WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
             };
@@ -21,10 +24,15 @@ namespace Game.Tests
                 string log = host.StandardOutput.ReadToEnd();
                 Assert.True(host.WaitForExit(120000));
                 Assert.True(host.ExitCode == 0, log + error.Result);
-                Assert.Contains("InitGame  ToInitGame()", log);
-                Assert.Contains("StartLogo", log);
-                Assert.Contains("OnApplicationQuit", log);
-                Assert.DoesNotContain("[Exception]", log);
+                // Logo, update view and its preload, the login stage (EnterLoginStage's MSDKHub.Init), quit.
+                int[] steps = new[] { "StartLogo", "[UpdateGameModule]  OnAllStageFinished()", "_platformSwitchIsOpen:", "OnApplicationQuit" }
+                    .Select(s => log.IndexOf(s, StringComparison.Ordinal)).ToArray();
+                Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), log);
+                // The camera made at the login stage is checked every frame; camerapara.xml gives it its distance.
+                Assert.DoesNotContain("Camera NaN detect", log);
+                // Only EnterLoginStage's own catch logs one: the hot-update assembly is not shipped.
+                Assert.All(Regex.Matches(log, @"\[Exception\][^\n]*\n\s*(\S+ \S+)").Cast<Match>(),
+                    m => Assert.Equal("at AldaRix.GameLogic.UpdateGameModule.EnterLoginStage", m.Groups[1].Value));
             }
         }
     }

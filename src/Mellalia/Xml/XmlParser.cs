@@ -6,12 +6,14 @@ namespace Mellalia.Xml
     /// <summary>
     /// Reads XML text into an XElement tree and returns its root. Element and attribute names are
     /// shared through the parser context; text and CDATA become the element's Value, comments are
-    /// skipped. Malformed text throws XmlException.
+    /// skipped. Null text (a file that is not there) gives null; malformed text throws XmlException.
     /// </summary>
     public static class XmlParser
     {
         public static XElement Parse(string text)
         {
+            if (text == null)
+                return null;
             XParserContext context = new XParserContext();
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.IgnoreComments = true;
