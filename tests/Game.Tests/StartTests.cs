@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
@@ -24,15 +23,14 @@ namespace Game.Tests
                 string log = host.StandardOutput.ReadToEnd();
                 Assert.True(host.WaitForExit(120000));
                 Assert.True(host.ExitCode == 0, log + error.Result);
-                // Logo, update view and its preload, the login stage (EnterLoginStage's MSDKHub.Init), quit.
-                int[] steps = new[] { "StartLogo", "[UpdateGameModule]  OnAllStageFinished()", "_platformSwitchIsOpen:", "OnApplicationQuit" }
+                // Logo, update view and its preload, the hot-update assembly, the login stage, quit.
+                int[] steps = new[] { "StartLogo", "[UpdateGameModule]  OnAllStageFinished()", "[HotfixMainGame] OnInit",
+                    "[HotfixGlobal] GetmaxCPUFreqEnough", "[LoginLogic] OpenLoginUI", "OnApplicationQuit" }
                     .Select(s => log.IndexOf(s, StringComparison.Ordinal)).ToArray();
                 Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), log);
                 // The camera made at the login stage is checked every frame; camerapara.xml gives it its distance.
                 Assert.DoesNotContain("Camera NaN detect", log);
-                // Only EnterLoginStage's own catch logs one: the hot-update assembly is not shipped.
-                Assert.All(Regex.Matches(log, @"\[Exception\][^\n]*\n\s*(\S+ \S+)").Cast<Match>(),
-                    m => Assert.Equal("at AldaRix.GameLogic.UpdateGameModule.EnterLoginStage", m.Groups[1].Value));
+                Assert.DoesNotContain("[Exception]", log);
             }
         }
     }
