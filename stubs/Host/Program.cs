@@ -4,7 +4,11 @@
 // then calls AldaRix.EngineFramework's private static hooks as the engine does.
 // Usage: Host.exe [Game.dll] [--frames N] [--fps N] [--level NAME]
 //   [--key NAME:EVENT] [--axis NAME:VALUE] [--click X,Y] [--pause] [--resume]
-// Input is delivered in the order given, one item before each frame's OnUpdate.
+//   [--hold KEY] [--release KEY] [--touch FINGER:X,Y:PHASE] [--command TEXT]
+//   [--press VIEW/WIDGET[:EVENT|:X,Y]] [--type VIEW/WIDGET:TEXT] [--wait N]
+// Input is delivered in the order given, one item before each frame's OnUpdate; --wait N lets N
+// frames go by first. VIEW is an open view's UIViewID (name or number), WIDGET a widget of it by
+// name, or a path of names down nested widgets.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -114,27 +118,27 @@ namespace Host
         {
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Game.dll"), level = "Main";
             int frames = 60, fps = 30;
-            var input = new Queue<(string hook, string arg)>();
+            var input = new Queue<(string option, string arg)>();
             for (int i = 0; i < args.Length; i++)
                 switch (args[i])
                 {
                     case "--frames": frames = int.Parse(args[++i]); break;
                     case "--fps": fps = int.Parse(args[++i]); break;
                     case "--level": level = args[++i]; break;
-                    case "--key": input.Enqueue(("OnPCInputKey", args[++i])); break;
-                    case "--axis": input.Enqueue(("OnPCInputAxis", args[++i])); break;
-                    case "--click": input.Enqueue(("OnSlateClick", args[++i])); break;
-                    case "--pause": input.Enqueue(("OnApplicationPaused", null)); break;
-                    case "--resume": input.Enqueue(("OnApplicationResume", null)); break;
+                    case "--pause": case "--resume": input.Enqueue((args[i], null)); break;
+                    case "--wait": for (int n = int.Parse(args[++i]); n > 0; n--) input.Enqueue((null, null)); break;
+                    case "--key": case "--axis": case "--click": case "--hold": case "--release": case "--touch": case "--command": case "--press": case "--type":
+                        input.Enqueue((args[i], args[++i])); break;
                     default: path = args[i]; break;
                 }
             var game = Assembly.LoadFrom(path);
             InternalCalls.Register(game);
-            return Run(game.GetType("AldaRix.EngineFramework", true), level, frames, fps, input);
+            return Run(game, level, frames, fps, input);
         }
 
-        static int Run(Type engine, string level, int frames, int fps, Queue<(string hook, string arg)> input)
+        static int Run(Assembly game, string level, int frames, int fps, Queue<(string option, string arg)> input)
         {
+            var engine = game.GetType("AldaRix.EngineFramework", true);
             try
             {
                 Call(engine, "OnApplicationStart");
@@ -145,12 +149,12 @@ namespace Host
                 {
                     if (input.Count > 0)
                     {
-                        var (hook, arg) = input.Dequeue();
-                        var parts = arg?.Split(':', ',');
-                        var parameters = engine.GetMethod(hook, Hook).GetParameters();
-                        Call(engine, hook, parameters.Length == 0 ? new object[0] : parameters.Length == 1
-                            ? new[] { Activator.CreateInstance(parameters[0].ParameterType, float.Parse(parts[0], CultureInfo.InvariantCulture), float.Parse(parts[1], CultureInfo.InvariantCulture)) }
-                            : new[] { parts[0], Convert.ChangeType(parts[1], parameters[1].ParameterType, CultureInfo.InvariantCulture) });
+                        var (option, arg) = input.Dequeue();
+                        if (option != null)
+                        {
+                            Console.WriteLine("[Host] frame {0}: {1}", frame, option + (arg == null ? "" : " " + arg));
+                            Deliver(game, option, arg);
+                        }
                     }
                     Call(engine, "OnUpdate");
                     if (fps > 0)
@@ -164,8 +168,102 @@ namespace Host
                 Console.Error.WriteLine("Host: a hook threw: " + e.InnerException);
                 return 1;
             }
+            catch (ArgumentException e)
+            {
+                Console.Error.WriteLine("Host: " + e.Message);
+                return 1;
+            }
         }
 
-        static void Call(Type engine, string hook, params object[] args) => engine.GetMethod(hook, Hook).Invoke(null, args);
+        /// <summary>
+        /// Hands one input item to the game as the engine does: to EngineFramework's input hooks, to
+        /// what Input reports from the next frame on, to the console's handlers, or to a widget's own
+        /// event callback.
+        /// </summary>
+        public static void Deliver(Assembly game, string option, string arg)
+        {
+            Type engine = game.GetType("AldaRix.EngineFramework", true), keys = game.GetType("ZalbeRia.Input", true);
+            string[] parts = arg?.Split(new[] { ':' }, 2);
+            switch (option)
+            {
+                case "--key": Call(engine, "OnPCInputKey", parts[0], int.Parse(parts[1])); break;
+                case "--axis":
+                    Call(engine, "OnPCInputAxis", parts[0], Single(parts[1]));
+                    Call(keys, "OnAxis", parts[0], Single(parts[1]));
+                    break;
+                case "--click": Call(engine, "OnSlateClick", Vector(game, arg)); break;
+                case "--pause": Call(engine, "OnApplicationPaused"); break;
+                case "--resume": Call(engine, "OnApplicationResume"); break;
+                case "--hold": case "--release": Call(keys, "OnKey", Enum.Parse(game.GetType("ZalbeRia.KeyCode", true), arg), option == "--hold"); break;
+                case "--touch":
+                    var touch = arg.Split(':');
+                    Call(keys, "OnTouch", int.Parse(touch[0]), Vector(game, touch[1]), Enum.Parse(game.GetType("ZalbeRia.TouchPhase", true), touch[2]));
+                    break;
+                case "--command": Call(game.GetType("ZalbeRia.Application", true), "OnConsoleCommand", arg); break;
+                case "--type":
+                    // The typed text goes into the widget, which then tells its listeners.
+                    var box = Widget(game, parts[0]);
+                    box.GetType().GetProperty("text").SetValue(box, parts[1]);
+                    Callback(box, "OnTextChangedCallback").Invoke(null, new[] { box, parts[1] });
+                    break;
+                case "--press":
+                    var widget = Widget(game, parts[0]);
+                    MethodInfo callback;
+                    if ((callback = Callback(widget, "OnUIEventCallback")) != null)
+                        callback.Invoke(null, new[] { widget, Enum.Parse(callback.GetParameters()[1].ParameterType, parts.Length > 1 ? parts[1] : "OnClick") });
+                    else if ((callback = Callback(widget, "OnCheckBoxStateChanged")) != null)
+                        callback.Invoke(null, new[] { widget, !(bool)widget.GetType().GetProperty("isChecked").GetValue(widget) });
+                    else if ((callback = Callback(widget, "OnClickHandle")) != null)
+                    {
+                        // An image is tapped, at the point given in it: pressed and let go at once.
+                        var at = parts.Length > 1 ? Vector(game, parts[1]) : Activator.CreateInstance(game.GetType("ZalbeRia.Vector2", true));
+                        var still = Activator.CreateInstance(at.GetType());
+                        callback.Invoke(null, new[] { widget, at, still, at });
+                        Callback(widget, "OnClickUpHandle").Invoke(null, new[] { widget, at, still });
+                    }
+                    else
+                        throw new ArgumentException(parts[0] + " is " + widget.GetType().Name + ", which takes no press");
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The widget named by "VIEW/NAME[/NAME...]": VIEW an open view's UIViewID, by name or number,
+        /// then each NAME looked up in the widget before it, from the view's main window on.
+        /// </summary>
+        static object Widget(Assembly game, string path)
+        {
+            var names = path.Split('/');
+            var ids = game.GetType("AldaRix.GameFramework.UIViewID", true);
+            var manager = game.GetType("AldaRix.GameFramework.UIViewManager", true).GetProperty("Instance").GetValue(null);
+            object widget = manager.GetType().GetMethod("GetView", new[] { typeof(int), typeof(bool) })
+                .Invoke(manager, new object[] { int.TryParse(names[0], out int id) ? id : (int)Enum.Parse(ids, names[0]), true });
+            widget = widget?.GetType().GetProperty("MainWindow").GetValue(widget);
+            foreach (var name in names.Skip(1))
+                widget = widget?.GetType().GetMethod("GetWidgetByName").Invoke(widget, new object[] { name });
+            return widget ?? throw new ArgumentException("no widget " + path + " in an open view");
+        }
+
+        // The widget's own event callback: a static method of its class or a base class taking it first.
+        static MethodInfo Callback(object widget, string name)
+        {
+            for (var type = widget.GetType(); type != null; type = type.BaseType)
+            {
+                var method = type.GetMethod(name, Hook | BindingFlags.DeclaredOnly);
+                if (method != null)
+                    return method;
+            }
+            return null;
+        }
+
+        static float Single(string text) => float.Parse(text, CultureInfo.InvariantCulture);
+
+        static object Vector(Assembly game, string xy)
+        {
+            var parts = xy.Split(',');
+            return Activator.CreateInstance(game.GetType("ZalbeRia.Vector2", true), Single(parts[0]), Single(parts[1]));
+        }
+
+        static void Call(Type type, string hook, params object[] args) => type.GetMethod(hook, Hook).Invoke(null, args);
     }
 }

@@ -21,6 +21,11 @@ namespace PELLAREX
         public object userData;
 
         protected readonly List<Widget> mChildren = new List<Widget>();
+        /// <summary>
+        /// The last handle given to a widget made from a view file; widget handles are numbered
+        /// apart from the actor and component handles of GameObjectNative.
+        /// </summary>
+        private static long mLastHandle = 1L << 40;
 
         public UIVisibility Visibility
         {
@@ -192,13 +197,15 @@ namespace PELLAREX
 
         /// <summary>
         /// Holds the widgets a view file names: each element is a PELLAREX widget type, its Name
-        /// attribute the widget's name, its elements the widget's children.
+        /// attribute the widget's name, its elements the widget's children. Each widget is bound to
+        /// a handle of its own, as the native side binds the widgets it makes.
         /// </summary>
         internal void AddChildren(System.Xml.Linq.XElement view)
         {
             foreach (var element in view.Elements())
             {
-                var child = (Widget)Activator.CreateInstance(typeof(Widget).Assembly.GetType("PELLAREX." + element.Name.LocalName, true));
+                var child = (Widget)Activator.CreateInstance(typeof(Widget).Assembly.GetType("PELLAREX." + element.Name.LocalName, true), true);
+                child.m_CachedPtr = (IntPtr)(++mLastHandle);
                 child.name = (string)element.Attribute("Name");
                 child.AddChildren(element);
                 mChildren.Add(child);
