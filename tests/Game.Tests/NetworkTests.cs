@@ -39,5 +39,35 @@ namespace Game.Tests
             Assert.Equal((int)TCPGameServerCmds.CMD_SPR_QUERY_PINCHVALUE, got[1].CmdID);
             Assert.Equal(new[] { "42", "7" }, got[1].fields);
         }
+
+        [Fact]
+        public void RoleDataWithBagGoodsArrivesWholeThroughThePacketCode()
+        {
+            var client = new TCPClient();
+            var got = new List<SocketConnectEventArgs>();
+            client.SocketEventHandler = (sender, e) => got.Add(e);
+            var reader = new TCPInPacket(client);
+
+            var role = new RoleData { RoleID = 7, OccupationID = 2, MapCode = 1, PosX = 1050, PosY = 950, GoodsDataList = new List<GoodsData>
+            {
+                new GoodsData { Id = 11, GoodsID = 1001, GCount = 1, BagIndex = 0, ExcellenceDic = new Dictionary<long, double> { { 3, 1.5 } } },
+                new GoodsData { Id = 12, GoodsID = 1002, GCount = 5, BagIndex = 1, WashProps = new List<int> { 4, 9 } },
+            } };
+            byte[] body = DataHelper.ObjectToBytes(role);
+            var packet = TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, body, 0, body.Length, (int)TCPGameServerCmds.CMD_INIT_GAME);
+            System.Array.Copy(packet.PackBuffer, reader.SocketReceiveBuffer, packet.PacketDataSize);
+            reader.AssembleProtocol(packet.PacketDataSize);
+            client.ProcessEventsMainThread();
+
+            var e = Assert.Single(got);
+            var read = DataHelper.BytesToObject<RoleData>(e.bytesData, 0, e.bytesData.Length);
+            Assert.Equal(7, read.RoleID);
+            Assert.Equal(1050, read.PosX);
+            Assert.Equal(new[] { 1001, 1002 }, read.GoodsDataList.Select(g => g.GoodsID));
+            Assert.Equal(5, read.GoodsDataList[1].GCount);
+            Assert.Equal(1, read.GoodsDataList[1].BagIndex);
+            Assert.Equal(1.5, read.GoodsDataList[0].ExcellenceDic[3]);
+            Assert.Equal(new[] { 4, 9 }, read.GoodsDataList[1].WashProps);
+        }
     }
 }
