@@ -1,11 +1,12 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// Map loading states.
+    /// Map loading states, as LoadingMapModule.MapLoadState holds them once a load has ended; 0 is
+    /// a load still running.
     /// </summary>
     public enum StateLoading
     {
-        EN_STATE_COMPLETE,
-        EN_STATE_ERROR
+        EN_STATE_COMPLETE = 1,
+        EN_STATE_ERROR = -1
     }
 }
