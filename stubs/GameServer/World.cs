@@ -1,0 +1,340 @@
+// Stands in for the game's login and game server: its accounts, roles and their positions, kept in
+// memory, and the answer to each command, worked out from what the client sent and what it holds.
+// Text bodies are fields joined by ':' (a negative first field is a refusal); protobuf bodies are the
+// client's own Server.Data classes. A command it does not know is logged and left unanswered.
+//
+// Sign-in, in the protocol's text form:
+//   CMD_LOGIN_ON2   client: verSign:uid:uname:unixSeconds:isAdult:token:serverID
+//                   server: uid:uname:token:isAdult   (token: new for this sign-in, asked back in CMD_LOGIN_ON)
+//   refusals: -1 no account name, -2 wrong protocol version or malformed, -3 another server's id.
+//
+// The role step, in the protocol's text form:
+//   CMD_ROLE_LIST   client: uid:serverID
+//                   server: count{:roleID:occupation:sex:level:name}   (count roles follow)
+//   CMD_CREATE_ROLE client: uid:sex:occupation:name
+//                   server: roleID:occupation:sex:level:name
+//   refusals: -1 not signed in as uid, -2 malformed request, -3 name empty or taken.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using AldaRix.Network;
+using Server.Data;
+using Server.Tools;
+
+namespace GameServer
+{
+    public class Account
+    {
+        public string UserID;
+        public string UserName;
+        public string Token;
+        public int IsAdult;
+        public readonly List<Role> Roles = new List<Role>();
+    }
+
+    public class Role
+    {
+        public long RoleID;
+        public string Name;
+        public int Sex;
+        public int Occupation;
+        public int Level = 1;
+        public int MapCode;
+        public int PosX;
+        public int PosY;
+        public int Direction;
+        public long LifeV;
+        public long MaxLifeV;
+        public List<GoodsData> Goods = new List<GoodsData>();
+        public Dictionary<int, int> CommonParams = Enum.GetValues(typeof(RoleCommonUseIntParamsIndexs)).Cast<int>().Distinct().ToDictionary(k => k, k => 0);
+        public PlayerSysSettingData Settings = new PlayerSysSettingData { medicineData = new MedicineData() };
+        /// <summary>
+        /// Set once the role has been in the game (CMD_PLAY_GAME).
+        /// </summary>
+        public bool Entered;
+
+        public string ToFields()
+        {
+            return string.Join(":", RoleID, Occupation, Sex, Level, Name);
+        }
+    }
+
+    public class World
+    {
+        public const int VerSign = 20140624;
+
+        /// <summary>
+        /// This server's id, as the client's direct-connect setting names it.
+        /// </summary>
+        public readonly int ServerID;
+
+        public World(int serverID)
+        {
+            ServerID = serverID;
+        }
+
+        /// <summary>
+        /// Where a new role stands: map code and position in centimetres.
+        /// </summary>
+        public int StartMapCode = 1, StartPosX = 1050, StartPosY = 1050;
+
+        /// <summary>
+        /// What a new role carries in its bag: goods id and count.
+        /// </summary>
+        public int[][] StartGoods = { new[] { 1001, 1 }, new[] { 1002, 5 } };
+
+        public long StartLife = 1000;
+
+        /// <summary>
+        /// The day the server opened: the day it started.
+        /// </summary>
+        public readonly DateTime OpenDay = DateTime.Today;
+
+        private readonly Dictionary<string, Account> mAccounts = new Dictionary<string, Account>();
+        private readonly List<Connection> mConnections = new List<Connection>();
+        private long mLastRoleID;
+        private long mLastGoodsDbID;
+
+        public static void Log(string text)
+        {
+            Console.WriteLine("GameServer: " + text);
+            Console.Out.Flush();
+        }
+
+        private static void Answered(Connection c, TCPGameServerCmds cmd, string what)
+        {
+            Answered(c, cmd.ToString(), cmd, what);
+        }
+
+        /// <summary>
+        /// name tells a command apart from the other names its number has (CMD_SPR_MOVE is also CMD_ACTION).
+        /// </summary>
+        private static void Answered(Connection c, string name, TCPGameServerCmds cmd, string what)
+        {
+            Log("answered " + name + " (" + (int)cmd + ") to connection " + c.ID + ": " + what);
+        }
+
+        public void Closed(Connection c)
+        {
+            lock (this)
+                mConnections.Remove(c);
+            Log("connection " + c.ID + " closed" + (c.Role != null ? " (role " + c.Role.RoleID + " at " + c.Role.MapCode + ":" + c.Role.PosX + "," + c.Role.PosY + ")" : ""));
+        }
+
+        public void Handle(Connection c, int cmd, byte[] body)
+        {
+            lock (this)
+            {
+                if (!mConnections.Contains(c))
+                    mConnections.Add(c);
+                string[] fields = new UTF8Encoding(false).GetString(body).Split(':');
+                switch ((TCPGameServerCmds)cmd)
+                {
+                    case TCPGameServerCmds.CMD_LOGIN_ON2: LoginOn2(c, fields); return;
+                    case TCPGameServerCmds.CMD_LOGIN_ON: LoginOn(c, DataHelper.BytesToObject<RoleLoginOnReq>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SYNC_EMPTY:
+                        if (c.Account != null && fields[0] == c.Account.UserID)
+                        {
+                            c.Send(TCPGameServerCmds.CMD_SYNC_EMPTY, c.Account.UserID + ":" + DateTime.Now.Ticks);
+                            Answered(c, TCPGameServerCmds.CMD_SYNC_EMPTY, "heartbeat of " + c.Account.UserID);
+                            return;
+                        }
+                        break;
+                    case TCPGameServerCmds.CMD_ROLE_LIST: RoleList(c, fields); return;
+                    case TCPGameServerCmds.CMD_CREATE_ROLE: CreateRole(c, fields); return;
+                    case TCPGameServerCmds.CMD_INIT_GAME: InitGame(c, DataHelper.BytesToObject<InitGameReq>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SYNC_TIME:
+                        {
+                            var req = DataHelper.BytesToObject<SyncTimeReq>(body, 0, body.Length);
+                            var rsp = new SyncTimeRsp { roleId = req.roleId, oldTicks = req.ticks, serverTicks = DateTime.Now.Ticks };
+                            c.Send(TCPGameServerCmds.CMD_SYNC_TIME, DataHelper.ObjectToBytes(rsp));
+                            Answered(c, TCPGameServerCmds.CMD_SYNC_TIME, "server ticks " + rsp.serverTicks + " for client ticks " + rsp.oldTicks);
+                            return;
+                        }
+                    case TCPGameServerCmds.CMD_PLAY_GAME:
+                        {
+                            var req = DataHelper.BytesToObject<CSPlayGameReq>(body, 0, body.Length);
+                            if (c.Role == null || req.roleId != c.Role.RoleID)
+                                break;
+                            var rsp = new SCPlayGameRsp { roleId = c.Role.RoleID, firstEnter = (byte)(c.Role.Entered ? 0 : 1) };
+                            c.Role.Entered = true;
+                            c.Playing = true;
+                            c.Send(TCPGameServerCmds.CMD_PLAY_GAME, DataHelper.ObjectToBytes(rsp));
+                            Answered(c, TCPGameServerCmds.CMD_PLAY_GAME, "role " + rsp.roleId + " plays, first entry " + rsp.firstEnter);
+                            return;
+                        }
+                    case TCPGameServerCmds.CMD_SPR_CHECK:
+                        {
+                            var req = DataHelper.BytesToObject<CheckMsgReq>(body, 0, body.Length);
+                            var rsp = new CheckMsgRsp { flag = c.Role != null && req.roleId == c.Role.RoleID ? 0 : 1 };
+                            c.Send(TCPGameServerCmds.CMD_SPR_CHECK, DataHelper.ObjectToBytes(rsp));
+                            Answered(c, TCPGameServerCmds.CMD_SPR_CHECK, "heartbeat " + req.frameCount + " of role " + req.roleId + ", flag " + rsp.flag);
+                            return;
+                        }
+                    case TCPGameServerCmds.CMD_SPR_MOVE: Move(c, DataHelper.BytesToObject<CSSpriteMoveData>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_CHAT:
+                    case TCPGameServerCmds.CMD_SPR_CHAT_NEW:
+                        if (c.Role != null)
+                        {
+                            Chat(c, DataHelper.BytesToObject<ChatMsgData>(body, 0, body.Length));
+                            return;
+                        }
+                        break;
+                }
+                Log("not answered: " + (TCPGameServerCmds)cmd + " (" + cmd + ") from connection " + c.ID + ", " + body.Length + " bytes");
+            }
+        }
+
+        private void LoginOn2(Connection c, string[] fields)
+        {
+            // verSign:uid:uname:unixSeconds:isAdult:token:serverID
+            int result = 0, isAdult = 0;
+            if (fields.Length < 7 || fields[0] != VerSign.ToString())
+                result = -2;
+            else if (string.IsNullOrEmpty(fields[1].Trim()))
+                result = -1;
+            else if (fields[6] != ServerID.ToString())
+                result = -3;
+            if (result < 0)
+            {
+                c.Send(TCPGameServerCmds.CMD_LOGIN_ON2, result.ToString());
+                Answered(c, TCPGameServerCmds.CMD_LOGIN_ON2, "refused " + result);
+                return;
+            }
+            int.TryParse(fields[4], out isAdult);
+            string uid = fields[1].Trim();
+            Account account;
+            bool created = !mAccounts.TryGetValue(uid, out account);
+            if (created)
+                mAccounts[uid] = account = new Account { UserID = uid };
+            account.UserName = fields[2].Trim();
+            account.IsAdult = isAdult;
+            account.Token = Guid.NewGuid().ToString("N");
+            c.Send(TCPGameServerCmds.CMD_LOGIN_ON2, string.Join(":", account.UserID, account.UserName, account.Token, account.IsAdult));
+            Answered(c, TCPGameServerCmds.CMD_LOGIN_ON2, "account " + uid + (created ? " (new)" : "") + " signed in, token " + account.Token);
+        }
+
+        private void LoginOn(Connection c, RoleLoginOnReq req)
+        {
+            Account account;
+            bool known = req.userID != null && mAccounts.TryGetValue(req.userID, out account) && account.Token == req.userToken;
+            var rsp = new RoleLoginOnRsp { userId = req.userID, result = known ? 1 : -1 };
+            if (known)
+                c.Account = mAccounts[req.userID];
+            c.Send(TCPGameServerCmds.CMD_LOGIN_ON, DataHelper.ObjectToBytes(rsp));
+            Answered(c, TCPGameServerCmds.CMD_LOGIN_ON, "account " + req.userID + ", result " + rsp.result);
+        }
+
+        private bool SignedInAs(Connection c, string uid)
+        {
+            return c.Account != null && c.Account.UserID == uid;
+        }
+
+        private void RoleList(Connection c, string[] fields)
+        {
+            string answer;
+            if (!SignedInAs(c, fields[0]))
+                answer = "-1";
+            else
+                answer = string.Join(":", new[] { c.Account.Roles.Count.ToString() }.Concat(c.Account.Roles.Select(r => r.ToFields())));
+            c.Send(TCPGameServerCmds.CMD_ROLE_LIST, answer);
+            Answered(c, TCPGameServerCmds.CMD_ROLE_LIST, answer);
+        }
+
+        private void CreateRole(Connection c, string[] fields)
+        {
+            // uid:sex:occupation:name
+            int sex = -1, occupation = -1;
+            string answer;
+            if (!SignedInAs(c, fields[0]))
+                answer = "-1";
+            else if (fields.Length != 4 || !int.TryParse(fields[1], out sex) || !int.TryParse(fields[2], out occupation) || sex < 0 || occupation < 0)
+                answer = "-2";
+            else if (fields[3].Trim().Length == 0 || mAccounts.Values.Any(a => a.Roles.Any(r => r.Name == fields[3].Trim())))
+                answer = "-3";
+            else
+            {
+                var role = new Role
+                {
+                    RoleID = ++mLastRoleID, Name = fields[3].Trim(), Sex = sex, Occupation = occupation,
+                    MapCode = StartMapCode, PosX = StartPosX, PosY = StartPosY, LifeV = StartLife, MaxLifeV = StartLife,
+                };
+                for (int i = 0; i < StartGoods.Length; i++)
+                    role.Goods.Add(new GoodsData { Id = ++mLastGoodsDbID, GoodsID = StartGoods[i][0], GCount = StartGoods[i][1], BagIndex = i });
+                c.Account.Roles.Add(role);
+                answer = role.ToFields();
+            }
+            c.Send(TCPGameServerCmds.CMD_CREATE_ROLE, answer);
+            Answered(c, TCPGameServerCmds.CMD_CREATE_ROLE, answer);
+        }
+
+        private void InitGame(Connection c, InitGameReq req)
+        {
+            // strValue: roleID|appVersion|sdkToken
+            long roleID;
+            Role role = null;
+            if (c.Account != null && req.userId == c.Account.UserID && req.strValue != null && long.TryParse(req.strValue.Split('|')[0], out roleID))
+                role = c.Account.Roles.FirstOrDefault(r => r.RoleID == roleID);
+            RoleData data;
+            if (role == null)
+                data = new RoleData { RoleID = -1 };
+            else
+            {
+                c.Role = role;
+                data = new RoleData
+                {
+                    RoleID = role.RoleID, ZoneID = ServerID, RoleName = role.Name, RoleSex = role.Sex, OccupationID = role.Occupation, Level = role.Level,
+                    MapCode = role.MapCode, PosX = role.PosX, PosY = role.PosY, RoleDirection = role.Direction,
+                    LifeV = role.LifeV, MaxLifeV = role.MaxLifeV, GoodsDataList = role.Goods, sysSettingData = role.Settings,
+                    KaiFuStartDay = OpenDay.ToString("yyyy-MM-dd"), RoleCommonUseIntPamams = role.CommonParams,
+                };
+            }
+            c.Send(TCPGameServerCmds.CMD_INIT_GAME, DataHelper.ObjectToBytes(data));
+            Answered(c, TCPGameServerCmds.CMD_INIT_GAME, role == null ? "no such role (" + req.strValue + ")"
+                : "role " + role.RoleID + " occupation " + role.Occupation + " on map " + role.MapCode + " at " + role.PosX + "," + role.PosY + ", " + role.Goods.Count + " goods");
+        }
+
+        private IEnumerable<Connection> InGame()
+        {
+            return mConnections.Where(x => x.Playing);
+        }
+
+        private void Move(Connection c, CSSpriteMoveData move)
+        {
+            if (c.Role == null || move.roleID != c.Role.RoleID)
+            {
+                Log("not answered: CMD_SPR_MOVE of role " + move.roleID + " from connection " + c.ID);
+                return;
+            }
+            c.Role.PosX = move.toX;
+            c.Role.PosY = move.toY;
+            var notify = new SCSpriteNotifyOtherMoveData
+            {
+                roleID = move.roleID, mapCode = c.Role.MapCode, action = move.action, toX = move.toX, toY = move.toY,
+                extAction = move.extAction, fromX = move.fromX, fromY = move.fromY, pathString = move.pathString,
+            };
+            byte[] bytes = DataHelper.ObjectToBytes(notify);
+            var to = InGame().ToList();
+            foreach (var other in to)
+                other.Send(TCPGameServerCmds.CMD_SPR_MOVE, bytes);
+            Answered(c, nameof(TCPGameServerCmds.CMD_SPR_MOVE), TCPGameServerCmds.CMD_SPR_MOVE, "role " + move.roleID + " to " + move.toX + "," + move.toY + ", relayed to " + to.Count + " clients");
+        }
+
+        private void Chat(Connection c, ChatMsgData msg)
+        {
+            msg.FromRoleID = c.Role.RoleID;
+            msg.FromRoleName = c.Role.Name;
+            msg.Occupation = c.Role.Occupation;
+            msg.RoleSex = c.Role.Sex;
+            msg.Level = c.Role.Level;
+            msg.FromRoleZoneID = ServerID;
+            msg.ChatSendTime = DateTime.Now.Ticks / 10000;
+            byte[] bytes = DataHelper.ObjectToBytes(msg);
+            var to = InGame().ToList();
+            foreach (var other in to)
+                other.Send(TCPGameServerCmds.CMD_SPR_CHAT, bytes);
+            Answered(c, TCPGameServerCmds.CMD_SPR_CHAT, "chat of role " + c.Role.RoleID + " on channel " + msg.ChatIndex + ", relayed to " + to.Count + " clients");
+        }
+    }
+}
