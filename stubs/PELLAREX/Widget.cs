@@ -198,7 +198,7 @@ namespace PELLAREX
         {
             foreach (var element in view.Elements())
             {
-                var child = (Widget)Activator.CreateInstance(typeof(Widget).Assembly.GetType("PELLAREX." + element.Name.LocalName, true));
+                var child = (Widget)Activator.CreateInstance(typeof(Widget).Assembly.GetType("PELLAREX." + element.Name.LocalName, true), true);
                 child.name = (string)element.Attribute("Name");
                 child.AddChildren(element);
                 mChildren.Add(child);

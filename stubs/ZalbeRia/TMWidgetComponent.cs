@@ -1,4 +1,5 @@
 // Stands in for the engine's managed API: a UI widget shown in the world; the native side draws it.
+// Its template's widgets are found by name as a prefab's are (PELLAREX.PrefabWidget).
 using System;
 using System.Runtime.CompilerServices;
 using PELLAREX;
@@ -7,14 +8,22 @@ namespace ZalbeRia
 {
     public class TMWidgetComponent : SceneComponent
     {
+        private PrefabWidget mTemplate;
+
+        /// <summary>
+        /// templatePath names the template asset as "UI/Dir/Name.Name"; its widgets come from the
+        /// view file of "/Game/UI/Dir/Name".
+        /// </summary>
         public void LoadTemplate(string templatePath)
         {
             Internal_LoadTemplate(m_CachedPtr, templatePath);
+            int dot = templatePath.LastIndexOf('.');
+            mTemplate = PrefabWidget.LoadUI("/Game/" + (dot < 0 ? templatePath : templatePath.Substring(0, dot)));
         }
 
         public Widget FindWidgetByName(string widgetName)
         {
-            return Internal_FindWidgetByName(m_CachedPtr, widgetName);
+            return mTemplate != null ? mTemplate.GetWidgetByName(widgetName) : Internal_FindWidgetByName(m_CachedPtr, widgetName);
         }
 
         public void SetDrawSize(float width, float height)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ZalbeRia;
 using AldaRix.Grid;
 using AldaRix.SceneNav3D;
@@ -16,9 +17,10 @@ namespace AldaRix.GameCore
 public class RoleBodyContainer
 {
     /// <summary>
-    /// 缓存池
+    /// 缓存池: one list per occupation and sex
     /// </summary>
-    public static List<RoleBodyContainer>[][] mCachedPool;
+    public static List<RoleBodyContainer>[][] mCachedPool = Enumerable.Range(0, (int)Occupation.MaxOccupation)
+        .Select(o => new[] { new List<RoleBodyContainer>(), new List<RoleBodyContainer>() }).ToArray();
 
 
     /// <summary>
