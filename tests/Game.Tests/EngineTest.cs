@@ -1,3 +1,4 @@
+using AldaRix.GameFramework;
 using Xunit;
 using ZalbeRia;
 
@@ -15,6 +16,20 @@ namespace Game.Tests
         static EngineTest()
         {
             Host.InternalCalls.Register(typeof(GameObject).Assembly);
+        }
+
+        static bool appInitDone;
+
+        /// <summary>
+        /// A new MainGame; the app's one-time setup (OnAppInit fills static tables) runs once in
+        /// the test process.
+        /// </summary>
+        protected static void StartMainGame()
+        {
+            MainGame.Initialize();
+            if (!appInitDone)
+                MainGame.Instance.OnAppInit();
+            appInitDone = true;
         }
     }
 }

@@ -18,13 +18,12 @@ namespace Game.Tests
         [Fact]
         public void MainGameDrivesTheHotUpdateAssemblyAndTheLoginStageReachesTheLoginUI()
         {
-            MainGame.Initialize();
+            StartMainGame();
             var log = new StringWriter();
             TextWriter console = System.Console.Out;
             System.Console.SetOut(log);
             try
             {
-                MainGame.Instance.OnAppInit();
                 // As the update stage does once its version checks are done.
                 HotfixManager.MountStartDll();
                 HotfixManager.Instance.Init();

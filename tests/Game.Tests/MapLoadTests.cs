@@ -10,8 +10,7 @@ namespace Game.Tests
         [Fact]
         public void MapLoadStartedByTheLoadingModuleCompletesAndHandsOn()
         {
-            MainGame.Initialize();
-            MainGame.Instance.OnAppInit();
+            StartMainGame();
             var loading = ModuleManager.Instance.GetUILogic<LoadingMapModule>();
             loading.Open();
             loading.MapCode = 1;
