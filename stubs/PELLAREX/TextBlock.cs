@@ -1,4 +1,5 @@
-// Stands in for the engine's managed API: a plain text widget; the native side draws it.
+// Stands in for the engine's managed API: a plain text widget that keeps the text it is given
+// (empty until then); the native side draws it.
 using System;
 using System.Runtime.CompilerServices;
 
@@ -6,10 +7,16 @@ namespace PELLAREX
 {
     public class TextBlock : Widget
     {
+        private string mText = "";
+
         public string text
         {
-            get { return Internal_GetText(m_CachedPtr); }
-            set { Internal_SetText(m_CachedPtr, value); }
+            get { return mText; }
+            set
+            {
+                mText = value;
+                Internal_SetText(m_CachedPtr, value);
+            }
         }
 
         /// <summary>
@@ -20,8 +27,6 @@ namespace PELLAREX
             Internal_SetColor(m_CachedPtr, color);
         }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern string Internal_GetText(IntPtr self);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_SetText(IntPtr self, string text);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -1,6 +1,7 @@
 // Stands in for the engine's managed API: base of every UI widget. A widget keeps the children
-// it has been asked for, found by name, and the game's own data; layout and drawing are the
-// native side's.
+// it has been asked for, found by name, the game's own data, and the visibility (Visible unless
+// its view file says otherwise) and slot position it was given; layout and drawing are the native
+// side's.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -26,11 +27,20 @@ namespace PELLAREX
         /// apart from the actor and component handles of GameObjectNative.
         /// </summary>
         private static long mLastHandle = 1L << 40;
+        private UIVisibility mVisibility = UIVisibility.Visible;
+        private Vector2 mSlotPosition;
 
+        /// <summary>
+        /// The visibility last given, handed on to the native side to draw.
+        /// </summary>
         public UIVisibility Visibility
         {
-            get { return Internal_GetVisibility(m_CachedPtr); }
-            set { Internal_SetVisibility(m_CachedPtr, value); }
+            get { return mVisibility; }
+            set
+            {
+                mVisibility = value;
+                Internal_SetVisibility(m_CachedPtr, value);
+            }
         }
 
         /// <summary>
@@ -50,10 +60,17 @@ namespace PELLAREX
         /// </summary>
         public bool TrueVisiblity { get { return Internal_GetTrueVisibility(m_CachedPtr); } }
 
+        /// <summary>
+        /// The position last given in the parent's slot, handed on to the native side to lay out.
+        /// </summary>
         public Vector2 slotPosition
         {
-            get { Vector2 v; Internal_GetSlotPosition(m_CachedPtr, out v); return v; }
-            set { Internal_SetSlotPosition(m_CachedPtr, ref value); }
+            get { return mSlotPosition; }
+            set
+            {
+                mSlotPosition = value;
+                Internal_SetSlotPosition(m_CachedPtr, ref value);
+            }
         }
 
         public Vector2 slotSize
@@ -197,8 +214,10 @@ namespace PELLAREX
 
         /// <summary>
         /// Holds the widgets a view file names: each element is a PELLAREX widget type, its Name
-        /// attribute the widget's name, its elements the widget's children. Each widget is bound to
-        /// a handle of its own, as the native side binds the widgets it makes.
+        /// attribute the widget's name, its Visibility attribute (a UIVisibility name) how it
+        /// starts, its elements the widget's children. Each widget is bound to a handle of its own,
+        /// as the native side binds the widgets it makes; a list view also to the view file of its
+        /// entries, its Entry attribute.
         /// </summary>
         internal void AddChildren(System.Xml.Linq.XElement view)
         {
@@ -207,6 +226,11 @@ namespace PELLAREX
                 var child = (Widget)Activator.CreateInstance(typeof(Widget).Assembly.GetType("PELLAREX." + element.Name.LocalName, true), true);
                 child.m_CachedPtr = (IntPtr)(++mLastHandle);
                 child.name = (string)element.Attribute("Name");
+                var visibility = (string)element.Attribute("Visibility");
+                if (visibility != null)
+                    child.mVisibility = (UIVisibility)Enum.Parse(typeof(UIVisibility), visibility);
+                if (child is ListView)
+                    ListViewNative.Bind((ListView)child, (string)element.Attribute("Entry"));
                 child.AddChildren(element);
                 mChildren.Add(child);
             }
@@ -226,13 +250,9 @@ namespace PELLAREX
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern UIVisibility Internal_GetVisibility(IntPtr self);
-        [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_SetVisibility(IntPtr self, UIVisibility value);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern bool Internal_GetTrueVisibility(IntPtr self);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern void Internal_GetSlotPosition(IntPtr self, out Vector2 value);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_SetSlotPosition(IntPtr self, ref Vector2 value);
         [MethodImpl(MethodImplOptions.InternalCall)]

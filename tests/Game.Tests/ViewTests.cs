@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.Linq;
+using AldaRix.GameData;
+using AldaRix.GameFramework;
+using AldaRix.GameLogic;
+using Framework.Hotfix;
+using PELLAREX;
+using Server.Data;
+using Xunit;
+using ZalbeRia;
+
+namespace Game.Tests
+{
+    public class ViewTests : EngineTest
+    {
+        [Fact]
+        public void TheBagsListFillsItsRowsWithTheRolesGoods()
+        {
+            StartMainGame();
+            HotfixManager.MountStartDll();
+            HotfixManager.Instance.Init();
+            Global.Data = new GData();
+            Global.Data.CurrentSession.roleData = new RoleData { GoodsDataList = new List<GoodsData>
+            {
+                new GoodsData { Id = 1, GoodsID = 1001, GCount = 1, Binding = 1 },
+                new GoodsData { Id = 2, GoodsID = 1002, GCount = 5, Binding = 1 },
+            } };
+            // As NormalBagView.OnOpen finds its list in its layout and fills the bag's tab.
+            var bag = new NormalBagView();
+            bag.mMainWindow = PrefabWidget.LoadUI(bag.GetUIPath());
+            bag.mListView = bag.mMainWindow.GetWidgetByName("BagListView") as ListView;
+            bag.InitData(BagSystemConstDefine.BAG_DEFAULT_TAB);
+
+            // Two rows of five slots (BagSystem.xml), the goods first, higher ids before lower.
+            Assert.Equal(10, bag.listAllIcon.Count);
+            Assert.Equal(Enumerable.Range(1, 10), bag.listAllIcon.Select(icon => icon.Index));
+            Assert.Equal(new[] { 1002, 1001 }, bag.listAllIcon.Take(2).Select(icon => icon.GoodsDataObject.GoodsID));
+            Assert.Equal("5", bag.listAllIcon[0].mGoodsCountTextBlock.text);
+            Assert.All(bag.listAllIcon.Skip(2), icon => Assert.Null(icon.GoodsDataObject));
+        }
+
+        [Fact]
+        public void EnterOpensTheChatBoxAndEnterAgainClosesIt()
+        {
+            var game = typeof(GameObject).Assembly;
+            Global.Data = new GData();
+            Global.Data.CurrentSession.roleData = new RoleData { RoleName = "a" };
+            var joystick = new JoystickUIView();
+            PrefabWidget main = PrefabWidget.LoadUI(joystick.GetUIPath());
+            joystick.ChatPanel = main.GetWidgetByName("Chat") as CanvasPanel;
+            joystick.chatText = main.GetWidgetByName("TMEditableTextBox_Chat") as TMEditableTextBox;
+
+            // The box starts collapsed, so the first Enter opens it; it stays open while the key
+            // is up and the line is typed.
+            Host.Program.Deliver(game, "--hold", "Enter");
+            Time.InternalPreUpdate(false);
+            joystick.UpdateChat();
+            Assert.Equal(UIVisibility.SelfHitTestInvisible, joystick.ChatPanel.Visibility);
+            Host.Program.Deliver(game, "--release", "Enter");
+            joystick.chatText.text = "hi";
+            Time.InternalPreUpdate(false);
+            joystick.UpdateChat();
+            Assert.Equal(UIVisibility.SelfHitTestInvisible, joystick.ChatPanel.Visibility);
+
+            // The next Enter sends the line, which goes nowhere out of the game, and closes the box.
+            Host.Program.Deliver(game, "--hold", "Enter");
+            Time.InternalPreUpdate(false);
+            joystick.UpdateChat();
+            Assert.Equal(UIVisibility.Collapsed, joystick.ChatPanel.Visibility);
+            Host.Program.Deliver(game, "--release", "Enter");
+        }
+    }
+}
