@@ -18,6 +18,9 @@ namespace Game.Tests
             loading.OnMapChangeFinished = () => finished = true;
 
             loading.StartLoadingMap();
+            // The load is done; the module hands on once the loading view's 2 s have gone by.
+            ZalbeRia.Time.startTicks -= 2001 * System.TimeSpan.TicksPerMillisecond;
+            ZalbeRia.Time.InternalPreUpdate(false);
             loading.Update();
 
             Assert.True(finished);
