@@ -836,10 +836,12 @@ namespace Framework.Hotfix
         /// <summary>
         /// Looks up the receiver for this module type through ModuleManager, then calls the method
         /// on it. Which instance comes back, and whether one is created, is decided inside
-        /// ModuleManager.
+        /// ModuleManager. A type the hot-update assembly does not hold gives null.
         /// </summary>
         public override object InvokeModuleMethod(string rTypeName, string rMethodName, params object[] rArgs)
         {
+            if (!(mApp.GetType(rTypeName) is ILType))
+                return null;
             ILTypeInstance mUIILInstance = ModuleManager.Instance.GetHotfixUILogic(this.mApp, rTypeName);
 
             return mApp.Invoke(rTypeName, rMethodName, mUIILInstance, rArgs);
