@@ -1,4 +1,5 @@
-// Stands in for the engine's managed API: a mesh assembled from tagged skeletal parts; the native side assembles it.
+// Stands in for the engine's managed API: a mesh assembled from tagged skeletal parts, found by
+// their tags; the native side assembles it.
 using System;
 using System.Runtime.CompilerServices;
 
@@ -13,7 +14,7 @@ namespace ZalbeRia
 
         public SkeletalMeshComponent GetSkeletalMeshComponent(string partTag)
         {
-            return Internal_GetSkeletalMeshComponent(m_CachedPtr, partTag);
+            return Array.Find(gameObject.GetComponents<SkeletalMeshComponent>(), c => c.attachParent == this && c.componentTag == partTag);
         }
 
         public void ResetAllMeshes()
@@ -33,8 +34,6 @@ namespace ZalbeRia
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern SkeletalMeshComponent Internal_GetMasterSkeletalMeshComponent(IntPtr self);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern SkeletalMeshComponent Internal_GetSkeletalMeshComponent(IntPtr self, string partTag);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_ResetAllMeshes(IntPtr self);
         [MethodImpl(MethodImplOptions.InternalCall)]

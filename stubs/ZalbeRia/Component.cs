@@ -8,6 +8,12 @@ namespace ZalbeRia
         /// </summary>
         public GameObject gameObject;
 
+        /// <summary>
+        /// The name and tag the prefab gives the component, and the component it is a part of.
+        /// </summary>
+        internal string componentName, componentTag;
+        internal Component attachParent;
+
         public virtual void Destroy()
         {
             Destroy(this, 0f);

@@ -1,8 +1,11 @@
 // Stands in for the engine's managed API: an actor with a name, its components and its root
-// transform, kept here; creating and removing it is handed to the native side.
+// transform, kept here; creating and removing it is handed to the native side. A prefab's
+// components come from its file under the content folder.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.CompilerServices;
+using System.Xml.Linq;
 
 namespace ZalbeRia
 {
@@ -37,7 +40,24 @@ namespace ZalbeRia
         {
             var go = new GameObject(path);
             Internal_LoadPrefab(go.m_CachedPtr, path, async);
+            // The prefab "/Game/<path>" ships as Content/<path>.xml: one element a component of the
+            // element's type, with the name and tag it is found by, the parts of a mesh nested in it.
+            string file = Path.Combine(Application.streamingAssetsPath, path.Replace("/Game/", "") + ".xml");
+            if (File.Exists(file))
+                go.AddComponents(XElement.Load(file), null);
             return go;
+        }
+
+        private void AddComponents(XElement element, Component parent)
+        {
+            foreach (var e in element.Elements())
+            {
+                var component = AddComponent(typeof(GameObject).Assembly.GetType("ZalbeRia." + e.Name.LocalName, true));
+                component.componentName = (string)e.Attribute("name");
+                component.componentTag = (string)e.Attribute("tag");
+                component.attachParent = parent;
+                AddComponents(e, component);
+            }
         }
 
         /// <summary>
@@ -55,9 +75,14 @@ namespace ZalbeRia
 
         public T AddComponent<T>() where T : Component
         {
-            T component = (T)Activator.CreateInstance(typeof(T), true);
+            return (T)AddComponent(typeof(T));
+        }
+
+        private Component AddComponent(Type type)
+        {
+            var component = (Component)Activator.CreateInstance(type, true);
             component.gameObject = this;
-            component.m_CachedPtr = Internal_AddComponent(m_CachedPtr, typeof(T).Name);
+            component.m_CachedPtr = Internal_AddComponent(m_CachedPtr, type.Name);
             mComponents.Add(component);
             return component;
         }
@@ -93,12 +118,12 @@ namespace ZalbeRia
         /// </summary>
         public T GetComponentByName<T>(string componentName) where T : Component
         {
-            return Internal_GetComponentByName(m_CachedPtr, componentName) as T;
+            return mComponents.Find(c => c.componentName == componentName) as T;
         }
 
         public T GetComponentByTag<T>(string componentTag) where T : Component
         {
-            return Internal_GetComponentByTag(m_CachedPtr, componentTag) as T;
+            return mComponents.Find(c => c.componentTag == componentTag) as T;
         }
 
         /// <summary>
@@ -157,10 +182,6 @@ namespace ZalbeRia
         private static extern IntPtr Internal_AddComponent(IntPtr self, string typeName);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_SetActive(IntPtr self, bool value);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern Component Internal_GetComponentByName(IntPtr self, string componentName);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern Component Internal_GetComponentByTag(IntPtr self, string componentTag);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern bool Internal_AttachToSkeleton(IntPtr self, IntPtr parent, string socketName);
         [MethodImpl(MethodImplOptions.InternalCall)]
