@@ -19,8 +19,6 @@ namespace AldaRix.GameLogic
         /// </summary>
         private const int NewRoleOccupation = 0, NewRoleSex = 0;
 
-        private bool mPrivacyAcknowledged;
-
         public static void OpenLoginUI()
         {
             Debug.Log("[LoginLogic] OpenLoginUI account " + GameLoginManager.Contex.UserID);
@@ -61,9 +59,14 @@ namespace AldaRix.GameLogic
                 OpenLoginUI();
         }
 
+        /// <summary>
+        /// Whether the player has acknowledged the privacy notice; a failed SDK sign-in takes it back.
+        /// </summary>
+        public bool PrivacyAcknowledged { get; private set; }
+
         public void RecordPrivacyAcknowledged(bool agreed)
         {
-            mPrivacyAcknowledged = agreed;
+            PrivacyAcknowledged = agreed;
         }
 
         /// <summary>
