@@ -8,14 +8,16 @@ namespace Game.Tests
 {
     public class StartTests
     {
-        [Fact]
-        public void TheStartSignsInOnTheGameServerAndStandsInTheWorld()
+        /// <summary>
+        /// Runs the README's start: the server on a free port writes the client's ServerInfo and
+        /// runs the engine program with these options; the logo takes 10 s, the world is entered a
+        /// few seconds later. Checks that both end with 0 and gives their log.
+        /// </summary>
+        internal static string RunStart(string hostOptions)
         {
-            // As the README's start: the server on a free port writes the client's ServerInfo and
-            // runs the engine program; the logo takes 10 s, the world is entered a few seconds later.
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string args = "\"" + Path.Combine(dir, "GameServer.exe") + "\" --port 0 --serverinfo \"" + Path.Combine(dir, "Saved", "ServerInfo")
-                + "\" mono \"" + Path.Combine(dir, "Host.exe") + "\" --frames 1200 --fps 60";
+                + "\" mono \"" + Path.Combine(dir, "Host.exe") + "\" " + hostOptions;
             var start = new ProcessStartInfo("mono", args)
             {
                 WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
@@ -26,22 +28,29 @@ namespace Game.Tests
                 string log = server.StandardOutput.ReadToEnd();
                 Assert.True(server.WaitForExit(120000));
                 Assert.True(server.ExitCode == 0, log + error.Result);
-                // Sign-in on the login connection, then the game connection; the role step and
-                // CMD_INIT_GAME; the map's load finished and its data read; the leader at the
-                // server's position; the main UI views, the last opened by the CMD_PLAY_GAME reply.
-                int[] steps = new[] { "[LoginLogic] OpenLoginUI account tester", "TCPClient0 SocketConnected", "TCPClient1 SocketConnected",
-                    "[LoginLogic] CMD_ROLE_LIST 0 roles", "[LoginLogic] CMD_CREATE_ROLE 1", "[LoginLogic] CMD_INIT_GAME role 1",
-                    "InitNetwork Hook Game Protocol Handler", "parse air data", "Leader.Coordinate:1050,1050", "UIViewId:  900  Joystick",
-                    "UIViewId:  1000  TaskUIView", "UIViewId:  1800  MainUILeftTop", "OnApplicationQuit" }
-                    .Select(s => log.IndexOf(s, StringComparison.Ordinal)).ToArray();
-                Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), log);
-                Assert.DoesNotContain("[Exception]", log);
-                // What the server answered.
-                foreach (string answer in new[] { "answered CMD_LOGIN_ON2 (32023) to connection 1: account tester", "answered CMD_LOGIN_ON (80) to connection 2: account tester, result 1",
-                    "answered CMD_CREATE_ROLE (84) to connection 2: 1:0:0:1:tester", "answered CMD_INIT_GAME (86) to connection 2: role 1 occupation 0 on map 1 at 1050,1050",
-                    "answered CMD_PLAY_GAME (96) to connection 2: role 1 plays, first entry 1", "the client ended with 0" })
-                    Assert.Contains(answer, log);
+                return log;
             }
+        }
+
+        [Fact]
+        public void TheStartSignsInOnTheGameServerAndStandsInTheWorld()
+        {
+            string log = RunStart("--frames 1200 --fps 60");
+            // Sign-in on the login connection, then the game connection; the role step and
+            // CMD_INIT_GAME; the map's load finished and its data read; the leader at the
+            // server's position; the main UI views, the last opened by the CMD_PLAY_GAME reply.
+            int[] steps = new[] { "[LoginLogic] OpenLoginUI account tester", "TCPClient0 SocketConnected", "TCPClient1 SocketConnected",
+                "[LoginLogic] CMD_ROLE_LIST 0 roles", "[LoginLogic] CMD_CREATE_ROLE 1", "[LoginLogic] CMD_INIT_GAME role 1",
+                "InitNetwork Hook Game Protocol Handler", "parse air data", "Leader.Coordinate:1050,1050", "UIViewId:  900  Joystick",
+                "UIViewId:  1000  TaskUIView", "UIViewId:  1800  MainUILeftTop", "OnApplicationQuit" }
+                .Select(s => log.IndexOf(s, StringComparison.Ordinal)).ToArray();
+            Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), log);
+            Assert.DoesNotContain("[Exception]", log);
+            // What the server answered.
+            foreach (string answer in new[] { "answered CMD_LOGIN_ON2 (32023) to connection 1: account tester", "answered CMD_LOGIN_ON (80) to connection 2: account tester, result 1",
+                "answered CMD_CREATE_ROLE (84) to connection 2: 1:0:0:1:tester", "answered CMD_INIT_GAME (86) to connection 2: role 1 occupation 0 on map 1 at 1050,1050",
+                "answered CMD_PLAY_GAME (96) to connection 2: role 1 plays, first entry 1", "the client ended with 0" })
+                Assert.Contains(answer, log);
         }
     }
 }
