@@ -175,9 +175,10 @@ namespace GameServer
                     case TCPGameServerCmds.CMD_SPR_MOVE: Move(c, DataHelper.BytesToObject<CSSpriteMoveData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_CHAT:
                     case TCPGameServerCmds.CMD_SPR_CHAT_NEW:
+                    case TCPGameServerCmds.CMD_SPR_CHATMAP:
                         if (c.Role != null)
                         {
-                            Chat(c, DataHelper.BytesToObject<ChatMsgData>(body, 0, body.Length));
+                            Chat(c, (TCPGameServerCmds)cmd, DataHelper.BytesToObject<ChatMsgData>(body, 0, body.Length));
                             return;
                         }
                         break;
@@ -321,7 +322,12 @@ namespace GameServer
             Answered(c, nameof(TCPGameServerCmds.CMD_SPR_MOVE), TCPGameServerCmds.CMD_SPR_MOVE, "role " + move.roleID + " to " + move.toX + "," + move.toY + ", relayed to " + to.Count + " clients");
         }
 
-        private void Chat(Connection c, ChatMsgData msg)
+        /// <summary>
+        /// A line said on the map (CMD_SPR_CHATMAP) goes to the roles on the speaker's map; other
+        /// chat to every role in the game. Either way it goes out as CMD_SPR_CHAT, with the sender
+        /// filled in from the speaker's role.
+        /// </summary>
+        private void Chat(Connection c, TCPGameServerCmds cmd, ChatMsgData msg)
         {
             msg.FromRoleID = c.Role.RoleID;
             msg.FromRoleName = c.Role.Name;
@@ -331,10 +337,10 @@ namespace GameServer
             msg.FromRoleZoneID = ServerID;
             msg.ChatSendTime = DateTime.Now.Ticks / 10000;
             byte[] bytes = DataHelper.ObjectToBytes(msg);
-            var to = InGame().ToList();
+            var to = InGame().Where(x => cmd != TCPGameServerCmds.CMD_SPR_CHATMAP || x.Role.MapCode == c.Role.MapCode).ToList();
             foreach (var other in to)
                 other.Send(TCPGameServerCmds.CMD_SPR_CHAT, bytes);
-            Answered(c, TCPGameServerCmds.CMD_SPR_CHAT, "chat of role " + c.Role.RoleID + " on channel " + msg.ChatIndex + ", relayed to " + to.Count + " clients");
+            Answered(c, cmd, "chat of role " + c.Role.RoleID + " on channel " + msg.ChatIndex + " \"" + msg.Content + "\", relayed as CMD_SPR_CHAT to " + to.Count + " clients");
         }
     }
 }

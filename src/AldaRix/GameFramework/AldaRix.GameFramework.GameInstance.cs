@@ -1292,8 +1292,8 @@ namespace AldaRix.GameFramework
         }
 
         /// <summary>
-        /// Private chat (index 1) uses command 157. Every other index goes to the world channel on
-        /// 158.
+        /// Map chat (index 1) uses command 157 (CMD_SPR_CHATMAP). Every other index goes to the
+        /// world channel on 158.
         /// </summary>
         public void SpriteSendChat(int index, string fromRoleName, string toRoleName, string text, int chatType = 0, Server.Data.ChatMsgState chatState = ChatMsgState.Normal, string strFileID = "", float fLength = 0)
         {

@@ -27,8 +27,8 @@ namespace AldaRix.GameLogic
 		ZhanQuTrumpet,		//占区喇叭
         FightTeam,          //战趣组队频道
         Max,                //聊天频道总数
-        World2,
-        KuaFuChannel,
+        World2 = GeneralChannel,    //综合列表
+        KuaFuChannel = Max + 2,
         System_Buttom,
         System_Middle,
         Support,

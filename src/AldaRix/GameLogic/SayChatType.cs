@@ -5,6 +5,6 @@ namespace AldaRix.GameLogic
     /// </summary>
     public enum SayChatType
     {
-        SayChatMap
+        SayChatMap = 1,     // ENUM_ChatChannel.Map
     }
 }
