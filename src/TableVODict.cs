@@ -350,6 +350,10 @@ public class TableVODict
         //BagSystemVO
         xmlDict.Add(typeof(BagSystemVO).ToString(), "Config/BagSystem.xml");
         tagDict.Add(typeof(BagSystemVO).ToString(), "BagSystem");
+
+        //ExcellentExchangeVO
+        xmlDict.Add(typeof(ExcellentExchangeVO).ToString(), "Config/ExcellentExchange.xml");
+        tagDict.Add(typeof(ExcellentExchangeVO).ToString(), "ExcellentExchange");
         
         //ColorListVO
         xmlDict.Add(typeof(ColorListVO).ToString(), "Config/color.xml");

@@ -48,6 +48,7 @@ namespace Game.Tests
         [Fact]
         public void AHotModuleIsOneObjectThatTheGameAndTheHotSideShare()
         {
+            StartMainGame();
             HotfixManager.MountStartDll();
             HotfixManager.Instance.Init();
 

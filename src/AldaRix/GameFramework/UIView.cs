@@ -125,12 +125,9 @@ namespace AldaRix.GameFramework
         }
 
         /// <summary>
-        /// 切换场景时是否关闭界面 (views on the cached list stay open)
+        /// 切换场景时是否关闭界面 (set while a cached view stands closed by the switch)
         /// </summary>
-        public bool SwitchSceneIsCloseUI
-        {
-            get { return !UIViewManager.ListCacheViewId.Contains(ViewID) && !UIViewManager.ListNoCloseViewId.Contains(ViewID); }
-        }
+        public bool SwitchSceneIsCloseUI { get; private set; }
 
         public bool IsLoadUIIng()
         {
@@ -196,6 +193,7 @@ namespace AldaRix.GameFramework
 
         public void InternalOnSwitchScene(bool isOpen, params object[] parameters)
         {
+            SwitchSceneIsCloseUI = !isOpen;
             OnSwitchScene(isOpen, parameters);
         }
 
