@@ -14,6 +14,12 @@
 //   CMD_CREATE_ROLE client: uid:sex:occupation:name
 //                   server: roleID:occupation:sex:level:name
 //   refusals: -1 not signed in as uid, -2 malformed request, -3 name empty or taken.
+//
+// In the world: a role that enters the game (CMD_PLAY_GAME) and the roles already in the game on its
+// map are told of each other (CMD_OTHER_ROLE); a client that has made another role's sprite asks
+// where that role is (CMD_SPR_LOADALREADY); moves (CMD_SPR_MOVE) go to every client in the game and
+// a move's end (CMD_MOVEEND) sets the role's position; a closed connection's role leaves the others'
+// view (CMD_SPR_LEAVE).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,6 +52,10 @@ namespace GameServer
         public int Direction;
         public long LifeV;
         public long MaxLifeV;
+        /// <summary>
+        /// The role's last move while it is under way (until CMD_MOVEEND), or null.
+        /// </summary>
+        public CSSpriteMoveData Moving;
         public List<GoodsData> Goods = new List<GoodsData>();
         public Dictionary<int, int> CommonParams = Enum.GetValues(typeof(RoleCommonUseIntParamsIndexs)).Cast<int>().Distinct().ToDictionary(k => k, k => 0);
         public PlayerSysSettingData Settings = new PlayerSysSettingData { medicineData = new MedicineData() };
@@ -57,6 +67,18 @@ namespace GameServer
         public string ToFields()
         {
             return string.Join(":", RoleID, Occupation, Sex, Level, Name);
+        }
+
+        /// <summary>
+        /// What another client in view is told of this role (CMD_OTHER_ROLE).
+        /// </summary>
+        public RoleDataMini ToMini(int zoneID)
+        {
+            return new RoleDataMini
+            {
+                RoleID = RoleID, RoleName = Name, RoleSex = Sex, Occupation = Occupation, Level = Level, ZoneID = zoneID,
+                MapCode = MapCode, PosX = PosX, PosY = PosY, RoleDirection = Direction, LifeV = LifeV, MaxLifeV = MaxLifeV,
+            };
         }
     }
 
@@ -118,7 +140,12 @@ namespace GameServer
         public void Closed(Connection c)
         {
             lock (this)
+            {
                 mConnections.Remove(c);
+                if (c.Playing)
+                    foreach (var other in InView(c))
+                        other.Send(TCPGameServerCmds.CMD_SPR_LEAVE, DataHelper.ObjectToBytes(new LeaveMsg { ID = c.Role.RoleID }));
+            }
             Log("connection " + c.ID + " closed" + (c.Role != null ? " (role " + c.Role.RoleID + " at " + c.Role.MapCode + ":" + c.Role.PosX + "," + c.Role.PosY + ")" : ""));
         }
 
@@ -162,6 +189,11 @@ namespace GameServer
                             c.Playing = true;
                             c.Send(TCPGameServerCmds.CMD_PLAY_GAME, DataHelper.ObjectToBytes(rsp));
                             Answered(c, TCPGameServerCmds.CMD_PLAY_GAME, "role " + rsp.roleId + " plays, first entry " + rsp.firstEnter);
+                            foreach (var other in InView(c))
+                            {
+                                TellOfRole(c, other.Role);
+                                TellOfRole(other, c.Role);
+                            }
                             return;
                         }
                     case TCPGameServerCmds.CMD_SPR_CHECK:
@@ -173,6 +205,36 @@ namespace GameServer
                             return;
                         }
                     case TCPGameServerCmds.CMD_SPR_MOVE: Move(c, DataHelper.BytesToObject<CSSpriteMoveData>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_MOVEEND:
+                        {
+                            var end = DataHelper.BytesToObject<SCMoveEnd>(body, 0, body.Length);
+                            if (c.Role == null || end.RoleID != c.Role.RoleID)
+                                break;
+                            c.Role.PosX = end.ToMapX;
+                            c.Role.PosY = end.ToMapY;
+                            c.Role.Direction = end.ToDiection;
+                            c.Role.Moving = null;
+                            Log("CMD_MOVEEND (" + cmd + ") from connection " + c.ID + ": role " + end.RoleID + " stopped at " + end.ToMapX + "," + end.ToMapY);
+                            return;
+                        }
+                    case TCPGameServerCmds.CMD_SPR_LOADALREADY:
+                        {
+                            var req = DataHelper.BytesToObject<LoadAlreadyDataReq>(body, 0, body.Length);
+                            Role other = c.Role != null && req.RoleID == c.Role.RoleID ? InView(c).Select(x => x.Role).FirstOrDefault(r => r.RoleID == req.otherRoleID) : null;
+                            if (other == null)
+                                break;
+                            CSSpriteMoveData move = other.Moving;
+                            var rsp = new LoadAlreadyData
+                            {
+                                RoleID = other.RoleID, MapCode = other.MapCode, CurrentDirection = other.Direction,
+                                CurrentX = move != null ? move.fromX : other.PosX, CurrentY = move != null ? move.fromY : other.PosY,
+                                Action = move != null ? move.action : 0, ToX = move != null ? move.toX : -1, ToY = move != null ? move.toY : -1,
+                                ExtAction = move != null ? move.extAction : 0, StartMoveTicks = move != null ? move.startMoveTicks : 0, PathString = move?.pathString,
+                            };
+                            c.Send(TCPGameServerCmds.CMD_SPR_LOADALREADY, DataHelper.ObjectToBytes(rsp));
+                            Answered(c, nameof(TCPGameServerCmds.CMD_SPR_LOADALREADY), TCPGameServerCmds.CMD_SPR_LOADALREADY, "role " + other.RoleID + " at " + rsp.CurrentX + "," + rsp.CurrentY + (move != null ? ", moving to " + move.toX + "," + move.toY : ""));
+                            return;
+                        }
                     case TCPGameServerCmds.CMD_SPR_CHAT:
                     case TCPGameServerCmds.CMD_SPR_CHAT_NEW:
                         if (c.Role != null)
@@ -300,6 +362,20 @@ namespace GameServer
             return mConnections.Where(x => x.Playing);
         }
 
+        /// <summary>
+        /// The other connections in the game whose role is on this connection's role's map.
+        /// </summary>
+        private IEnumerable<Connection> InView(Connection c)
+        {
+            return InGame().Where(x => x != c && x.Role.MapCode == c.Role.MapCode);
+        }
+
+        private void TellOfRole(Connection c, Role role)
+        {
+            c.Send(TCPGameServerCmds.CMD_OTHER_ROLE, DataHelper.ObjectToBytes(role.ToMini(ServerID)));
+            Log("told connection " + c.ID + " (role " + c.Role.RoleID + ") of role " + role.RoleID + " " + role.Name + " at " + role.PosX + "," + role.PosY + " (CMD_OTHER_ROLE)");
+        }
+
         private void Move(Connection c, CSSpriteMoveData move)
         {
             if (c.Role == null || move.roleID != c.Role.RoleID)
@@ -309,6 +385,7 @@ namespace GameServer
             }
             c.Role.PosX = move.toX;
             c.Role.PosY = move.toY;
+            c.Role.Moving = move;
             var notify = new SCSpriteNotifyOtherMoveData
             {
                 roleID = move.roleID, mapCode = c.Role.MapCode, action = move.action, toX = move.toX, toY = move.toY,
@@ -318,7 +395,7 @@ namespace GameServer
             var to = InGame().ToList();
             foreach (var other in to)
                 other.Send(TCPGameServerCmds.CMD_SPR_MOVE, bytes);
-            Answered(c, nameof(TCPGameServerCmds.CMD_SPR_MOVE), TCPGameServerCmds.CMD_SPR_MOVE, "role " + move.roleID + " to " + move.toX + "," + move.toY + ", relayed to " + to.Count + " clients");
+            Answered(c, nameof(TCPGameServerCmds.CMD_SPR_MOVE), TCPGameServerCmds.CMD_SPR_MOVE, "role " + move.roleID + " from " + move.fromX + "," + move.fromY + " to " + move.toX + "," + move.toY + ", relayed to " + to.Count + " clients");
         }
 
         private void Chat(Connection c, ChatMsgData msg)

@@ -12,7 +12,12 @@ namespace ZalbeRia
         private static readonly List<Func<string, bool>> mCommandHandlers = new List<Func<string, bool>>();
 
         public static readonly string persistentDataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Saved");
-        public static readonly string streamingAssetsPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content");
+        /// <summary>
+        /// The Content folder beside the program, or the one that the environment variable
+        /// GAME_CONTENT names: another client of the same program with settings of its own (the
+        /// account it signs in with).
+        /// </summary>
+        public static readonly string streamingAssetsPath = Environment.GetEnvironmentVariable("GAME_CONTENT") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content");
 
         public static EPlatformID platformID { get { return EPlatformID.PC; } }
         public static string platform { get { return "Windows"; } }

@@ -39,6 +39,7 @@ namespace AldaRix.GameCore
             UpdateAllGuangMuState();
 
             EnableChangMap = true;
+            RoleVisibleManager.Instance.InitConfigs();
             LoadLeader(x, y, direction);
 
             mStarted = true;

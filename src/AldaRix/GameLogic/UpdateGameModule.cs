@@ -779,6 +779,7 @@ namespace AldaRix.GameLogic
                 }
 
                 UnifiedConfig.SpecialPara.Init("Config/specialpara.xml", "specialpara");
+                UIViewManager.ListCacheViewId.AddRange(UnifiedConfig.SpecialPara.GetIntArrData("CacheViewId"));
                 CameraConst.Init();
             }
             catch (Exception e) {

@@ -1,0 +1,34 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class WalkTests
+    {
+        [Fact]
+        public void TheJoystickWalksTheLeaderAroundTheWallAndTheServerRelaysEachMove()
+        {
+            // Map 1's wall stands in column 15 (x 1500-1599), rows 3-16 (y 300-1699); the leader
+            // starts at 1050,1050. The stick: +x into the wall, +y past its end, +x beyond it, -y behind it.
+            string log = StartTests.RunStart("--frames 1500 --fps 60 --wait 900 --axis Vertical:-1 --wait 90 --axis Vertical:0"
+                + " --axis Horizontal:1 --wait 90 --axis Horizontal:0 --axis Vertical:-1 --wait 90 --axis Vertical:0"
+                + " --axis Horizontal:-1 --wait 90 --axis Horizontal:0");
+            Assert.DoesNotContain("[Exception]", log);
+            var moves = Regex.Matches(log, @"answered CMD_SPR_MOVE \(92\) to connection \d+: role 1 from (\d+),(\d+) to (\d+),(\d+), relayed to 1 clients")
+                .Cast<Match>().Select(m => Enumerable.Range(1, 4).Select(g => int.Parse(m.Groups[g].Value)).ToArray()).ToList();
+            Assert.True(moves.Count >= 4, log);
+            Assert.Equal(new[] { 1050, 1050 }, moves[0].Take(2));
+            // The first move is cut short at the wall; each later one starts where the leader then stood.
+            Assert.True(moves[0][2] < 1500 && moves[0][3] == 1050, log);
+            Assert.True(moves.Select(m => m[0] * 10000 + m[1]).Distinct().Count() >= 4, log);
+            foreach (var m in moves)
+                for (int k = 0; k <= 20; k++)
+                {
+                    int x = m[0] + (m[2] - m[0]) * k / 20, y = m[1] + (m[3] - m[1]) * k / 20;
+                    Assert.False(x >= 1500 && x < 1600 && y >= 300 && y < 1700, "through the wall at " + x + "," + y);
+                }
+            Assert.Matches(@"CMD_MOVEEND \(93\) from connection \d+: role 1 stopped at (1[6-9]\d\d),\d+", log);
+        }
+    }
+}
