@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
@@ -8,6 +9,19 @@ namespace Game.Tests
 {
     public class ChatTests : EngineTest
     {
+        [Fact]
+        public void ALineTypedAndSentWithEnterGoesOutIsRelayedAndReadAndAnEmptyLineSendsNothing()
+        {
+            // Enter opens the chat box, the second Enter sends what was typed and closes it; the
+            // box opened again and emptied, its Enter sends nothing.
+            string log = StartTests.RunStart("--frames 1000 --fps 60 --wait 900 --hold Enter --release Enter --type Joystick/TMEditableTextBox_Chat:hello"
+                + " --hold Enter --release Enter --wait 20 --hold Enter --release Enter --type Joystick/TMEditableTextBox_Chat: --hold Enter --release Enter");
+            Assert.Single(Regex.Matches(log, "answered CMD_SPR_CHATMAP \\(157\\) to connection 2: chat of role 1 on channel 1 \"hello\", relayed as CMD_SPR_CHAT to 1 clients"));
+            // ChatModule's CMD_SPR_CHAT handler reads the relayed line.
+            Assert.Contains("聊天消息解析 : hello: 1:", log);
+            Assert.Equal(1, Regex.Matches(log, "CMD_SPR_CHATMAP").Count);
+        }
+
         [Fact]
         public void ALineSaidInTheJoystickViewsChatBoxComesBackAsTheSpeakersMapChat()
         {
