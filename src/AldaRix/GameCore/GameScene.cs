@@ -100,7 +100,7 @@ namespace AldaRix.GameCore
         public int mStartPressTick = 0;
 
         public static int MoveToCastingRecursiveCount;
-        public static RoadItem SameMapItem;
+        public static RoadItem SameMapItem = new RoadItem();
         public static bool StrikeBackTest;
 
         /// <summary>
