@@ -1,5 +1,5 @@
 // Stands in for the engine's native side of AsyncOperation (stubs/ZalbeRia/AsyncOperation.cs): a
-// load started through SceneManagerNative has finished, well, by the time the game first asks, as
+// load started through SceneManagerNative has finished by the time the game first asks, as
 // there is no map content to stream. stubs/Host registers these methods for AsyncOperation's
 // InternalCalls of the same names.
 using System;
