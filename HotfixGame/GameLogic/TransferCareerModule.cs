@@ -1,3 +1,4 @@
+using AldaRix.GameCore;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic
@@ -31,6 +32,19 @@ namespace AldaRix.GameLogic
         public bool IsNotOpenTransferUIThisLogin
         {
             get { return true; }
+        }
+
+        /// <summary>
+        /// Whether the leader stands in the job-change scene, where the main UI's menus, the bag
+        /// and the area map do not open; with isHintText the player is told so.
+        /// </summary>
+        public static bool CurrentIsTransferScene(bool isHintText)
+        {
+            if (MapGameModeUtil.GetMapSceneUIClass() != MapGameMode.ShiJieZhiZhu)
+                return false;
+            if (isHintText)
+                Super.HintMainText(Global.GetLang("TransferCareerSceneForbid"), false, false);
+            return true;
         }
 
         /// <summary>
