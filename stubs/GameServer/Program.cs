@@ -45,6 +45,7 @@ namespace GameServer
             }
 
             var world = new World(serverID);
+            new Billing(Billing.Port);
             new Thread(() =>
             {
                 while (true)
