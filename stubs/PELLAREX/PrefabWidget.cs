@@ -1,6 +1,6 @@
 // Stands in for the engine's managed API: a widget tree loaded from a UI prefab. Every loaded
-// prefab is kept until it is destroyed, so Dump can list them. A prefab's widgets come from its
-// view file under the content folder.
+// prefab is kept until it is destroyed, so Dump can list them with the text their widgets show. A
+// prefab's widgets come from its view file under the content folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,7 +27,8 @@ namespace PELLAREX
         }
 
         /// <summary>
-        /// Writes every loaded prefab and the children it holds to the console.
+        /// Writes every loaded prefab and the children it holds to the console, a text or rich text
+        /// widget with the text it shows.
         /// </summary>
         public static void Dump()
         {
@@ -35,7 +36,10 @@ namespace PELLAREX
             {
                 Console.WriteLine("{0} ({1} children)", widget.name, widget.mChildren.Count);
                 foreach (var child in widget.mChildren)
-                    Console.WriteLine("    {0} {1}", child.name, child.GetType().Name);
+                {
+                    string text = child is TextBlock ? ((TextBlock)child).text : child is TMRichTextBlock ? TMRichTextBlockNative.Get(child.m_CachedPtr) : null;
+                    Console.WriteLine("    {0} {1}{2}", child.name, child.GetType().Name, text != null ? " \"" + text + "\"" : "");
+                }
             }
         }
 

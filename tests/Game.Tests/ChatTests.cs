@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
@@ -10,16 +11,27 @@ namespace Game.Tests
     public class ChatTests : EngineTest
     {
         [Fact]
-        public void ALineTypedAndSentWithEnterGoesOutIsRelayedAndReadAndAnEmptyLineSendsNothing()
+        public void TwoLinesSentWithEnterAreKeptAndShownInThePreviewInOrderAndAnEmptyLineSendsNothing()
         {
             // Enter opens the chat box, the second Enter sends what was typed and closes it; the
-            // box opened again and emptied, its Enter sends nothing.
-            string log = StartTests.RunStart("--frames 1000 --fps 60 --wait 900 --hold Enter --release Enter --type Joystick/TMEditableTextBox_Chat:hello"
-                + " --hold Enter --release Enter --wait 20 --hold Enter --release Enter --type Joystick/TMEditableTextBox_Chat: --hold Enter --release Enter");
-            Assert.Single(Regex.Matches(log, "answered CMD_SPR_CHATMAP \\(157\\) to connection 2: chat of role 1 on channel 1 \"hello\", relayed as CMD_SPR_CHAT to 1 clients"));
-            // ChatModule's CMD_SPR_CHAT handler reads the relayed line.
-            Assert.Contains("聊天消息解析 : hello: 1:", log);
-            Assert.Equal(1, Regex.Matches(log, "CMD_SPR_CHATMAP").Count);
+            // box opened again and emptied, its Enter sends nothing. dumpui lists the loaded
+            // prefabs with their texts.
+            string say = " --hold Enter --release Enter --type Joystick/TMEditableTextBox_Chat:{0} --hold Enter --release Enter --wait 20";
+            string log = StartTests.RunStart("--frames 1000 --fps 60 --wait 900" + string.Format(say, "hello") + string.Format(say, "world")
+                + string.Format(say, "") + " --command dumpui");
+            foreach (string line in new[] { "hello", "world" })
+            {
+                Assert.Single(Regex.Matches(log, "answered CMD_SPR_CHATMAP \\(157\\) to connection 2: chat of role 1 on channel 1 \"" + line + "\", relayed as CMD_SPR_CHAT to 1 clients"));
+                // ChatModule's CMD_SPR_CHAT handler reads the relayed line.
+                Assert.Contains("聊天消息解析 : " + line + ": 1:", log);
+            }
+            Assert.Equal(2, Regex.Matches(log, "CMD_SPR_CHATMAP").Count);
+            Assert.DoesNotContain("指令处理时发生异常", log);
+            Assert.DoesNotContain("[Exception]", log);
+            // The preview's rows, each made from the newest line of the chat module's general list,
+            // in the order said.
+            var rows = Regex.Matches(log, "_RichText_Message TMRichTextBlock \"<Alpha>STR_101864</><AttName>tester</>: (.*)\"").Cast<Match>().Select(m => m.Groups[1].Value);
+            Assert.Equal(new[] { "hello", "world" }, rows);
         }
 
         [Fact]
