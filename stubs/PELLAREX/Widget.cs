@@ -1,7 +1,7 @@
 // Stands in for the engine's managed API: base of every UI widget. A widget keeps the children
 // it has been asked for, found by name, the game's own data, and the visibility (Visible unless
-// its view file says otherwise) and slot position it was given; layout and drawing are the native
-// side's.
+// its view file says otherwise), slot position and slot size (its view file's, until given
+// another) it was given; layout and drawing are the native side's.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -29,6 +29,7 @@ namespace PELLAREX
         private static long mLastHandle = 1L << 40;
         private UIVisibility mVisibility = UIVisibility.Visible;
         private Vector2 mSlotPosition;
+        private Vector2 mSlotSize;
 
         /// <summary>
         /// The visibility last given, handed on to the native side to draw.
@@ -73,10 +74,17 @@ namespace PELLAREX
             }
         }
 
+        /// <summary>
+        /// The size last given in the parent's slot, handed on to the native side to lay out.
+        /// </summary>
         public Vector2 slotSize
         {
-            get { Vector2 v; Internal_GetSlotSize(m_CachedPtr, out v); return v; }
-            set { Internal_SetSlotSize(m_CachedPtr, ref value); }
+            get { return mSlotSize; }
+            set
+            {
+                mSlotSize = value;
+                Internal_SetSlotSize(m_CachedPtr, ref value);
+            }
         }
 
         public Vector2 Alignment
@@ -215,7 +223,8 @@ namespace PELLAREX
         /// <summary>
         /// Holds the widgets a view file names: each element is a PELLAREX widget type, its Name
         /// attribute the widget's name, its Visibility attribute (a UIVisibility name) how it
-        /// starts, its elements the widget's children. Each widget is bound to a handle of its own,
+        /// starts, its SlotSize attribute ("X,Y") the size it is laid out at, its elements the
+        /// widget's children. Each widget is bound to a handle of its own,
         /// as the native side binds the widgets it makes; a list view also to the view file of its
         /// entries, its Entry attribute.
         /// </summary>
@@ -229,6 +238,9 @@ namespace PELLAREX
                 var visibility = (string)element.Attribute("Visibility");
                 if (visibility != null)
                     child.mVisibility = (UIVisibility)Enum.Parse(typeof(UIVisibility), visibility);
+                var size = ((string)element.Attribute("SlotSize"))?.Split(',');
+                if (size != null)
+                    child.mSlotSize = new Vector2(float.Parse(size[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(size[1], System.Globalization.CultureInfo.InvariantCulture));
                 if (child is ListView)
                     ListViewNative.Bind((ListView)child, (string)element.Attribute("Entry"));
                 child.AddChildren(element);
@@ -255,8 +267,6 @@ namespace PELLAREX
         private static extern bool Internal_GetTrueVisibility(IntPtr self);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_SetSlotPosition(IntPtr self, ref Vector2 value);
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private static extern void Internal_GetSlotSize(IntPtr self, out Vector2 value);
         [MethodImpl(MethodImplOptions.InternalCall)]
         private static extern void Internal_SetSlotSize(IntPtr self, ref Vector2 value);
         [MethodImpl(MethodImplOptions.InternalCall)]
