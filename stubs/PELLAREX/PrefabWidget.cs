@@ -27,15 +27,14 @@ namespace PELLAREX
         }
 
         /// <summary>
-        /// Writes every loaded prefab and the children it holds to the console.
+        /// Writes every loaded prefab and the widgets it holds to the console.
         /// </summary>
         public static void Dump()
         {
             foreach (var widget in mLoaded)
             {
                 Console.WriteLine("{0} ({1} children)", widget.name, widget.mChildren.Count);
-                foreach (var child in widget.mChildren)
-                    Console.WriteLine("    {0} {1}", child.name, child.GetType().Name);
+                widget.DumpChildren("    ");
             }
         }
 

@@ -236,6 +236,19 @@ namespace PELLAREX
             }
         }
 
+        /// <summary>
+        /// Writes the children held, each under its parent, with the text a text widget shows.
+        /// </summary>
+        internal void DumpChildren(string indent)
+        {
+            foreach (var child in mChildren)
+            {
+                string text = child is TextBlock ? ((TextBlock)child).text : child is TMTextBlock ? ((TMTextBlock)child).text : null;
+                Console.WriteLine(string.IsNullOrEmpty(text) ? "{0}{1} {2}" : "{0}{1} {2} \"{3}\"", indent, child.name, child.GetType().Name, text);
+                child.DumpChildren(indent + "    ");
+            }
+        }
+
         private Widget FindHeld(string name)
         {
             foreach (var child in mChildren)
