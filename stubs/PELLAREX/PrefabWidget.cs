@@ -27,19 +27,14 @@ namespace PELLAREX
         }
 
         /// <summary>
-        /// Writes every loaded prefab and the children it holds to the console, a text or rich text
-        /// widget with the text it shows.
+        /// Writes every loaded prefab and the widgets it holds to the console.
         /// </summary>
         public static void Dump()
         {
             foreach (var widget in mLoaded)
             {
                 Console.WriteLine("{0} ({1} children)", widget.name, widget.mChildren.Count);
-                foreach (var child in widget.mChildren)
-                {
-                    string text = child is TextBlock ? ((TextBlock)child).text : child is TMRichTextBlock ? TMRichTextBlockNative.Get(child.m_CachedPtr) : null;
-                    Console.WriteLine("    {0} {1}{2}", child.name, child.GetType().Name, text != null ? " \"" + text + "\"" : "");
-                }
+                widget.DumpChildren("    ");
             }
         }
 
