@@ -58,7 +58,10 @@ namespace GameServer
         public CSSpriteMoveData Moving;
         public List<GoodsData> Goods = new List<GoodsData>();
         public Dictionary<int, int> CommonParams = Enum.GetValues(typeof(RoleCommonUseIntParamsIndexs)).Cast<int>().Distinct().ToDictionary(k => k, k => 0);
-        public PlayerSysSettingData Settings = new PlayerSysSettingData { medicineData = new MedicineData() };
+        /// <summary>
+        /// A new role's settings: the 3D view (ViewType 1) and a drag speed of 1.
+        /// </summary>
+        public PlayerSysSettingData Settings = new PlayerSysSettingData { medicineData = new MedicineData(), ViewType = 1, DragScreenSpeed = 1 };
         /// <summary>
         /// Set once the role has been in the game (CMD_PLAY_GAME).
         /// </summary>

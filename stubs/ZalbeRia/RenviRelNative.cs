@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace ZalbeRia
 {
@@ -49,6 +50,9 @@ namespace ZalbeRia
             }
         }
 
+        /// <summary>
+        /// Writes the slot's keys to its file and logs them with their values.
+        /// </summary>
         private static void Internal_Save(IntPtr self)
         {
             var slot = mSlots[self];
@@ -78,6 +82,7 @@ namespace ZalbeRia
                     }
                 }
             }
+            Console.WriteLine("[Save] {0}: {1}", Path.GetFileName(slot.path), string.Join(", ", slot.values.Select(pair => pair.Key + " " + pair.Value)));
         }
 
         /// <summary>

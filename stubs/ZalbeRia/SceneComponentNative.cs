@@ -1,7 +1,8 @@
 // Stands in for the engine's native side of SceneComponent (src/ZalbeRia/SceneComponent.cs), and so
 // of Transform: each component handle keeps its position, rotation and scale relative to its parent
-// and its parent's handle; world values are composed up the parent chain. stubs/Host registers these
-// methods for SceneComponent's InternalCalls of the same names.
+// and its parent's handle; world values are composed up the parent chain; a camera logs each new
+// pitch and yaw it is placed at. stubs/Host registers these methods for SceneComponent's
+// InternalCalls of the same names.
 using System;
 using System.Collections.Generic;
 
@@ -18,6 +19,10 @@ namespace ZalbeRia
         }
 
         private static readonly Dictionary<IntPtr, Node> mNodes = new Dictionary<IntPtr, Node>();
+        /// <summary>
+        /// The pose each camera handle was last shown at.
+        /// </summary>
+        private static readonly Dictionary<IntPtr, string> mCameraPoses = new Dictionary<IntPtr, string>();
 
         private static Node Get(IntPtr self)
         {
@@ -113,6 +118,7 @@ namespace ZalbeRia
         {
             INTERNAL_set_position(_this, ref position);
             INTERNAL_set_rotation(_this, ref rotation);
+            ShowCameraPose(_this);
         }
 
         private static void INTERNAL_CALL_LookAt(IntPtr _this, ref Vector3 worldPosition, ref Vector3 worldUp)
@@ -126,6 +132,23 @@ namespace ZalbeRia
             var up = Vector3.up;
             INTERNAL_set_position(_this, ref fromPosition);
             INTERNAL_CALL_LookAt(_this, ref targetPosition, ref up);
+            ShowCameraPose(_this);
+        }
+
+        /// <summary>
+        /// A camera placed at another pitch or yaw (to a tenth of a degree) logs the view it now shows.
+        /// </summary>
+        private static void ShowCameraPose(IntPtr self)
+        {
+            string last;
+            Camera camera = mCameraPoses.TryGetValue(self, out last) ? null : GameObjectNative.FindComponent<Camera>(self);
+            if (last == null && camera == null)
+                return;
+            Vector3 angles = World(self).rotation.eulerAngles;
+            string pose = string.Format("pitch {0:0.#} yaw {1:0.#}", angles.y, angles.z);
+            if (pose != last)
+                Console.WriteLine("[Camera] {0}", pose);
+            mCameraPoses[self] = pose;
         }
 
         /// <summary>
