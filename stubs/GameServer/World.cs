@@ -205,6 +205,7 @@ namespace GameServer
                             return;
                         }
                     case TCPGameServerCmds.CMD_SPR_MOVE: Move(c, DataHelper.BytesToObject<CSSpriteMoveData>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_ATTACK_MU3: Cast(c, DataHelper.BytesToObject<SpriteAttackData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_MOVEEND:
                         {
                             var end = DataHelper.BytesToObject<SCMoveEnd>(body, 0, body.Length);
@@ -418,6 +419,29 @@ namespace GameServer
             foreach (var other in to)
                 other.Send(TCPGameServerCmds.CMD_SPR_CHAT, bytes);
             Answered(c, cmd, "chat of role " + c.Role.RoleID + " on channel " + msg.ChatIndex + " \"" + msg.Content + "\", relayed as CMD_SPR_CHAT to " + to.Count + " clients");
+        }
+
+        /// <summary>
+        /// A skill cast goes to the roles on the caster's map as CMD_SPR_MAGICCODE, from where the
+        /// caster stood toward the point and target it aimed at.
+        /// </summary>
+        private void Cast(Connection c, SpriteAttackData cast)
+        {
+            if (c.Role == null || cast.roleID != c.Role.RoleID)
+            {
+                Log("not answered: CMD_SPR_ATTACK_MU3 of role " + cast.roleID + " from connection " + c.ID);
+                return;
+            }
+            byte[] bytes = DataHelper.ObjectToBytes(new SpriteMagicCodeData
+            {
+                roleID = cast.roleID, mapCode = c.Role.MapCode, RolePosX = cast.roleX, RolePosY = cast.roleY,
+                targetPosX = cast.enemyX, targetPosY = cast.enemyY, attackRoleID = cast.enemy, magicCode = cast.magicCode,
+            });
+            var to = InGame().Where(x => x.Role.MapCode == c.Role.MapCode).ToList();
+            foreach (var other in to)
+                other.Send(TCPGameServerCmds.CMD_SPR_MAGICCODE, bytes);
+            Answered(c, TCPGameServerCmds.CMD_SPR_ATTACK_MU3, "role " + cast.roleID + " casts skill " + cast.magicCode + " at " + cast.roleX + "," + cast.roleY
+                + " toward " + cast.enemyX + "," + cast.enemyY + ", relayed as CMD_SPR_MAGICCODE to " + to.Count + " clients");
         }
     }
 }

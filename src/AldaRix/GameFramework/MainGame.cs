@@ -304,6 +304,7 @@ namespace AldaRix.GameFramework
 
             GameInstance.Game.PlayZone.Update();
             if (GameInstance.Game.GameScene != null) GameInstance.Game.GameScene.Update();
+            ObjectsManager.Update();
 
             ActEffectManager.Instance.Update();
             if (CameraManager.Instance != null)
