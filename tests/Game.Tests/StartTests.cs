@@ -11,13 +11,14 @@ namespace Game.Tests
         /// <summary>
         /// Runs the README's start: the server on a free port writes the client's ServerInfo and
         /// runs the engine program with these options; the logo takes 10 s, the world is entered a
-        /// few seconds later. Checks that both end with 0 and gives their log.
+        /// few seconds later. Checks that both end with 0 and gives their log. serverOptions go to
+        /// the server after its own.
         /// </summary>
-        internal static string RunStart(string hostOptions)
+        internal static string RunStart(string hostOptions, string serverOptions = "")
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             string args = "\"" + Path.Combine(dir, "GameServer.exe") + "\" --port 0 --serverinfo \"" + Path.Combine(dir, "Saved", "ServerInfo")
-                + "\" mono \"" + Path.Combine(dir, "Host.exe") + "\" " + hostOptions;
+                + "\" " + serverOptions + " mono \"" + Path.Combine(dir, "Host.exe") + "\" " + hostOptions;
             var start = new ProcessStartInfo("mono", args)
             {
                 WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true

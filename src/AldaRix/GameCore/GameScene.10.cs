@@ -720,6 +720,7 @@ namespace AldaRix.GameCore
             otherRoleSprite.MoveStateInSafeRegion = roleData.SafeRunState;
 
             ObjectsManager.Add(otherRoleSprite);  
+            Debug.Log("OtherRole " + roleData.RoleID + " " + roleData.RoleName + " Coordinate:" + x + "," + y + " RootTrans:" + otherRoleSprite.RootTrans.position);
 
             // Other roles are shown only while under the visible cap. A role whose
             // ChuanDaoOppoRoleId is the local role is always shown. In the arena a cap of 0 is

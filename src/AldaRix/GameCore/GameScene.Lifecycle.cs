@@ -234,6 +234,7 @@ namespace AldaRix.GameCore
             UpdateLeaderRivalList();
             CreateRoleInLoadingList();
             Private_CreateMonsterInLoadingList();
+            ObjectsManager.Update();
 
             if (NeedUpdateEffectVisibilities && Time.milliseconds > NextUpdateEffectTime)
                 Private_UpdateOtherRoleEffectVisiblility();

@@ -381,6 +381,7 @@ namespace AldaRix.GameCore
                     HPBarColor.MoveAttackStation(sprite.RoleID, true);
 
                     Global.Data.OtherRoles.Remove(sprite.RoleID);
+                    Debug.Log("OtherRole " + roleID + " left, sprite removed");
                     UIEventCenter.Instance.Execute(EventType.OtherRoleServerRoleLeave, sprite.RoleID);// UI类消息执行方式，此功能原来是UI事件，要进逻辑层
                 }
             }

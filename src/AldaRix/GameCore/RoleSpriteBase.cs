@@ -1445,6 +1445,8 @@ namespace AldaRix.GameCore
 
         private void OnMoveStraight2DFinish(GSprite sprite)
         {
+            if (SpriteType == GSpriteTypes.Other)
+                Debug.Log("OtherRole " + RoleID + " moved to Coordinate:" + Coordinate.X + "," + Coordinate.Y + " RootTrans:" + RootTrans.position);
             if (Animation != null && mActionController.ActiveState == GActions.Magic && IsCastingMovableSkill)
                 Animation.StopLower();
         }

@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class TwoPlayerTests
+    {
+        [Fact]
+        public void ASecondRoleToldByTheServerComesIntoTheSceneAsASpriteAndFollowsItsMoves()
+        {
+            // The second client is a copy of the engine program's folder that signs in as tester2;
+            // it walks with the joystick and quits before the first.
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), second = Path.Combine(Path.GetTempPath(), "client2-" + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(second + file.Substring(dir.Length)));
+                File.Copy(file, second + file.Substring(dir.Length));
+            }
+            File.WriteAllText(Path.Combine(second, "Content", "GameRes_HK", "gmlogininfo.txt"), "tester2");
+            string log = StartTests.RunStart("--frames 1200 --fps 60 --and mono \"" + Path.Combine(second, "Host.exe") + "\" --frames 1100 --fps 60 --wait 950 --axis Vertical:-1 --wait 60 --axis Vertical:0",
+                "--serverinfo \"" + Path.Combine(second, "Saved", "ServerInfo") + "\"");
+            Directory.Delete(second, true);
+
+            Assert.DoesNotContain("[Exception]", log);
+            // The first client makes tester2's sprite where the server put it, moves it to where the
+            // server says it went and removes it once it has left.
+            string id = Regex.Match(log, @"^\[Log\] OtherRole (\d+) tester2 Coordinate:1050,1050 ", RegexOptions.Multiline).Groups[1].Value;
+            Assert.True(id != "", log);
+            Match move = Regex.Match(log, @"answered CMD_SPR_MOVE \(92\) to connection \d+: role " + id + @" from 1050,1050 to (\d+,\d+)");
+            Assert.True(move.Success, log);
+            Assert.Matches(new Regex(@"^\[Log\] OtherRole " + id + " moved to Coordinate:" + move.Groups[1].Value + " ", RegexOptions.Multiline), log);
+            Assert.Matches(new Regex(@"^\[Log\] OtherRole " + id + " left, sprite removed", RegexOptions.Multiline), log);
+            // The second client makes the first's sprite.
+            Assert.Matches(@"\[client 2\] \[Log\] OtherRole \d+ tester Coordinate:1050,1050 ", log);
+        }
+    }
+}
