@@ -304,7 +304,6 @@ namespace AldaRix.GameFramework
 
             GameInstance.Game.PlayZone.Update();
             if (GameInstance.Game.GameScene != null) GameInstance.Game.GameScene.Update();
-            ObjectsManager.Update();
 
             ActEffectManager.Instance.Update();
             if (CameraManager.Instance != null)
