@@ -249,7 +249,8 @@ namespace PELLAREX
         }
 
         /// <summary>
-        /// Writes the children held, each under its parent, with the text a text widget shows.
+        /// Writes the children held, each under its parent, with the text a text widget shows; a
+        /// prefab placed in another lists its own children where Dump lists it.
         /// </summary>
         internal void DumpChildren(string indent)
         {
@@ -258,7 +259,8 @@ namespace PELLAREX
                 string text = child is TextBlock ? ((TextBlock)child).text : child is TMTextBlock ? ((TMTextBlock)child).text
                     : child is TMRichTextBlock ? TMRichTextBlockNative.Get(child.m_CachedPtr) : null;
                 Console.WriteLine(string.IsNullOrEmpty(text) ? "{0}{1} {2}" : "{0}{1} {2} \"{3}\"", indent, child.name, child.GetType().Name, text);
-                child.DumpChildren(indent + "    ");
+                if (!(child is PrefabWidget))
+                    child.DumpChildren(indent + "    ");
             }
         }
 
