@@ -400,7 +400,8 @@ namespace GameServer
             var to = InGame().ToList();
             foreach (var other in to)
                 other.Send(TCPGameServerCmds.CMD_SPR_MOVE, bytes);
-            Answered(c, nameof(TCPGameServerCmds.CMD_SPR_MOVE), TCPGameServerCmds.CMD_SPR_MOVE, "role " + move.roleID + " from " + move.fromX + "," + move.fromY + " to " + move.toX + "," + move.toY + ", relayed to " + to.Count + " clients");
+            Answered(c, nameof(TCPGameServerCmds.CMD_SPR_MOVE), TCPGameServerCmds.CMD_SPR_MOVE, "role " + move.roleID + " from " + move.fromX + "," + move.fromY + " to " + move.toX + "," + move.toY + ", relayed to " + to.Count + " clients"
+                + (move.pathString == null ? "" : ", along cells " + string.Join(" ", Enumerable.Range(0, move.pathString.Count / 2).Select(k => move.pathString[2 * k] + "," + move.pathString[2 * k + 1]))));
         }
 
         /// <summary>

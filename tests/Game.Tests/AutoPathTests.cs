@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
@@ -14,7 +16,12 @@ namespace Game.Tests
             string log = StartTests.RunStart("--frames 1300 --fps 60 --wait 900 --press Joystick/smartmap/mapbtn --press AreaMap/mapbg:64,243");
             Assert.Contains("UIViewId:  5700  AreaMap", log);
             Assert.DoesNotContain("[Exception]", log);
-            Assert.Contains("answered CMD_SPR_MOVE (92) to connection 2: role 1 from 1050,1050 to 1750,1050, relayed to 1 clients", log);
+            // One move carries the path's cells, from the leader's cell to the one pressed, none in the wall.
+            var cells = Regex.Match(log, @"answered CMD_SPR_MOVE \(92\) to connection 2: role 1 from 1050,1050 to 1750,1050, relayed to 1 clients, along cells ([\d, ]+)")
+                .Groups[1].Value.Split(' ').Select(cell => cell.Split(',').Select(int.Parse).ToArray()).ToList();
+            Assert.Equal(new[] { 10, 10 }, cells[0]);
+            Assert.Equal(new[] { 17, 10 }, cells[cells.Count - 1]);
+            Assert.DoesNotContain(cells, cell => cell[0] == 15 && cell[1] >= 3 && cell[1] <= 16);
             Assert.Contains("CMD_MOVEEND (93) from connection 2: role 1 stopped at 1750,1050", log);
         }
     }
