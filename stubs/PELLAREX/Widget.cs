@@ -257,7 +257,7 @@ namespace PELLAREX
             foreach (var child in mChildren)
             {
                 string text = child is TextBlock ? ((TextBlock)child).text : child is TMTextBlock ? ((TMTextBlock)child).text
-                    : child is TMRichTextBlock ? TMRichTextBlockNative.Get(child.m_CachedPtr) : null;
+                    : child is TMRichTextBlock ? EditableTextNative.Get(child.m_CachedPtr) : null;
                 Console.WriteLine(string.IsNullOrEmpty(text) ? "{0}{1} {2}" : "{0}{1} {2} \"{3}\"", indent, child.name, child.GetType().Name, text);
                 if (!(child is PrefabWidget))
                     child.DumpChildren(indent + "    ");
