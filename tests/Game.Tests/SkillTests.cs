@@ -15,6 +15,7 @@ namespace Game.Tests
             Assert.Contains("frame 908: --press Joystick/MainAttackBtn:OnPressed", log);
             var casts = Regex.Matches(log, @"answered CMD_SPR_ATTACK_MU3 \(794\) to connection \d+: role 1 casts skill 100 at 1050,1050 toward -?\d+,-?\d+, relayed as CMD_SPR_MAGICCODE to 1 clients");
             Assert.True(casts.Count == 1, log);
+            Assert.True(Regex.Matches(log, @"\[Anim\] /Game/Characters/Role_0 plays Attack").Count == 1, log);
         }
     }
 }
