@@ -227,6 +227,7 @@ namespace AldaRix.GameCore
                 Leader.IsInDoorRegion = CurrentMapData.IsInDoorRegion(Leader.Coordinate, Leader.StandLayer);
             }
 
+            AldaRix.FlyGame.FlyGameScene.Instance.UpdateGameLogic();
             UpdateLeaderDirection();
             Private_UpdateSelectedObject();
             Private_UpdateAutoTarget();
