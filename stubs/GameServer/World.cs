@@ -18,8 +18,9 @@
 // In the world: a role that enters the game (CMD_PLAY_GAME) and the roles already in the game on its
 // map are told of each other (CMD_OTHER_ROLE); a client that has made another role's sprite asks
 // where that role is (CMD_SPR_LOADALREADY); moves (CMD_SPR_MOVE) go to every client in the game and
-// a move's end (CMD_MOVEEND) sets the role's position; a closed connection's role leaves the others'
-// view (CMD_SPR_LEAVE).
+// a move's end (CMD_MOVEEND) sets the role's position; a skill cast (CMD_SPR_ATTACK_MU3) goes to the
+// roles on the caster's map (CMD_SPR_MAGICCODE); a closed connection's role leaves the others' view
+// (CMD_SPR_LEAVE).
 using System;
 using System.Collections.Generic;
 using System.Linq;
