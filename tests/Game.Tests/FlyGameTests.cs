@@ -95,6 +95,7 @@ namespace Game.Tests
                 Assert.Equal(GamePlayMode.FlyGame, scene.PlayMode);
                 FlyGamePlayer leader = FlyGameScene.Instance.Contex.LeaderPlayer;
                 Assert.Same(scene.Leader, leader.Sprite);
+                Assert.Equal(new Vector3(0.01557f, 0.01557f, 0.01557f), scene.Leader.RootTrans.localScale);
                 var joystick = (JoystickUIView)UIViewManager.Instance.GetView(UIViewID.Joystick);
                 Assert.True(joystick.Canvas_BianShen.isVisibility && !joystick.mSkillPanel.isVisibility);
                 Assert.Equal(9000, joystick.SkillJoystick.FlyGameMagic0);
@@ -123,6 +124,7 @@ namespace Game.Tests
                 scene.OnFuBenStageChanged(new FubenStageData { Stage = (int)TeamFightState.KillMonster });
                 Frame();
                 Assert.Equal(GamePlayMode.Normal, scene.PlayMode);
+                Assert.Equal(Vector3.one, scene.Leader.RootTrans.localScale);
                 Assert.Equal(global::AldaRix.FlyGame.GameStage.Finished, FlyGameScene.Instance.Stage);
                 Assert.Empty(FlyGameScene.Instance.TrackData.SampleList);
                 Assert.True(joystick.mSkillPanel.isVisibility && !joystick.Canvas_BianShen.isVisibility);
