@@ -14,6 +14,7 @@
 //   CMD_CREATE_ROLE client: uid:sex:occupation:name
 //                   server: roleID:occupation:sex:level:name
 //   refusals: -1 not signed in as uid, -2 malformed request, -3 name empty or taken.
+// A new role's life is its occupation's in the server's own table (Tables/Occupations.xml).
 //
 // In the world: a role that enters the game (CMD_PLAY_GAME) and the roles already in the game on its
 // map are told of each other (CMD_OTHER_ROLE); a client that has made another role's sprite asks
@@ -86,7 +87,7 @@ namespace GameServer
         }
     }
 
-    public class World
+    public partial class World
     {
         public const int VerSign = 20140624;
 
@@ -109,8 +110,6 @@ namespace GameServer
         /// What a new role carries in its bag: goods id and count.
         /// </summary>
         public int[][] StartGoods = { new[] { 1001, 1 }, new[] { 1002, 5 } };
-
-        public long StartLife = 1000;
 
         /// <summary>
         /// The day the server opened: the day it started.
@@ -326,8 +325,9 @@ namespace GameServer
                 var role = new Role
                 {
                     RoleID = ++mLastRoleID, Name = fields[3].Trim(), Sex = sex, Occupation = occupation,
-                    MapCode = StartMapCode, PosX = StartPosX, PosY = StartPosY, LifeV = StartLife, MaxLifeV = StartLife,
+                    MapCode = StartMapCode, PosX = StartPosX, PosY = StartPosY,
                 };
+                role.LifeV = role.MaxLifeV = (long?)Table.Rows("Occupations").FirstOrDefault(o => (int)o.Attribute("ID") == occupation)?.Attribute("MaxLife") ?? 0;
                 for (int i = 0; i < StartGoods.Length; i++)
                     role.Goods.Add(new GoodsData { Id = ++mLastGoodsDbID, GoodsID = StartGoods[i][0], GCount = StartGoods[i][1], BagIndex = i });
                 c.Account.Roles.Add(role);
@@ -354,7 +354,7 @@ namespace GameServer
                 {
                     RoleID = role.RoleID, ZoneID = ServerID, RoleName = role.Name, RoleSex = role.Sex, OccupationID = role.Occupation, Level = role.Level,
                     MapCode = role.MapCode, PosX = role.PosX, PosY = role.PosY, RoleDirection = role.Direction,
-                    LifeV = role.LifeV, MaxLifeV = role.MaxLifeV, GoodsDataList = role.Goods, sysSettingData = role.Settings,
+                    LifeV = role.LifeV, MaxLifeV = role.MaxLifeV, NewLifeV = role.LifeV, NewMaxLifeV = role.MaxLifeV, GoodsDataList = role.Goods, sysSettingData = role.Settings,
                     KaiFuStartDay = OpenDay.ToString("yyyy-MM-dd"), RoleCommonUseIntPamams = role.CommonParams,
                 };
             }

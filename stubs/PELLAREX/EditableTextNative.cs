@@ -1,6 +1,7 @@
 // Stands in for the engine's native side of the editable text widgets (src/PELLAREX:
-// TMEditableTextBox, TMMultiLineEditableText, TMMultiLineEditableTextBox) and of the rich text
-// widget (TMRichTextBlock): each widget handle keeps the text typed or set into it, empty until then. stubs/Host registers these methods for the
+// TMEditableTextBox, TMMultiLineEditableText, TMMultiLineEditableTextBox), of the rich text
+// widgets (TMRichTextBlock, RichTextBlock) and of the bitmap text (BMTextBlock): each widget handle
+// keeps the text typed or set into it, empty until then. stubs/Host registers these methods for the
 // widgets' InternalCalls of the same names.
 using System;
 using System.Collections.Generic;
@@ -43,6 +44,17 @@ namespace PELLAREX
 
     public static class TMRichTextBlockNative
     {
+        private static void Internal_SetText(IntPtr self, string text) { EditableTextNative.Set(self, text); }
+    }
+
+    public static class RichTextBlockNative
+    {
+        private static void Internal_SetText(IntPtr self, string text) { EditableTextNative.Set(self, text); }
+    }
+
+    public static class BMTextBlockNative
+    {
+        private static string Internal_GetText(IntPtr self) { return EditableTextNative.Get(self); }
         private static void Internal_SetText(IntPtr self, string text) { EditableTextNative.Set(self, text); }
     }
 }

@@ -15,13 +15,21 @@ namespace PELLAREX
 
         public static PrefabWidget LoadUI(string path, bool async = false, bool loadImmediatly = false)
         {
+            // The prefab's widgets, where its view file "/Game/<path>" ships as Content/<path>.xml.
+            string view = Path.Combine(Application.streamingAssetsPath, path.Replace("/Game/", "") + ".xml");
+            return LoadUI(path, File.Exists(view) ? System.Xml.Linq.XElement.Load(view) : null, async, loadImmediatly);
+        }
+
+        /// <summary>
+        /// The prefab named path, holding the widgets the elements of view name (none where null).
+        /// </summary>
+        internal static PrefabWidget LoadUI(string path, System.Xml.Linq.XElement view, bool async = false, bool loadImmediatly = false)
+        {
             var widget = new PrefabWidget();
             widget.name = path;
             widget.m_CachedPtr = Internal_LoadUI(path, async, loadImmediatly);
-            // The prefab's widgets, where its view file "/Game/<path>" ships as Content/<path>.xml.
-            string view = Path.Combine(Application.streamingAssetsPath, path.Replace("/Game/", "") + ".xml");
-            if (File.Exists(view))
-                widget.AddChildren(System.Xml.Linq.XElement.Load(view));
+            if (view != null)
+                widget.AddChildren(view);
             mLoaded.Add(widget);
             return widget;
         }

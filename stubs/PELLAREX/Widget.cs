@@ -249,7 +249,8 @@ namespace PELLAREX
         }
 
         /// <summary>
-        /// Writes the children held, each under its parent, with the text a text widget shows; a
+        /// Writes the children held, each under its parent, with the text a text widget shows and
+        /// the value a progress bar shows; a
         /// prefab placed in another lists its own children where Dump lists it.
         /// </summary>
         internal void DumpChildren(string indent)
@@ -257,7 +258,8 @@ namespace PELLAREX
             foreach (var child in mChildren)
             {
                 string text = child is TextBlock ? ((TextBlock)child).text : child is TMTextBlock ? ((TMTextBlock)child).text
-                    : child is TMRichTextBlock ? EditableTextNative.Get(child.m_CachedPtr) : null;
+                    : child is TMRichTextBlock || child is RichTextBlock || child is BMTextBlock ? EditableTextNative.Get(child.m_CachedPtr)
+                    : child is ProgressBar ? ((ProgressBar)child).value.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
                 Console.WriteLine(string.IsNullOrEmpty(text) ? "{0}{1} {2}" : "{0}{1} {2} \"{3}\"", indent, child.name, child.GetType().Name, text);
                 if (!(child is PrefabWidget))
                     child.DumpChildren(indent + "    ");

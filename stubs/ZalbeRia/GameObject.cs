@@ -41,8 +41,9 @@ namespace ZalbeRia
             var go = new GameObject(path);
             Internal_LoadPrefab(go.m_CachedPtr, path, async);
             // The prefab "/Game/<path>" ships as Content/<path>.xml: one element a component of the
-            // element's type, with the name and tag it is found by, the parts of a mesh nested in it.
-            string file = Path.Combine(Application.streamingAssetsPath, path.Replace("/Game/", "") + ".xml");
+            // element's type, with the name and tag it is found by, the parts of a mesh nested in it,
+            // a widget component's widgets nested in it as in a view file.
+            string file = AssetManagerNative.ContentFile(path);
             if (File.Exists(file))
                 go.AddComponents(XElement.Load(file), null);
             return go;
@@ -56,7 +57,10 @@ namespace ZalbeRia
                 component.componentName = (string)e.Attribute("name");
                 component.componentTag = (string)e.Attribute("tag");
                 component.attachParent = parent;
-                AddComponents(e, component);
+                if (component is TMWidgetComponent)
+                    ((TMWidgetComponent)component).HoldWidgets(name, e);
+                else
+                    AddComponents(e, component);
             }
         }
 

@@ -1,5 +1,6 @@
 // Stands in for the engine's managed API: a UI widget shown in the world; the native side draws it.
-// Its template's widgets are found by name as a prefab's are (PELLAREX.PrefabWidget).
+// Its template's widgets, or those its prefab places in it, are found by name as a prefab's are
+// (PELLAREX.PrefabWidget).
 using System;
 using System.Runtime.CompilerServices;
 using PELLAREX;
@@ -19,6 +20,14 @@ namespace ZalbeRia
             Internal_LoadTemplate(m_CachedPtr, templatePath);
             int dot = templatePath.LastIndexOf('.');
             mTemplate = PrefabWidget.LoadUI("/Game/" + (dot < 0 ? templatePath : templatePath.Substring(0, dot)));
+        }
+
+        /// <summary>
+        /// The widgets the component's prefab places in it (its element in the prefab's file).
+        /// </summary>
+        internal void HoldWidgets(string prefabPath, System.Xml.Linq.XElement widgets)
+        {
+            mTemplate = PrefabWidget.LoadUI(prefabPath, widgets);
         }
 
         public Widget FindWidgetByName(string widgetName)

@@ -1,4 +1,5 @@
-// Stands in for the engine's managed API: frame time, kept by InternalPreUpdate once a frame.
+// Stands in for the engine's managed API: frame time, kept by InternalPreUpdate once a frame, which
+// also finishes the async loads of the frame before, as the engine does before the game's update.
 using System;
 
 namespace ZalbeRia
@@ -37,7 +38,8 @@ namespace ZalbeRia
         public static float materialUITime { get { return time; } }
 
         /// <summary>
-        /// Advances the clock by one frame. While paused the frame has no delta.
+        /// Advances the clock by one frame and hands on the async loads finished since the last
+        /// (AssetManagerNative). While paused the frame has no delta.
         /// </summary>
         public static void InternalPreUpdate(bool isPause)
         {
@@ -48,6 +50,7 @@ namespace ZalbeRia
             deltaTime = isPause ? 0f : delta * timeScale;
             materialTime += deltaTime;
             frameCount++;
+            AssetManagerNative.FinishLoads();
         }
     }
 }
