@@ -46,6 +46,14 @@ namespace PELLAREX
             }
         }
 
+        /// <summary>
+        /// Whether widget is a prefab loaded on its own (LoadUI) and not yet destroyed.
+        /// </summary>
+        internal static bool IsLoaded(Widget widget)
+        {
+            return widget is PrefabWidget && mLoaded.Contains((PrefabWidget)widget);
+        }
+
         internal override void Unbind()
         {
             mLoaded.Remove(this);

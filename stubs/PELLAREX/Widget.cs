@@ -196,9 +196,31 @@ namespace PELLAREX
             Internal_CallFunctionByName(m_CachedPtr, functionName);
         }
 
+        /// <summary>
+        /// The widgets its view file made go with it, and a list's entries with the list; a prefab
+        /// loaded on its own and placed in it is the game's to destroy.
+        /// </summary>
         internal override void Unbind()
         {
+            foreach (var child in mChildren)
+                if (!PrefabWidget.IsLoaded(child))
+                    child.Unbind();
+            if (this is ListView)
+                ListViewNative.Unbind((ListView)this);
             mChildren.Clear();
+        }
+
+        /// <summary>
+        /// Holds a widget the native side made in this one (a list's entry), found by name from then on.
+        /// </summary>
+        internal void Hold(Widget child)
+        {
+            mChildren.Add(child);
+        }
+
+        internal void Release(Widget child)
+        {
+            mChildren.Remove(child);
         }
 
         /// <summary>
@@ -250,8 +272,8 @@ namespace PELLAREX
 
         /// <summary>
         /// Writes the children held, each under its parent, with the text a text widget shows and
-        /// the value a progress bar shows; a
-        /// prefab placed in another lists its own children where Dump lists it.
+        /// the value a progress bar shows; a prefab loaded on its own and placed in another lists
+        /// its own children where Dump lists it.
         /// </summary>
         internal void DumpChildren(string indent)
         {
@@ -261,7 +283,7 @@ namespace PELLAREX
                     : child is TMRichTextBlock || child is RichTextBlock || child is BMTextBlock ? EditableTextNative.Get(child.m_CachedPtr)
                     : child is ProgressBar ? ((ProgressBar)child).value.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
                 Console.WriteLine(string.IsNullOrEmpty(text) ? "{0}{1} {2}" : "{0}{1} {2} \"{3}\"", indent, child.name, child.GetType().Name, text);
-                if (!(child is PrefabWidget))
+                if (!PrefabWidget.IsLoaded(child))
                     child.DumpChildren(indent + "    ");
             }
         }
