@@ -192,6 +192,7 @@ namespace GameServer
                             c.Playing = true;
                             c.Send(TCPGameServerCmds.CMD_PLAY_GAME, DataHelper.ObjectToBytes(rsp));
                             Answered(c, TCPGameServerCmds.CMD_PLAY_GAME, "role " + rsp.roleId + " plays, first entry " + rsp.firstEnter);
+                            SendTaskList(c);
                             foreach (var other in InView(c))
                             {
                                 TellOfRole(c, other.Role);
@@ -209,6 +210,7 @@ namespace GameServer
                         }
                     case TCPGameServerCmds.CMD_SPR_MOVE: Move(c, DataHelper.BytesToObject<CSSpriteMoveData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_ATTACK_MU3: Cast(c, DataHelper.BytesToObject<SpriteAttackData>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_COMPTASK: CompleteTask(c, DataHelper.BytesToObject<CSCompTask>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_MOVEEND:
                         {
                             var end = DataHelper.BytesToObject<SCMoveEnd>(body, 0, body.Length);
