@@ -19,5 +19,14 @@ namespace AldaRix.GameLogic
                     return null;
             }
         }
+
+        /// <summary>
+        /// Whether the main task just completed opens a new era (and, with isRunOpenUI, its view);
+        /// no era opens until the server names one.
+        /// </summary>
+        public static bool OnMainTaskComplete_CheckEarIsNewOpen(int triggerMainTaskId, bool isRunOpenUI)
+        {
+            return false;
+        }
     }
 }
