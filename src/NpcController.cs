@@ -72,7 +72,7 @@ public class NpcController
         mStateArray[(int)NpcState.PreInterAction] = new NpcPreInterActionState(sp, this);
         mStateArray[(int)NpcState.InterAction] = new NpcInterActionState(sp, this);
         mStateArray[(int)NpcState.PostInterAction] = new NpcPostInterActionState(sp, this);
-        mStateArray[(int)NpcState.None] = new NpcEmptyState(sp, this);
+        mStateArray[(int)NpcState.Empty] = new NpcEmptyState(sp, this);
         mNextEventIndex = -1;
         mSynchCheckers = new List<BaseCkecker>();
 
@@ -169,7 +169,7 @@ public class NpcController
 
         mNpcLookLeaderChecker.CheckUpdate();
 
-        // None has a slot in the array, but it is skipped here so the empty state never updates.
+        // None has no slot in the array, so it is skipped here.
         if (mCurrentState != NpcState.None)
             mStateArray[(int) mCurrentState].OnUpdate();
     }
