@@ -16,6 +16,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -27,6 +28,7 @@ namespace Host
         [DllImport("__Internal")] static extern void mono_dangerous_add_raw_internal_call(string name, IntPtr method);
         [DllImport("__Internal")] static extern IntPtr mmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
         [DllImport("libgcc_s.so.1")] static extern void __clear_cache(IntPtr begin, IntPtr end);
+        [DllImport("__Internal")] static extern IntPtr mono_gchandle_get_target(uint gchandle);
 
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly;
         static readonly bool Arm64 = RuntimeInformation.ProcessArchitecture == Architecture.Arm64;
@@ -34,6 +36,9 @@ namespace Host
         static readonly Dictionary<int, IntPtr> stubs = new Dictionary<int, IntPtr>();
         static IntPtr page;
         static int used = 4096; // of page
+        // The native entry points' delegates, kept alive, and the module their types are made in.
+        static readonly List<Delegate> entries = new List<Delegate>();
+        static ModuleBuilder module;
 
         // Registers every InternalCall method of the assembly with Mono, once. Call it before any
         // method that calls one is JIT-compiled.
@@ -60,13 +65,51 @@ namespace Host
                     // parameters answers the call in managed code (raw: it runs without leaving managed mode).
                     foreach (var m in overloads)
                     {
-                        var native = game.GetType(m.DeclaringType.FullName + "Native")?.GetMethod(m.Name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static, null, m.GetParameters().Select(p => p.ParameterType).ToArray(), null);
-                        if (native != null)
-                            mono_dangerous_add_raw_internal_call(overloads.Key + "(" + string.Join(",", m.GetParameters().Select(p => Desc(p.ParameterType))) + ")", native.MethodHandle.GetFunctionPointer());
+                        var parameters = m.GetParameters().Select(p => p.ParameterType).ToArray();
+                        var native = game.GetType(m.DeclaringType.FullName + "Native")?.GetMethod(m.Name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static, null, parameters, null);
+                        if (native != null && parameters.Any(Struct))
+                            mono_add_internal_call(overloads.Key + "(" + string.Join(",", parameters.Select(Desc)) + ")", Entry(native));
+                        else if (native != null)
+                            mono_dangerous_add_raw_internal_call(overloads.Key + "(" + string.Join(",", parameters.Select(Desc)) + ")", native.MethodHandle.GetFunctionPointer());
                     }
                 }
             }
         }
+
+        // Mono hands an internal call a struct argument the C way (x86-64: in vector registers), which
+        // a managed method does not read; a delegate's native entry point does. An object the stand-in
+        // answers goes back as an internal call returns it, as the object's address.
+        static IntPtr Entry(MethodInfo native)
+        {
+            var parameters = native.GetParameters().Select(p => p.ParameterType).ToArray();
+            var returns = native.ReturnType.IsValueType ? native.ReturnType : typeof(IntPtr);
+            module = module ?? AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("Entries"), AssemblyBuilderAccess.Run).DefineDynamicModule("Entries");
+            var type = module.DefineType("Entry" + entries.Count, TypeAttributes.Public | TypeAttributes.Sealed, typeof(MulticastDelegate));
+            type.DefineConstructor(MethodAttributes.Public | MethodAttributes.HideBySig | MethodAttributes.RTSpecialName, CallingConventions.Standard, new[] { typeof(object), typeof(IntPtr) })
+                .SetImplementationFlags(MethodImplAttributes.Runtime);
+            type.DefineMethod("Invoke", MethodAttributes.Public | MethodAttributes.HideBySig | MethodAttributes.NewSlot | MethodAttributes.Virtual, returns, parameters)
+                .SetImplementationFlags(MethodImplAttributes.Runtime);
+            var body = new DynamicMethod(native.Name, returns, parameters, typeof(InternalCalls).Module, true);
+            var il = body.GetILGenerator();
+            for (int i = 0; i < parameters.Length; i++)
+                il.Emit(OpCodes.Ldarg, i);
+            il.Emit(OpCodes.Call, native);
+            if (returns != native.ReturnType)
+                il.Emit(OpCodes.Call, typeof(InternalCalls).GetMethod(nameof(Address), BindingFlags.NonPublic | BindingFlags.Static));
+            il.Emit(OpCodes.Ret);
+            var entry = body.CreateDelegate(type.CreateType());
+            entries.Add(entry);
+            return Marshal.GetFunctionPointerForDelegate(entry);
+        }
+
+        static IntPtr Address(object value)
+        {
+            var handle = GCHandle.Alloc(value);
+            try { return mono_gchandle_get_target((uint)(long)GCHandle.ToIntPtr(handle)); }
+            finally { handle.Free(); }
+        }
+
+        static bool Struct(Type t) => t.IsValueType && !t.IsPrimitive && !t.IsEnum;
 
         // Mono's names: "Namespace.Outer/Inner", parameters as "int", "single", "string", "ZalbeRia.Vector3&" ...
         static string Name(Type t) => t.IsNested ? Name(t.DeclaringType) + "/" + t.Name : t.Namespace == null ? t.Name : t.Namespace + "." + t.Name;

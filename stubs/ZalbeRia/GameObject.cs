@@ -3,6 +3,7 @@
 // components come from its file under the content folder.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
@@ -41,8 +42,9 @@ namespace ZalbeRia
             var go = new GameObject(path);
             Internal_LoadPrefab(go.m_CachedPtr, path, async);
             // The prefab "/Game/<path>" ships as Content/<path>.xml: one element a component of the
-            // element's type, with the name and tag it is found by, the parts of a mesh nested in it,
-            // a widget component's widgets nested in it as in a view file.
+            // element's type, with the name and tag it is found by, its place ("position") and a
+            // capsule's extent ("halfHeight", "radius"), the parts of a mesh nested in it, a widget
+            // component's widgets nested in it as in a view file.
             string file = AssetManagerNative.ContentFile(path);
             if (File.Exists(file))
                 go.AddComponents(XElement.Load(file), null);
@@ -57,6 +59,17 @@ namespace ZalbeRia
                 component.componentName = (string)e.Attribute("name");
                 component.componentTag = (string)e.Attribute("tag");
                 component.attachParent = parent;
+                // A scene component's place relative to the actor's root ("x,y,z") and a capsule's
+                // extent, where the prefab gives them.
+                if (e.Attribute("position") != null)
+                {
+                    var p = Array.ConvertAll(((string)e.Attribute("position")).Split(','), v => float.Parse(v, CultureInfo.InvariantCulture));
+                    ((SceneComponent)component).localPosition = new Vector3(p[0], p[1], p[2]);
+                }
+                if (e.Attribute("halfHeight") != null)
+                    ((CapsuleComponent)component).halfHeight = (float)e.Attribute("halfHeight");
+                if (e.Attribute("radius") != null)
+                    ((CapsuleComponent)component).radius = (float)e.Attribute("radius");
                 if (component is TMWidgetComponent)
                     ((TMWidgetComponent)component).HoldWidgets(name, e);
                 else

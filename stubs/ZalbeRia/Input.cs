@@ -1,6 +1,7 @@
 // Stands in for the engine's managed API: keyboard, axis, touch and sensor input. Keys, axes and
 // touches are kept here as the engine reports them (OnKey, OnAxis, OnTouch, called before the frame
-// in which the game reads them); the sensors and the mouse are read from the native side.
+// in which the game reads them); the sensors and the mouse are read from the native side. The ray
+// under a screen point is cast from the viewport's camera, as the engine casts it.
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -133,7 +134,34 @@ namespace ZalbeRia
             return new Vector2(x, y);
         }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public static extern void WorldMousePosToRay_Execute(Vector2 screenPos, out Vector3 worldPos, out Vector3 worldDir);
+        /// <summary>
+        /// The ray under a screen point: from the viewport's camera (the live camera of the highest
+        /// depth) through that point of the viewport (origin top left, y down), within the camera's
+        /// horizontal field of view.
+        /// </summary>
+        public static void WorldMousePosToRay_Execute(Vector2 screenPos, out Vector3 worldPos, out Vector3 worldDir)
+        {
+            Camera camera = null;
+            foreach (var actor in GameObjectNative.mActors.Values)
+            {
+                foreach (var c in actor.GetComponents<Camera>())
+                {
+                    if (camera == null || c.depth > camera.depth)
+                        camera = c;
+                }
+            }
+            if (camera == null)
+            {
+                worldPos = Vector3.zero;
+                worldDir = Vector3.forward;
+                return;
+            }
+            Quaternion rotation = camera.rotation;
+            float tanHalf = (float)System.Math.Tan(camera.fieldOfView * 0.5f * Mathf.Deg2Rad);
+            float right = (2f * screenPos.x / Screen.width - 1f) * tanHalf;
+            float up = (1f - 2f * screenPos.y / Screen.height) * tanHalf * Screen.height / Screen.width;
+            worldPos = camera.position;
+            worldDir = (rotation * Vector3.forward + rotation * Vector3.right * right + rotation * Vector3.up * up).normalized;
+        }
     }
 }

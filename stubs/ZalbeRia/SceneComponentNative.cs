@@ -51,9 +51,9 @@ namespace ZalbeRia
         private static Vector3 Mul(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
         private static Vector3 Div(Vector3 a, Vector3 b) { return new Vector3(a.x / b.x, a.y / b.y, a.z / b.z); }
 
-        private static void INTERNAL_get_position(IntPtr _this, out Vector3 tmp) { tmp = World(_this).position; }
-        private static void INTERNAL_get_rotation(IntPtr _this, out Quaternion value) { value = World(_this).rotation; }
-        private static void INTERNAL_get_localPosition(IntPtr _this, out Vector3 value) { value = Get(_this).position; }
+        internal static void INTERNAL_get_position(IntPtr _this, out Vector3 tmp) { tmp = World(_this).position; }
+        internal static void INTERNAL_get_rotation(IntPtr _this, out Quaternion value) { value = World(_this).rotation; }
+        internal static void INTERNAL_get_localPosition(IntPtr _this, out Vector3 value) { value = Get(_this).position; }
         private static void INTERNAL_set_localPosition(IntPtr _this, ref Vector3 value) { Get(_this).position = value; }
         private static void INTERNAL_get_localRotation(IntPtr _this, out Quaternion value) { value = Get(_this).rotation; }
         private static void INTERNAL_set_localRotation(IntPtr _this, ref Quaternion value) { Get(_this).rotation = value; }
