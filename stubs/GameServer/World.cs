@@ -197,6 +197,7 @@ namespace GameServer
                                 TellOfRole(c, other.Role);
                                 TellOfRole(other, c.Role);
                             }
+                            TellOfNpcs(c);
                             return;
                         }
                     case TCPGameServerCmds.CMD_SPR_CHECK:
@@ -209,6 +210,8 @@ namespace GameServer
                         }
                     case TCPGameServerCmds.CMD_SPR_MOVE: Move(c, DataHelper.BytesToObject<CSSpriteMoveData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_ATTACK_MU3: Cast(c, DataHelper.BytesToObject<SpriteAttackData>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK: NpcTalk(c, DataHelper.BytesToObject<SyncNpcTalkReq>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST: NpcFinishedTasks(c, DataHelper.BytesToObject<CSNpcZhiXianFinishData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_MOVEEND:
                         {
                             var end = DataHelper.BytesToObject<SCMoveEnd>(body, 0, body.Length);

@@ -1,0 +1,81 @@
+// Stands in for the game server's NPCs: each NPC stands where the server's own table puts it
+// (Tables/Npcs.xml); a role that enters the game is told of the NPCs of its map (CMD_SPR_NEWNPC,
+// NPCRole), and its talks with them are answered, in the protocol's protobuf form:
+//   CMD_SPR_SYNC_NPC_TALK         client: SyncNpcTalkReq {roleId, NpcID, Option (0 start, 1 end)}
+//                                 server: SyncNpcTalkRsp {ret, NpcID, Option}
+//   CMD_TASK_ZHIXIAN_FINISH_LIST  client: CSNpcZhiXianFinishData {npcId}
+//                                 server: SCNpcZhiXianFinishData {errorCode, npcId, taskIds}
+// Either is refused (ret -1, errorCode -1) for an NPC that is not on the role's map. The branch
+// tasks a role has finished at an NPC (taskIds) are none: the server keeps no tasks.
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using AldaRix.Network;
+using Server.Data;
+using Server.Tools;
+
+namespace GameServer
+{
+    public partial class World
+    {
+        /// <summary>
+        /// The NPC of the server's table with this id standing on the map, or null.
+        /// </summary>
+        private static XElement NpcOnMap(long npcID, int mapCode)
+        {
+            return Table.Rows("Npcs").FirstOrDefault(n => (long)n.Attribute("ID") == npcID && (int)n.Attribute("MapCode") == mapCode);
+        }
+
+        /// <summary>
+        /// Tells the connection of its role's tasks, which an NPC's task marks and talk are read
+        /// from (CMD_SPR_TASKLIST: none, as the server keeps no tasks), then of each NPC on the
+        /// role's map.
+        /// </summary>
+        private void TellOfNpcs(Connection c)
+        {
+            var tasks = new SCTaskDataList();
+            c.Send(TCPGameServerCmds.CMD_SPR_TASKLIST, DataHelper.ObjectToBytes(tasks));
+            Log("told connection " + c.ID + " (role " + c.Role.RoleID + ") of its " + tasks.taskDataList.Count + " tasks (CMD_SPR_TASKLIST)");
+            foreach (var n in Table.Rows("Npcs").Where(n => (int)n.Attribute("MapCode") == c.Role.MapCode))
+            {
+                var npc = new NPCRole
+                {
+                    NpcID = (int)n.Attribute("ID"), MapCode = c.Role.MapCode, PosX = (int)n.Attribute("PosX"), PosY = (int)n.Attribute("PosY"),
+                    Dir = (int)n.Attribute("Dir"), IsShow = true, MountStates = new Dictionary<int, long>(),
+                };
+                c.Send(TCPGameServerCmds.CMD_SPR_NEWNPC, DataHelper.ObjectToBytes(npc));
+                Log("told connection " + c.ID + " (role " + c.Role.RoleID + ") of NPC " + npc.NpcID + " at " + npc.PosX + "," + npc.PosY + " on map " + npc.MapCode + " (CMD_SPR_NEWNPC)");
+            }
+        }
+
+        /// <summary>
+        /// A talk with an NPC starts or ends; the NPC must stand on the role's map.
+        /// </summary>
+        private void NpcTalk(Connection c, SyncNpcTalkReq req)
+        {
+            if (c.Role == null || req.roleId != c.Role.RoleID)
+            {
+                Log("not answered: CMD_SPR_SYNC_NPC_TALK of role " + req.roleId + " from connection " + c.ID);
+                return;
+            }
+            var rsp = new SyncNpcTalkRsp { ret = NpcOnMap(req.NpcID, c.Role.MapCode) != null ? 0 : -1, NpcID = req.NpcID, Option = req.Option };
+            c.Send(TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK, DataHelper.ObjectToBytes(rsp));
+            Answered(c, TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK, "role " + req.roleId + (req.Option == 0 ? " starts" : " ends") + " talking with NPC " + req.NpcID + ", ret " + rsp.ret);
+        }
+
+        /// <summary>
+        /// The branch tasks the role has finished at an NPC of its map.
+        /// </summary>
+        private void NpcFinishedTasks(Connection c, CSNpcZhiXianFinishData req)
+        {
+            if (c.Role == null)
+            {
+                Log("not answered: CMD_TASK_ZHIXIAN_FINISH_LIST from connection " + c.ID);
+                return;
+            }
+            var rsp = new SCNpcZhiXianFinishData { errorCode = NpcOnMap(req.npcId, c.Role.MapCode) != null ? 1 : -1, npcId = req.npcId, taskIds = new List<int>() };
+            c.Send(TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST, DataHelper.ObjectToBytes(rsp));
+            Answered(c, TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST, "NPC " + req.npcId + " of role " + c.Role.RoleID + ", error code " + rsp.errorCode + ", " + rsp.taskIds.Count + " finished tasks");
+        }
+    }
+}
