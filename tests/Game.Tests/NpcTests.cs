@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using AldaRix.Network;
+using Server.Data;
+using Server.Tools;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class NpcTests
+    {
+        [Fact]
+        public void ATapOnTheNpcTheServerTellsOfOpensItsDialogAndATapOnTheBackgroundClosesIt()
+        {
+            // The server's NPC 1001 stands at 850,1150, seen up and right of the middle of the screen
+            // from the leader at 1050,1050; the second tap is on the dialog's background, the third
+            // on empty ground.
+            string log = StartTests.RunStart("--frames 1200 --fps 60 --wait 900 --touch 0:1165,175:Began --touch 0:1165,175:Ended --wait 120"
+                + " --command dumpui --touch 0:960,900:Began --touch 0:960,900:Ended --wait 10 --command dumpui --touch 0:700,700:Began --touch 0:700,700:Ended --wait 20");
+            Assert.DoesNotContain("[Exception]", log);
+            int[] steps = new[] { "of NPC 1001 at 850,1150 on map 1 (CMD_SPR_NEWNPC)", "hits /Game/Prefabs/Monsters/NPC_Rowan.NPC_Rowan_C (tag 2130707433)",
+                "answered CMD_SPR_MOVE (92) to connection 2: role 1 from 1050,1050", "role 1 starts talking with NPC 1001, ret 0",
+                "answered CMD_TASK_ZHIXIAN_FINISH_LIST (15275) to connection 2: NPC 1001 of role 1, error code 1", "UIViewId:  1700  GameGuide",
+                "--command dumpui", "role 1 ends talking with NPC 1001, ret 0", "--touch 0:700,700:Ended", "hits nothing" }
+                .Select(s => log.IndexOf(s, StringComparison.Ordinal)).ToArray();
+            Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), log);
+            // The first dump shows the NPC's name, its line and its two services; the second no dialog.
+            string dump = log.Substring(steps[6], log.IndexOf("--touch 0:960,900:Began", StringComparison.Ordinal) - steps[6]);
+            Assert.Contains("NameText TextBlock \"Rowan\"", dump);
+            Assert.Contains("TalkText RichTextBlock \"Welcome, traveller. The road east is safe today.\"", dump);
+            Assert.Equal(new[] { "Open the bag", "Show the area map" }, Regex.Matches(dump, "TextBlock_428 TextBlock \"(.*)\"").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Single(Regex.Matches(log, "/Game/UI/NPCTalkUI/NPCTalkUI \\("));
+            // The tap on empty ground opens nothing.
+            Assert.Single(Regex.Matches(log, "UIViewId:  1700  GameGuide"));
+        }
+
+        [Fact]
+        public void TheServerRefusesATalkWithAnNpcThatIsNotOnTheRolesMap()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var client = new TcpClient())
+            {
+                client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                var world = new GameServer.World(1);
+                var c = new GameServer.Connection(listener.AcceptSocket(), world) { Role = new GameServer.Role { RoleID = 1, MapCode = 1 } };
+                listener.Stop();
+                var reader = new BinaryReader(client.GetStream());
+                T Ask<T>(TCPGameServerCmds cmd, object request)
+                {
+                    byte[] body = DataHelper.ObjectToBytes(request);
+                    world.Handle(c, (int)cmd, body);
+                    int length = reader.ReadInt32();
+                    Assert.Equal((ushort)cmd, reader.ReadUInt16());
+                    byte[] answer = reader.ReadBytes(length - 2);
+                    return DataHelper.BytesToObject<T>(answer, 0, answer.Length);
+                }
+
+                // NPC 1001 stands on map 1; NPC 1002 nowhere.
+                var talk = Ask<SyncNpcTalkRsp>(TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK, new SyncNpcTalkReq { roleId = 1, NpcID = 1001, Option = 1 });
+                Assert.Equal((0, 1001L, 1), (talk.ret, talk.NpcID, talk.Option));
+                Assert.Equal(-1, Ask<SyncNpcTalkRsp>(TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK, new SyncNpcTalkReq { roleId = 1, NpcID = 1002 }).ret);
+                Assert.Equal(1, Ask<SCNpcZhiXianFinishData>(TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST, new CSNpcZhiXianFinishData { npcId = 1001 }).errorCode);
+                c.Role.MapCode = 2;
+                Assert.Equal(-1, Ask<SyncNpcTalkRsp>(TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK, new SyncNpcTalkReq { roleId = 1, NpcID = 1001 }).ret);
+                var finished = Ask<SCNpcZhiXianFinishData>(TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST, new CSNpcZhiXianFinishData { npcId = 1001 });
+                Assert.Equal((-1, 1001), (finished.errorCode, finished.npcId));
+            }
+        }
+    }
+}
