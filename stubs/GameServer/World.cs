@@ -20,8 +20,9 @@
 // map are told of each other (CMD_OTHER_ROLE); a client that has made another role's sprite asks
 // where that role is (CMD_SPR_LOADALREADY); moves (CMD_SPR_MOVE) go to every client in the game and
 // a move's end (CMD_MOVEEND) sets the role's position; a skill cast (CMD_SPR_ATTACK_MU3) goes to the
-// roles on the caster's map (CMD_SPR_MAGICCODE); a closed connection's role leaves the others' view
-// (CMD_SPR_LEAVE).
+// roles on the caster's map (CMD_SPR_MAGICCODE) and hurts the monster it aims at (World.Monsters.cs,
+// which also tells an entering role of the map's monsters and its attributes); a closed connection's
+// role leaves the others' view (CMD_SPR_LEAVE).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -192,6 +193,7 @@ namespace GameServer
                             c.Playing = true;
                             c.Send(TCPGameServerCmds.CMD_PLAY_GAME, DataHelper.ObjectToBytes(rsp));
                             Answered(c, TCPGameServerCmds.CMD_PLAY_GAME, "role " + rsp.roleId + " plays, first entry " + rsp.firstEnter);
+                            EnterFight(c);
                             foreach (var other in InView(c))
                             {
                                 TellOfRole(c, other.Role);
@@ -428,7 +430,8 @@ namespace GameServer
 
         /// <summary>
         /// A skill cast goes to the roles on the caster's map as CMD_SPR_MAGICCODE, from where the
-        /// caster stood toward the point and target it aimed at.
+        /// caster stood toward the point and target it aimed at; then it hits the monster it aimed
+        /// at (World.Monsters.cs).
         /// </summary>
         private void Cast(Connection c, SpriteAttackData cast)
         {
@@ -446,7 +449,8 @@ namespace GameServer
             foreach (var other in to)
                 other.Send(TCPGameServerCmds.CMD_SPR_MAGICCODE, bytes);
             Answered(c, TCPGameServerCmds.CMD_SPR_ATTACK_MU3, "role " + cast.roleID + " casts skill " + cast.magicCode + " at " + cast.roleX + "," + cast.roleY
-                + " toward " + cast.enemyX + "," + cast.enemyY + ", relayed as CMD_SPR_MAGICCODE to " + to.Count + " clients");
+                + " toward " + cast.enemyX + "," + cast.enemyY + (cast.enemy > 0 ? " on " + cast.enemy : "") + ", relayed as CMD_SPR_MAGICCODE to " + to.Count + " clients");
+            Hit(c, cast);
         }
     }
 }

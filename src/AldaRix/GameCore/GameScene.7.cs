@@ -594,6 +594,7 @@ namespace AldaRix.GameCore
                 }
 
                 ObjectsManager.Add(monster);
+                Debug.Log("Monster " + monsterData.RoleID + " " + monsterVO.SName + " Coordinate:" + item.X + "," + item.Y + " RootTrans:" + monster.RootTrans.position);
 
                 WorldBossHotfixGameInterface.CheckWhenMonsterSpawn(monsterData.ExtensionID);
 

@@ -375,6 +375,7 @@ namespace AldaRix.GameCore
                         Global.Data.SystemMonsters.Remove(sprite.RoleID);
 
                     WorldBossHotfixGameInterface.CloseBossHpInfo(sprite.RoleID, false);
+                    Debug.Log("Monster " + roleID + " left, sprite removed");
                 }
                 else if (sprite.SpriteType == GSpriteTypes.Other)
                 {

@@ -1,10 +1,10 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// Keys of role properties (DicProperty).
+    /// Keys of role properties (DicProperty), the role's ExtProp keys.
     /// </summary>
     public enum EPropID
     {
-        eSkillCDDecrease = 1
+        eSkillCDDecrease = (int)ExtProp.SkillCDPercent
     }
 }

@@ -1,11 +1,11 @@
 namespace AldaRix.GameLogic
 {
     /// <summary>
-    /// Keys of the extended component properties (DicProperty).
+    /// Keys of the extended component properties (DicProperty), the role's ExtProp keys.
     /// </summary>
     public enum ExtComponentProps
     {
-        EX_PROP_HP = 1,
-        EX_PROP_ATTACK_SPEED
+        EX_PROP_HP = (int)ExtProp.MaxLifeV,
+        EX_PROP_ATTACK_SPEED = (int)ExtProp.AttackSpeed
     }
 }
