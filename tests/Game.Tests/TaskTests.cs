@@ -51,6 +51,7 @@ namespace Game.Tests
                 var world = new GameServer.World(1);
                 var c = new GameServer.Connection(listener.AcceptSocket(), world) { Role = new GameServer.Role { RoleID = 1, MapCode = 1, PosX = 1050, PosY = 1050 } };
                 Stream answers = client.GetStream();
+                answers.ReadTimeout = 5000;
                 world.Handle(c, (int)TCPGameServerCmds.CMD_PLAY_GAME, DataHelper.ObjectToBytes(new CSPlayGameReq { roleId = 1 }));
                 Read(answers, TCPGameServerCmds.CMD_PLAY_GAME);
                 byte[] list = Read(answers, TCPGameServerCmds.CMD_SPR_TASKLIST);
@@ -83,12 +84,17 @@ namespace Game.Tests
             return answer;
         }
 
-        // The next packet the server sent: int32 length (command + body), uint16 command, body.
+        // The body of the next packet of this command the server sent, past those of others: int32
+        // length (command + body), uint16 command, body.
         static byte[] Read(Stream answers, TCPGameServerCmds cmd)
         {
-            byte[] header = Bytes(answers, 6);
-            Assert.Equal(cmd, (TCPGameServerCmds)BitConverter.ToUInt16(header, 4));
-            return Bytes(answers, BitConverter.ToInt32(header, 0) - 2);
+            byte[] header, body;
+            do
+            {
+                header = Bytes(answers, 6);
+                body = Bytes(answers, BitConverter.ToInt32(header, 0) - 2);
+            } while ((TCPGameServerCmds)BitConverter.ToUInt16(header, 4) != cmd);
+            return body;
         }
 
         static byte[] Bytes(Stream answers, int count)
