@@ -6,7 +6,7 @@
 //   CMD_TASK_ZHIXIAN_FINISH_LIST  client: CSNpcZhiXianFinishData {npcId}
 //                                 server: SCNpcZhiXianFinishData {errorCode, npcId, taskIds}
 // Either is refused (ret -1, errorCode -1) for an NPC that is not on the role's map. The branch
-// tasks a role has finished at an NPC (taskIds) are none: the server keeps no tasks.
+// tasks a role has finished at an NPC (taskIds) are none: the server gives no branch tasks.
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
