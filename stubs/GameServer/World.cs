@@ -334,7 +334,7 @@ namespace GameServer
                     RoleID = ++mLastRoleID, Name = fields[3].Trim(), Sex = sex, Occupation = occupation,
                     MapCode = StartMapCode, PosX = StartPosX, PosY = StartPosY,
                 };
-                role.LifeV = role.MaxLifeV = (long?)Table.Rows("Occupations").FirstOrDefault(o => (int)o.Attribute("ID") == occupation)?.Attribute("MaxLife") ?? 0;
+                role.LifeV = role.MaxLifeV = (long?)OccupationRow(occupation)?.Attribute("MaxLife") ?? 0;
                 for (int i = 0; i < StartGoods.Length; i++)
                     role.Goods.Add(new GoodsData { Id = ++mLastGoodsDbID, GoodsID = StartGoods[i][0], GCount = StartGoods[i][1], BagIndex = i });
                 c.Account.Roles.Add(role);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -69,8 +68,9 @@ namespace Game.Tests
                 Cast(world, c, new Role { RoleID = 3, MapCode = 2, PosX = 1250, PosY = 1050 }, monster);
                 Cast(world, c, new Role { RoleID = 4, MapCode = 1, PosX = 1250, PosY = 1150 }, monster);
 
-                var injuries = Received(client).Where(p => p.Key == TCPGameServerCmds.CMD_SPR_INJURE)
-                    .Select(p => DataHelper.BytesToObject<SpriteInjuredData>(p.Value, 0, p.Value.Length)).ToList();
+                var answers = client.GetStream();
+                answers.ReadTimeout = 5000;
+                var injuries = new[] { 0, 1 }.Select(n => ServerAnswers.Read<SpriteInjuredData>(answers, TCPGameServerCmds.CMD_SPR_INJURE)).ToList();
                 Assert.Equal(new long[] { 1, 4 }, injuries.Select(i => i.attackerRoleID));
                 Assert.Equal(new long[] { 150, 0 }, injuries.Select(i => i.injuredRoleLife));
             }
@@ -81,21 +81,6 @@ namespace Game.Tests
             c.Role = role;
             var cast = new SpriteAttackData { roleID = role.RoleID, mapCode = role.MapCode, roleX = role.PosX, roleY = role.PosY, enemy = target, magicCode = 100 };
             world.Handle(c, (int)TCPGameServerCmds.CMD_SPR_ATTACK_MU3, DataHelper.ObjectToBytes(cast));
-        }
-
-        /// <summary>
-        /// The packets the server has sent so far: command and body.
-        /// </summary>
-        static List<KeyValuePair<TCPGameServerCmds, byte[]>> Received(TcpClient client)
-        {
-            var bytes = new byte[client.Available];
-            for (int read = 0; read < bytes.Length; )
-                read += client.GetStream().Read(bytes, read, bytes.Length - read);
-            var packets = new List<KeyValuePair<TCPGameServerCmds, byte[]>>();
-            for (int at = 0; at < bytes.Length; at += 4 + BitConverter.ToInt32(bytes, at))
-                packets.Add(new KeyValuePair<TCPGameServerCmds, byte[]>((TCPGameServerCmds)BitConverter.ToUInt16(bytes, at + 4),
-                    bytes.Skip(at + 6).Take(BitConverter.ToInt32(bytes, at) - 2).ToArray()));
-            return packets;
         }
     }
 }

@@ -49,15 +49,12 @@ namespace Game.Tests
                 var world = new GameServer.World(1);
                 var c = new GameServer.Connection(listener.AcceptSocket(), world) { Role = new GameServer.Role { RoleID = 1, MapCode = 1 } };
                 listener.Stop();
-                var reader = new BinaryReader(client.GetStream());
+                Stream answers = client.GetStream();
+                answers.ReadTimeout = 5000;
                 T Ask<T>(TCPGameServerCmds cmd, object request)
                 {
-                    byte[] body = DataHelper.ObjectToBytes(request);
-                    world.Handle(c, (int)cmd, body);
-                    int length = reader.ReadInt32();
-                    Assert.Equal((ushort)cmd, reader.ReadUInt16());
-                    byte[] answer = reader.ReadBytes(length - 2);
-                    return DataHelper.BytesToObject<T>(answer, 0, answer.Length);
+                    world.Handle(c, (int)cmd, DataHelper.ObjectToBytes(request));
+                    return ServerAnswers.Read<T>(answers, cmd);
                 }
 
                 // NPC 1001 stands on map 1; NPC 1002 nowhere.

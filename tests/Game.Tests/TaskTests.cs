@@ -53,9 +53,8 @@ namespace Game.Tests
                 Stream answers = client.GetStream();
                 answers.ReadTimeout = 5000;
                 world.Handle(c, (int)TCPGameServerCmds.CMD_PLAY_GAME, DataHelper.ObjectToBytes(new CSPlayGameReq { roleId = 1 }));
-                Read(answers, TCPGameServerCmds.CMD_PLAY_GAME);
-                byte[] list = Read(answers, TCPGameServerCmds.CMD_SPR_TASKLIST);
-                Assert.Equal(new[] { 1000 }, DataHelper.BytesToObject<SCTaskDataList>(list, 0, list.Length).taskDataList.Select(t => t.TaskID));
+                ServerAnswers.Read(answers, TCPGameServerCmds.CMD_PLAY_GAME);
+                Assert.Equal(new[] { 1000 }, ServerAnswers.Read<SCTaskDataList>(answers, TCPGameServerCmds.CMD_SPR_TASKLIST).taskDataList.Select(t => t.TaskID));
 
                 // Away from task 1000's target, then a task the role does not hold: refused, as the
                 // client's handler reads a negative state.
@@ -66,8 +65,7 @@ namespace Game.Tests
                 Assert.Equal(-2, Complete(world, c, answers, 1000).state);
                 c.Role.PosX = 1750 + 200;
                 Assert.Equal(0, Complete(world, c, answers, 1000).state);
-                byte[] given = Read(answers, TCPGameServerCmds.CMD_SPR_NEWTASK);
-                Assert.Equal(1001, DataHelper.BytesToObject<TaskData>(given, 0, given.Length).TaskID);
+                Assert.Equal(1001, ServerAnswers.Read<TaskData>(answers, TCPGameServerCmds.CMD_SPR_NEWTASK).TaskID);
                 // Completed, it is no longer held.
                 Assert.Equal(-1, Complete(world, c, answers, 1000).state);
             }
@@ -77,32 +75,11 @@ namespace Game.Tests
         static SCCompTask Complete(GameServer.World world, GameServer.Connection c, Stream answers, int taskID)
         {
             world.Handle(c, (int)TCPGameServerCmds.CMD_SPR_COMPTASK, DataHelper.ObjectToBytes(new CSCompTask { roleID = 1, taskID = taskID }));
-            byte[] body = Read(answers, TCPGameServerCmds.CMD_SPR_COMPTASK);
+            byte[] body = ServerAnswers.Read(answers, TCPGameServerCmds.CMD_SPR_COMPTASK);
             var answer = new SCCompTask();
             answer.fromBytes(body, 0, body.Length);
             Assert.Equal(taskID, answer.taskID);
             return answer;
-        }
-
-        // The body of the next packet of this command the server sent, past those of others: int32
-        // length (command + body), uint16 command, body.
-        static byte[] Read(Stream answers, TCPGameServerCmds cmd)
-        {
-            byte[] header, body;
-            do
-            {
-                header = Bytes(answers, 6);
-                body = Bytes(answers, BitConverter.ToInt32(header, 0) - 2);
-            } while ((TCPGameServerCmds)BitConverter.ToUInt16(header, 4) != cmd);
-            return body;
-        }
-
-        static byte[] Bytes(Stream answers, int count)
-        {
-            var bytes = new byte[count];
-            for (int at = 0, n; at < count; at += n)
-                Assert.True((n = answers.Read(bytes, at, count - at)) > 0);
-            return bytes;
         }
     }
 }
