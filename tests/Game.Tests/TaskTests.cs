@@ -31,9 +31,10 @@ namespace Game.Tests
                 .Groups[1].Value.Split(' ').Select(cell => cell.Split(',').Select(int.Parse).ToArray()).ToList();
             Assert.Equal(new[] { 17, 10 }, cells[cells.Count - 1]);
             Assert.DoesNotContain(cells, cell => cell[0] == 15 && cell[1] >= 3 && cell[1] <= 16);
-            // Within the radius the client asks the completion; the server gives the next task, which
-            // takes the first one's place in the list.
-            Assert.Contains("answered CMD_SPR_COMPTASK (140) to connection 2: role 1 completed task 1000 at 1750,1050", log);
+            // Within the radius (from cell 17,12 on) the client asks the completion; the server removes
+            // the task and gives the next, which takes the first one's place in the list.
+            Assert.Contains("answered CMD_SPR_COMPTASK (140) to connection 2: role 1 completed task 1000 at 1750,1250", log);
+            Assert.Contains("answered CMD_SPR_MODTASK (139) to connection 2: role 1's task 1000 removed, state -1", log);
             Assert.Contains("answered CMD_SPR_NEWTASK (110) to connection 2: role 1 is given task 1001", log);
             Assert.Single(Regex.Matches(dumps[2], @"^TaskMiniItem_\d+ \(", RegexOptions.Multiline));
             Assert.Contains("RichTextBlock_Description RichTextBlock \"<TaskTitle>回到營地</>\n走回營地\"", dumps[2]);
@@ -41,7 +42,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheServerRefusesACompletionAwayFromTheTargetOrOfATaskTheRoleDoesNotHold()
+        public void TheServerRefusesACompletionAwayFromTheTargetOrOfATaskTheRoleDoesNotHoldAndRemovesACompletedOne()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -60,14 +61,26 @@ namespace Game.Tests
                 // client's handler reads a negative state.
                 Assert.Equal(-2, Complete(world, c, answers, 1000).state);
                 Assert.Equal(-1, Complete(world, c, answers, 1001).state);
-                // At the target (201 cm off is outside): completed, and the next task given.
+                // At the target (201 cm off is outside): completed, the client told that the task is
+                // removed, as its CMD_SPR_MODTASK handler reads a negative state, then the next task given.
                 c.Role.PosX = 1750 + 201;
                 Assert.Equal(-2, Complete(world, c, answers, 1000).state);
                 c.Role.PosX = 1750 + 200;
                 Assert.Equal(0, Complete(world, c, answers, 1000).state);
+                var removed = ServerAnswers.Read<ModTaskRsp>(answers, TCPGameServerCmds.CMD_SPR_MODTASK);
+                Assert.Equal(1000, removed.taskID);
+                Assert.True(removed.state < 0);
                 Assert.Equal(1001, ServerAnswers.Read<TaskData>(answers, TCPGameServerCmds.CMD_SPR_NEWTASK).TaskID);
                 // Completed, it is no longer held.
                 Assert.Equal(-1, Complete(world, c, answers, 1000).state);
+                // Asked while a move is under way whose start and end lie outside task 1001's radius of
+                // 1050,1450 but whose cell 10,14 lies in it: completed along the move.
+                world.Handle(c, (int)TCPGameServerCmds.CMD_SPR_MOVE, DataHelper.ObjectToBytes(new CSSpriteMoveData
+                {
+                    roleID = 1, mapCode = 1, fromX = 1050, fromY = 1050, toX = 1050, toY = 1850,
+                    pathString = Enumerable.Range(10, 9).SelectMany(y => new[] { 10, y }).ToList(),
+                }));
+                Assert.Equal(0, Complete(world, c, answers, 1001).state);
             }
             listener.Stop();
         }
