@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
@@ -68,6 +69,15 @@ namespace Game.Tests
             joystick.UpdateChat();
             Assert.Equal(UIVisibility.Collapsed, joystick.ChatPanel.Visibility);
             Host.Program.Deliver(game, "--release", "Enter");
+        }
+
+        [Fact]
+        public void AHintOfTheRideButtonShowsItsTextInTheTipsPanel()
+        {
+            // A new role rides no horse, so the ride button hints; the tips panel shows the hint
+            // (the language key, which has no row) in the first tip it takes from its pool.
+            string log = StartTests.RunStart("--frames 920 --fps 60 --wait 900 --press Joystick/HouseButton --wait 5 --command dumpui");
+            Assert.Matches(new Regex("MessageTips_5 PrefabWidget\\s+TextParentOverlay Overlay\\s+ContentRichTextBlock0 RichTextBlock \"ZuoQi_NoUsingZuoQi\""), log);
         }
     }
 }
