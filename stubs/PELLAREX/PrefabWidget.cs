@@ -1,6 +1,6 @@
-// Stands in for the engine's managed API: a widget tree loaded from a UI prefab. Every loaded
-// prefab is kept until it is destroyed, so Dump can list them with the text their widgets show. A
-// prefab's widgets come from its view file under the content folder.
+// Stands in for the engine's managed API: a widget tree loaded from a UI prefab, bound to a handle
+// of its own. Every loaded prefab is kept until it is destroyed, so Dump can list them with the
+// text their widgets show. A prefab's widgets come from its view file under the content folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,7 +27,8 @@ namespace PELLAREX
         {
             var widget = new PrefabWidget();
             widget.name = path;
-            widget.m_CachedPtr = Internal_LoadUI(path, async, loadImmediatly);
+            Internal_LoadUI(path, async, loadImmediatly);
+            widget.m_CachedPtr = (IntPtr)(++mLastHandle);
             if (view != null)
                 widget.AddChildren(view);
             mLoaded.Add(widget);
@@ -52,6 +53,14 @@ namespace PELLAREX
         internal static bool IsLoaded(Widget widget)
         {
             return widget is PrefabWidget && mLoaded.Contains((PrefabWidget)widget);
+        }
+
+        /// <summary>
+        /// The loaded prefab bound to handle; null when there is none.
+        /// </summary>
+        internal static PrefabWidget Find(IntPtr handle)
+        {
+            return mLoaded.Find(widget => widget.m_CachedPtr == handle);
         }
 
         internal override void Unbind()

@@ -23,10 +23,10 @@ namespace PELLAREX
 
         protected readonly List<Widget> mChildren = new List<Widget>();
         /// <summary>
-        /// The last handle given to a widget made from a view file; widget handles are numbered
-        /// apart from the actor and component handles of GameObjectNative.
+        /// The last handle given to a widget made from a view file or a prefab loaded; widget handles
+        /// are numbered apart from the actor and component handles of GameObjectNative.
         /// </summary>
-        private static long mLastHandle = 1L << 40;
+        protected static long mLastHandle = 1L << 40;
         private UIVisibility mVisibility = UIVisibility.Visible;
         private Vector2 mSlotPosition;
         private Vector2 mSlotSize;
@@ -197,8 +197,9 @@ namespace PELLAREX
         }
 
         /// <summary>
-        /// The widgets its view file made go with it, and a list's entries with the list; a prefab
-        /// loaded on its own and placed in it is the game's to destroy.
+        /// The widgets its view file made go with it, a list's entries with the list and the prefabs
+        /// added to a panel with the panel; a prefab loaded on its own and placed in it otherwise is
+        /// the game's to destroy.
         /// </summary>
         internal override void Unbind()
         {
@@ -207,6 +208,8 @@ namespace PELLAREX
                     child.Unbind();
             if (this is ListView)
                 ListViewNative.Unbind((ListView)this);
+            if (this is BasePanel)
+                BasePanelNative.Unbind((BasePanel)this);
             mChildren.Clear();
         }
 
@@ -265,6 +268,8 @@ namespace PELLAREX
                     child.mSlotSize = new Vector2(float.Parse(size[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(size[1], System.Globalization.CultureInfo.InvariantCulture));
                 if (child is ListView)
                     ListViewNative.Bind((ListView)child, (string)element.Attribute("Entry"));
+                if (child is BasePanel)
+                    BasePanelNative.Bind((BasePanel)child);
                 child.AddChildren(element);
                 mChildren.Add(child);
             }

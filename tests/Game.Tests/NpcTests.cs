@@ -14,28 +14,32 @@ namespace Game.Tests
     public class NpcTests
     {
         [Fact]
-        public void ATapOnTheNpcTheServerTellsOfOpensItsDialogAndATapOnTheBackgroundClosesIt()
+        public void ATapOnTheNpcTheServerTellsOfOpensItsDialogAndATapOnTheBackgroundClosesItAndItsServicesRun()
         {
             // The server's NPC 1001 stands at 850,1150, seen up and right of the middle of the screen
             // from the leader at 1050,1050; the second tap is on the dialog's background, the third
-            // on empty ground.
-            string log = StartTests.RunStart("--frames 1200 --fps 60 --wait 900 --touch 0:1165,175:Began --touch 0:1165,175:Ended --wait 120"
-                + " --command dumpui --touch 0:960,900:Began --touch 0:960,900:Ended --wait 10 --command dumpui --touch 0:700,700:Began --touch 0:700,700:Ended --wait 20");
+            // on empty ground, the fourth on the NPC again, straight ahead of the leader next to it,
+            // whose dialog's second service opens the area map.
+            string log = StartTests.RunStart("--frames 1300 --fps 60 --wait 900 --touch 0:1165,175:Began --touch 0:1165,175:Ended --wait 120"
+                + " --command dumpui --touch 0:960,900:Began --touch 0:960,900:Ended --wait 10 --command dumpui --touch 0:700,700:Began --touch 0:700,700:Ended --wait 20"
+                + " --touch 0:960,260:Began --touch 0:960,260:Ended --wait 60 --press GameGuide/VerticalBox_95/ServideItem_1/ServiceBtn");
             Assert.DoesNotContain("[Exception]", log);
             int[] steps = new[] { "of NPC 1001 at 850,1150 on map 1 (CMD_SPR_NEWNPC)", "hits /Game/Prefabs/Monsters/NPC_Rowan.NPC_Rowan_C (tag 2130707433)",
                 "answered CMD_SPR_MOVE (92) to connection 2: role 1 from 1050,1050", "role 1 starts talking with NPC 1001, ret 0",
                 "answered CMD_TASK_ZHIXIAN_FINISH_LIST (15275) to connection 2: NPC 1001 of role 1, error code 1", "UIViewId:  1700  GameGuide",
-                "--command dumpui", "role 1 ends talking with NPC 1001, ret 0", "--touch 0:700,700:Ended", "hits nothing" }
+                "--command dumpui", "role 1 ends talking with NPC 1001, ret 0", "--touch 0:700,700:Ended", "hits nothing",
+                "--press GameGuide/VerticalBox_95/ServideItem_1/ServiceBtn", "UIViewId:  5700  AreaMap" }
                 .Select(s => log.IndexOf(s, StringComparison.Ordinal)).ToArray();
             Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), log);
-            // The first dump shows the NPC's name, its line and its two services; the second no dialog.
+            // The first dump shows the NPC's name, its line and its two services' rows; the second no dialog and no row.
             string dump = log.Substring(steps[6], log.IndexOf("--touch 0:960,900:Began", StringComparison.Ordinal) - steps[6]);
             Assert.Contains("NameText TextBlock \"Rowan\"", dump);
             Assert.Contains("TalkText RichTextBlock \"Welcome, traveller. The road east is safe today.\"", dump);
             Assert.Equal(new[] { "Open the bag", "Show the area map" }, Regex.Matches(dump, "TextBlock_428 TextBlock \"(.*)\"").Cast<Match>().Select(m => m.Groups[1].Value));
             Assert.Single(Regex.Matches(log, "/Game/UI/NPCTalkUI/NPCTalkUI \\("));
+            Assert.Equal(2, Regex.Matches(log, "^ServideItem_\\d \\(", RegexOptions.Multiline).Count);
             // The tap on empty ground opens nothing.
-            Assert.Single(Regex.Matches(log, "UIViewId:  1700  GameGuide"));
+            Assert.Equal(2, Regex.Matches(log, "UIViewId:  1700  GameGuide").Count);
         }
 
         [Fact]

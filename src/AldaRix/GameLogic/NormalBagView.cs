@@ -325,11 +325,11 @@ namespace AldaRix.GameLogic
 
             AdvanceModule.Instance.ArchangelRelifeResult_Dgt = UpdateArchangelUpgradeResult;
 
-            // parameters[0] must be a boxed bool, or the cast throws. It also decides whether the
-            // unlock check is skipped on later vault clicks.
+            // parameters[0], a bool or the number an NPC service passes (0 for false), opens the
+            // vault; it also decides whether the unlock check is skipped on later vault clicks.
             if (parameters != null && parameters.Length > 0)
             {
-                bool isOpenCK = (bool)parameters[0];
+                bool isOpenCK = Convert.ToBoolean(parameters[0]);
                 openCKDirect = isOpenCK;
                 // This goes through the same handler as a button press, so the vault opens as part
                 // of opening the bag.
