@@ -185,9 +185,13 @@ namespace ZalbeRia
             Destroy(this, 0f);
         }
 
+        /// <summary>
+        /// Its components go with it, a widget component's widgets with the component.
+        /// </summary>
         internal override void Unbind()
         {
             mAll.Remove(this);
+            mComponents.ForEach(c => c.Unbind());
             mComponents.Clear();
         }
 

@@ -19,6 +19,7 @@ namespace ZalbeRia
         {
             Internal_LoadTemplate(m_CachedPtr, templatePath);
             int dot = templatePath.LastIndexOf('.');
+            Destroy(mTemplate);
             mTemplate = PrefabWidget.LoadUI("/Game/" + (dot < 0 ? templatePath : templatePath.Substring(0, dot)));
         }
 
@@ -28,6 +29,11 @@ namespace ZalbeRia
         internal void HoldWidgets(string prefabPath, System.Xml.Linq.XElement widgets)
         {
             mTemplate = PrefabWidget.LoadUI(prefabPath, widgets);
+        }
+
+        internal override void Unbind()
+        {
+            Destroy(mTemplate);
         }
 
         public Widget FindWidgetByName(string widgetName)

@@ -53,5 +53,26 @@ namespace Game.Tests
                 "answered CMD_PLAY_GAME (96) to connection 2: role 1 plays, first entry 1", "the client ended with 0" })
                 Assert.Contains(answer, log);
         }
+
+        [Fact]
+        public void TheReturnButtonLeavesTheWorldAndEntersAgainWithTheSameRole()
+        {
+            string log = RunStart("--frames 1022 --fps 60 --wait 900 --press Joystick/BtnReturn --wait 120 --command dumpui");
+            string back = log.Substring(log.IndexOf("--press Joystick/BtnReturn", StringComparison.Ordinal));
+            // The login stage signs in again, the role list holds role 1, which enters map 1 again,
+            // and the main UI is up again with the world's one NPC.
+            int[] steps = new[] { "[LoginLogic] OpenLoginUI account tester", "[LoginLogic] CMD_ROLE_LIST 1 roles", "[LoginLogic] role 1 tester",
+                "[LoginLogic] CMD_INIT_GAME role 1", "UIViewId:  900  Joystick", "[LoadingMap] change state to Finish", "--command dumpui", "/Game/UI/MainUI/MainUI (" }
+                .Select(s => back.IndexOf(s, StringComparison.Ordinal)).ToArray();
+            Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), back);
+            Assert.Single(back.Substring(steps[6]).Split('\n').Where(line => line.StartsWith("/Game/UI/CommonUI/NPCInfoWidget")));
+            Assert.DoesNotContain("[Exception]", log);
+            // The game connection let go, the second sign-in's connections and no second role.
+            foreach (string answer in new[] { "not answered: CMD_LOGIN_OUT (32024) from connection 2", "connection 2 closed (role 1 at 1:1050,1050)",
+                "answered CMD_LOGIN_ON2 (32023) to connection 3: account tester signed in", "answered CMD_ROLE_LIST (81) to connection 4: 1:1:0:0:1:tester",
+                "answered CMD_INIT_GAME (86) to connection 4: role 1 occupation 0 on map 1 at 1050,1050", "answered CMD_PLAY_GAME (96) to connection 4: role 1 plays, first entry 0" })
+                Assert.Contains(answer, log);
+            Assert.DoesNotContain("CMD_CREATE_ROLE (84) to connection 4", log);
+        }
     }
 }

@@ -70,13 +70,13 @@ namespace AldaRix.GameCore
 
         /// <summary>
         /// Walks from start along dir until the ground rises above the point, and returns the
-        /// distance walked, at most maxDistance.
+        /// distance walked, at most maxDistance; with no map's height data, maxDistance.
         /// </summary>
         public static float GetToGroundDistance(Vector3 start, Vector3 dir, float maxDistance)
         {
             const float step = 50;
             MapData3D airMap = GameInstance.Game.GameScene.CurrentMapData.AirSpaceMap;
-            for (float dist = step; dist < maxDistance; dist += step)
+            for (float dist = step; airMap != null && dist < maxDistance; dist += step)
             {
                 Vector3 pos = start + dir * dist;
                 if (pos.z <= airMap.GetGroundHeight(pos))
