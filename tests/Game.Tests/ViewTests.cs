@@ -79,5 +79,28 @@ namespace Game.Tests
             string log = StartTests.RunStart("--frames 920 --fps 60 --wait 900 --press Joystick/HouseButton --wait 5 --command dumpui");
             Assert.Matches(new Regex("MessageTips_5 PrefabWidget\\s+TextParentOverlay Overlay\\s+ContentRichTextBlock0 RichTextBlock \"ZuoQi_NoUsingZuoQi\""), log);
         }
+
+        [Fact]
+        public void TheFlyButtonHintsTheOpeningConditionOfFlying()
+        {
+            // A new role has not reached the school stage that opens flying (SystemOpen.xml, row 20),
+            // so the fly button hints it in the tips panel.
+            string log = StartTests.RunStart("--frames 920 --fps 60 --wait 900 --press Joystick/FlyButton --wait 5 --command dumpui");
+            Assert.Matches(new Regex("MessageTips_5 PrefabWidget\\s+TextParentOverlay Overlay\\s+ContentRichTextBlock0 RichTextBlock \"FlyLimit\""), log);
+        }
+
+        [Fact]
+        public void TheInteractionWheelShowsTheRolesActionsAndPlaysOne()
+        {
+            // The wheel's slots show the actions the server tells of; a press plays one on the
+            // leader and the server relays it; the close button closes the wheel.
+            string log = StartTests.RunStart("--frames 980 --fps 60 --wait 900 --press Joystick/_Btn_DongZuo --wait 5 --command dumpui"
+                + " --press JiaoHuDongZuo/_DongZuoItem_0/_TMButton_Click --wait 10 --press Joystick/_TMButton_Close --wait 40 --command dumpui");
+            Assert.Contains("_TMText TMTextBlock \"Wave\"", log);
+            Assert.Contains("_TMText TMTextBlock \"Bow\"", log);
+            Assert.Contains("[Anim] /Game/Characters/Role_0 plays Wave", log);
+            Assert.Contains("answered CMD_SPR_USE_INTERACTION (7065) to connection 2: role 1 plays action 1, relayed to 1 clients", log);
+            Assert.Single(Regex.Matches(log, "/Game/UI/JiaoHuDongZuo/JiaoHuDongZuo ").Cast<Match>());
+        }
     }
 }
