@@ -1,6 +1,6 @@
 // Stands in for the engine's managed API: an actor with a name, its components and its root
-// transform, kept here; creating and removing it is handed to the native side. A prefab's
-// components come from its file under the content folder.
+// transform, kept here; creating and removing it is handed to the native side, and a removed one
+// equals null. A prefab's components come from its file under the content folder.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -35,6 +35,19 @@ namespace ZalbeRia
             m_CachedPtr = Internal_Create(this, name, inWorld);
             cachedTransform = AddComponent<Transform>();
             mAll.Add(this);
+        }
+
+        /// <summary>
+        /// A destroyed object equals null, as it tests false.
+        /// </summary>
+        public static bool operator ==(GameObject a, GameObject b)
+        {
+            return a ? (object)a == b : !b;
+        }
+
+        public static bool operator !=(GameObject a, GameObject b)
+        {
+            return !(a == b);
         }
 
         public static GameObject InstantiatePrefab(string path, bool async = false)

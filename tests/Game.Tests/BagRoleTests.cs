@@ -46,5 +46,28 @@ namespace Game.Tests
             Assert.Single(Regex.Matches(log, "/Game/UI/BagUI/Role \\("));
             Assert.Equal(2, Regex.Matches(log, "UIViewId:  10300  MenuBox").Count);
         }
+
+        [Fact]
+        public void TheBagsWardrobeButtonOpensTheWardrobeWithItsAngelPage()
+        {
+            string log = StartTests.RunStart("--frames 930 --fps 60 --wait 890 --press FunctionIconView/FuctionIconItem_2/TMButton_0 --wait 10"
+                + " --press Bag/YiChu --wait 10 --command dumpui");
+            Assert.DoesNotContain("[Exception]", log);
+            Assert.Contains("UIViewId:  10920  Wardrobe", log);
+            // The angel page of WardrobeConfig.xml's row, its left weapon chosen.
+            string dump = log.Substring(log.IndexOf("/Game/UI/YiChu/Main_YiChu ("));
+            Assert.Contains("TMText_WQName_2 TMTextBlock \"Left weapon\"", dump);
+        }
+
+        [Fact]
+        public void TheBagOpensAfterTheRoleViewAsItDoesAlone()
+        {
+            string log = StartTests.RunStart("--frames 930 --fps 60 --wait 890 --press FunctionIconView/TMImage_RightSwitch --wait 5 --press MenuBox/Btnleft01 --wait 10"
+                + " --press SystemUI/TMButton_Close --press FunctionIconView/FuctionIconItem_2/TMButton_0 --wait 10 --command dumpui");
+            Assert.DoesNotContain("[Exception]", log);
+            // The role view's close destroyed the body its stage shares with the bag's, which takes it as gone.
+            string bag = log.Substring(log.IndexOf("/Game/UI/BagUI/BagContent ("));
+            Assert.Equal(new[] { "5", "1" }, Regex.Matches(bag, "Count TextBlock \"(\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).Take(2));
+        }
     }
 }
