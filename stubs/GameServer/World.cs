@@ -22,7 +22,8 @@
 // a move's end (CMD_MOVEEND) sets the role's position; a skill cast (CMD_SPR_ATTACK_MU3) goes to the
 // roles on the caster's map (CMD_SPR_MAGICCODE) and hurts the monster it aims at (World.Monsters.cs,
 // which also tells an entering role of the map's monsters and its attributes); a closed connection's
-// role leaves the others' view (CMD_SPR_LEAVE).
+// role leaves the others' view (CMD_SPR_LEAVE); a text to check (CMD_TEXT_LEGAL_CHECK) passes when
+// it is not empty.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -244,6 +245,15 @@ namespace GameServer
                             };
                             c.Send(TCPGameServerCmds.CMD_SPR_LOADALREADY, DataHelper.ObjectToBytes(rsp));
                             Answered(c, nameof(TCPGameServerCmds.CMD_SPR_LOADALREADY), TCPGameServerCmds.CMD_SPR_LOADALREADY, "role " + other.RoleID + " at " + rsp.CurrentX + "," + rsp.CurrentY + (move != null ? ", moving to " + move.toX + "," + move.toY : ""));
+                            return;
+                        }
+                    case TCPGameServerCmds.CMD_TEXT_LEGAL_CHECK:
+                        {
+                            // The client's handler takes a result of 0 as a refused text and any other as a passed one.
+                            var req = DataHelper.BytesToObject<CSTextLegalCheck>(body, 0, body.Length);
+                            var rsp = new SCTextLegalCheck { result = string.IsNullOrEmpty(req?.text) ? 0 : 1 };
+                            c.Send(TCPGameServerCmds.CMD_TEXT_LEGAL_CHECK, DataHelper.ObjectToBytes(rsp));
+                            Answered(c, TCPGameServerCmds.CMD_TEXT_LEGAL_CHECK, "text \"" + req?.text + "\", result " + rsp.result);
                             return;
                         }
                     case TCPGameServerCmds.CMD_SPR_CHAT:

@@ -46,5 +46,29 @@ namespace Game.Tests
             Assert.Single(Regex.Matches(log, "/Game/UI/BagUI/Role \\("));
             Assert.Equal(2, Regex.Matches(log, "UIViewId:  10300  MenuBox").Count);
         }
+
+        [Fact]
+        public void TheRoleViewsRenameButtonOffersRandomNamesRefusesAnEmptyOneAndAsksAGoodOneForTheRenameCard()
+        {
+            string log = StartTests.RunStart("--frames 1000 --fps 60 --wait 890 --press FunctionIconView/TMImage_RightSwitch --wait 5 --press MenuBox/Btnleft01 --wait 10"
+                + " --press RoleAttributeView/gaiming --wait 5 --command dumpui --press NameChange/shaiziBtn --command dumpui --press NameChange/shaiziBtn --command dumpui"
+                + " --type NameChange/input: --press NameChange/OkBtn --wait 30 --type NameChange/input:Robin --press NameChange/OkBtn --wait 30 --command dumpui");
+            Assert.DoesNotContain("[Exception]", log);
+            Assert.Contains("UIViewId:  3402  NameChange", log);
+            // The name the view opens with and the two the random button gives: a surname, maybe a
+            // symbol, and a given name of name.flat; two draws in a row rarely repeat the name before.
+            var names = Regex.Matches(log, "input TMEditableTextBox \"(.*)\"").Cast<Match>().Select(m => m.Groups[1].Value).Take(3).ToList();
+            Assert.All(names, name => Assert.Matches("^[A-Z][a-z]{2}-?[A-Z][a-z]{1,2}$", name));
+            Assert.True(names.Distinct().Count() > 1, string.Join(" ", names));
+            // The empty name is refused with the too-short hint and never asked of the server; the
+            // good one passes the server's check and, with no rename card, is hinted and shown
+            // the card's tip with where it is had.
+            Assert.Single(Regex.Matches(log, "CMD_TEXT_LEGAL_CHECK"));
+            Assert.Contains("answered CMD_TEXT_LEGAL_CHECK (15323) to connection 2: text \"Robin\", result 1", log);
+            Assert.Contains("ContentRichTextBlock0 RichTextBlock \"STR_102112\"", log);
+            Assert.Contains("ContentRichTextBlock0 RichTextBlock \"RenameText1\"", log);
+            Assert.Contains("UIViewId:  1500  GoodTip", log);
+            Assert.Contains("_TMTextBlock_Name TMTextBlock \"Shop\"", log);
+        }
     }
 }
