@@ -1,5 +1,6 @@
 // Stands in for the engine's native side of the list view (src/PELLAREX/ListView.cs): a list made
-// from a view file knows the view file of its entries. Given a number of items, it makes an entry
+// from a view file knows the view file of its entries. Given a number of items, at the widgets' next
+// tick (the engine's comes after the game's update; here Time.InternalPreUpdate) it makes an entry
 // widget from that file for each, keeping the entries it made before for the first items and
 // destroying those past the last, and hands each to the list's OnGenerateEntryCallback with the
 // item's index, counted from 1. The list holds its entries, each named as the engine names the
@@ -24,6 +25,7 @@ namespace PELLAREX
             public string entry;
             public readonly List<PrefabWidget> entries = new List<PrefabWidget>();
             public int count;
+            public bool pending;
         }
 
         private static readonly Dictionary<IntPtr, Items> mLists = new Dictionary<IntPtr, Items>();
@@ -57,15 +59,28 @@ namespace PELLAREX
             if (!mLists.TryGetValue(self, out items))
                 return;
             items.count = Math.Max(0, size);
-            Drop(items);
-            Generate(items);
+            items.pending = true;
         }
 
         private static void Internal_RequestRefresh(IntPtr self)
         {
             Items items;
             if (mLists.TryGetValue(self, out items))
-                Generate(items);
+                items.pending = true;
+        }
+
+        /// <summary>
+        /// The widgets' tick: the lists given items or asked to refresh since the last make their entries.
+        /// </summary>
+        internal static void Tick()
+        {
+            foreach (var items in new List<Items>(mLists.Values))
+                if (items.pending && mLists.ContainsValue(items))
+                {
+                    items.pending = false;
+                    Drop(items);
+                    Generate(items);
+                }
         }
 
         private static void Internal_ClearItems(IntPtr self)

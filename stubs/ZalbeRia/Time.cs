@@ -1,5 +1,6 @@
 // Stands in for the engine's managed API: frame time, kept by InternalPreUpdate once a frame, which
-// also finishes the async loads of the frame before, as the engine does before the game's update.
+// also ticks the widgets (the list views' entries) and finishes the async loads of the frame before,
+// as the engine does before the game's update.
 using System;
 
 namespace ZalbeRia
@@ -50,6 +51,7 @@ namespace ZalbeRia
             deltaTime = isPause ? 0f : delta * timeScale;
             materialTime += deltaTime;
             frameCount++;
+            PELLAREX.ListViewNative.Tick();
             AssetManagerNative.FinishLoads();
         }
     }

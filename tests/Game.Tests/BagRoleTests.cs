@@ -31,6 +31,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AGoodsCellShowsTheGoodsTipsWithItsNameAndCountAndTheirCloseButtonClosesThem()
+        {
+            string log = StartTests.RunStart("--frames 910 --fps 60 --wait 890 --press FunctionIconView/FuctionIconItem_2/TMButton_0 --wait 10"
+                + " --press Bag/BagListView/BagListItem_0/Icon1/Icon_0/Button --command dumpui --press GoodTip/Close --command dumpui");
+            Assert.DoesNotContain("[Exception]", log);
+            Assert.Contains("UIViewId:  1500  GoodTip", log);
+            // The first cell holds goods 1002, of which the role has 5.
+            string tips = FirstDump(log);
+            Assert.Contains("title TextBlock \"1002\"", tips);
+            Assert.Contains("goodsNum TextBlock \"5\"", tips);
+            Assert.Single(Regex.Matches(log, "/Game/UI/BagUI/GoodTips \\("));
+        }
+
+        [Fact]
+        public void TheWarehouseButtonOffersTheUnlockAndItsGoButtonWalksToMap1sWarehouseNpc()
+        {
+            string log = StartTests.RunStart("--frames 1100 --fps 60 --wait 890 --press FunctionIconView/FuctionIconItem_2/TMButton_0 --wait 10"
+                + " --press Bag/cangku --command dumpui --press MessageBox/Button2");
+            Assert.DoesNotContain("[Exception]", log);
+            // A new role's warehouse is locked; the offer names the map of its NPC (specialpara's CangKuNpcID).
+            Assert.Contains("ContentRichTextBlock RichTextBlock \"The warehouse is locked: unlock it, or go to its keeper in Map_1\"", log);
+            Assert.Contains("role 1 starts talking with NPC 1001, ret 0", log);
+        }
+
+        [Fact]
         public void TheMenusRoleEntryOpensTheRoleViewWithTheLeadersDataAndItsCloseButtonClosesIt()
         {
             string log = StartTests.RunStart("--frames 950 --fps 60 --wait 890 --press FunctionIconView/TMImage_RightSwitch --wait 5 --press MenuBox/Btnleft01 --wait 10"

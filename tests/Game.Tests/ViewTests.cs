@@ -26,11 +26,13 @@ namespace Game.Tests
                 new GoodsData { Id = 1, GoodsID = 1001, GCount = 1, Binding = 1 },
                 new GoodsData { Id = 2, GoodsID = 1002, GCount = 5, Binding = 1 },
             } };
-            // As NormalBagView.OnOpen finds its list in its layout and fills the bag's tab.
+            // As NormalBagView.OnOpen finds its list in its layout and fills the bag's tab; the
+            // list makes its rows at the engine's next tick.
             var bag = new NormalBagView();
             bag.mMainWindow = PrefabWidget.LoadUI(bag.GetUIPath());
             bag.mListView = bag.mMainWindow.GetWidgetByName("BagListView") as ListView;
             bag.InitData(BagSystemConstDefine.BAG_DEFAULT_TAB);
+            Time.InternalPreUpdate(false);
 
             // Two rows of five slots (BagSystem.xml), the goods first, higher ids before lower.
             Assert.Equal(10, bag.listAllIcon.Count);

@@ -95,5 +95,5 @@ CREATE TABLE conf_Goods (
   UsingHint TEXT NOT NULL DEFAULT '',
   EquipProps TEXT NOT NULL DEFAULT ''
 );
-INSERT INTO conf_Goods (ID, Title, GoodsQuality, Categoriy, GridNum) VALUES (1001, '1001', 1, 80, 1);
-INSERT INTO conf_Goods (ID, Title, GoodsQuality, Categoriy, GridNum) VALUES (1002, '1002', 1, 80, 99);
+INSERT INTO conf_Goods (ID, Title, GoodsQuality, Categoriy, GridNum, ToOccupation) VALUES (1001, '1001', 1, 80, 1, -1);
+INSERT INTO conf_Goods (ID, Title, GoodsQuality, Categoriy, GridNum, ToOccupation) VALUES (1002, '1002', 1, 80, 99, -1);
