@@ -67,8 +67,9 @@ namespace Game.Tests
             Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), back);
             Assert.Single(back.Substring(steps[6]).Split('\n').Where(line => line.StartsWith("/Game/UI/CommonUI/NPCInfoWidget")));
             Assert.DoesNotContain("[Exception]", log);
-            // The game connection let go, the second sign-in's connections and no second role.
-            foreach (string answer in new[] { "not answered: CMD_LOGIN_OUT (32024) from connection 2", "connection 2 closed (role 1 at 1:1050,1050)",
+            // The game connection let go (its CMD_LOGIN_OUT, sent as it closes, may not arrive), the
+            // second sign-in's connections and no second role.
+            foreach (string answer in new[] { "connection 2 closed (role 1 at 1:1050,1050)",
                 "answered CMD_LOGIN_ON2 (32023) to connection 3: account tester signed in", "answered CMD_ROLE_LIST (81) to connection 4: 1:1:0:0:1:tester",
                 "answered CMD_INIT_GAME (86) to connection 4: role 1 occupation 0 on map 1 at 1050,1050", "answered CMD_PLAY_GAME (96) to connection 4: role 1 plays, first entry 0" })
                 Assert.Contains(answer, log);
