@@ -217,6 +217,7 @@ namespace GameServer
                     case TCPGameServerCmds.CMD_SPR_ATTACK_MU3: Cast(c, DataHelper.BytesToObject<SpriteAttackData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_COMPTASK: CompleteTask(c, DataHelper.BytesToObject<CSCompTask>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK: NpcTalk(c, DataHelper.BytesToObject<SyncNpcTalkReq>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_TELEPORTS_NPC: TeleportNpc(c, DataHelper.BytesToObject<CS_NpcTeleportData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_USE_INTERACTION: UseInteraction(c, DataHelper.BytesToObject<CSUseInteraction>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST: NpcFinishedTasks(c, DataHelper.BytesToObject<CSNpcZhiXianFinishData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_MOVEEND:

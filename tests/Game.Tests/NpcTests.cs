@@ -72,5 +72,32 @@ namespace Game.Tests
                 Assert.Equal((-1, 1001), (finished.errorCode, finished.npcId));
             }
         }
+
+        [Fact]
+        public void TheServerTeleportsARoleFromAnNpcToWhereTheTargetNpcStands()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var client = new TcpClient())
+            {
+                client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                var world = new GameServer.World(1);
+                var c = new GameServer.Connection(listener.AcceptSocket(), world) { Role = new GameServer.Role { RoleID = 1, MapCode = 1, PosX = 950, PosY = 1150 } };
+                listener.Stop();
+                Stream answers = client.GetStream();
+                answers.ReadTimeout = 5000;
+
+                // Map 1's one teleport NPC, 1001, stands at 850,1150: the role is placed there (action 6, the
+                // client's teleport), then the answer tells of success; NPC 1002 stands nowhere.
+                world.Handle(c, (int)TCPGameServerCmds.CMD_SPR_TELEPORTS_NPC, DataHelper.ObjectToBytes(new CS_NpcTeleportData { FormNpcID = 1001, ToNpcID = 1001, ToX = 850, ToY = 1150 }));
+                var pos = ServerAnswers.Read<ChangePosData>(answers, TCPGameServerCmds.CMD_SPR_CHANGEPOS);
+                Assert.Equal((1L, 850, 1150, 6), (pos.RoleID, pos.toMapX, pos.toMapY, pos.ActionType));
+                Assert.Equal(0, ServerAnswers.Read<SC_NpcTeleportData>(answers, TCPGameServerCmds.CMD_SPR_TELEPORTS_NPC).ErrorCode);
+                Assert.Equal((850, 1150), (c.Role.PosX, c.Role.PosY));
+                world.Handle(c, (int)TCPGameServerCmds.CMD_SPR_TELEPORTS_NPC, DataHelper.ObjectToBytes(new CS_NpcTeleportData { FormNpcID = 1001, ToNpcID = 1002 }));
+                Assert.Equal(-1, ServerAnswers.Read<SC_NpcTeleportData>(answers, TCPGameServerCmds.CMD_SPR_TELEPORTS_NPC).ErrorCode);
+                Assert.Equal((850, 1150), (c.Role.PosX, c.Role.PosY));
+            }
+        }
     }
 }
