@@ -218,6 +218,10 @@ namespace GameServer
                     case TCPGameServerCmds.CMD_SPR_COMPTASK: CompleteTask(c, DataHelper.BytesToObject<CSCompTask>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK: NpcTalk(c, DataHelper.BytesToObject<SyncNpcTalkReq>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_USE_INTERACTION: UseInteraction(c, DataHelper.BytesToObject<CSUseInteraction>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_UNLOCK_ACTION: UnlockAction(c, DataHelper.BytesToObject<CSUnlockAction>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_CHANGE_ACTION_INDEX: ChangeActionIndex(c, DataHelper.BytesToObject<CSChangeActionIndex>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_CHANGE_ACTION_CONTENT: ChangeActionContent(c, DataHelper.BytesToObject<CSChangeActionContent>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_RESET_INTERACTION: ResetInteraction(c); return;
                     case TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST: NpcFinishedTasks(c, DataHelper.BytesToObject<CSNpcZhiXianFinishData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_MOVEEND:
                         {
