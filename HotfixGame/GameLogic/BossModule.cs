@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using AldaRix.GameFramework;
 
 namespace AldaRix.GameLogic
@@ -35,6 +36,15 @@ namespace AldaRix.GameLogic
         public BossInfoConfigVO GetNearBossInfoConfigVO()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The world bosses now dead, by their map monster ids, marked on the area map; none before
+        /// the server tells of a world boss.
+        /// </summary>
+        public List<int> GetCurrentBossDeathList()
+        {
+            return new List<int>();
         }
     }
 }

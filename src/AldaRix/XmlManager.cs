@@ -42,6 +42,8 @@ namespace AldaRix
 
         /// <summary>
         /// 读取地图配置: StreamingAssets/GameRes_HK/MapConfigs/{mapCode}/{xmlName}; null when empty.
+        /// The file's document, whose one child is the file's root element (an npcs.xml gives the
+        /// document holding NPCs).
         /// </summary>
         public static XElement GetGameMapSettingsXml(int mapCode, string xmlName)
         {
@@ -52,7 +54,9 @@ namespace AldaRix
             {
                 return null;
             }
-            return XmlParser.Parse(xmlStr);
+            XElement document = new XElement();
+            document.Add(XmlParser.Parse(xmlStr));
+            return document;
         }
 
         public static XmlNodeData ParseXML(XElement xml)
