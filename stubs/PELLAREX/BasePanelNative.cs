@@ -33,7 +33,7 @@ namespace PELLAREX
             mPanels.Remove(panel.m_CachedPtr);
         }
 
-        private static void Internal_AddChild(IntPtr self, IntPtr widget)
+        internal static void Internal_AddChild(IntPtr self, IntPtr widget)
         {
             Children children;
             PrefabWidget child = PrefabWidget.Find(widget);

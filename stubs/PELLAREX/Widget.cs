@@ -285,7 +285,7 @@ namespace PELLAREX
             foreach (var child in mChildren)
             {
                 string text = child is TextBlock ? ((TextBlock)child).text : child is TMTextBlock ? ((TMTextBlock)child).text
-                    : child is TMRichTextBlock || child is RichTextBlock || child is BMTextBlock || child is TMEditableTextBox ? EditableTextNative.Get(child.m_CachedPtr)
+                    : child is TMRichTextBlock || child is RichTextBlock || child is BMTextBlock || child is TMEditableTextBox || child is TMMultiLineEditableTextBox ? EditableTextNative.Get(child.m_CachedPtr)
                     : child is ProgressBar ? ((ProgressBar)child).value.ToString(System.Globalization.CultureInfo.InvariantCulture) : null;
                 Console.WriteLine(string.IsNullOrEmpty(text) ? "{0}{1} {2}" : "{0}{1} {2} \"{3}\"", indent, child.name, child.GetType().Name, text);
                 if (!PrefabWidget.IsLoaded(child))

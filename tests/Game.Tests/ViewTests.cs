@@ -104,5 +104,17 @@ namespace Game.Tests
             Assert.Contains("answered CMD_SPR_USE_INTERACTION (7065) to connection 2: role 1 plays action 1, relayed to 1 clients", log);
             Assert.Single(Regex.Matches(log, "/Game/UI/JiaoHuDongZuo/JiaoHuDongZuo ").Cast<Match>());
         }
+
+        [Fact]
+        public void TheWheelsMoreButtonListsEveryActionAndALockedTileShowsWhereItsGoodsAreHad()
+        {
+            // "More" makes a tile for each action, the role's own and the locked ones; a new role
+            // holds none of the locked dance's goods, so its add button shows their get way.
+            string log = StartTests.RunStart("--frames 940 --fps 60 --wait 900 --press Joystick/_Btn_DongZuo --wait 10 --press JiaoHuDongZuo/_TMButton_GengDuo"
+                + " --wait 5 --press JiaoHuDongZuo/DongZuoItem_2/_TMButton_Add --wait 10 --command dumpui");
+            Assert.Matches(new Regex("DongZuoItem_2 \\(12 children\\)\\s+(\\S+ \\S+\\s+){2}_TMText TMTextBlock \"Dance\""), log);
+            Assert.Contains("title TextBlock \"2003\"", log);
+            Assert.Contains("_TMTextBlock_Name TMTextBlock \"Shop\"", log);
+        }
     }
 }

@@ -319,12 +319,11 @@ namespace AldaRix.GameLogic
         }
 
         /// <summary>
-        /// Sends a serialized empty object as the body of the reset request.
+        /// Sends an empty body, as an empty message serializes, for the reset request.
         /// </summary>
         public static void RequestCMD_SPR_RESET_INTERACTION()
         {
-            object m = new object();
-            var data = DataHelper.ObjectToBytes<object>(m);
+            var data = new byte[0];
             TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, 7066);
             GameInstance.Game.GameClient.SendData(packet);
         }
