@@ -106,12 +106,16 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheWheelsMoreButtonListsEveryActionAndALockedTileShowsWhereItsGoodsAreHad()
+        public void TheWheelsMoreButtonListsEveryActionALockedTileShowsWhereItsGoodsAreHadAndTheServerKeepsTheSavedRing()
         {
             // "More" makes a tile for each action, the role's own and the locked ones; a new role
-            // holds none of the locked dance's goods, so its add button shows their get way.
-            string log = StartTests.RunStart("--frames 940 --fps 60 --wait 900 --press Joystick/_Btn_DongZuo --wait 10 --press JiaoHuDongZuo/_TMButton_GengDuo"
-                + " --wait 5 --press JiaoHuDongZuo/DongZuoItem_2/_TMButton_Add --wait 10 --command dumpui");
+            // holds none of the locked dance's goods, so its add button shows their get way. The ring
+            // edited and saved comes back from the server in its new order.
+            string log = StartTests.RunStart("--frames 990 --fps 60 --wait 900 --press Joystick/_Btn_DongZuo --wait 10 --press JiaoHuDongZuo/_TMButton_GengDuo"
+                + " --wait 5 --press JiaoHuDongZuo/DongZuoItem_2/_TMButton_Add --wait 10 --command dumpui --press GoodTip/Close --press JiaoHuDongZuo/_TMButton_Normal"
+                + " --press JiaoHuDongZuo/_DongZuoItem_0/_TMButton_ShanChu --wait 30 --press JiaoHuDongZuo/_TMButton_BaoCun --wait 10");
+            Assert.Contains("answered CMD_SPR_CHANGE_ACTION_INDEX (7063) to connection 2: role 1's ring: 2", log);
+            Assert.Contains("role 1's actions: 1, 2; ring: 2\n", log.Replace("\r", ""));
             Assert.Matches(new Regex("DongZuoItem_2 \\(12 children\\)\\s+(\\S+ \\S+\\s+){2}_TMText TMTextBlock \"Dance\""), log);
             Assert.Contains("title TextBlock \"2003\"", log);
             Assert.Contains("_TMTextBlock_Name TMTextBlock \"Shop\"", log);
