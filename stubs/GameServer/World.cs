@@ -214,6 +214,7 @@ namespace GameServer
                             return;
                         }
                     case TCPGameServerCmds.CMD_SPR_MOVE: Move(c, DataHelper.BytesToObject<CSSpriteMoveData>(body, 0, body.Length)); return;
+                    case TCPGameServerCmds.CMD_SPR_FLY_STATE: RelayFlyState(c, DataHelper.BytesToObject<SpriteFlyStateData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_ATTACK_MU3: Cast(c, DataHelper.BytesToObject<SpriteAttackData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_COMPTASK: CompleteTask(c, DataHelper.BytesToObject<CSCompTask>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK: NpcTalk(c, DataHelper.BytesToObject<SyncNpcTalkReq>(body, 0, body.Length)); return;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -34,6 +35,29 @@ namespace Game.Tests
             Assert.Matches(new Regex(@"^\[Log\] OtherRole " + id + " left, sprite removed", RegexOptions.Multiline), log);
             // The second client makes the first's sprite.
             Assert.Matches(@"\[client 2\] \[Log\] OtherRole \d+ tester Coordinate:1050,1050 ", log);
+        }
+
+        [Fact]
+        public void ARolesJumpIsRelayedToTheOtherClientWhichPlaysItOnThatRolesSprite()
+        {
+            // The first client jumps with the joystick view's jump button; the second stands by.
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), second = Path.Combine(Path.GetTempPath(), "client2-" + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(second + file.Substring(dir.Length)));
+                File.Copy(file, second + file.Substring(dir.Length));
+            }
+            File.WriteAllText(Path.Combine(second, "Content", "GameRes_HK", "gmlogininfo.txt"), "tester2");
+            string log = StartTests.RunStart("--frames 1150 --fps 60 --wait 950 --press Joystick/MoveButton --wait 120 --and mono \"" + Path.Combine(second, "Host.exe") + "\" --frames 1150 --fps 60",
+                "--serverinfo \"" + Path.Combine(second, "Saved", "ServerInfo") + "\"");
+            Directory.Delete(second, true);
+
+            Assert.DoesNotContain("[Exception]", log);
+            // The jump goes to the other client only: the first jumps once, the second plays it on
+            // the first role's sprite (its own leader stands).
+            Assert.Matches(@"answered CMD_SPR_FLY_STATE \(5101\) to connection \d+: role \d+ fly state Jump at \d+,\d+,\d+, relayed to 1 clients", log);
+            Assert.Single(Regex.Matches(log, @"^\[Anim\] \S+ plays RunJump01", RegexOptions.Multiline).Cast<Match>());
+            Assert.Matches(new Regex(@"^\[client 2\] \[Anim\] \S+ plays RunJump01", RegexOptions.Multiline), log);
         }
     }
 }
