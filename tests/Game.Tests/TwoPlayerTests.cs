@@ -11,18 +11,8 @@ namespace Game.Tests
         [Fact]
         public void ASecondRoleToldByTheServerComesIntoTheSceneAsASpriteAndFollowsItsMoves()
         {
-            // The second client is a copy of the engine program's folder that signs in as tester2;
-            // it walks with the joystick and quits before the first.
-            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), second = Path.Combine(Path.GetTempPath(), "client2-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(second + file.Substring(dir.Length)));
-                File.Copy(file, second + file.Substring(dir.Length));
-            }
-            File.WriteAllText(Path.Combine(second, "Content", "GameRes_HK", "gmlogininfo.txt"), "tester2");
-            string log = StartTests.RunStart("--frames 1200 --fps 60 --and mono \"" + Path.Combine(second, "Host.exe") + "\" --frames 1100 --fps 60 --wait 950 --axis Vertical:-1 --wait 60 --axis Vertical:0",
-                "--serverinfo \"" + Path.Combine(second, "Saved", "ServerInfo") + "\"");
-            Directory.Delete(second, true);
+            // The second client walks with the joystick and quits before the first.
+            string log = RunTwoClients("--frames 1200 --fps 60", "--frames 1100 --fps 60 --wait 950 --axis Vertical:-1 --wait 60 --axis Vertical:0");
 
             Assert.DoesNotContain("[Exception]", log);
             // The first client makes tester2's sprite where the server put it, moves it to where the
@@ -41,16 +31,7 @@ namespace Game.Tests
         public void ARolesJumpIsRelayedToTheOtherClientWhichPlaysItOnThatRolesSprite()
         {
             // The first client jumps with the joystick view's jump button; the second stands by.
-            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), second = Path.Combine(Path.GetTempPath(), "client2-" + Guid.NewGuid().ToString("N"));
-            foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(second + file.Substring(dir.Length)));
-                File.Copy(file, second + file.Substring(dir.Length));
-            }
-            File.WriteAllText(Path.Combine(second, "Content", "GameRes_HK", "gmlogininfo.txt"), "tester2");
-            string log = StartTests.RunStart("--frames 1150 --fps 60 --wait 950 --press Joystick/MoveButton --wait 120 --and mono \"" + Path.Combine(second, "Host.exe") + "\" --frames 1150 --fps 60",
-                "--serverinfo \"" + Path.Combine(second, "Saved", "ServerInfo") + "\"");
-            Directory.Delete(second, true);
+            string log = RunTwoClients("--frames 1150 --fps 60 --wait 950 --press Joystick/MoveButton --wait 120", "--frames 1150 --fps 60");
 
             Assert.DoesNotContain("[Exception]", log);
             // The jump goes to the other client only: the first jumps once, the second plays it on
@@ -58,6 +39,25 @@ namespace Game.Tests
             Assert.Matches(@"answered CMD_SPR_FLY_STATE \(5101\) to connection \d+: role \d+ fly state Jump at \d+,\d+,\d+, relayed to 1 clients", log);
             Assert.Single(Regex.Matches(log, @"^\[Anim\] \S+ plays RunJump01", RegexOptions.Multiline).Cast<Match>());
             Assert.Matches(new Regex(@"^\[client 2\] \[Anim\] \S+ plays RunJump01", RegexOptions.Multiline), log);
+        }
+
+        /// <summary>
+        /// Runs the start with a second client, a copy of the engine program's folder that signs in
+        /// as tester2, and returns the log.
+        /// </summary>
+        static string RunTwoClients(string first, string secondOptions)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), second = Path.Combine(Path.GetTempPath(), "client2-" + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(second + file.Substring(dir.Length)));
+                File.Copy(file, second + file.Substring(dir.Length));
+            }
+            File.WriteAllText(Path.Combine(second, "Content", "GameRes_HK", "gmlogininfo.txt"), "tester2");
+            string log = StartTests.RunStart(first + " --and mono \"" + Path.Combine(second, "Host.exe") + "\" " + secondOptions,
+                "--serverinfo \"" + Path.Combine(second, "Saved", "ServerInfo") + "\"");
+            Directory.Delete(second, true);
+            return log;
         }
     }
 }
