@@ -223,6 +223,7 @@ namespace GameServer
                     case TCPGameServerCmds.CMD_SPR_CHANGE_ACTION_INDEX: ChangeActionIndex(c, DataHelper.BytesToObject<CSChangeActionIndex>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_CHANGE_ACTION_CONTENT: ChangeActionContent(c, DataHelper.BytesToObject<CSChangeActionContent>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_SPR_RESET_INTERACTION: ResetInteraction(c); return;
+                    case TCPGameServerCmds.CMD_SPR_AUTOFIGHT: AutoFight(c, DataHelper.BytesToObject<CSAutoFight>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST: NpcFinishedTasks(c, DataHelper.BytesToObject<CSNpcZhiXianFinishData>(body, 0, body.Length)); return;
                     case TCPGameServerCmds.CMD_MOVEEND:
                         {

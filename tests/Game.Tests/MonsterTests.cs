@@ -76,6 +76,26 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TheAutoFightButtonFightsOnTheServersAnswerAndItsSecondPressEndsIt()
+        {
+            // Started, ended during the fight, started again.
+            string press = " --press Joystick/Btn_AutoFight";
+            string log = StartTests.RunStart("--frames 1180 --fps 60 --wait 900" + press + " --wait 30 --command dumpui" + press + " --wait 90 --command dumpui" + press + " --wait 150");
+            Assert.DoesNotContain("[Exception]", log);
+            string[] runs = log.Split(new[] { "--press Joystick/Btn_AutoFight" }, StringSplitOptions.None);
+            string on = "answered CMD_SPR_AUTOFIGHT (183) to connection 2: role 1 fights on its own on map 1 at 1050,1050, state 1, AUTOFIGHT_NORMAL, tag 1";
+            Assert.Contains(on, runs[1]);
+            Assert.Contains("life 150/300", runs[1]);
+            Assert.Contains("Txt_ZiDong TMTextBlock \"ZD2\"", runs[1]);
+            // The end leaves the button off and nothing is cast after it.
+            Assert.Contains("role 1 ends its auto-fight on map 1 at 1050,1050, state 0, AUTOFIGHT_PEACE, tag 3", runs[2]);
+            Assert.Contains("Txt_ZiDong TMTextBlock \"ZD1\"", runs[2]);
+            Assert.DoesNotContain("casts skill", runs[2]);
+            Assert.Contains(on, runs[3]);
+            Assert.Contains("life 0/300", runs[3]);
+        }
+
         static void Cast(World world, Connection c, Role role, long target)
         {
             c.Role = role;
