@@ -12,9 +12,9 @@ namespace Game.Tests
             // The small map's button opens the area map; its tip button opens the tip, whose close
             // button closes it; the map marks NPC 1001 where it stands. A point X,Y of the map's 512
             // by 512 image is map 1's 3.91 (512 - X), 3.91 (512 - Y), so 64,243 is 1751,1051: behind
-            // the wall in column 15 (rows 3-16) from the leader at 1050,1050. The path goes round the wall's end and stops at the centre of
-            // the cell pressed. Then the NPC list's row of NPC 1001 walks the leader back to it,
-            // which it talks to on arrival.
+            // the wall in column 15 (rows 3-16) from the leader at 1050,1050. The path goes round the
+            // wall's end and stops at the centre of the cell pressed. Then the NPC list's row of NPC
+            // 1001 walks the leader back to it, which it talks to on arrival.
             string log = StartTests.RunStart("--frames 1530 --fps 60 --wait 900 --press Joystick/smartmap/mapbtn --press AreaMap/btntip --press AreaMapTip/Close --command dumpui --press AreaMap/mapbg:64,243 --wait 320 --press AreaMap/MapTypeScrollBox/AreaMap_List_1/ScrollBox_List/AreaMapCell_0/btn --wait 300");
             Assert.Contains("UIViewId:  5700  AreaMap", log);
             Assert.Contains("UIViewId:  5702  AreaMapTip", log);
