@@ -30,5 +30,17 @@ namespace Game.Tests
                 }
             Assert.Matches(@"CMD_MOVEEND \(93\) from connection \d+: role 1 stopped at (1[6-9]\d\d),\d+", log);
         }
+
+        [Fact]
+        public void LettingGoOfTheStickStopsTheLeaderShortOfItsMovesEnd()
+        {
+            // Half a second's push toward -x plans the straight move to the map's edge; letting go
+            // cuts it to 50 units on (GameScene.UpdateLeaderDirection, NewMotor2D.StopInDistance).
+            string log = StartTests.RunStart("--frames 1050 --fps 60 --wait 900 --axis Vertical:1 --wait 30 --axis Vertical:0 --wait 90");
+            Assert.Contains("role 1 from 1050,1050 to 10,1050", log);
+            var stop = Regex.Match(log, @"CMD_MOVEEND \(93\) from connection \d+: role 1 stopped at (\d+),1050");
+            Assert.True(stop.Success, log);
+            Assert.InRange(int.Parse(stop.Groups[1].Value), 500, 1000);
+        }
     }
 }

@@ -282,7 +282,7 @@ namespace AldaRix.GameCore
 
         public void StopInDistance(float distance)
         {
-            if (mMoveType != EMoveType.ForceMove && mMoveType != EMoveType.Path2D)
+            if (mMoveType == EMoveType.ForceMove || mMoveType == EMoveType.Path2D)
                 return;
 
             if (mMoveDistance < distance)
