@@ -42,5 +42,20 @@ namespace Game.Tests
             Assert.True(stop.Success, log);
             Assert.InRange(int.Parse(stop.Groups[1].Value), 500, 1000);
         }
+
+        [Fact]
+        public void AFingerDraggedInTheJoysticksCornerWalksTheLeaderAndItsLiftStopsHim()
+        {
+            // A drag to the right walks +y on map 1, as Horizontal:1 does; the lift cuts the move.
+            // A finger that then rests in the corner walks nothing.
+            string log = StartTests.RunStart("--frames 1250 --fps 60 --wait 900 --touch 0:300,800:Began --touch 0:400,800:Moved --wait 20"
+                + " --touch 0:400,800:Ended --wait 90 --touch 0:300,800:Began --wait 40 --touch 0:300,800:Ended --wait 30");
+            Assert.DoesNotContain("[Exception]", log);
+            Assert.Single(Regex.Matches(log, @"answered CMD_SPR_MOVE \(92\)").Cast<Match>());
+            Assert.Contains("role 1 from 1050,1050 to 1050,1990, relayed to 1 clients", log);
+            var stop = Regex.Match(log, @"CMD_MOVEEND \(93\) from connection \d+: role 1 stopped at 1050,(\d+)");
+            Assert.True(stop.Success, log);
+            Assert.InRange(int.Parse(stop.Groups[1].Value), 1100, 1800);
+        }
     }
 }
