@@ -231,7 +231,7 @@ namespace Host
             {
                 case "--key": Call(engine, "OnPCInputKey", parts[0], int.Parse(parts[1])); break;
                 case "--axis":
-                    Call(engine, "OnPCInputAxis", parts[0], Single(parts[1]));
+                    if (parts[0] == "Mouse ScrollWheel") Call(engine, "OnPCInputAxis", parts[0], Single(parts[1]));
                     Call(keys, "OnAxis", parts[0], Single(parts[1]));
                     break;
                 case "--click": Call(engine, "OnSlateClick", Vector(game, arg)); break;

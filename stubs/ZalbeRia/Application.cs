@@ -15,7 +15,7 @@ namespace ZalbeRia
         public static readonly string streamingAssetsPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content");
 
         public static EPlatformID platformID { get { return EPlatformID.PC; } }
-        public static string platform { get { return "Windows"; } }
+        public static string platform { get { return "Window"; } }
         public static bool isEditor { get { return false; } }
         public static bool cachedIsEditor { get { return false; } }
         public static bool isGame { get { return true; } }

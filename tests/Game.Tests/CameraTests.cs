@@ -27,5 +27,19 @@ namespace Game.Tests
             Assert.Contains("[Camera] pitch -25 yaw 0", log);
             Assert.DoesNotContain("[Camera] pitch -30 yaw 0", log);
         }
+
+        [Fact]
+        public void TheMouseWheelBringsTheCameraNearerAndAPushOfTheStickDoesNot()
+        {
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Saved", "PlayerPerf.sav"));
+            // A turn of 0.1 zooms by 5 (GestureDetector.PcInputAxis), DistanceSpeed 100 a unit, from
+            // camerapara's 1000; a stick's axis handed on as a zoom would have clamped it at 1800 first.
+            string log = StartTests.RunStart("--frames 990 --fps 60 --wait 900 --axis Vertical:-1 --wait 10 --axis Vertical:0 --wait 30"
+                + " --axis \"Mouse ScrollWheel:0.1\" --wait 5 --touch 0:1200,400:Began --touch 0:1300,380:Moved --touch 0:1500,340:Ended");
+            Assert.DoesNotContain("[Exception]", log);
+            Assert.Contains("1CameraAutoFollowDistance 500", log);
+            // The other tests look from camerapara's distance.
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Saved", "PlayerPerf.sav"));
+        }
     }
 }
