@@ -260,6 +260,7 @@ namespace AldaRix.Audio
           // Stopping before the load starts means silence while the new cue loads, instead of the
           // old track continuing.
           mBackgroundAtomPlayer.Stop();
+          mPlayingBackgroundSound = null;
         }
         mCurBackgoundSoundLoadHandle = AssetManager.LoadAssetAsync(CriAtomStatics.BuildFullCuePath( soundFile), (success) =>
         {
