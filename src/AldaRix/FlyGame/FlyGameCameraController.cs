@@ -139,6 +139,9 @@ namespace AldaRix.FlyGame
                 return;
             }
 
+            if (mTarget == null)
+                return;
+
             if (CameraManager.Instance.IsSwitching || GameInstance.Game.GameScene.DisableInput)
             {
                 return;
