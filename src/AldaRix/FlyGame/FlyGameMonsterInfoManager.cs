@@ -63,6 +63,7 @@ namespace AldaRix.FlyGame
                 if (show)
                 {
                     VisibleLifeBar++;
+                    info.lifeBarCounted = true;
                     info.lifeBar.Visibility = UIVisibility.Visible;
                 }
 
@@ -73,6 +74,7 @@ namespace AldaRix.FlyGame
                 if (isShowName)
                 {
                     VisibleMonsterNames[info.monsterID]++;
+                    info.nameCounted = true;
                     InitNameLabel(info, sprite);                   
                 }
 
@@ -135,6 +137,7 @@ namespace AldaRix.FlyGame
                         VisibleLifeBar++;
 
                         headInfo.lifeBar.Visibility = UIVisibility.Visible;
+                        headInfo.lifeBarCounted = true;
                         visible = UIVisibility.Visible;
                     }
                 }
@@ -158,6 +161,7 @@ namespace AldaRix.FlyGame
                     if (isShowName)
                     {
                         VisibleMonsterNames[headInfo.monsterID]++;
+                        headInfo.nameCounted = true;
                         InitNameLabel(headInfo, sprite);
                     }
                 }
@@ -272,11 +276,13 @@ namespace AldaRix.FlyGame
 
         public static void ReleaseHeadInfo(MonsterInfoObj headInfo)
         {
-            // Without a transform the widgets cannot be reset. Returning early leaves the counters
-            // untouched for this entry.
+            // Without a transform the widgets cannot be reset. Returning early still releases the
+            // counters recorded for this entry.
             if (headInfo == null || headInfo.obj == null || headInfo.obj.cachedTransform == null)
             {
                 Debug.LogError("程序检查！！！ReleaseHeadInfo  obj==null");
+                if (headInfo != null)
+                    ReleaseCounters(headInfo);
                 return;
             }
             // Counters are decremented only for parts that were Visible, which matches how
@@ -285,6 +291,7 @@ namespace AldaRix.FlyGame
             {
                 headInfo.lifeBar.Visibility = UIVisibility.Hidden;
                 VisibleLifeBar--;
+                headInfo.lifeBarCounted = false;
             }
             headInfo.circleProcessBarPanel.Visibility = UIVisibility.Hidden;
             if (headInfo.nameLabel.Visibility == UIVisibility.Visible)
@@ -298,6 +305,7 @@ namespace AldaRix.FlyGame
                 else
                     VisibleMonsterNames.Remove((long)headInfo.monsterID);
                 headInfo.belongingLabel.Visibility = UIVisibility.Hidden;
+                headInfo.nameCounted = false;
             }
             
 
@@ -317,6 +325,24 @@ namespace AldaRix.FlyGame
             headInfo.rightAutoSelection.Visibility = UIVisibility.Hidden;
             headInfo.leftManualSelection.Visibility = UIVisibility.Hidden;
             headInfo.rightManualSelection.Visibility = UIVisibility.Hidden;
+        }
+
+        private static void ReleaseCounters(MonsterInfoObj headInfo)
+        {
+            if (headInfo.lifeBarCounted)
+            {
+                headInfo.lifeBarCounted = false;
+                VisibleLifeBar--;
+            }
+            if (headInfo.nameCounted)
+            {
+                headInfo.nameCounted = false;
+                int count;
+                if (VisibleMonsterNames.TryGetValue(headInfo.monsterID, out count) && count > 1)
+                    VisibleMonsterNames[headInfo.monsterID] = count - 1;
+                else
+                    VisibleMonsterNames.Remove(headInfo.monsterID);
+            }
         }
 
         public static bool ShowLifeBar(FlyGameMonster sprite)
@@ -480,6 +506,8 @@ namespace AldaRix.FlyGame
             public PrefabWidget rightManualSelection;
 
             public float lifePercentage;
+            public bool lifeBarCounted;
+            public bool nameCounted;
 
             static int infoCount = 0;
 
