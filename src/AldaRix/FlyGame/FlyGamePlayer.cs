@@ -282,7 +282,7 @@ namespace AldaRix.FlyGame
 				// The post effect ramps with time spent in sprint; with BlurScale negated, after 2
 				// seconds it is -2 blur and 2 turbulence.
 				mCurEffectScale += Time.deltaTime;
-				Mathf.Clamp(mCurEffectScale, 0f, mMaxEffectScale);
+				mCurEffectScale = Mathf.Clamp(mCurEffectScale, 0f, mMaxEffectScale);
                 CameraManager.Instance.MainCamera.SetBlendableMaterialScalarParam(SprintPostEffectPath, "BlurScale", -mCurEffectScale);
                 CameraManager.Instance.MainCamera.SetBlendableMaterialScalarParam(SprintPostEffectPath, "TurbScale", mCurEffectScale);
 
