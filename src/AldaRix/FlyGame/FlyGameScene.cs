@@ -607,14 +607,14 @@ namespace AldaRix.FlyGame
 
         #region Network
         /// <summary>
-        /// Binds every non-public instance method carrying NetworkCallbackAttribute as an
-        /// Action&lt;SocketConnectEventArgs&gt;. The callbacks below are public, and GetMethods
-        /// with only Instance|NonPublic does not list public methods.
+        /// Binds every public or non-public instance method carrying NetworkCallbackAttribute as an
+        /// Action&lt;SocketConnectEventArgs&gt;. The callbacks below are public, so GetMethods
+        /// lists both public and non-public methods.
         /// </summary>
         public void InitNetworkCmdCallbacks(GamePlayZone zone)
         {
             var tp = this.GetType();
-            var methods = tp.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var methods = tp.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
 
             var attType = typeof(NetworkCallbackAttribute);
             var actionType = typeof(Action<SocketConnectEventArgs>);
