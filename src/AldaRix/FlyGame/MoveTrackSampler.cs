@@ -43,7 +43,7 @@ namespace AldaRix.FlyGame
             else
             {
                 //使用当前采样点的速度
-                if (mSampleList[mCurrentSampleIndex] != null)
+                if (mCurrentSampleIndex < mSampleList.Count && mSampleList[mCurrentSampleIndex] != null)
                 {
                     return mSampleList[mCurrentSampleIndex].CurrentSpeed;
                 }
