@@ -39,7 +39,7 @@ namespace AldaRix.GameCore
         public override void InternalUpdate()
         {
             // On natural end the handler unsubscribes and follow mode is cleared; Release only
-            // unsubscribes when this did not happen.
+            // does this when it did not happen.
             if (mGroupPlayer.mTime >= mEndTime)
             {
                 mFinished = true;
@@ -62,6 +62,7 @@ namespace AldaRix.GameCore
         public override void OnStop()
         {
             CameraManager.Instance.OnPostCameraAlter -= ShakeCamera;
+            CameraManager.Instance.ShakeFollow = false;
         }
 
         public override void Release(bool forceRemoveEffect = false)
@@ -69,6 +70,7 @@ namespace AldaRix.GameCore
             if (!mFinished)
             {
                 CameraManager.Instance.OnPostCameraAlter -= ShakeCamera;
+                CameraManager.Instance.ShakeFollow = false;
             }
             mShakeData = null;
         }
