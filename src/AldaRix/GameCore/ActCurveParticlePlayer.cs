@@ -697,9 +697,9 @@ namespace AldaRix.GameCore
                 return;
             }
 
-            // Absolute deadline. With a MissTime of zero this value is a plain timestamp, so the
-            // mMissTime > 0 check in the update still passes it.
-            mMissTime = Time.milliseconds + mParticleData.MissTime;
+            // Absolute deadline, or zero when MissTime is zero, so the mMissTime > 0 check in the
+            // update skips it.
+            mMissTime = mParticleData.MissTime > 0 ? Time.milliseconds + mParticleData.MissTime : 0;
 
             IsStart = true;
 
