@@ -336,7 +336,7 @@ namespace AldaRix.GameCore
         public string GetMaterialPath(ScanType scanType, int fillType)
         {
             LeaderSprite localLeader = AldaRix.GameFramework.GameInstance.Game.GameScene.Leader;
-            if (mSprite.RoleID == localLeader.RoleID || !AldaRix.GameFramework.Global.IsOpposition(localLeader, mSprite, false))
+            if (mSprite == null || mSprite.RoleID == localLeader.RoleID || !AldaRix.GameFramework.Global.IsOpposition(localLeader, mSprite, false))
             {
                 switch (scanType)
                 {
