@@ -253,12 +253,12 @@ namespace AldaRix.GameCore
                 var effectData = datas[i];
                 int playerType;
                 PlayerTypes.TryGetValue(effectData.EffectType, out playerType);
-				// The LeaderBossOnly check dereferences mInvoker, so a non-UI group with such
-				// effects needs an invoker.
+				// The LeaderBossOnly check reads the invoker's kind; without an invoker such
+				// effects are kept.
 				if (!mIsUI
 					&& ((playerType == PlayerTypeMask.UI || 
 					playerType == PlayerTypeMask.LeaderBossOnly 
-					&& ((int)mInvoker.SpriteType != 0 
+					&& (mInvoker != null && (int)mInvoker.SpriteType != 0 
 					&& mInvoker.SpriteType != GSpriteTypes.Monster
 					&& mInvoker.SpriteType != GSpriteTypes.Entity))))
 				{
@@ -266,7 +266,7 @@ namespace AldaRix.GameCore
 				}
 
                 //2016-10-21 如果是entity，则判断是不是主技能
-                if (invoker.SpriteType == GSpriteTypes.Entity && effectData.EffectType == "camshake")
+                if (invoker != null && invoker.SpriteType == GSpriteTypes.Entity && effectData.EffectType == "camshake")
                 {
                     // For Entity casters the shake plays only when the entity belongs to the local
                     // role.
