@@ -56,6 +56,11 @@ namespace AldaRix.GameCore
             }
 
             Init();
+            if (Attacker == null)
+            {
+                mFinished = true;
+                return;
+            }
             mContainer = ParticleEffectManager.GetParticleContainer();
 
             ParticleEffectManager.SetParticleAttachment(mParticleData, mContainer.tranform, mGroupPlayer.mInvoker, mGroupPlayer.mTarget, mGroupPlayer.mCastRotation, mGroupPlayer.mTargetPos);
