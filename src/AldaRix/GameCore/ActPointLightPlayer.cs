@@ -57,6 +57,12 @@ namespace AldaRix.GameCore
                 return;
             }
 
+            if (mGroupPlayer.mInvoker == null && (mPointLightData.HangType == EffectHangType.Self || mPointLightData.HangType == EffectHangType.World))
+            {
+                mFinished = true;
+                return;
+            }
+
             // The pool can be empty. A null actor ends the player, and InternalUpdate then does
             // nothing.
             mActor = ActEffectManager.GetPointLight();
@@ -97,9 +103,9 @@ namespace AldaRix.GameCore
                 {
                     // Ramps from 0 toward LightIntensity over FadeIn. The result is multiplied by
                     // 10 before it is applied, for example 0.5 * 10 = 5. This divides by the
-                    // unscaled FadeIn, so a FadeIn of 0 would divide by zero, but state 1 is
+                    // fade-in length, so a length of 0 would divide by zero, but state 1 is
                     // skipped once the fade-in end has passed.
-                    float intens = mPointLightData.LightIntensity * (mGroupPlayer.mTime - mData.StartTime) / mPointLightData.FadeIn;
+                    float intens = mPointLightData.LightIntensity * (mGroupPlayer.mTime - StartTime) / (mFadeInEnd - StartTime);
                     mActor.light.intensity = intens * 10;
                 }
 
@@ -126,7 +132,7 @@ namespace AldaRix.GameCore
                 }
                 else
                 {
-                    float intens = mPointLightData.LightIntensity * (1 - (mGroupPlayer.mTime - mFadeOutStart) / mPointLightData.FadeOut);
+                    float intens = mPointLightData.LightIntensity * (1 - (mGroupPlayer.mTime - mFadeOutStart) / (mEndTime - mFadeOutStart));
                     mActor.light.intensity = intens * 10;
                 }
             }
