@@ -160,9 +160,8 @@ namespace AldaRix.GameCore
                 }
                 else
                 {
-                    // The fade-out uses mTime, not mActionScaledTime like the other phases, so the
-                    // two clocks can disagree when actions are time-scaled.
-                    float weight = (mEndEffectTime - mGroupPlayer.mTime) / (mEndEffectTime - mStartFadeOutTime);
+                    // The fade-out uses mActionScaledTime like the other phases.
+                    float weight = (mEndEffectTime - mGroupPlayer.mActionScaledTime) / (mEndEffectTime - mStartFadeOutTime);
                     mScalarValue = mEffectData.ScalarValue * weight;
                     if (mEffectAsyncLoadHandler == 0)
                     {
