@@ -41,9 +41,8 @@ namespace AldaRix.GameCore
                 return;
 
             // Other players, fake roles and mercenaries get the sex-neutral id with a "3P_"
-            // prefix, for example an id of x becomes "3P_x". This line reads charger without a
-            // null check.
-            if (charger.SpriteType == GSpriteTypes.Other || charger.SpriteType == GSpriteTypes.FakeRole || charger.SpriteType == GSpriteTypes.Mercenary)
+            // prefix, for example an id of x becomes "3P_x". A null charger keeps the default id.
+            if (charger != null && (charger.SpriteType == GSpriteTypes.Other || charger.SpriteType == GSpriteTypes.FakeRole || charger.SpriteType == GSpriteTypes.Mercenary))
             {
                 //如果id配置成统一id的话，添加3p_前缀，男女都一样
                 string caller2 = (mData as SoundEffectVO).GetSoundId(0);
