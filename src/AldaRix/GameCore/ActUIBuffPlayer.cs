@@ -68,9 +68,9 @@ namespace AldaRix.GameCore
                     mFinished = true;
             }
 
-            // With a non-positive Duration this can be reached only if endTime is still above 0
-            // and already passed. Otherwise it removes the look.
-            if (endTime > 0 && Time.milliseconds > endTime)
+            // A looping buff with a non-positive Duration never reaches this.
+            // Otherwise it removes the look.
+            if (!isLoop && endTime > 0 && Time.milliseconds > endTime)
             {
                 mFinished = true;
                 OnStop();
