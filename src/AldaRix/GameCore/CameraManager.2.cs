@@ -82,10 +82,16 @@ namespace AldaRix.GameCore
 
         public static void ReleasePointLight(PointLightActor actor)
         {
-            // Lights that are null or already destroyed are ignored. Only a light that is
+            // Lights that are null are ignored; destroyed lights are only dropped from the active
+            // list. Only a light that is
             // currently active goes back to the pool, so a second release does nothing.
-            if (null == actor || !actor.obj)
+            if (null == actor)
                 return;
+            if (!actor.obj)
+            {
+                mActivePointLights.Remove(actor);
+                return;
+            }
 
             if (mActivePointLights.Remove(actor))
             {
@@ -229,6 +235,7 @@ namespace AldaRix.GameCore
                     {
                         player.Stop();
                         mWaitingReleaseList.RemoveAt(i);
+                        mActivePlayers.Remove(player);
                         ReleasePlayer(player);
                     }
                 }
