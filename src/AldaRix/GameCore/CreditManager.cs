@@ -40,7 +40,8 @@ namespace AldaRix.GameCore
             {
                 CreditRelationsVO pAttrib = en.Current.Value;
                 int nCreditID = pAttrib.Key;
-                CreditType pType = GetCreditType(nCreditID);
+                CreditType pType;
+                CreditTypes.TryGetValue(nCreditID, out pType);
                 if (pType == null)
                     continue;
                 int nRelationID = pAttrib.RelationID;
