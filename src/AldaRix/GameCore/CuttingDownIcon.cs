@@ -151,8 +151,9 @@ namespace AldaRix.GameCore
                 return;
             }
             bool isAutoCollect = GameInstance.Game.GameScene.IsAutoCollect;
-            // AutoCollect is used here without a null check, unlike in SetVisibility.
-            AutoCollect.SetVisibility(isAutoCollect);
+            // AutoCollect is checked here the same way as in SetVisibility.
+            if (AutoCollect)
+                AutoCollect.SetVisibility(isAutoCollect);
             if (tempSprite == null && isAutoCollect)
             {
                 return;
