@@ -77,7 +77,9 @@ namespace AldaRix.GameCore
             Hide();
             if (m_Actor == null || m_MainIcon == null)
             {
+                MonsterSprite curSprite = m_CurSprite;
                 Init();
+                m_CurSprite = curSprite;
             }
             if (m_CurSprite == null)
             {
