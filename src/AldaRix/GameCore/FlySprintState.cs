@@ -501,7 +501,7 @@ namespace AldaRix.GameCore
                     float renderValue = (1f - ((float)(this.mMaxEffectTime - milliseconds) / ((float)FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState]))) * FlyConst.SprintEffectBlurScale[this.mSprite.FlySprintState];
                     CameraManager.Instance.MainCamera.SetBlendableMaterialScalarParam(SprintPostEffectPath, "BlurScale", renderValue);
                 }
-                else if (milliseconds >= this.mEndEffectTime)
+                else if ((this.EndSprintTime > 0) && (milliseconds >= this.mEndEffectTime))
                 {
                     // Linear fade from full blur at mEndEffectTime to 0 at EndSprintTime.
                     float num7 = (((float)(this.EndSprintTime - milliseconds)) / ((float)FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState])) * FlyConst.SprintEffectBlurScale[this.mSprite.FlySprintState];
