@@ -122,9 +122,10 @@ namespace AldaRix.GameCore
                     {
                         mLerp = true;
                         mPrevYawAngle = mYawAngle;
+                        mPrevPithcAngle = mPitchAngle;
                         mStartLerpTime = Time.milliseconds;
                     }
-                    else
+                    else if ((Time.milliseconds - mStartLerpTime) * 0.001f >= CameraConst.SwitchLerpTime)
                     {
                         mLerp = false;
                     }
