@@ -521,8 +521,14 @@ namespace AldaRix.GameCore
                 // The trail aims 100 units above the target.
                 toPos = toPos + new Vector3(0, 0, 100);//加上一个偏差
 
-                // This dereferences the trail container without a check. It is created only when a
-                // DropColorVO row exists, and mIsPicking is set before that check.
+                // The trail container is created only when a DropColorVO row exists, and
+                // mIsPicking is set before that check. Without it the pack is simply finished.
+                if (this.PickUp_ParticleContainer == null)
+                {
+                    mIsPicking = false;
+                    Destroy();
+                    return;
+                }
                 float dis = Vector3.Distance(this.PickUp_ParticleContainer.tranform.position, toPos);
                 if (dis <= 25)
                 {
