@@ -519,6 +519,8 @@ namespace AldaRix.GameCore
                 }
                 // A finished player is dropped and a new one is started below.
                 mEffectPlayers.Remove(decoID);
+                if (this.SpriteType == GSpriteTypes.Other)
+                    GameScene.VisibleOtherRoleEffectCount--;
                 player = null;
             }
 
@@ -702,7 +704,7 @@ namespace AldaRix.GameCore
 
         public void LogNotImplementedError()
         {
-            ZalbeRia.Debug.LogError(this.SpriteType + " not implemented this method", false, true);
+            ZalbeRia.Debug.LogError(this.GetType().Name + " not implemented this method", false, true);
         }
 
         /// <summary>
