@@ -165,7 +165,7 @@ namespace AldaRix.GameCore
                         // the destination map, so pathing resumes there toward the same target.
                         var list = GameInstance.LocalData.AutoRoadMapItems;
                         list.Clear();
-                        list.Add(new RoadItem() { MapID = mapCode, ToPos = target, IsOnlyChangeMap = inIsOnlyChangeMap });
+                        list.Add(new RoadItem() { MapID = mapCode, ToPos = target, ToZCoord = targetCoord.z, IsOnlyChangeMap = inIsOnlyChangeMap });
                     }
 
                     UIEventCenter.Instance.Execute(EventType.AutoFindRoad_After);
@@ -484,9 +484,9 @@ namespace AldaRix.GameCore
             }
 
 
-            // A gate with no path keeps a length of 0, so it wins this comparison; on a tie the
+            // A gate with no path loses this comparison; on a tie the
             // straight-line nearest gate is kept.
-            return (gap1 <= gap2) ? new Point(vs[0].x, vs[0].y) : new Point(vs[1].x, vs[1].y);
+            return (path2 == null || path2.Count == 0 || (path1 != null && path1.Count > 0 && gap1 <= gap2)) ? new Point(vs[0].x, vs[0].y) : new Point(vs[1].x, vs[1].y);
         }
         /// <summary>
         /// 判断是否出了副本为接下来自动寻路做准备
