@@ -399,7 +399,10 @@ namespace AldaRix.GameCore
 			case ExtActionTypes.EXTACTION_HOURSE:
 			{
 				NpcSprite npcSprite2 = ObjectsManager.FindNpcSprite(TrainHorseModule.NpcID) as NpcSprite;
-				this.Leader.BeginOnHorse(1, npcSprite2.BodyObject, null);
+				if (npcSprite2 != null)
+				{
+					this.Leader.BeginOnHorse(1, npcSprite2.BodyObject, null);
+				}
 				break;
 			}
 			case ExtActionTypes.EXTACTION_TREASUREMAPAGENCY:
