@@ -546,8 +546,8 @@ namespace AldaRix.GameCore
                     
                     int key = _x + _y*CurrentMapData.GridSizeXNum;
 
-                    // The keys checked here are only guarded by the upper bound of MapGrids.
-                    if (CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
+                    // The keys checked here are guarded by both bounds of MapGrids.
+                    if (key >= 0 && CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
                     {
                         CurrentMapData.MapGrids[key] &= 0xFE;
                     }
@@ -557,7 +557,7 @@ namespace AldaRix.GameCore
                     _x = _x + 1;
                     _y = _y;
                     key = _x + _y*CurrentMapData.GridSizeXNum;
-                    if (CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
+                    if (key >= 0 && CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
                     {
                         CurrentMapData.MapGrids[key] &= 0xFE;
                     }
@@ -565,7 +565,7 @@ namespace AldaRix.GameCore
                     _x = _x;
                     _y = _y + 1;
                     key = _x + _y*CurrentMapData.GridSizeXNum;
-                    if (CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
+                    if (key >= 0 && CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
                     {
                         CurrentMapData.MapGrids[key] &= 0xFE;
                     }
@@ -573,7 +573,7 @@ namespace AldaRix.GameCore
                     _x = _x - 1;
                     _y = _y;
                     key = _x + _y*CurrentMapData.GridSizeXNum;
-                    if (CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
+                    if (key >= 0 && CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
                     {
                         CurrentMapData.MapGrids[key] &= 0xFE;
                     }
@@ -581,7 +581,7 @@ namespace AldaRix.GameCore
                     _x = _x;
                     _y = _y - 1;
                     key = _x + _y*CurrentMapData.GridSizeXNum;
-                    if (CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
+                    if (key >= 0 && CurrentMapData.MapGrids.Length > key && (CurrentMapData.MapGrids[key] & 0x1) > 0)
                     {
                         CurrentMapData.MapGrids[key] &= 0xFE;
                     }
@@ -742,7 +742,7 @@ namespace AldaRix.GameCore
                 int _y = (int)ZalbeRia.Mathf.Lerp(guangMuData.ZuDangs[0].Y, guangMuData.ZuDangs[1].Y, ii / voxelTwoPointsNum);
 
                 int key = _x + _y * CurrentMapData.GridSizeXNum;
-                // Only the first cell of each sample is range checked here.
+                // The first cell of each sample is skipped when it is out of range.
                 if (key < 0 || key >= CurrentMapData.MapGrids.Length)
                     continue;
 
@@ -768,12 +768,12 @@ namespace AldaRix.GameCore
                 _x = _x + 1;
                 _y = _y;
                 key = _x + _y * CurrentMapData.GridSizeXNum;
-                if (show > 0)
+                if (key >= 0 && key < CurrentMapData.MapGrids.Length && show > 0)
                 {
                     SaveGuangMuOldData(key, CurrentMapData.MapGrids[key]);
                     CurrentMapData.MapGrids[key] &= 0xFE;
                 }
-                else
+                else if (key >= 0 && key < CurrentMapData.MapGrids.Length)
                 {
                     int v = GetGuangMuOldData(key);
                     if (v >= 0)
@@ -785,12 +785,12 @@ namespace AldaRix.GameCore
                 _x = _x;
                 _y = _y + 1;
                 key = _x + _y * CurrentMapData.GridSizeXNum;
-                if (show > 0)
+                if (key >= 0 && key < CurrentMapData.MapGrids.Length && show > 0)
                 {
                     SaveGuangMuOldData(key, CurrentMapData.MapGrids[key]);
                     CurrentMapData.MapGrids[key] &= 0xFE;
                 }
-                else
+                else if (key >= 0 && key < CurrentMapData.MapGrids.Length)
                 {
                     int v = GetGuangMuOldData(key);
                     if (v >= 0)
@@ -833,9 +833,9 @@ namespace AldaRix.GameCore
                 else
                 {
                     // GetGuangMuOld3dData returns 0 for a key that was never saved. In that case
-                    // the restore writes 0 into that cell.
+                    // the cell is left as it is.
                     byte v = GetGuangMuOld3dData(key);
-                    if (v >= 0)
+                    if (CurrentMapData.GuangMuOld3dGrids.ContainsKey(key))
                     {
                         CurrentMapData.AirSpaceMap.SetAirOBS(key, v);
                     }
@@ -843,7 +843,7 @@ namespace AldaRix.GameCore
 
                 _x = _x + 1;
                 _y = _y;
-                key = _x + _y * CurrentMapData.GridSizeXNum;
+                key = _y * CurrentMapData.AirSpaceMap.XTitleCount + _x;
                 if (show > 0)
                 {
                     SaveGuangMuOld3dData(key, CurrentMapData.AirSpaceMap.GetAirOBS(key));
@@ -852,7 +852,7 @@ namespace AldaRix.GameCore
                 else
                 {
                     byte v = GetGuangMuOld3dData(key);
-                    if (v >= 0)
+                    if (CurrentMapData.GuangMuOld3dGrids.ContainsKey(key))
                     {
                         CurrentMapData.AirSpaceMap.SetAirOBS(key, v);
                     }
@@ -860,7 +860,7 @@ namespace AldaRix.GameCore
 
                 _x = _x;
                 _y = _y + 1;
-                key = _x + _y * CurrentMapData.GridSizeXNum;
+                key = _y * CurrentMapData.AirSpaceMap.XTitleCount + _x;
                 if (show > 0)
                 {
                     SaveGuangMuOld3dData(key, CurrentMapData.AirSpaceMap.GetAirOBS(key));
@@ -869,7 +869,7 @@ namespace AldaRix.GameCore
                 else
                 {
                     byte v = GetGuangMuOld3dData(key);
-                    if (v >= 0)
+                    if (CurrentMapData.GuangMuOld3dGrids.ContainsKey(key))
                     {
                         CurrentMapData.AirSpaceMap.SetAirOBS(key, v);
                     }
