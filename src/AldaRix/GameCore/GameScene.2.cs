@@ -418,13 +418,13 @@ namespace AldaRix.GameCore
 			if ((merSprite.PattolIndex % 4) < AldaRix.GameLogic.ZhanMengHotfixGameInterface.GetPattolPointList().Count)
 			{
 				List<Point> points = ZhanMengHotfixGameInterface.GetPattolPointList()[merSprite.PattolIndex % 4];
-				int pt = Random.Range(0, points.Count - 1);
+				int pt = Random.Range(0, points.Count);
 				nextPos = points[pt];
 				// Compared at grid resolution, so a point in the mercenary's own grid counts as
 				// already reached and the next point is used instead.
 				if (CurrentMapData.CentiMeter2Grid(nextPos) == CurrentMapData.CentiMeter2Grid(merSprite.Coordinate))
 				{
-					pt = (pt + 1) % (points.Count - 1);
+					pt = (pt + 1) % points.Count;
 					nextPos = points[pt];
 				}
 
