@@ -607,7 +607,7 @@ namespace AldaRix.GameCore
             Vector3 skillOriginPos = skillCastInfo.attackParams.targetPos;
             // A TargetPos of 0 on the action falls back to the skill's own setting. Any other
             // value keeps the server-sent target position.
-            switch ((ETargetPos)(skillAction.TargetPos == 0 ? (int)magicVo.ETargetPos : skillAction.TargetPos))
+            switch ((ETargetPos)(skillAction.TargetPos == 0 && magicVo != null ? (int)magicVo.ETargetPos : skillAction.TargetPos))
             {
                 case ETargetPos.SelfCurrentPos:
                     {
@@ -642,7 +642,7 @@ namespace AldaRix.GameCore
 
             // A skill-level MaxNum of 0 or less defers to the action's cap. If both are 0 or less,
             // the hit count is unlimited.
-            int maxNum = magicVo.MaxNum;
+            int maxNum = magicVo != null ? magicVo.MaxNum : 0;
             if(maxNum <=0)
             {
                 maxNum = skillAction.MaxNum;
