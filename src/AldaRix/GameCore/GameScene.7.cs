@@ -546,6 +546,9 @@ namespace AldaRix.GameCore
             else
             {
                 MonsterVO monsterVO = FlatBufferVO<MonsterVO>.Instance.GetData(monsterData.ExtensionID);
+                // A monster without a config entry cannot be built, so it is dropped.
+                if (monsterVO == null)
+                    return;
 
                 MonsterSprite monster = null;
 
