@@ -479,7 +479,7 @@ namespace AldaRix.GameCore
 								// Life steal is only shown when a reflect value exists but
 								// ThronLife is false. The healed amount is AbsorbLifeV, shown over
 								// the attacker.
-								if(attackData.StealLife) //带有反弹生命偷取攻击方生命值
+								if(attackData.StealLife && null != atkSprite) //带有反弹生命偷取攻击方生命值
 								{
 											//伤害类型为恢复
 										DamageInfoManager.ShowDmgInfo(atkSprite.RootTrans.position, atkSprite.BodyHeight,
@@ -603,7 +603,7 @@ namespace AldaRix.GameCore
 							                              attackData.ThronLifeV, false,
 							                              DmgInfoType.MaxType, 0, 0);
 						}
-						else
+						else if (null != atkSprite)
 						{
 							DamageInfoManager.ShowDmgInfo(atkSprite.RootTrans.position, atkSprite.BodyHeight,
 							                              DmgInfoType.Normal,
