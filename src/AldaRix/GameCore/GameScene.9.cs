@@ -619,7 +619,7 @@ namespace AldaRix.GameCore
                     targetPos = monsterSprite.RootTrans.position + monsterSprite.RootTrans.rotation * ZalbeRia.Vector3.forward * 100;
                     targetPos.z = 0;
                     target.X = -(int)targetPos.x;
-                    target.Y = -(int)targetPos.y;
+                    target.Y = (int)targetPos.y;
                 }
                 monsterSprite.CurrentAttack.targetPos = targetPos;
                 // Machine monsters never turn, and neither do skills whose TargetPos is 7. A zero
