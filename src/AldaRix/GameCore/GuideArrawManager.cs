@@ -568,6 +568,7 @@ namespace AldaRix.GameCore
         public TMRenderVariable(string varName, float defaultValue)
         {
             mVarName = varName;
+            mValue = defaultValue;
         }
 
 
