@@ -89,18 +89,18 @@ namespace AldaRix.GameCore {
             if (vo == null) return;
 
             mLoadAnimation = isAnim;
-            // The callback is stored only for the animated path. The instant path stores nothing
-            // and never calls it here.
-            if (isAnim) {
+            // The callback is stored for both paths and fired once the role is seated. An instant
+            // load without one keeps a callback that is still pending.
+            if (isAnim || callback != null) {
                 LoadHorseCallBack = callback;
             }
 
             if(ReadyObject) {
                 mHorseBody = ReadyObject;
             } else {
-                // A load of a different asset is still running, so it is stopped first. Otherwise
-                // its completion would be checked against the new path.
-                if (mAssetPath != vo.Resource && mLoadID > 0) {
+                // A load is still running, so it is stopped first. Otherwise its completion would
+                // also build a body.
+                if (mLoadID > 0) {
                     AssetManager.StopLoadAsset(mLoadID);
                 }
 
@@ -267,7 +267,9 @@ namespace AldaRix.GameCore {
                         mRole.SetHunQiSize();
                     }
                 }
-                CameraManager.Instance.HorseStateChange(false);
+                if (mRole.SpriteType == GSpriteTypes.Leader) {
+                    CameraManager.Instance.HorseStateChange(false);
+                }
 
                 mRole.UpdateWeaponState(true, false);
 
@@ -475,6 +477,15 @@ namespace AldaRix.GameCore {
         }
 
         public void OnDestroy() {
+            if (mLoadID != 0) {
+                AssetManager.StopLoadAsset(mLoadID);
+                mLoadID = 0;
+            }
+            if (CriAtomComp != null) {
+                CriAtomComp.Stop();
+                TMAudioManager.Instance.ReleaseAtomComponent(CriAtomComp);
+                CriAtomComp = null;
+            }
             if (mHorseBody) {
                 if (mRole.BodyObject && mRole.RootTrans) {
                     mRole.BodyObject.cachedTransform.AttachTo(mRole.RootTrans, EAttachMethod.SnapToTarget, null);
