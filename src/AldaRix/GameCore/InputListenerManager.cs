@@ -37,9 +37,9 @@ namespace AldaRix.GameCore
             {
                 timerTime = vo.PowerSaveModeTime;
             }
-            // The value is assigned to IntervalSeconds. The default of 300000 is commented as 5
-            // minutes, so check the unit before changing it.
-            mInactivateTimer.IntervalSeconds = timerTime;
+            // The value is in milliseconds (the default of 300000 is 5 minutes) and is converted to
+            // seconds for IntervalSeconds.
+            mInactivateTimer.IntervalSeconds = timerTime / 1000f;
             // Fires once: the timer disposes of itself, so later resume and redo calls do nothing
             // until Start runs again.
             mInactivateTimer.Tick = (s, e) =>
