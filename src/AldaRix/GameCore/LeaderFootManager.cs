@@ -401,8 +401,8 @@ namespace AldaRix.GameCore
         }
 
         /// <summary>
-        /// Resets per-activation state; the return of SetFashionFocusFootStep is not used here,
-        /// only the FashionFocusVO it sets.
+        /// Resets per-activation state; the FashionFocusVO set by SetFashionFocusFootStep is kept
+        /// only when it returns true.
         /// </summary>
         public void ActiveFootStep(RoleSpriteBase sprite, int interval, bool IsOnHorse = false, bool Sound = true)
         {
@@ -417,6 +417,7 @@ namespace AldaRix.GameCore
             moveFootEffectVO = ConfigVO<MoveFootEffectVO>.Instance.GetData(0);
             mSound = Sound;
             bool FashionEffectFocus = SetFashionFocusFootStep();
+            if (!FashionEffectFocus) FashionFocusVO = null;
 
             if (mIsOnHorse)
             {
@@ -689,6 +690,7 @@ namespace AldaRix.GameCore
                 {
                     break;
                 }
+                fobj = null;
             }
             if (fobj == null && mRequestID==0)
                 fobj = FootDecalObj.GetNew();
