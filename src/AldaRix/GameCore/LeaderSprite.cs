@@ -444,7 +444,7 @@ namespace AldaRix.GameCore
             MagicInfoVO magicinfoVO = MagicInfoVO.GetMagicInfoVO(magicCode);
 
             // Pet skills go to the pet when a pet exists; without a pet they take the leader path.
-            if (magicinfoVO.IsPetSkill && Pet != null)
+            if (magicinfoVO != null && magicinfoVO.IsPetSkill && Pet != null)
             {
                 Pet.SetCurrentAttack(magicCode, target, joystick, this);
             }
@@ -458,7 +458,7 @@ namespace AldaRix.GameCore
 
                 // A single-target skill on a target that is not an opponent only shows a hint and
                 // does not cast.
-                if (magicinfoVO.IsSingleTarget > 0 && target != null && !Global.IsOpposition(this, target)) //里面会检查目标是否死亡，免得多几个判断吧， !target.IsDeath
+                if (magicinfoVO != null && magicinfoVO.IsSingleTarget > 0 && target != null && !Global.IsOpposition(this, target)) //里面会检查目标是否死亡，免得多几个判断吧， !target.IsDeath
                 {
                     Super.HintMainText("Skill_TargetNotFound");
                 }
@@ -702,10 +702,17 @@ namespace AldaRix.GameCore
                         //与Npc对话时，朝向与角色面部方向相对
                         Vector3 roleFacePos = Animation.GetBonePositionByName("Bip001-Head");
                         var npc = ObjectsManager.FindSprite(GameInstance.LocalData.CurDialogNpcRoleID) as NpcSprite;
-                        NPCInfoVO npcvo = FlatBufferVO<NPCInfoVO>.Instance.GetData(npc.ExtensionID);
-                        Vector3 npcPos = new Vector3(npc.RootTrans.position.x, npc.RootTrans.position.y, npc.RootTrans.position.z + npcvo.InteractHeight);
-                        Vector3 result = new Vector3(roleFacePos.x - npcPos.x, roleFacePos.y - npcPos.y, roleFacePos.z - npcPos.z);
-                        direction = -result;
+                        NPCInfoVO npcvo = npc != null ? FlatBufferVO<NPCInfoVO>.Instance.GetData(npc.ExtensionID) : null;
+                        if (npcvo != null)
+                        {
+                            Vector3 npcPos = new Vector3(npc.RootTrans.position.x, npc.RootTrans.position.y, npc.RootTrans.position.z + npcvo.InteractHeight);
+                            Vector3 result = new Vector3(roleFacePos.x - npcPos.x, roleFacePos.y - npcPos.y, roleFacePos.z - npcPos.z);
+                            direction = -result;
+                        }
+                        else
+                        {
+                            direction = -CameraManager.Instance.MainCamera.forward;
+                        }
                     }
                     else
                     {
