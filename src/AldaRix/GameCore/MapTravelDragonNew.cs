@@ -106,6 +106,8 @@ namespace AldaRix.GameCore
 
 				if (mOverrideObject != null)
 					mOverrideObject.SetActive(false);
+			} else if (mObject) {
+				mObject.SetActive(false);
 			}
 
 			mUserID = userID;
