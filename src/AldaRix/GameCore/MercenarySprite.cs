@@ -137,7 +137,8 @@ namespace AldaRix.GameCore
             mMotor3D.SetCurrentPosition(new Vector3((float)-mCoordinate.X, mCoordinate.Y, position.z), false);
             // Copies the leader's velocity so the companion does not start from rest next to a
             // moving leader.
-            mMotor3D.SetVelocity((Vector3)GameInstance.Game.GameScene.Leader.Motor3D.Velocity);
+            if (GameInstance.Game.GameScene.Leader != null)
+                mMotor3D.SetVelocity((Vector3)GameInstance.Game.GameScene.Leader.Motor3D.Velocity);
 
             IsInSafeRegion = GameInstance.Game.GameScene.InSafeRegion(this);
             mIsInWaterRegion = cMap.IsInWaterRegion(mCoordinate, StandLayer);
