@@ -240,11 +240,11 @@ namespace AldaRix.GameCore
                 }
 
                 if (isShowName || sprite.MonsterType == MonsterTypes.MoDong || IsForceShowTypeLLCZ(sprite.MonsterType) || sprite.MonsterType == MonsterTypes.Escort) {
-                    // This indexer throws if the key is missing. It relies on ShowMonsterName
-                    // having added the key with 0. The MoDong, siege and Escort paths can reach
-                    // this line with isShowName false, and they still depend on that earlier call
-                    // having inserted the key.
-                    VisibleMonsterNames[info.monsterID]++;
+                    // The count starts from 0 when ShowMonsterName has not added the key. The
+                    // MoDong, siege and Escort paths can reach this line with isShowName false.
+                    int nameCount;
+                    VisibleMonsterNames.TryGetValue(info.monsterID, out nameCount);
+                    VisibleMonsterNames[info.monsterID] = nameCount + 1;
                     InitNameLabel(info, sprite);
                 }
 
@@ -305,11 +305,11 @@ namespace AldaRix.GameCore
             if (mActiveHeadInfos.TryGetValue(sprite.RoleID, out headInfo)) 
 			{
                 mActiveHeadInfos.Remove(sprite.RoleID);
-                // The pool keeps at most MonsterInfoPoolSize objects. Any extra ones are destroyed
-                // without ReleaseHeadInfo, so their visible bar and name are not subtracted from
-                // the counters.
+                // The pool keeps at most MonsterInfoPoolSize objects. Any extra ones are released
+                // and then destroyed.
                 if (mHeadInfoPool.Count >= MonsterInfoPoolSize)
                 {
+                    ReleaseHeadInfo(headInfo);
                     headInfo.obj.Destroy();
                     return;
                 }
@@ -617,7 +617,9 @@ namespace AldaRix.GameCore
                     // Escort types here. Only MoDong bypasses the name cap.
                     if (canShowName || sprite.MonsterType == MonsterTypes.MoDong)
                     {
-                        VisibleMonsterNames[info.monsterID]++;
+                        int nameCount;
+                        VisibleMonsterNames.TryGetValue(info.monsterID, out nameCount);
+                        VisibleMonsterNames[info.monsterID] = nameCount + 1;
                         InitNameLabel(info, sprite);
                     }
                 }
@@ -808,8 +810,9 @@ namespace AldaRix.GameCore
                     mActiveHeadInfos.Remove(info.roleID);
                     if(len <= 0)
                     {
-                        // Destroyed infos skip ReleaseHeadInfo, so their visible bars and names
-                        // are not subtracted from VisibleLifeBar or VisibleMonsterNames.
+                        // Destroyed infos are released first, so their visible bars and names
+                        // are subtracted from VisibleLifeBar and VisibleMonsterNames.
+                        ReleaseHeadInfo(info);
                         info.obj.Destroy();
                     }
                     else
@@ -1006,6 +1009,7 @@ namespace AldaRix.GameCore
             headInfo.basicWidgetIsVisible                       = true;
             headInfo.hideBasicWidgetTime                        = 0;
             headInfo.hideLifeBarTime                            = 0;
+            headInfo.hideTime                                   = 0;
             headInfo.Widget_Normal      .SetVisibility(true);
             headInfo.Widget_MuBei       .SetVisibility(false);
             // The widget is detached from the sprite so a pooled object does not follow a dead
