@@ -213,8 +213,10 @@ namespace AldaRix.GameCore
 			{
 				var it = mActiveCallbacks.GetEnumerator();
 				it.MoveNext();
+				var id = it.Current.Key;
+				mActiveBodies[id] = id;
 				it.Current.Value(body);
-				mActiveCallbacks.Remove(it.Current.Key);
+				mActiveCallbacks.Remove(id);
 			}
 			else if(delay == 0)
 			{
