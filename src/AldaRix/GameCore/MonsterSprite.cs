@@ -803,7 +803,7 @@ namespace AldaRix.GameCore
 						&& dist < titleR && mData.LifeV > 0
 						&& !UIViewManager.Instance.IsWindowOpen(UIViewID.BossHealthBar)
 						&& BossDamage.m_Bossmd_HP == null) {// 梦幻副本boss血量处理
-						WorldBossHotfixGameInterface.CloseBossHpInfo(RoleID, true);
+						BossDamage.OpenBossHpInfo(RoleID, 0, 0, true, 0, false);
 					}
 
 				}
