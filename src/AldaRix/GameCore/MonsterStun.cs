@@ -72,9 +72,8 @@ namespace AldaRix.GameCore
             }
 
             // A slot is dropped once its mask bit has cleared, so the scan below can pick a
-            // lower-priority stun; slot 0 is never dropped here, so once chosen it is only
-            // replaced by a higher priority.
-            if (mCurStunIndex > 0 && (BuffStatus & NewStunState.StunMasks[mCurStunIndex]) == 0)
+            // lower-priority stun; slot 0 is dropped the same way as every other slot.
+            if (mCurStunIndex >= 0 && (BuffStatus & NewStunState.StunMasks[mCurStunIndex]) == 0)
             {
                 mCurStunIndex = -1;
             }
