@@ -167,7 +167,7 @@ namespace AldaRix.GameCore
                     // one needs to be within 400, so one near a single edge does not flicker.
                     // Example: at distance 500 a shown monster is kept, a hidden one is not
                     // raised.
-                    vis.Value.highPriority = (distSqr < (vis.Value.hide ? mustVisSqrDist : keepVisSqrDist))
+                    vis.Value.highPriority = vis.Value.forceShow || (distSqr < (vis.Value.hide ? mustVisSqrDist : keepVisSqrDist))
                         && (!shouldIgnoreDir || distSqr < ignoreDirSqrDist 
                         || (monsterPos.X - camPos.X) * camDirPos.X + (monsterPos.Y - camPos.Y) * camDirPos.Y > 0);
                 }
