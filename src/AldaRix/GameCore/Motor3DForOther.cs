@@ -94,7 +94,7 @@ namespace AldaRix.GameCore
                     mSyncPosLength -= acc;
                 }
                 //根据额外加速度矢量，计算额外的位置矢量
-                velocity += mSyncPosSpeed * mSyncPosDir;
+                mWorldPos += acc * mSyncPosDir;
                 if (mSyncPosLength == 0)
                 {
                     mSyncPosDir = Vector3.zero;
