@@ -301,7 +301,7 @@ namespace AldaRix.GameCore
 
                         // 间隔时间就是反复所需时间->就是采集动作的长度
                         InterTime = (int)(duration * 1000);
-                        NextEffectTime = Time.milliseconds + InterTime;
+                        NextEffectTime = InterTime > 0 ? Time.milliseconds + InterTime : -1;
                     }
 
                     if (mSprite.RoleAction.Vars.StartOpenBell)
