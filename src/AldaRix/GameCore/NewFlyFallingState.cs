@@ -305,6 +305,7 @@ namespace AldaRix.GameCore
                             {
                                 mController.SetAction(GActions.AirSubState);
                             }
+                            return;
                         }
                     }
                 }
@@ -314,7 +315,7 @@ namespace AldaRix.GameCore
                 // above.
                 if (mSprite.Motor3D.FallingGroundHeight >= fWorldPos.z)
                 {
-                    if (mSprite.OnHorse && CurrentMapData.IsInWaterRegion(
+                    if (mSprite.OnHorse && CurrentMapData != null && CurrentMapData.IsInWaterRegion(
                             new Grid.Point((int)(-fWorldPos.x), (int)fWorldPos.y)
                             , mSprite.StandLayer))
                     {
