@@ -206,7 +206,7 @@ namespace AldaRix.GameCore
                     mSprite.Motor3D.IsNearGround(15) &&
                     //并且非飞行的路径飞行状态中
                    mSprite.Motor3D.FlyType != EFlyType.Path &&
-                    curMapData.IsNoLandingGrid(new Grid.Point(-lastPos.x, lastPos.y), mSprite.StandLayer)
+                    curMapData.IsNoLandingGrid(new Grid.Point((int)(-mSprite.Motor3D.FWorldPos.x), (int)mSprite.Motor3D.FWorldPos.y), mSprite.StandLayer)
                    )
                 {
                     // Landing is set first, so FlyFalling goes straight into the landing
