@@ -142,7 +142,11 @@ namespace AldaRix.GameCore
                     // The task is re-checked every second and the guided flight starts again each
                     // time.
                     NextCheckTime = Time.milliseconds + 1000;
-                    FlyTaskGuide(FlatBufferVO<TaskVO>.Instance.GetData(FlyShowVO.FlyTaskGuideID));
+                    TaskVO taskVO = FlatBufferVO<TaskVO>.Instance.GetData(GameFramework.Global.Data.roleData.CurrentMainTaskID);
+                    if (taskVO != null)
+                    {
+                        FlyTaskGuide(taskVO);
+                    }
                 }
             }
         }
@@ -152,7 +156,7 @@ namespace AldaRix.GameCore
         /// <param name="taskVO"></param>
         public void FlyTaskGuide(TaskVO taskVO)
         {
-            // The guide ID is reassigned from the task that was looked up with that same ID.
+            // The guide ID is set from the task being guided.
             FlyShowVO.FlyTaskGuideID = taskVO.ID;
             FlyShowVO.SprintNum = 0;
             FlyShowVO.SetNextSprintTime();
