@@ -110,7 +110,7 @@ namespace AldaRix.GameCore
             if (nextState.State == GActions.PostInterAction)
                 return;
 
-            string joinName = actVO.MountPoint;
+            string joinName = actVO != null ? actVO.MountPoint : null;
             if (!string.IsNullOrEmpty(joinName))
             {
                 mSprite.BindingToRoot();
@@ -120,7 +120,7 @@ namespace AldaRix.GameCore
             {
                 ModuleManager.Instance.GetUILogic<InterActionModule>().ShowAround(true);
             }
-            if (mSprite.SpriteType == GSpriteTypes.Leader && (actVO.interactCam || actVO.IsSwitchCamera))
+            if (mSprite.SpriteType == GSpriteTypes.Leader && actVO != null && (actVO.interactCam || actVO.IsSwitchCamera))
             {
                 TargetCameraController switchCamera = CameraManager.Instance.Use3DCamera ? CameraManager.Instance.DefaultFreeRotateController
                 : CameraManager.Instance.DefaultTopDownController;
