@@ -55,8 +55,10 @@ namespace AldaRix.GameCore
 		
 		public void SetLeaderIdleState()
 		{
-			// This always animates the scene leader, not mSprite.
-			LeaderSprite leader = GameInstance.Game.GameScene.Leader;
+			// This animates mSprite, the sprite in this state.
+			RoleSpriteBase leader = mSprite;
+			if (!leader.Animation)
+				return;
 			if (leader.RoleAction.IsFlying)
 			{
 				string idlename = ChangeMapModule.IsAtlantisActionType ? "YTLDS_Swim_Stand2" : leader.GetPrefixAnimName("FlyIdle");
