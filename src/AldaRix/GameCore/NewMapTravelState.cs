@@ -286,7 +286,7 @@ namespace AldaRix.GameCore
 			{
 				if (mOnTheDragon)
 				{
-					mSprite.RootTrans.Detach();
+					mSprite.BodyObject.cachedTransform.AttachTo(mSprite.RootTrans, EAttachMethod.SnapToTarget, null);
 					mOnTheDragon = false;
 				}
 
