@@ -501,6 +501,7 @@ namespace AldaRix.GameCore
             // Set to a non-forced type first so StopMove is not blocked by a leftover ForceMove.
             motor.mMoveType = EMoveType.Straight;
             motor.StopMove();
+            motor.mOnMoveInterrupt = null;
             motor.mSprite = null;
             motor.mLastTime = 0;
             MotorPool.Add(motor);
