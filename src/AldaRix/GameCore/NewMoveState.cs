@@ -115,9 +115,9 @@ namespace AldaRix.GameCore
             if (mController.Vars.RunAnimSpeed != mCurAnimSpeed)
             {
                 mCurAnimSpeed = mController.Vars.RunAnimSpeed;
-                // This line assumes Animation is present. OnEnter allows it to be missing, but
-                // here it is not checked.
-                mSprite.Animation.speed = mCurAnimSpeed;
+                // OnEnter allows Animation to be missing, so it is checked here too.
+                if (mSprite.Animation)
+                    mSprite.Animation.speed = mCurAnimSpeed;
             }
             if (mController.Vars.IsInjure)
             {
