@@ -64,7 +64,10 @@ namespace AldaRix.GameCore
                         {
                             mSprite.LoadRoleComplete = (RoleSpriteBase sprite) =>
                             {
-                                Enter();
+                                if (mController.ActiveState == GActions.PreCutting)
+                                {
+                                    Enter();
+                                }
                             };
                             if (mSprite.SpriteType == GSpriteTypes.Leader)
                                 GameInstance.Game.SpriteRemoveBuff(GameInstance.Game.GameScene.Leader.BianShenID);
