@@ -143,7 +143,7 @@ namespace AldaRix.GameCore
 			}
 
 			// Check current stun status have ended?
-			if (mCurStunIndex > 0 && ((buffStatus & StunMasks[mCurStunIndex]) == 0))
+			if (mCurStunIndex >= 0 && ((buffStatus & StunMasks[mCurStunIndex]) == 0))
 			{
 				mCurStunIndex = -1;
 			}
@@ -193,9 +193,9 @@ namespace AldaRix.GameCore
 				}
 			}
 
-			// Plays only when the chosen index changes. Empty anim names are passed through
-			// unprefixed.
-			if(mCurStunIndex != stunIndex)
+			// Plays when the chosen index changes or re-entry forces a stun clip. Empty anim names
+			// are passed through unprefixed.
+			if(mCurStunIndex != stunIndex || (mForcePlay && stunIndex >= 0))
 			{
 				mCurStunIndex = stunIndex;
 				if(mCurStunIndex >= 0)
@@ -211,9 +211,9 @@ namespace AldaRix.GameCore
 					mSprite.AnimationPlay(NewStandState.GetStandAnimationName(mSprite, false));
 				}
 			}
-            // With no stun chosen and no freeze, control leaves to the ground state. A freeze
-            // keeps the state until its bit clears.
-            if (mCurStunIndex < 0 && !mInBingDongState)
+            // With no stun chosen and no freeze or ice, control leaves to the ground state. A
+            // freeze or ice keeps the state until its bit clears.
+            if (mCurStunIndex < 0 && !mInBingDongState && !mInBingXiangState)
             {
                 mController.SetAction(GActions.GroundSubState);
                 return;
