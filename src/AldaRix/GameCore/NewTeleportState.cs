@@ -173,6 +173,7 @@ namespace AldaRix.GameCore
                         float len = mSprite.AnimationPlay(animationName, WrapMode.ClampForever, false);
                         mTeleportActionEndTime = Time.milliseconds + (int)(len * 1000.0f);
                         mTeleportPhase = 2;
+                        StopSceneCameraTween(len);
 
                     }
                 }
