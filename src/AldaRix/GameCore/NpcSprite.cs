@@ -880,7 +880,7 @@ namespace AldaRix.GameCore
                 {
                     mController.SetSpriteState(NpcState.Stand);
                 }
-                else if (action == GActions.Walk || Action == GActions.Run)
+                else if (action == GActions.Walk || action == GActions.Run)
                 {
                     mController.SetSpriteState(NpcState.Move);
                 }
@@ -1027,8 +1027,11 @@ namespace AldaRix.GameCore
                     if (mMeshComponents[i])
                         mMeshComponents[i].SetVisible(mMeshVisible, true);
                 }
-                if (!mMeshVisible)
+                if (!mMeshVisible && mCastShadow)
+                {
                     mCastShadow = false;
+                    GameScene.VisibleNPCShadow -= 1;
+                }
             }
 
             // VisibleNPCShadow is a shared budget across all NPCs. A shadow can only be turned on
