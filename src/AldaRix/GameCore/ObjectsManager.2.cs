@@ -293,7 +293,7 @@ namespace AldaRix.GameCore
 				TreeMonsterSpriteList.Remove(id);
 				ColliderCaiJiMonsterSpriteList.Remove(id);
 				npcSpriteList.Remove(id);
-				GuanJingDianList.Remove(id);
+				GuanJingDianList.Remove(sprite.SceneID);
 				ObjectDict.Remove(sprite.SceneID);
                 sprite.Destroy();
                 return true;
