@@ -142,6 +142,8 @@ namespace AldaRix.GameCore
 				mController.Vars.NeedJumpBegin = false;
 				mEndEnterAnimTime = 0;
 				PlayCenter();
+				EnterAnimTime = string.IsNullOrEmpty(SceneAction.EnterAct) ? 0 : mSprite.Animation.GetClipLength(SceneAction.EnterAct)*1000f;
+				CenterAnimTime = string.IsNullOrEmpty(SceneAction.MainAct) ? 0 : mSprite.Animation.GetClipLength(SceneAction.MainAct)*1000f;
 			}
 			else
 			{
@@ -200,10 +202,15 @@ namespace AldaRix.GameCore
 		
 		public void Pause()
 		{
+			mPlaying = false;
 			mSprite.Animation.Pause(CurAnim);
 			if (mEndEnterAnimTime > 0)
 			{
 				RemainEnterTime = mEndEnterAnimTime - ZalbeRia.Time.milliseconds;
+			}
+			if (mEndCenterAnimTime > 0)
+			{
+				RemainCenterTime = mEndCenterAnimTime - ZalbeRia.Time.milliseconds;
 			}
 		}
 		
