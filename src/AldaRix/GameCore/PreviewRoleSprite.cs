@@ -1313,6 +1313,7 @@ namespace AldaRix.GameCore
 
             HunQiLoadData hunQiData = new HunQiLoadData();
             hunQiData.parent = BodyObject;
+            hunQiData.OccupationId = mRoleData.Occupation;
             hunQiData.PrestigeCampID = mRoleData.PrestigeData != null ? mRoleData.PrestigeData.AppearanceInfluenceId : 0;
             hunQiData.ShengQiID = mRoleData.shengQiData != null ? mRoleData.shengQiData.ShengQiID : 0;
             hunQiData.FashionVO = LeaderDataHelper.GetUsedFashionByType(9, mRoleData);
