@@ -117,7 +117,7 @@ namespace AldaRix.GameCore
 				// Each whitelist line is matched as a substring of the lowercased chip info. Lines
 				// keep any trailing '\r' and are not lowercased, so such characters or capitals in
 				// the file prevent a match.
-				string[] includes = strWhitelist.Split('\n');
+				string[] includes = strWhitelist.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 string lowerCaseChipInfo = SystemInfo.GetAndroidChipInfo().ToLower();
                 for (int i = 0; i < includes.Length; i++)
                 {
