@@ -391,10 +391,11 @@ namespace AldaRix.GameCore
                 QueueInfoObjCache.RemoveAt(QueueInfoObjCache.Count - 1);
                 if (newQueueInfoObj.obj && newQueueInfoObj.widgetComponent)
                     break;
+                newQueueInfoObj = null;
             }
 
-            // If the cache is empty, the variable stays null and a new object is built. It can
-            // also be left holding a stale last entry, which then gets reactivated.
+            // If no usable cached object is found, the variable stays null and a new object is
+            // built.
             if (null == newQueueInfoObj)
             {
                 newQueueInfoObj = QueueInfoObj.GetNew();
