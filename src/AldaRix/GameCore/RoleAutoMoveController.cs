@@ -100,15 +100,20 @@ namespace AldaRix.GameCore
 
         public void Pause()
         {
+            if (mStatus != Status.Pause)
+                mStatusBeforePause = mStatus;
             mStatus = Status.Pause;
         }
 
         public void Resume()
         {
+            if (mStatus == Status.Pause)
+                mStatus = mStatusBeforePause;
         }
 
         public void Update()
         {
+            if (mStatus == Status.Pause) return;
             if (mMoveActionStack.Count == 0) return;
             // Only the top action is updated. It is popped once it finishes, which exposes the
             // action beneath it.
@@ -128,6 +133,8 @@ namespace AldaRix.GameCore
         public RoleSpriteBase mRole;
 
         public Status mStatus = Status.Idle;
+
+        private Status mStatusBeforePause = Status.Idle;
 
         public List<RoleMoveAction> mMoveActionStack = new List<RoleMoveAction>();
 
