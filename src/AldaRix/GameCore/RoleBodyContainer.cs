@@ -178,7 +178,8 @@ public class RoleBodyContainer
             container.BodyObject.SetActive(true);
             for (int i = 0; i < container.BodyPartComponents.Length; i++)
             {
-                container.BodyPartComponents[i].ResetStates();
+                if (container.BodyPartComponents[i])
+                    container.BodyPartComponents[i].ResetStates();
             }
             return container;
         }
