@@ -2112,7 +2112,7 @@ namespace AldaRix.GameCore
                 BianShenVO bvo = ConfigVO<BianShenVO>.Instance.GetData(mBianShenId);
                 // A ride-type transform needs the role body loaded first. It falls through to the
                 // normal load once, and takes the transform path after mIsRoleBodyLoaded is set.
-                if (!((bvo.AddHorse > 0) && !this.IsNoRoleBodyBianShen) || mIsRoleBodyLoaded)
+                if (bvo == null || !((bvo.AddHorse > 0) && !this.IsNoRoleBodyBianShen) || mIsRoleBodyLoaded)
                 {
                     LoadBianShenModel();
                     return;
@@ -3490,8 +3490,8 @@ namespace AldaRix.GameCore
                 int RideId = ConfigVO<BianShenVO>.Instance.GetData(mBianShenId).AddHorse;
                 isSuitModelShow = false;
                 mCapsuleHeightOffset = RideRegisterVO.GetCapsuleOffset(RideId);
-                // This uses HorseHeightOffset, which reads mHorseID, not the transform's ride ID.
-                mRootHeightOffset = HorseHeightOffset + 99;
+                // This uses the transform's ride ID, not mHorseID.
+                mRootHeightOffset = RideRegisterVO.GetHorseHeightOffset(RideId) + 99;
                 unifiedTime = 5;
             }
 
