@@ -49,9 +49,9 @@ namespace AldaRix.GameCore
 
         public static void Play(int id, System.Action callback = null,int sex=-1,bool isSync=true, bool showUI = true, bool showSkipForce = false, bool isCloseDownUI=true)
         {
-            // A different sequence replaces the current one: its state is torn down without
+            // Any current sequence is replaced: its state is torn down without
             // refreshing the camera before the new config is loaded.
-            if (m_vo != null && id != m_vo.ID)
+            if (m_vo != null)
             {
                 // 直接取消上一次播放，优先特殊情况下的剧情为重。
                 RecoverSettings(false);
@@ -109,11 +109,12 @@ namespace AldaRix.GameCore
             }
             else
             {
+                var actor = m_actor;
                 m_loadingHandler = AssetManager.LoadAssetAsync(real_path, (success) =>
                 {
                     // The actor may have been destroyed by a newer Play or a finish while the
                     // asset was loading; in that case the result is dropped.
-                    if (!m_actor)
+                    if (!m_actor || m_actor != actor)
                         return;
 
                     if (success)
@@ -127,7 +128,8 @@ namespace AldaRix.GameCore
                         // On load failure the callback still fires so callers are not left
                         // waiting, then normal state is restored.
                         TriggerFinishEvent();
-                        RecoverSettings();
+                        if (m_actor == actor)
+                            RecoverSettings();
                     }
                 });
             }
@@ -140,12 +142,15 @@ namespace AldaRix.GameCore
             mStartTimeStamp = Time.milliseconds;
             m_actor.OnFinish = () =>
             {
+                var actor = m_actor;
                 TriggerFinishEvent();
                 if (!string.IsNullOrEmpty(mPlayingMovieName))
                 {
                     TMMoviePlayer.StopMovie(mPlayingMovieName);
                     mPlayingMovieName = null;
                 }
+                if (m_actor != actor)
+                    return;
                 // Reads as (!IsStayAtLast && !IsLoop) || m_isForceFinish: a looping or
                 // stay-at-last sequence keeps the scene on natural finish and is only torn down by
                 // a skip.
@@ -369,9 +374,11 @@ namespace AldaRix.GameCore
         {
             if (m_vo != null && id == m_vo.ID)
             {
+                var actor = m_actor;
                 if (isTriggerEvent)                    
                     TriggerFinishEvent();
-                RecoverSettings();
+                if (m_actor == actor)
+                    RecoverSettings();
             }
         }
 
@@ -379,8 +386,10 @@ namespace AldaRix.GameCore
         {
             if (m_vo != null)
             {
+                var actor = m_actor;
                 TriggerFinishEvent();
-                RecoverSettings();
+                if (m_actor == actor)
+                    RecoverSettings();
             }
         }
 
@@ -388,9 +397,10 @@ namespace AldaRix.GameCore
         {
             if (m_action != null)
             {
-                // Cleared after the call so the callback fires at most once per Play.
-                m_action();
+                // Cleared before the call so the callback fires at most once per Play.
+                var action = m_action;
                 m_action = null;
+                action();
             }
         }
 
