@@ -294,9 +294,8 @@ namespace AldaRix.GameCore
             data.occupationId = mRoleData.OccupationID;
             data.roleSex = mRoleData.RoleSex;
             data.LoadWeaponCompleted = LoadWeaponCompleted;
-            // The caller's callback is overwritten with null, so LoadWeaponCompleted passed to
-            // this method is never invoked.
-            data.LoadWeaponCompleted = null;
+            // The caller's callback is kept, so LoadWeaponCompleted passed to this method is
+            // invoked when the load finishes.
             data.goodsDataList = GoodsDataList;
             data.wingData = mRoleData.MyWingData;
             data.equipDevelopInfos = mRoleData.equipDevelopInfos;
@@ -360,7 +359,7 @@ namespace AldaRix.GameCore
             Fashion3DVO VO = LeaderDataHelper.GetWingFashionVO(mRoleData);
             // Nothing loads when neither a fashion wing is shown nor a wing is equipped; the old
             // wing has already been destroyed by this point.
-            if ((VO == null || !mRoleData.isShowShiZhuang) && (mRoleData.MyWingData == null || mRoleData.MyWingData.equiped == 0))
+            if ((VO == null || (!mRoleData.isShowShiZhuang && !focusLoadFashion)) && (mRoleData.MyWingData == null || mRoleData.MyWingData.equiped == 0))
                 return;
             WingsLoadData data = new WingsLoadData();
             data.wingVO = mRoleData.MyWingData != null ? ConfigVO<WingVO>.Instance.GetData(mRoleData.MyWingData.modelid) : null;
