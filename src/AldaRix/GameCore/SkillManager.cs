@@ -578,7 +578,7 @@ namespace AldaRix.GameCore
                 // The remaining time is worked out from the server clock first, and then
                 // Time.milliseconds is added, so the item is placed on the local clock that the
                 // rest of this class reads.
-                item.StartTime = cd - (int)(endTime - Global.GetCorrectLocalTime()) + Time.milliseconds;
+                item.StartTime = (int)(endTime - Global.GetCorrectLocalTime()) - cd + Time.milliseconds;
                 item.EndTime = item.StartTime + cd;
             }
         }
