@@ -97,7 +97,7 @@ namespace AldaRix.GameCore.Skills.Behaviours.Players.Effects
             }
             if (this.mState == 1)
             {
-                if (this.mGroupPlayer.mUnscaledTime >= this.mData.Duration)
+                if (this.mGroupPlayer.mUnscaledTime >= (this.StartTime + this.Duration))
                 {
                     Time.timeScale = 1f;
                     this.mFinished = true;
