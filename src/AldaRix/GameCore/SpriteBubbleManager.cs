@@ -119,24 +119,25 @@ namespace AldaRix.GameCore
                 }
                 else
                 {
-                    SetContent(chatInfo, content);
+                    SetContent(chatInfo, string.Format(content,Global.Data.RoleName));
                 }
             }
             else
             {
+                string text = string.Format(content,Global.Data.RoleName);
                 ChatInfoObj info = GetChatInfo();
                 mActiveHeadInfos.Add(sprite.RoleID, info);
 
                 info.roleID = sprite.RoleID;
                 info.hideTime = Time.milliseconds + showTime;
-                // The content is formatted with the player's role name, but SetContent below
-                // displays the raw content, so the formatted string is only stored.
-                info.content = string.Format(content,Global.Data.RoleName);
+                // The content is formatted with the player's role name, and the formatted string
+                // is both stored and displayed.
+                info.content = text;
                 info.obj.cachedTransform.AttachTo(sprite.RootTrans, EAttachMethod.SnapToTarget);
                 info.obj.cachedTransform.localPosition = new Vector3(0, 0, sprite.BodyHeight + 55);
                 info.widgetComponent.SetVisible(true, false);
 
-                SetContent(info, content);
+                SetContent(info, text);
 
                 VisibleBubble++;
 
@@ -301,11 +302,10 @@ namespace AldaRix.GameCore
                 for (int index = 0; index < mTempRemoveList.Count; ++index)
                 {
                     var chatInfo = mTempRemoveList[index];
-                    if(chatInfo == null)
+                    if(chatInfo == null || !mActiveHeadInfos.Remove(chatInfo.roleID))
                     {
                         continue;
                     }
-                    mActiveHeadInfos.Remove(chatInfo.roleID);
                     // Up to ChatInfoPoolSize objects are kept hidden and detached for reuse; any
                     // beyond that are destroyed.
                     if (mHeadInfoPool.Count < ChatInfoPoolSize)
