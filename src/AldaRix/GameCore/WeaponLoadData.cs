@@ -218,23 +218,24 @@ namespace AldaRix.GameCore
                             }
                             // Adds at most one equipment weapon, and only into a bag index the
                             // fashion left empty; the loop stops after the first one added.
-                            // BagIndex is used without a range check here.
-                            if (mPartDataArray[goodsData.BagIndex] == null)
+                            // A bag index past the array falls back to the list position.
+                            int bagIndex = goodsData.BagIndex >= mPartDataArray.Length ? (i == 0 ? 0 : 1) : goodsData.BagIndex;
+                            if (mPartDataArray[bagIndex] == null)
                             {
-                                mPartDataArray[goodsData.BagIndex] = new WeaponGoodsLoadData()
+                                mPartDataArray[bagIndex] = new WeaponGoodsLoadData()
                                 {
                                     resID = resID,
                                     data = goodsData,
                                     vo = goodvo,
-                                    HandSlotName = string.IsNullOrEmpty(goodvo.WeaponSlotInfos(occupationId, 0)) ? (goodsData.BagIndex == 0 ? "weapon_left" : "weapon_right") : goodvo.WeaponSlotInfos(occupationId, 0),
-                                    BackSlotName = string.IsNullOrEmpty(goodvo.WeaponSlotInfos(occupationId, 1)) ? (goodsData.BagIndex == 0 ? "BackWeapon_Right" : "BackWeapon_Left") : goodvo.WeaponSlotInfos(occupationId, 1)
+                                    HandSlotName = string.IsNullOrEmpty(goodvo.WeaponSlotInfos(occupationId, 0)) ? (bagIndex == 0 ? "weapon_left" : "weapon_right") : goodvo.WeaponSlotInfos(occupationId, 0),
+                                    BackSlotName = string.IsNullOrEmpty(goodvo.WeaponSlotInfos(occupationId, 1)) ? (bagIndex == 0 ? "BackWeapon_Right" : "BackWeapon_Left") : goodvo.WeaponSlotInfos(occupationId, 1)
                                 };
-                                int WeaponType = mPartDataArray[goodsData.BagIndex].vo.GetWeaponType(occupationId);
+                                int WeaponType = mPartDataArray[bagIndex].vo.GetWeaponType(occupationId);
                                 if (WeaponType == 0 || (WeaponType == 3 && occupation == 3))
                                 {
                                     //单手武器，修改插槽为左右插槽
-                                    mPartDataArray[goodsData.BagIndex].HandSlotName += goodsData.BagIndex == 0 ? "_left" : "_right";
-                                    mPartDataArray[goodsData.BagIndex].BackSlotName += goodsData.BagIndex == 0 ? "_Right" : "_Left";
+                                    mPartDataArray[bagIndex].HandSlotName += bagIndex == 0 ? "_left" : "_right";
+                                    mPartDataArray[bagIndex].BackSlotName += bagIndex == 0 ? "_Right" : "_Left";
                                 }
 
                                 break;
