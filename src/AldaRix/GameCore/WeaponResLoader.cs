@@ -181,7 +181,7 @@ namespace AldaRix.GameCore
                         mWeaponAssets[i] = GetResPath(mRootPath, GetDefaultFashionWeapon(mData.occupation, mFashionVOs[i]));
                         useFallback = true;
                     }
-                    else
+                    else if (mWeaponVOs[i] != null)
                     {
                         //配置 五阶武器
                         mWeaponAssets[i] = GetResPath(mRootPath, GetDefaultWeaponRes(mData.occupation,mData.occupationId,mWeaponVOs[i]));
