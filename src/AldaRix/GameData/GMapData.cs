@@ -368,7 +368,7 @@ namespace AldaRix.GameData
         {
             Point grid = CentiMeter2Grid(coord);
             // Cells outside the air-wall map count as obstructed.
-            if (grid.X >= AirSpaceMap.XTitleCount || grid.Y >= AirSpaceMap.XTitleCount || grid.X < 0 || grid.Y < 0)
+            if (grid.X >= AirSpaceMap.XTitleCount || grid.Y >= AirSpaceMap.YTitleCount || grid.X < 0 || grid.Y < 0)
                 return true;
 
             return AirSpaceMap.OnObstruction(grid.X, grid.Y);
@@ -380,7 +380,7 @@ namespace AldaRix.GameData
         public bool OnAirObstruction(int x, int y)
         {
             Point grid = CentiMeter2Grid(x, y);
-            if (grid.X >= AirSpaceMap.XTitleCount || grid.Y >= AirSpaceMap.XTitleCount || grid.X < 0 || grid.Y < 0)
+            if (grid.X >= AirSpaceMap.XTitleCount || grid.Y >= AirSpaceMap.YTitleCount || grid.X < 0 || grid.Y < 0)
                 return true;
 
             return AirSpaceMap.OnObstruction(grid.X, grid.Y);
@@ -391,7 +391,7 @@ namespace AldaRix.GameData
         /// </summary>
         public bool OnAirObstructionGrid(int x, int y)
         {
-            if (x >= AirSpaceMap.XTitleCount || y >= AirSpaceMap.XTitleCount || x < 0 || y < 0)
+            if (x >= AirSpaceMap.XTitleCount || y >= AirSpaceMap.YTitleCount || x < 0 || y < 0)
                 return true;
 
             return AirSpaceMap.OnObstruction(x, y);
