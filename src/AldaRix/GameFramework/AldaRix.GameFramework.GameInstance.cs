@@ -1533,7 +1533,8 @@ namespace AldaRix.GameFramework
         public void SpriteEnterFuBen(int fuBenID, bool hintBagFull = true)
         {
 			//过滤掉不允许加载的地图
-			if(Super.IsLimitLoadMap(fuBenID))
+			FuBenVO limitFubenVO = FlatBufferVO<FuBenVO>.Instance.GetData(fuBenID);
+			if(limitFubenVO != null && Super.IsLimitLoadMap(limitFubenVO.MapCode))
 				return;
 
             if (Global.Data.PlayGame == false)
