@@ -468,7 +468,7 @@ namespace AldaRix.GameFramework
             }
             else
             {
-                mState = GameConnectionState.Disconnected;
+                CloseConnection();
                 if (ReconnectErrorHandler != null)
                     ReconnectErrorHandler(error);
                 else Debug.LogError("ConnectManager Unhandled ReconnectError at " + mGameStage + " | " + error);
