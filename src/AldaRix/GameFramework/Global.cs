@@ -1320,7 +1320,7 @@ namespace AldaRix.GameFramework
             }
             else if (level == 7)
             {
-                result = Data.CurrentPropData.GeElementFruitUseNum(index);
+                result = Data.CurOtherPropData.GeElementFruitUseNum(index);
             }
             return result;
         }
@@ -2561,7 +2561,7 @@ namespace AldaRix.GameFramework
                 FuBenVO fbVo = FlatBufferVO<FuBenVO>.Instance.GetData(fbID);
                 if (fbVo != null)
                 {
-                    return fbVo.HelpCount < 0 ? 999 : fbVo.HelpCount - localFB.AssistEnterNum;
+                    return fbVo.HelpCount < 0 ? 999 : fbVo.HelpCount - localFB.AssistAwardNum;
                 }
                 return 0;
             }
@@ -4855,7 +4855,7 @@ namespace AldaRix.GameFramework
             string[] strArr = strHandType.Split(splitC);
             if (strArr != null && strArr.Length > 0)
             {
-                if (ListConfigToOccupationIds.Count == strArr.Length || ListConfigToOccupationIds.Contains((int)TipBtnTtpes.AllOccSel))
+                if (ListConfigToOccupationIds.Count == strArr.Length)
                 {
                     //自动添加转职数据
                     for (int i = 0; i < strArr.Length; i++)
@@ -4881,7 +4881,7 @@ namespace AldaRix.GameFramework
                         }
                     }
                 }
-                else if (Array.IndexOf(strArr, "" + (int)TipBtnTtpes.AllOccSel) >= 0 || Array.IndexOf(strArr, "0") >= 0)
+                else if (ListConfigToOccupationIds.Contains((int)TipBtnTtpes.AllOccSel) || Array.IndexOf(strArr, "" + (int)TipBtnTtpes.AllOccSel) >= 0 || Array.IndexOf(strArr, "0") >= 0)
                 {
                     //直接添加,因为之前就有了不是职业的一些数据,这样为了好配置
                     for (int i = 0; i < strArr.Length; i++)
