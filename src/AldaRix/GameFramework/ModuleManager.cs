@@ -72,15 +72,15 @@ namespace AldaRix.GameFramework
         }
 
         /// <summary>
-        /// Creates the instance only from the executing assembly. If a type is not found there,
-        /// null is stored under its name.
+        /// Creates the instance from the given type, whichever assembly defines it, and stores it
+        /// under its name.
         /// </summary>
         public object GetUILogic(Type t)
         {
             LogicModuleBase logic;
             if (mUILogics.TryGetValue(t.FullName, out logic)) return logic;
 
-            object inst = Assembly.GetExecutingAssembly().CreateInstance(t.FullName);
+            object inst = Activator.CreateInstance(t);
             mUILogics.Add(t.FullName, inst as LogicModuleBase);
             return inst;
         }
