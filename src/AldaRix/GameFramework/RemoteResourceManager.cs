@@ -230,9 +230,9 @@ namespace AldaRix.GameFramework
                         task.isDownloaded = true;
                         if (task.resInfo.FileName.EndsWith(".pak"))  // 如果是Pak要挂载
                         {
-                            // Mounted from persistentDataPath plus FileName only, without
-                            // DownloadDir, unlike the path used after a download.
-                            var isSuccess = ZalbeRia.AssetManager.MountPak(ZalbeRia.Application.persistentDataPath + "/" + task.resInfo.FileName, task.resInfo.MountPriority);
+                            // Mounted from persistentDataPath plus DownloadDir and FileName, the
+                            // same path used after a download.
+                            var isSuccess = ZalbeRia.AssetManager.MountPak(ZalbeRia.Application.persistentDataPath + "/" + task.resInfo.DownloadDir + task.resInfo.FileName, task.resInfo.MountPriority);
                             ZalbeRia.Debug.Log(string.Format("Mount Pak {0} at {1}", isSuccess ? "success": "failed", task.resInfo.FileName), true, false);
                         }
                     }
@@ -290,11 +290,11 @@ namespace AldaRix.GameFramework
                 return;
 
 
-            // mDownloadOp is released but not nulled here; DownloadNextFile releases the old
-            // reference again before replacing it.
+            // mDownloadOp is released and cleared here; DownloadNextFile then creates a new one.
             if (mDownloadOp != null)
             {
                 mDownloadOp.Release();
+                mDownloadOp = null;
                 mDownloadingTasks[0].downloadedSize = 0;
             }
 
