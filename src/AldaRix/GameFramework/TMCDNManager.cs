@@ -25,7 +25,7 @@ namespace AldaRix.GameFramework
         public static void ParseCDNIndexInfo(string indexContext)
         {
             // These lists are replaced at the end. A part missing from the index leaves its field
-            // null, because TryGetValue sets the out value to null.
+            // as an empty list.
             CDNUpdateResInfo.Clear();
             CDNInGameResInfo.Clear();
             CDNLangResInfo.Clear();
@@ -55,9 +55,12 @@ namespace AldaRix.GameFramework
                 }
             }
             // 记录到不同列表中
-            listDict.TryGetValue("base", out CDNUpdateResInfo);
-            listDict.TryGetValue("background", out CDNInGameResInfo);
-            listDict.TryGetValue("optional", out CDNLangResInfo);
+            if (!listDict.TryGetValue("base", out CDNUpdateResInfo))
+                CDNUpdateResInfo = new List<TMCDNResInfo>();
+            if (!listDict.TryGetValue("background", out CDNInGameResInfo))
+                CDNInGameResInfo = new List<TMCDNResInfo>();
+            if (!listDict.TryGetValue("optional", out CDNLangResInfo))
+                CDNLangResInfo = new List<TMCDNResInfo>();
         }
 
         /// <summary>
