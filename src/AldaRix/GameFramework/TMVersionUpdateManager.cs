@@ -211,7 +211,7 @@ namespace AldaRix.GameFramework
             Action<string> gotUrl = (url) =>
             {
                 GallenexAdjustReportMgr.AdjustNormalReport("custom9");
-                TMCDNManager.CDNConfig.SetUrl(Global.NetVersionData.CdnUrl + (Application.platformID == EPlatformID.Android ?  "android/" : "ios/" ), Global.NetVersionData.Channel);
+                TMCDNManager.CDNConfig.SetUrl(Global.NetVersionData.CdnUrl + (Application.platformID == EPlatformID.Android ?  "android/" : (Application.platformID == EPlatformID.IOS ? "ios/" : "pc/") ), Global.NetVersionData.Channel);
                 mHttpGetTask = new HttpTask(TMCDNManager.CDNConfig.URL + "version.xml", null, OnGetVersionRespond);
             };
             // The speed test runs only when a distinct alternate mirror exists; otherwise the
