@@ -29,6 +29,7 @@ namespace AldaRix.GameFramework
         public bool m_bContinue = false;
 		public bool m_bStart = false;
         public bool m_firstMove = true;
+        private bool m_bHorseUnloaded = false;
         public LeaderSprite m_leader;
         public MonsterSprite m_LeaveSprite;
         public TaskGuideNPCAction_Voiceover m_subAction;
@@ -389,6 +390,7 @@ namespace AldaRix.GameFramework
         {
             m_horseNpc.Direction = m_vo.EndDirection;
             UnLoadHorse();
+            m_bHorseUnloaded = true;
             TaskGuideNPCModule module = ModuleManager.Instance.GetUILogic<TaskGuideNPCModule>();
             // The next guide step is started before Clear sets m_vo to null.
             module.ExecuteNext(this);
@@ -404,7 +406,8 @@ namespace AldaRix.GameFramework
         public override void Clear()
         {
             UIEventCenter.Instance.Execute(EventType.MainUILeftButton, true);
-            UnLoadHorse();
+            if (!m_bHorseUnloaded)
+                UnLoadHorse();
             DisableEntity();
             RemoveNpc(m_vo.HorseNpcID);
 
