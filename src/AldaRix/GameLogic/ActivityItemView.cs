@@ -381,6 +381,7 @@ namespace AldaRix.GameLogic
                 mLevelLimitTextBlock.text = showTxt;
                 mLevelLimitTextBlock.SetColor(activityData.GetTextColorByState());
             }
+            mShuangBei.SetVisibility(false);
             if (activityData is SJHJItemData && (activityData as SJHJItemData).IsInDouble)
             {
                 mShuangBei.Visibility = UIVisibility.HitTestInvisible;
