@@ -520,7 +520,7 @@ namespace AldaRix.GameLogic
             else
             {
               int second = list[i].GetToNextOpenSecond();
-              if (second - timeSecond > list[i].ShowOpenTime)
+              if (second > list[i].ShowOpenTime)
                 continue;
 
               list[i].ActivityTimeRiLi = list[i].GetToNextOpenSecond() + 24 * 3600;
@@ -539,8 +539,8 @@ namespace AldaRix.GameLogic
     }
 
     /// <summary>
-    /// Orders by ActivityTimeRiLi ascending; on a tie the lower Priority sorts first. The result is
-    /// not symmetric, since (a,b) and (b,a) can both return 0.
+    /// Orders by ActivityTimeRiLi ascending; on a tie the lower Priority sorts first. Entries with
+    /// equal key and equal Priority compare as 0.
     /// </summary>
     public int Compare(ActivityVO lhs, ActivityVO rhs)
     {
@@ -557,7 +557,7 @@ namespace AldaRix.GameLogic
         }
         else
         {
-          return 0;
+          return lhs.Priority > rhs.Priority ? 1 : 0;
         }
       }
       else
@@ -906,6 +906,8 @@ namespace AldaRix.GameLogic
       }
 
       startPinItemId = -1;
+      isFromTask = false;
+      isFromMainUI = false;
       // Pin views are released and the lists cleared on close so that reopening rebuilds them; the
       // static "from main UI" flag of activity 10 is also reset here.
       for (int i = 0; i < mListItemView.Count; i++) mListItemView[i].Release();
