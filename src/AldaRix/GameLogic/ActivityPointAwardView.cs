@@ -168,6 +168,7 @@ namespace AldaRix.GameLogic
             PrefabWidget effectAwdItem = null;
             int idx = -1;
             bool isDefault = true;
+            bHasEnough = false;
             ActivityPointAwardItemView selectItem = m_awdItemList[m_awdItemList.Count - 1];
             // Walking from the highest threshold down, selectItem ends on the lowest unclaimed
             // chest, while idx keeps the highest unclaimed one.
@@ -181,8 +182,8 @@ namespace AldaRix.GameLogic
                 }
                 if (m_awdItemList[i].State == ActivityPointAwardState.Enough)
                 {
-                    // Only ever set true here, never reset, so once any chest was claimable the
-                    // red dot and shake stay on until rebuilt.
+                    // Set true here when any chest is claimable; cleared at the start of each
+                    // refresh.
                     bHasEnough = true;
                     if(A_BaoXiangDouDong1 != null)
                         A_BaoXiangDouDong1.PlayUMGAnimationByName("DouDongAnim", 0.0f, 0, 0, 1.0f, false);
