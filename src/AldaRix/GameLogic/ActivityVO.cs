@@ -2108,8 +2108,8 @@ namespace AldaRix.GameLogic
 		/// <summary>
 		/// Says whether the activity plays on the day of the given time. Inside the special range,
 		/// any special window whose day span covers that day counts. For windows that cross
-		/// midnight, the time has to fall strictly inside a window. Otherwise the season weekday
-		/// list decides, and a null list means any day.
+		/// midnight, a window counts if it has not ended at that time and opens on that day or
+		/// earlier. Otherwise the season weekday list decides, and a null list means any day.
 		/// </summary>
 		public bool IsThisDayCanPlay(DateTime inCheckTime)
 		{
@@ -2173,15 +2173,14 @@ namespace AldaRix.GameLogic
 
 					for (int i = 0; i < CommonOpenCheckList.Count; ++i)
 					{
-						// This stops at the first window that ends before the check time. That
-						// relies on the list being sorted by start, and it can stop early when
-						// windows overlap.
+						// Windows that end before the check time are skipped, so a later window
+						// on the same day can still match, even one that opens later that day.
 						if (checkTimeStamp > CommonOpenCheckList[i].mEndTimeStamp)
 						{
-							break;
+							continue;
 						}
 
-						if ((checkTimeStamp > CommonOpenCheckList[i].mStartTimeStamp) &&
+						if ((CommonOpenCheckList[i].mStartTimeStamp / 86400 <= checkTimeStamp / 86400) &&
 						    (checkTimeStamp < CommonOpenCheckList[i].mEndTimeStamp))
 						{
 							return true;
