@@ -394,7 +394,7 @@ namespace AldaRix.GameLogic
         public void CollectSortedEquipList(JinJieType preservedJinJieType, int filter = 0, bool vExecuteSort = true)
         {
             // Only the sorted list is cleared here; GradeUpWearEquipList keeps growing across
-            // calls.
+            // calls, so a caller clears it and may collect several JinJieTypes into it.
             sortedEquipGoodsDataList.Clear();
             List<GoodsData> wearEquipGoodsDataList = BagUtil.GetSortedUsingEquipGoodsDataList();
             List<GoodsData> bagEquipGoodsDataList = BagUtil.GetBagEquipGoodsDataList();
@@ -619,7 +619,7 @@ namespace AldaRix.GameLogic
                                 }
                             }
                             string newJewelstring1 = ConvertLongArrayToString(newJewelArray);
-                            return newJewelstring;
+                            return newJewelstring1;
                         }
                     }
                 }
