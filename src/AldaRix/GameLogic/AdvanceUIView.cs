@@ -304,7 +304,8 @@ namespace AldaRix.GameLogic
 
         /// <summary>
         /// Bag data was refreshed, so every cached GoodsData is swapped for the current object with
-        /// the same Id. The widgets then call SetData again to redraw with the new values.
+        /// the same Id; one whose Id is no longer found keeps its old object. The widgets then call
+        /// SetData again to redraw with the new values.
         /// </summary>
         public void GetBagGoodDataUIEvent(EventObject obj)
         {
@@ -318,7 +319,10 @@ namespace AldaRix.GameLogic
             {
                 long id = sortedEquipGoodsDataList[i].Id;
                 GoodsData goodsData = AdvanceModule.GetGoodsDataById(id);
-                sortedEquipGoodsDataList[i] = goodsData;
+                if (goodsData != null)
+                {
+                    sortedEquipGoodsDataList[i] = goodsData;
+                }
             }
 
             var mMainGoodsData = AdvanceModule.MainGoodsData;
@@ -340,7 +344,11 @@ namespace AldaRix.GameLogic
                     GoodsData equipGoodsData = equipItemDataList[i].goodsData;
                     if (equipGoodsData != null)
                     {
-                        equipItemDataList[i].goodsData = AdvanceModule.GetGoodsDataById(equipGoodsData.Id);
+                        GoodsData newEquipGoodsData = AdvanceModule.GetGoodsDataById(equipGoodsData.Id);
+                        if (newEquipGoodsData != null)
+                        {
+                            equipItemDataList[i].goodsData = newEquipGoodsData;
+                        }
                     }
                 }
             }
