@@ -98,8 +98,11 @@ namespace AldaRix.GameLogic
                     double value = enumerator.Current.Value;
 
                     ExcellentPropVO excellentPropVO = ExcellentPropVO.GetVoByGoodsDataExcellenceDicKey(key, suitId);
-                    // This returns null when no config row matches the key, and the result is used
-                    // below without a check.
+                    // This returns null when no config row matches the key; such entries are skipped.
+                    if (excellentPropVO == null)
+                    {
+                        continue;
+                    }
                     ShowPropertyItemData propertyData = ShowPropertyItemData.GetPropStrWithColor(excellentPropVO, value);
 
                     TMRichTextBlock textValue = null;
