@@ -145,13 +145,14 @@ namespace AldaRix.GameLogic
             for (int qc = 0, len = ConfigVO<PetLevelExpVO>.Instance.GetData(1).TotalExp.Length; qc < len; qc++)
             {
                 mLevelUpExperienceList[qc] = new long[count];
+                totalexp = 0;
                 for (int i = 0; i < count; i++)
                 {                    
                     // Reads level i-1, so position 0 reads level -1, which normally gives 0.
                     long singleExp = PetLevelExpVO.GetExperienceMaxByLevel(i - 1, qc);
                     mLevelUpExperienceList[qc][i] = singleExp + totalexp;
-                    // totalexp is not reset for each quality, so every quality after the first
-                    // starts from the running sum of the ones before it.
+                    // totalexp is reset for each quality, so every quality
+                    // starts from 0.
                     totalexp += singleExp;
                 }
             }
