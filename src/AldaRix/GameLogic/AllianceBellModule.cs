@@ -84,8 +84,8 @@ namespace AldaRix.GameLogic
                 Super.ShowTextTipMessage(Global.GetLang("AllianceBell_NoAlliance"));
                 return;
             }
-            // A true result blocks use and shows the in-instance tip.
-            if(GameModeBehaviour.CanUseAllianceBell())
+            // A false result blocks use and shows the in-instance tip.
+            if(!GameModeBehaviour.CanUseAllianceBell())
             {
                 Super.ShowTextTipMessage(Global.GetLang("AllianceBel_InInstanceDungeon"));
                 return;
