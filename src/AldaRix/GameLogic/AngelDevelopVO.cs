@@ -125,6 +125,7 @@ namespace AldaRix.GameLogic
                 return null;
             }
             Dictionary<int, AngelDevelopVO>.Enumerator iter = tmpDic.GetEnumerator();
+            bool found = false;
             while (iter.MoveNext())
             {
                 tmpVo = iter.Current.Value;
@@ -141,15 +142,15 @@ namespace AldaRix.GameLogic
                     tmpVo = null;
                     break;
                 }
-                // When the loop runs out without a break, tmpVo still holds the last row visited,
-                // so that row is returned even if it did not match.
+                // When the loop runs out without a break, no row matched and null is returned.
                 if (tmpVo != null && tmpVo.OccupationRight() && tmpVo.UseSlotList(vOccupationEnum).Contains(vSlotIndex))
                 {
+                    found = true;
                     break;
                 }
             }
             iter.Dispose();
-            return tmpVo;
+            return found ? tmpVo : null;
         }
 
         /// <summary>
