@@ -543,8 +543,10 @@ namespace AldaRix.GameLogic
                                         mArchangelAttributeData.ShowAttributeName = Global.GetLang("EquipBaseAttr_AllName");
                                         mArchangelAttributeData.SingleValue = targetAttack;
                                         // This writes into the dictionaries returned by
-                                        // GetArchangelAttributes; those are null when the weapon
-                                        // has no attribute string, and the indexer then throws.
+                                        // GetArchangelAttributes; a null result is replaced by an
+                                        // empty dictionary before the write.
+                                        if (mArchangelNextAttributeDic == null)
+                                            mArchangelNextAttributeDic = new Dictionary<int, AttributeDataForUIShow>();
                                         mArchangelNextAttributeDic[mArchangelAttributeData.AttributeId] = mArchangelAttributeData;
                                         AttributeDataForUIShow mArchangelAttributeData1 = new AttributeDataForUIShow();
                                         mArchangelAttributeData1.AttributeId = -1;
@@ -552,6 +554,8 @@ namespace AldaRix.GameLogic
                                         mArchangelAttributeData1.IsRange = false;
                                         mArchangelAttributeData1.ShowAttributeName = Global.GetLang("EquipBaseAttr_AllName");
                                         mArchangelAttributeData1.SingleValue = curAttack;
+                                        if (mArchangelDefaultAttributeDic == null)
+                                            mArchangelDefaultAttributeDic = new Dictionary<int, AttributeDataForUIShow>();
                                         mArchangelDefaultAttributeDic[mArchangelAttributeData1.AttributeId] = mArchangelAttributeData1;
                                         // The right-hand list and the tips data share the same
                                         // dictionary instance as the next-rank attributes.
@@ -1501,10 +1505,11 @@ namespace AldaRix.GameLogic
         {
             AngelsWeaponVO mAngelVO = AngelsWeaponVO.GetVoByWeaponID(vArchangelId);
             List<KeyValuePair<int, float>> mTempList = new List<KeyValuePair<int, float>>();
-            if (!string.IsNullOrEmpty(mAngelVO.AngelsAttr))
+            if (mAngelVO != null && !string.IsNullOrEmpty(mAngelVO.AngelsAttr))
             {
-                // The attribute string is parsed only when present; an empty or null AngelsAttr
-                // makes this method return null, and callers that index into the result then fail.
+                // The attribute string is parsed only when present; a missing table entry or an
+                // empty or null AngelsAttr makes this method return null, so callers must handle
+                // a null result.
                 mTempList = TableUtil.ParseAttribute(mAngelVO.AngelsAttr);
                 return UtilityFunctions.GetAttributeDataForDic(mTempList);
             }
