@@ -290,6 +290,8 @@ namespace AldaRix.GameLogic
 
         private float kx;
         private float bx;
+        private Vector2 m_MapBaseSlotSize;
+        private bool m_HasMapBaseSlotSize = false;
         private float ky;
         private float by;
 
@@ -605,6 +607,15 @@ namespace AldaRix.GameLogic
             // offset that every later position conversion depends on. This has to run before any
             // Show...OnMap call.
             MapModule.GetParams(m_ShowMapCode, false, ref p1, ref p2, ref w1, ref w2);
+            if (!m_HasMapBaseSlotSize)
+            {
+                m_MapBaseSlotSize = m_mapimage.slotSize;
+                m_HasMapBaseSlotSize = true;
+            }
+            else
+            {
+                m_mapimage.slotSize = m_MapBaseSlotSize;
+            }
             // The image width relative to a 512-pixel base, rounded to two places. For example,
             // width 1024 gives 2.0 and width 700 gives 1.37.
             var scaleSize = (float)Math.Round(m_mapimage.slotSize.x / 512f, 2);
@@ -3002,7 +3013,7 @@ namespace AldaRix.GameLogic
             // role is in. Instance 0 means no specific instance was chosen.
             if (m_Arrow != null && (m_CurMapCode != mMapLogic.CurMapCode || mSelectMapInstID != 0 && mSelectMapInstID != Global.Data.roleData.MapInstID))
                 m_Arrow.SetVisibility(false, false, false);
-            else m_Arrow.SetVisibility(true, false, false);
+            else if (m_Arrow != null) m_Arrow.SetVisibility(true, false, false);
         }
 
         public void InitPoison()
