@@ -67,6 +67,7 @@ namespace AldaRix.GameLogic
                 }
                 this.mMainWindow.PlayUMGAnimationByName("DJSEnterAnim");
 
+                this.mCountDownNum_Image2.SetVisibility(false);
                 this.mCountDownNum_Image1.SetVisibility(true);
             }
             else if (nIndex >= 10 && nIndex < 100)
@@ -89,9 +90,9 @@ namespace AldaRix.GameLogic
             GameInstance.Game.GameScene.DisableInput = false;
 
             this.mStartCount = false;
-            // mCountDownData is only assigned in StartCountDown, so closing before it was called
-            // dereferences null here.
-            if (mCountDownData.CountDownOver_Evt != null)
+            // mCountDownData is only assigned in StartCountDown, so it may still be null when
+            // closing before it was called.
+            if (mCountDownData != null && mCountDownData.CountDownOver_Evt != null)
             {
                 mCountDownData.CountDownOver_Evt();
             }
