@@ -285,8 +285,8 @@ namespace AldaRix.GameLogic {
             mSysModule.ShowChallengePlayerData.beChallengerData.Sort(BeChallengedPlayerSort);
             
 			int vCount = mSysModule.ShowChallengePlayerData.beChallengerData.Count;
-			ArenaLeagueVO vLeague = ConfigVO<ArenaLeagueVO>.Instance.GetData(mSysModule.ArenaMainData.PassLevel);
-			bool vIsSaoDang = (vLeague.Finish == 1);
+			ArenaLeagueVO vLeague = null != mSysModule.ArenaMainData ? ConfigVO<ArenaLeagueVO>.Instance.GetData(mSysModule.ArenaMainData.PassLevel) : null;
+			bool vIsSaoDang = (vLeague != null && vLeague.Finish == 1);
             for (int i = 0; i < vCount; i++)
             {
             	PrefabWidget vPlayerPrefab = PrefabWidget.LoadUI("/Game/UI/JingJiChang/TiaoZhanItem", false, false);
@@ -435,6 +435,7 @@ namespace AldaRix.GameLogic {
             	mGoodsExplain_Text.SetColor("DB3B3BFF");
             }
 
+        	if (null == Global.Data.roleData.ArenaServerData) return;
         	// Shows uses remaining out of the maximum. For example, a MaxTimesLimit of 5 with
         	// ChallengeTimes at 2 shows "3/5".
         	mFreeUseCount_Text.text = string.Format("{0}/{1}", 
