@@ -47,7 +47,7 @@ namespace AldaRix.GameLogic
             var close = mMainWindow.GetWidgetByName("Close") as TMButton;
 
             // The list of goods and the config must both be passed; with fewer parameters the
-            // window opens empty and OnUpdate would read a null list.
+            // window opens empty and OnUpdate has no list to reveal.
             if (parameters.Length > 1)
             {
                 mGoodsData = parameters[0] as List<GoodsData>;
@@ -116,7 +116,7 @@ namespace AldaRix.GameLogic
 
         protected override void OnUpdate()
         {
-            if (m_bItemStartAppear == false)
+            if (m_bItemStartAppear == false || mGoodsData == null)
                 return;
             if (mGoodsData.Count > 5)
             {
