@@ -257,7 +257,7 @@ namespace AldaRix.GameLogic
 		{
 			if (mViewItemList.Count > 0)
 			{
-				for (int i = 0; i < mViewItemList.Count; i++)
+				for (int i = mViewItemList.Count - 1; i >= 0; i--)
 				{
 					GameFramework.Global.SafeRunAction(mViewItemList[i].mCloseBtn.OnClick);
 				}
@@ -694,7 +694,7 @@ namespace AldaRix.GameLogic
 								return gd2.Quality - gd1.Quality;//高品质靠前
 							}
 							
-							return 1;
+							return 0;
 			});
 		}
 
