@@ -112,6 +112,8 @@ namespace AldaRix.GameLogic
 				m_bItemStartAppear = !ShowAll;
 
 				mItemAppearTime = ItemsApperaTime[mItemIndex];
+				if (ShowAll)
+					mItemIndex = mItemViews.Count;
 
 				mVO = parameters[1] as AwardShowConfigVO;
 				if (mVO != null)
@@ -147,6 +149,7 @@ namespace AldaRix.GameLogic
 				if (m_bItemStartAppear)
 				{
 					m_bItemStartAppear = false;
+					mItemIndex = mItemViews.Count;
 					for (int i = 0; i < mItemViews.Count; i++)
 					{
 						mItemViews[i].SetVisibility(true);
@@ -160,7 +163,7 @@ namespace AldaRix.GameLogic
 
 					var GoldShow = UIViewManager.Instance.GetView(UIViewID.GoldBoxShowMainUI);
 					// While GoldBoxShowMainUI is open, the window closes only once every icon has
-					// been revealed by the staged sequence.
+					// been revealed, by the staged sequence, a first press or ShowAll.
 					if (GoldShow != null && GoldShow.IsOpend)
 					{
 						if (mItemIndex == mGoodsData.Count)
