@@ -119,6 +119,10 @@ namespace AldaRix.GameLogic {
                 // Rows are numbered from 1, so slot i is 1-based: with mPerLineNum 5, row 3 holds
                 // slots 11 to 15. The data list is indexed at i - 1.
                 int i = j + (index - 1) * mPerLineNum;
+                if (i > mMaxOpenNum) {
+                    mPanelIcon.Visibility = UIVisibility.Hidden;
+                    continue;
+                }
 
                 // Row widgets are reused by the list view, so the icon is created once per panel
                 // and kept in userData; later passes only Reset and refill it.
