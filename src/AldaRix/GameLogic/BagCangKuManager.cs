@@ -540,8 +540,8 @@ namespace AldaRix.GameLogic
                     return gd2.GCount - gd1.GCount;
                 }
 
-                // Ties return 1 in both directions, so the order of equal items is not stable.
-                return 1;
+                // Ties return 0; the sort is not stable, so the order of equal items is not kept.
+                return 0;
             });
 
             dictTempSortGoodCombat.Clear();
@@ -684,7 +684,8 @@ namespace AldaRix.GameLogic
                 int grid2 = afterCount / meritGoodsGridNum == 0 ? 1 : afterCount / meritGoodsGridNum + (afterCount % meritGoodsGridNum == 0 ? 0 : 1);
                 // Only the extra slots from growing the existing stack are charged. With curCount
                 // 7, adding 5, and GridNum 10, grid1 is 1 and grid2 is 2, so one free slot is
-                // needed. The category limit is checked only on this branch.
+                // needed. The category limit is checked here for every bag type, and below for the
+                // storage tabs.
                 if (openedGridNum - usedGridNum - (grid2 - grid1) < 0 || !MoveConditionLimit(gd, targetBagType))
                 {
                     Super.ShowTextTipMessage(Global.GetLang("GridHasFull"));
@@ -696,7 +697,7 @@ namespace AldaRix.GameLogic
             {
                 //计算转移物品加上背包已有使用格子是否超过总格子数
                 int gridNum = gd.GCount / meritGoodsGridNum == 0 ? 1 : gd.GCount / meritGoodsGridNum + (gd.GCount % meritGoodsGridNum == 0 ? 0 : 1);
-                if (gridNum + usedGridNum > openedGridNum)
+                if (gridNum + usedGridNum > openedGridNum || targetBagType >= BagSystemConstDefine.CANGKU_TAB_1 && targetBagType <= BagSystemConstDefine.CANGKU_TAB_4 && !MoveConditionLimit(gd, targetBagType))
                 {
                     Super.ShowTextTipMessage(Global.GetLang("GridHasFull"));
                     return false;
