@@ -423,9 +423,8 @@ namespace AldaRix.GameLogic
             // LoadEquipCompleted; a non-zero value means assembly has not yet called back.
             if (mPlayerAssembleSkeletonLoadingHandle != 0)
             {
-                // Only mPlayerLoadingHandle is passed to StopLoadAsset here, and it was already
-                // zeroed above, so the skeleton-assembly handle is only cleared locally.
-                AssetManager.StopLoadAsset(mPlayerLoadingHandle);
+                // The skeleton-assembly handle is stopped and then cleared.
+                AssetManager.StopLoadAsset(mPlayerAssembleSkeletonLoadingHandle);
                 mPlayerAssembleSkeletonLoadingHandle = 0;
             }
         }
@@ -606,10 +605,10 @@ namespace AldaRix.GameLogic
                 {
                     bool bool_b = true;
                     //性别 0男 1女
-                    bool_b = LeaderDataHelper.CheckDownLoadComplete((int)EModelType.Body, vo.NewSuitID);
-                    // The helmet-driven hair and face rules apply only when the suit's body
-                    // resources are downloaded; until then hair and face keep their current
-                    // visibility.
+                    bool_b = vo == null || LeaderDataHelper.CheckDownLoadComplete((int)EModelType.Body, vo.NewSuitID);
+                    // The helmet-driven hair and face rules apply when there is no helmet entry or
+                    // when the suit's body resources are downloaded; until then hair and face keep
+                    // their current visibility.
                     if (bool_b)
                     {
                         SkeletalMeshComponent smcHair = enitiyModel.GetSkeletalMeshComponent("hair");
@@ -618,8 +617,7 @@ namespace AldaRix.GameLogic
                         if (smcHair != null)
                         {
                             // Hair shows only when the helmet entry allows it, while a null vo
-                            // keeps the face visible; note vo.NewSuitID above is read before this
-                            // null check.
+                            // keeps the face visible.
                             smcHair.SetVisible(vo != null && vo.GetIsShowHair(sex));
                         }
 
@@ -741,11 +739,14 @@ namespace AldaRix.GameLogic
 
             SkeletonUtil.AssembleSkeletonAsync(mPlayer.GetComponent<AssambledMeshComponent>(), leader.CurRoleData);
 
-            // ShowRoleManeger is used without a null check here, while mPlayer is known to be
+            // ShowRoleManeger stays null until assembly completes, while mPlayer is known to be
             // non-null.
-            ShowRoleManeger.LoadWeapon();
+            if (ShowRoleManeger != null)
+            {
+                ShowRoleManeger.LoadWeapon();
 
-            ShowRoleManeger.ShowSuitEffect();
+                ShowRoleManeger.ShowSuitEffect();
+            }
             //切换武器
             leader.LoadWeapon();
             //开始播放站立动画
