@@ -707,7 +707,7 @@ namespace AldaRix.GameLogic
 		}
 		public static bool GetIsShuangShouWeapon(int Categoriy)
 		{
-			if (!(Categoriy == 11 && Categoriy == 13 && Categoriy == 16) || Categoriy != 19)
+			if (Categoriy == 11 || Categoriy == 13 || Categoriy == 16 || Categoriy == 19)
 			{
 				return true;
 			}
