@@ -411,7 +411,7 @@ namespace AldaRix.GameLogic
             else if (taskVo.TaskClass == (int)TaskClasses.TaskClass_ReincarnaTask_EXTRA)
             {
             }
-            else
+            else if (npcInfoVo != null)
             {
                 strBuilder.Append(Global.GetLang("STR_101441"));
                 strBuilder.Append("<TaskMap>").Append(SettingMapVOLogic.GetMapNameByCodeEx(npcInfoVo.MapCode, false)).Append("</>");
@@ -794,11 +794,11 @@ namespace AldaRix.GameLogic
                                 if (_nextMainTask > 0)
                                 {
                                     TaskVO _nextMainTaskData = FlatBufferVO<TaskVO>.Instance.GetData(_nextMainTask);
-                                    // The guard reads the next task's SourceNPC, while the accept
-                                    // request below is built from the current task's SourceNPC.
+                                    // The guard and the accept request below both use the next
+                                    // task's SourceNPC.
                                     if (_nextMainTaskData != null && _nextMainTaskData.SourceNPC > 0)
                                     {
-                                        GameInstance.Game.SpriteNewTask(2130706432L + taskvo.SourceNPC, _nextMainTask);//提前接任务
+                                        GameInstance.Game.SpriteNewTask(2130706432L + _nextMainTaskData.SourceNPC, _nextMainTask);//提前接任务
                                     }
                                 }
                             }
