@@ -114,7 +114,7 @@ namespace AldaRix.GameLogic
             //遍历所有表情
             foreach (KeyValuePair<int, ChatEmojiVO> o in ConfigVO<ChatEmojiVO>.Instance.GetData())
             {
-                if (o.Value.Tag == mSettingSubTabItemList_Emoji[index].Tag)
+                if (o.Value.Tag == mSettingSubTabItemList_Emoji[index].Tag && !(mIgnoreBig == true && !o.Value.PreName.Contains("Small")))
                 {
                     // Every 12th emoji opens a new page: 4 per row and 90 by 90 each, so 3 rows;
                     // 25 emojis give 3 pages.
