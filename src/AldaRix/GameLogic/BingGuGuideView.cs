@@ -45,6 +45,8 @@ namespace AldaRix.GameLogic
             float time = mMainWindow.GetUMGAnimationDurationByName("EnterAnim");
             UIHelper.DelayInvoke(time, (object o, System.EventArgs ee) =>
             {
+                if (mMainWindow == null)
+                    return;
                 //播放放置引导界面
                 mMainWindow.PlayUMGAnimationByName("JiaoCheng", 0, 1, 0, 1, false);
                 float time2 = mMainWindow.GetUMGAnimationDurationByName("JiaoCheng");             
