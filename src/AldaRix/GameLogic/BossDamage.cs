@@ -257,10 +257,10 @@ namespace AldaRix.GameLogic
 										newTmpItemDara.damage = injureBossPK;
                                         newTmpItemDara.leaderID = attackerRoleID;
                                         newTmpItemDara.leaderRoleName = rolename;
-                                    	// The assist info stored here is always the local
-                                    	// player's, for every attacker; for other players
-                                    	// GetAssistTargetId reads it back from this entry.
-                                    	newTmpItemDara.assistWorldBoss = Global.Data.roleData.assistWorldBoss;
+                                    	// Each entry stores its own attacker's assist info; for
+                                    	// other players GetAssistTargetId reads it back from
+                                    	// this entry.
+                                    	newTmpItemDara.assistWorldBoss = attackerRoleID == Global.Data.roleData.RoleID ? Global.Data.roleData.assistWorldBoss : (attackSprite as RoleSpriteBase)?.CurRoleData?.assistWorldBoss;
                                         DamageItemDatas.Add(attackerRoleID, newTmpItemDara);
 
                                         UIEventCenter.Instance.Execute(EventType.BossStatusRefresh);
