@@ -117,6 +117,8 @@ namespace AldaRix.GameLogic
                 return;
 
             BuffInfoVO vo = ConfigBuffInfo.GetBuffInfo(data);
+            if (vo == null)
+                return;
 
             if (type == 1)
             {//加
