@@ -374,13 +374,13 @@ namespace AldaRix.GameLogic
             // A '%' anywhere in the text switches values to percent display in GetBuffTipDesc.
             bool isPer = GetBuffTooltips_language().Contains("%");
 
-            // Trim is called on these fields directly, so each one must be present in the record
-            // when the text has placeholders.
-            BaseProPertyDict = GetPriorityDic(BaseProPerty.Trim());
-            ExtPropertyDict = GetPriorityDic(ExtProPerty.Trim());
+            // A field absent from the record yields a null dictionary, which GetBuffTipDesc
+            // skips.
+            BaseProPertyDict = GetPriorityDic(BaseProPerty?.Trim());
+            ExtPropertyDict = GetPriorityDic(ExtProPerty?.Trim());
             // Template params use "name=value" pairs joined by commas, unlike the other two
             // fields.
-            TemplateParamDict = GetPriorityDic(TemplateParam.Trim(), ',', '=');
+            TemplateParamDict = GetPriorityDic(TemplateParam?.Trim(), ',', '=');
 
             GetPriorityDicGrow(BuffLvUpAttrGrow);
 
@@ -400,11 +400,11 @@ namespace AldaRix.GameLogic
             // At most three placeholders are filled. Text with more braces will throw in
             // string.Format.
             if (count1 == 1)
-                return string.Format(GetBuffTooltips_language(), val[0]);
+                return string.Format(GetBuffTooltips_language(), (val.Length > 0) ? val[0] : "");
             else if (count1 == 2)
-                return string.Format(GetBuffTooltips_language(), val[0], (val.Length > 1) ? val[1] : "");
+                return string.Format(GetBuffTooltips_language(), (val.Length > 0) ? val[0] : "", (val.Length > 1) ? val[1] : "");
             else
-                return string.Format(GetBuffTooltips_language(), val[0], (val.Length > 1) ? val[1] : "", (val.Length > 2) ? val[2] : "");
+                return string.Format(GetBuffTooltips_language(), (val.Length > 0) ? val[0] : "", (val.Length > 1) ? val[1] : "", (val.Length > 2) ? val[2] : "");
         }
 
         public string GetBuffIcon()
