@@ -229,7 +229,7 @@ namespace AldaRix.GameLogic
                     CameraManager.Instance.MainCamera.SetBlendableWeight(EffectPath, 1);
                     CurEffectWeight = 1;
                 }
-                else if (CurEffectWeight != 0)
+                else if (CurEffectWeight != 0 && CameraManager.Instance.IsMainCameraClose)
                 {
                     CameraManager.Instance.MainCamera.SetBlendableWeight(EffectPath, 0);
                     CurEffectWeight = 0;
