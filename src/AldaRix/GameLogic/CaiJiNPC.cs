@@ -110,6 +110,7 @@ namespace AldaRix.GameLogic
         public void ClickSceneNPC(long NPCRoleID)
         {
             targetRoleID = NPCRoleID;
+            mIsRepeatClick = false;
             // The config ID is the role ID minus a fixed offset.
             targetID   = (int) (NPCRoleID - 2130706432L);
  
@@ -212,6 +213,7 @@ namespace AldaRix.GameLogic
         {
             isPlayCameraAnim = false;
 			mIsInCaiJi = false;
+            mIsRepeatClick = false;
             base.Clear();
         }
 
