@@ -194,7 +194,7 @@ namespace AldaRix.GameLogic
                 int diatance = UnifiedConfig.SpecialPara.GetIntData(SpecialParamsID.CuttingDownFindPathDistance);
                 // The extra 40 gives slack over the path offset. With a distance of 100, a tree at
                 // 141 (squared 20000) is out of range and one at 130 is in range.
-                if ((int)Math.Sqrt(temp_distance) > diatance + 40)
+                if ((long)Math.Sqrt(temp_distance) > diatance + 40)
                 {
                     // When no matching tree exists, the method returns without moving or
                     // gathering.
