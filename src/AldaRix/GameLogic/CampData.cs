@@ -101,12 +101,13 @@ namespace AldaRix.GameLogic
                     int NeedNum = data.TimesExp;
                     // Example: with a value of 3 and TimesExp of 100, 150 and 200 along the chain,
                     // NeedNum is 450. The chain stops early at the last level, and a missing row
-                    // adds nothing and ends the loop on the next step.
+                    // adds nothing and ends the loop.
                     for (int j = 1; j < i; j++)
                     {
                         if (data.NextLevelId <= 0) break;
                         PrestigeVO NextPrestigeData = ConfigVO<PrestigeVO>.Instance.GetData(data.NextLevelId);
                         if (NextPrestigeData != null) NeedNum += NextPrestigeData.TimesExp;
+                        if (NextPrestigeData == null) break;
                         data = NextPrestigeData;
                     }
                     if (num >= NeedNum)
