@@ -377,6 +377,8 @@ namespace AldaRix.GameLogic
             if (Global.Data.CurOtherPropData == null || Global.Data.CurOtherPropData.DicProperty == null) return;
             AttPrefabWidgets.Clear();
             YuanSuYeQianList.Clear();
+            mDetailBox.ClearChildren();
+            mScrollBox_YeQian.ClearChildren();
 
             mDetail_Box.OnScroll = (offset) =>
             {
@@ -488,7 +490,7 @@ namespace AldaRix.GameLogic
                 else
                     SetDetailedPropertyItem(enumerator_tip.Current, ((int)value).ToString(), attIndex);
                 // attIndex counts headers and items together, so stripes alternate over every row.
-                attIndex++;
+                attIndex = AttPrefabWidgets.Count;
             }
             // Blank rows pad the list to at least 15 rows.
             while (attIndex < 15)
@@ -496,7 +498,7 @@ namespace AldaRix.GameLogic
                 ShowDetailNullPropertyItem(attIndex);
                 attIndex++;
             }
-            // Expects at least one tab to have been added above, since it selects tab 0.
+            // Selects tab 0 when at least one tab was added above.
             EndSetDetailedPropertyYeQian();
         }
 
@@ -554,8 +556,8 @@ namespace AldaRix.GameLogic
         {
             // Resetting here lets the next rebuild number its tabs from zero again.
             currentIndex = 0;
-            mCurrentYeQian = YuanSuYeQianList[0];
-            mCurrentYeQian.ShowXuanZhong(true);
+            mCurrentYeQian = YuanSuYeQianList.Count > 0 ? YuanSuYeQianList[0] : null;
+            if (mCurrentYeQian != null) mCurrentYeQian.ShowXuanZhong(true);
         }
 
         public void ShowDetailNullPropertyItem(int index)
@@ -649,13 +651,13 @@ namespace AldaRix.GameLogic
                         // with one decimal, e.g. "5.5%-2%".
                         if (isInt)
                         {
-                            num = ((int)Global.Data.CurrentPropData.GetProperty(maxColloectId)).SafeConvertToString()
-                                + "-" + ((int)Global.Data.CurrentPropData.GetProperty(minColloectId)).SafeConvertToString();
+                            num = ((int)Global.Data.CurOtherPropData.GetProperty(maxColloectId)).SafeConvertToString()
+                                + "-" + ((int)Global.Data.CurOtherPropData.GetProperty(minColloectId)).SafeConvertToString();
                         }
                         else
                         {
-                            num = Global.CalcuateDouble(Global.Data.CurrentPropData.GetProperty(maxColloectId) * 100, 1) + "%"
-                                + "-" + Global.CalcuateDouble(Global.Data.CurrentPropData.GetProperty(minColloectId) * 100, 1) + "%";
+                            num = Global.CalcuateDouble(Global.Data.CurOtherPropData.GetProperty(maxColloectId) * 100, 1) + "%"
+                                + "-" + Global.CalcuateDouble(Global.Data.CurOtherPropData.GetProperty(minColloectId) * 100, 1) + "%";
                         }
                     }
                 }
