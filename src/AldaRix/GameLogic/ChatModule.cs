@@ -1511,17 +1511,16 @@ namespace AldaRix.GameLogic
                         data = ActivityPointAwardModule.Instance.GetActivationItemData(call.ActivityID);
                     }
 
-                    // call is used here without a null check, so a recruit whose target type has
-                    // no config row fails at this point when the guild system setting is on.
+                    // A recruit whose target type has no config row is filtered by its level range only.
                     if (ChatModule.Instance.GetboolSetting(ENUM_ChatChannel.Faction, ChatConfigOperate.System))
                     {
-                        ActivityPointVO vo = ConfigVO<ActivityPointVO>.Instance.GetData(call.ActivityID);
+                        ActivityPointVO vo = call == null ? null : ConfigVO<ActivityPointVO>.Instance.GetData(call.ActivityID);
 
                         // A recruit is hidden from preview when this role is outside its level
                         // range, has no award count left, has reached the activity point cap on a
                         // filterable target, or the target has no activity; friends, own guild and
                         // own messages stay visible.
-                        if (Global.Data.roleData.Level < minLevel || Global.Data.roleData.Level > maxLevel || Global.GetFuBenResAwardNum(call.GetDataId()) <= 0 || ((data != null && vo != null && call != null && data.GetCurPoint() >= vo.MaxActivityPoint) && call.CanFilter || (call != null && call.ActivityID < 0)))
+                        if (Global.Data.roleData.Level < minLevel || Global.Data.roleData.Level > maxLevel || (call != null && Global.GetFuBenResAwardNum(call.GetDataId()) <= 0) || ((data != null && vo != null && call != null && data.GetCurPoint() >= vo.MaxActivityPoint) && call.CanFilter || (call != null && call.ActivityID < 0)))
                         {
                             if (FriendHotfixGameInterface.IsFriend(msg.FromRoleID)
                                 || msg.FactionName == Global.GetBHName()
@@ -3218,9 +3217,8 @@ namespace AldaRix.GameLogic
             while (text.IndexOf("<a") != -1)
             {
                 int pretextnum = text.IndexOf("<a");
-                // Unlike GetClearLengthText, this search starts at the beginning of the text, not
-                // at the "<a" just found.
-                int sufftextnum = text.IndexOf("/>");
+                // As in GetClearLengthText, this search starts at the "<a" just found.
+                int sufftextnum = text.IndexOf("/>", pretextnum);
                 if (sufftextnum != -1)
                 {
                     if (pretextnum != 0)
@@ -3248,8 +3246,8 @@ namespace AldaRix.GameLogic
                         args = textsplits[i].Split('_');
                         string[] arg = args[1].Split('|');
                         Point pt;
-                        pt.X = Convert.ToInt32(arg[1]);
-                        pt.Y = Convert.ToInt32(arg[2]);
+                        pt.X = Convert.ToInt32(arg[2]);
+                        pt.Y = Convert.ToInt32(arg[3]);
                         int mapInstID = Convert.ToInt32(arg[0]);
 
                         //｛Map_地图编号|实例编号|x坐标|y坐标_End｝｛-｝
