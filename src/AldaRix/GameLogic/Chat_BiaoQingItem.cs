@@ -78,7 +78,7 @@ namespace AldaRix.GameLogic
 
         public void SetSelect(bool Select)
         {
-            mTMImage_XuanZhong.Visibility = Select ? UIVisibility.Collapsed : UIVisibility.Visible;
+            mTMImage_XuanZhong.Visibility = Select ? UIVisibility.Visible : UIVisibility.Collapsed;
         }
 
 
