@@ -14,6 +14,7 @@ namespace AldaRix.GameLogic
         public List<int> mTempList = new List<int>();
         public bool mIsFirstCheck = true;
         public bool mIsStartCheck = false;
+        private long mLastSweepTime = 0L;
 
         private void CheckActivityOpen(long curTime)
         {
@@ -114,10 +115,10 @@ namespace AldaRix.GameLogic
                 {
                     this.CheckActivityOpen(correctLocalTime);
                 }
-                // The sweep runs only on a frame whose clock reading falls exactly on a 10-second
-                // boundary. Frames that miss that millisecond skip it.
-                if ((correctLocalTime % 10000L) == 0L)
+                // The sweep runs on the first frame at least 10 seconds after the previous sweep.
+                if ((correctLocalTime - this.mLastSweepTime) >= 10000L)
                 {
+                    this.mLastSweepTime = correctLocalTime;
                     using (Dictionary<int, long>.Enumerator enumerator = this.mActivityDict.GetEnumerator())
                     {
                         while (enumerator.MoveNext())
