@@ -122,7 +122,7 @@ namespace AldaRix.GameLogic
                 if (Contains(_id))
                     return;
 
-                // mEnterTotalTime is worked out here, but the item below is built with endTime as
+                // mEnterTotalTime is worked out here and the item below is built with it as
                 // its total time.
                 mEnterTotalTime = avo.EnterTime;
 
@@ -132,7 +132,7 @@ namespace AldaRix.GameLogic
                     mEnterTotalTime = SJHJHotfixGameInterface.GetTotleDoubleTime(_id);
                 }
 
-                ActivityTiShiItem item = new ActivityTiShiItem(avo, endTime, endTime);
+                ActivityTiShiItem item = new ActivityTiShiItem(avo, endTime, mEnterTotalTime);
                 item.ID = _id;
                 item.OnCloseClick = OnCloseClick;
 
