@@ -13,6 +13,7 @@ namespace AldaRix.GameLogic
     {
         public List<T> GetDataList()
         {
+            Init();
             // An empty list counts as unbuilt, so a table with no rows rebuilds it on every call.
             if (list == null || list.Count == 0)
             {
@@ -46,6 +47,7 @@ namespace AldaRix.GameLogic
             && !XmlDataManager.DirtyTagList.Contains(this.tagName))
             {
                 this.dict = null;
+                this.list = null;
                 XmlDataManager.DirtyTagList.Add(this.tagName);
             }
             // An empty dictionary counts as unloaded, so after a failed parse the file is read
