@@ -210,7 +210,7 @@ namespace AldaRix.GameLogic
             // Only the first event parameter is used, read as the message text.
             if (evt == null || evt.Param.Length == 0) return;
             string Test = (string)evt.Param[0];
-            AddDanMuHor(SelfDanmuList, string.Format("<{0}>" + Test + "</>", SelfColor), 1);
+            AddDanMuHor(SelfDanmuList, string.Format("<{0}>{1}</>", SelfColor, Test), 1);
         }
 
         public void SetShowDanMu(bool Show)
