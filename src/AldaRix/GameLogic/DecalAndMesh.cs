@@ -160,6 +160,11 @@ namespace AldaRix.GameLogic
                 bool CanUseDecal = GetCanUseDecal();
                 mDecalComponent.SetVisible(CanUseDecal, false);
                 mMeshComponent.SetVisible(!CanUseDecal, false);
+                if (mMainTexPath != null && mMainTexLoadingHandler == 0)
+                {
+                    mDecalComponent.SetMaterialTexture("Param", mMainTexPath);
+                    mMeshComponent.SetMaterialTexture("Param", mMainTexPath);
+                }
             }
         }
 
@@ -177,11 +182,13 @@ namespace AldaRix.GameLogic
             // previous load.
             if (mMainTexPath == path) return;
             if (mMainTexLoadingHandler != 0) { AssetManager.StopLoadAsset(mMainTexLoadingHandler); }
+            mMainTexPath = path;
             mMainTexLoadingHandler = AssetManager.LoadAssetAsync(path, success =>
              {
                  mMainTexLoadingHandler = 0;
-                 // The texture is applied only when the prefab has already loaded; if it finishes
-                 // first, the texture is not applied later.
+                 if (!success) mMainTexPath = null;
+                 // The texture is applied here when the prefab has already loaded; if it finishes
+                 // first, the texture is applied once the prefab loads.
                  if (mPrefabLoadingHandler == 0 & success)
                  {
                      mDecalComponent.SetMaterialTexture("Param", path);
