@@ -115,9 +115,9 @@ namespace AldaRix.GameLogic
                 if (p.Length > 2)
                 {
                     // A part that fails TryParse sets its field to 0, not to the default.
-                    float.TryParse(p[0], out EffectLightningDuration);
-                    float.TryParse(p[1], out EffectLightningIntervalTime);
-                    float.TryParse(p[2], out EffectLightningScale);
+                    float.TryParse(p[0], NumberStyles.Float, CultureInfo.InvariantCulture, out EffectLightningDuration);
+                    float.TryParse(p[1], NumberStyles.Float, CultureInfo.InvariantCulture, out EffectLightningIntervalTime);
+                    float.TryParse(p[2], NumberStyles.Float, CultureInfo.InvariantCulture, out EffectLightningScale);
                 }
                 else
                 {
@@ -153,9 +153,9 @@ namespace AldaRix.GameLogic
             var useDirLightTemperature = ParseElement(xml.GetAttributeStr("DirLightTemperature"));
             if (useDirLightTemperature.Length > 0)
             {
-                // Uses the current culture unlike the bloom values, so a decimal point may fail to
-                // parse under some locales; a value that doesn't parse throws.
-                DirLightTemperature = float.Parse(useDirLightTemperature);
+                // Uses the invariant culture like the bloom values; a value that doesn't parse
+                // throws.
+                DirLightTemperature = float.Parse(useDirLightTemperature, NumberStyles.Float, CultureInfo.InvariantCulture);
             }
             EnvData.DirLightTemperature = DirLightTemperature;
 
@@ -187,9 +187,9 @@ namespace AldaRix.GameLogic
                 if (p.Length > 2)
                 {
                     bFogLocationUpdated = 1;
-                    float.TryParse(p[0], out FogLocation.x);
-                    float.TryParse(p[1], out FogLocation.y);
-                    float.TryParse(p[2], out FogLocation.z);
+                    float.TryParse(p[0], NumberStyles.Float, CultureInfo.InvariantCulture, out FogLocation.x);
+                    float.TryParse(p[1], NumberStyles.Float, CultureInfo.InvariantCulture, out FogLocation.y);
+                    float.TryParse(p[2], NumberStyles.Float, CultureInfo.InvariantCulture, out FogLocation.z);
                 }
                 else if (fogLocationStr.Length == 1)
                 {
@@ -228,9 +228,9 @@ namespace AldaRix.GameLogic
                 if (p.Length > 2)
                 {
                     bPostProcessLocationUpdated = 1;
-                    float.TryParse(p[0], out PostProcessLocation.x);
-                    float.TryParse(p[1], out PostProcessLocation.y);
-                    float.TryParse(p[2], out PostProcessLocation.z);
+                    float.TryParse(p[0], NumberStyles.Float, CultureInfo.InvariantCulture, out PostProcessLocation.x);
+                    float.TryParse(p[1], NumberStyles.Float, CultureInfo.InvariantCulture, out PostProcessLocation.y);
+                    float.TryParse(p[2], NumberStyles.Float, CultureInfo.InvariantCulture, out PostProcessLocation.z);
                 }
                 else
                 {
@@ -286,7 +286,7 @@ namespace AldaRix.GameLogic
             var configString1 = ParseElement(xml.GetAttributeStr("ChromaticIntensity"));
             if (configString1.Length > 0)
             {
-                ChromaticIntensity = float.Parse(configString1);
+                ChromaticIntensity = float.Parse(configString1, NumberStyles.Float, CultureInfo.InvariantCulture);
                 // Extra flags are only ever set with OR and never cleared, so loading a second row
                 // into the same instance keeps earlier bits.
                 ExtraPostProcessParamFlags |= 1 << (int)ExtraPostProcessType.EPPT_ChromaticIntensity;
@@ -295,7 +295,7 @@ namespace AldaRix.GameLogic
             var configString2 = ParseElement(xml.GetAttributeStr("ChromaticStartOffset"));
             if (configString2.Length > 0)
             {
-                ChromaticStartOffset = float.Parse(configString2);
+                ChromaticStartOffset = float.Parse(configString2, NumberStyles.Float, CultureInfo.InvariantCulture);
                 ExtraPostProcessParamFlags |= 1 << (int)ExtraPostProcessType.EPPT_ChromaticStartOffset;
             }
 
@@ -426,14 +426,14 @@ namespace AldaRix.GameLogic
             var configString3 = ParseElement(xml.GetAttributeStr("BlueCorrection"));
             if (configString3.Length > 0)
             {
-                BlueCorrection = float.Parse(configString3);
+                BlueCorrection = float.Parse(configString3, NumberStyles.Float, CultureInfo.InvariantCulture);
                 ExtraPostProcessParamFlags |= 1 << (int)ExtraPostProcessType.EPPT_BlueCorrection;
             }
 
             var configString4 = ParseElement(xml.GetAttributeStr("ExpandGamut"));
             if (configString4.Length > 0)
             {
-                ExpandGamut = float.Parse(configString4);
+                ExpandGamut = float.Parse(configString4, NumberStyles.Float, CultureInfo.InvariantCulture);
                 ExtraPostProcessParamFlags |= 1 << (int)ExtraPostProcessType.EPPT_ExpandGamut;
             }
 
@@ -459,7 +459,7 @@ namespace AldaRix.GameLogic
             var configString6 = ParseElement(xml.GetAttributeStr("ColorGradingIntensity"));
             if (configString6.Length > 0)
             {
-                ColorGradingIntensity = float.Parse(configString6);
+                ColorGradingIntensity = float.Parse(configString6, NumberStyles.Float, CultureInfo.InvariantCulture);
                 ExtraPostProcessParamFlags |= 1 << (int)ExtraPostProcessType.EPPT_ColorGradingIntensity;
             }
 
@@ -809,9 +809,9 @@ namespace AldaRix.GameLogic
             // because TryParse writes 0 on failure.
             if (p.Length > 2)
             {
-                float.TryParse(p[0], out v.x);
-                float.TryParse(p[1], out v.y);
-                float.TryParse(p[2], out v.z);
+                float.TryParse(p[0], NumberStyles.Float, CultureInfo.InvariantCulture, out v.x);
+                float.TryParse(p[1], NumberStyles.Float, CultureInfo.InvariantCulture, out v.y);
+                float.TryParse(p[2], NumberStyles.Float, CultureInfo.InvariantCulture, out v.z);
             }
             return v;
         }
