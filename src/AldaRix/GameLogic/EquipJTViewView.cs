@@ -379,6 +379,7 @@ namespace AldaRix.GameLogic
                             }, "确定"
                             , delegate (MessageBoxView messageBoxView)
                             {
+                                messageBoxView.CloseWindow();
                                 OnStartJingTong();
                                 mJinTongModule.RequesrCMD_EQUIP_JINGTONG_WASH(mJinTongEquipItemViewArray[mCurrentSelectedEquipItemIndex].GetGoodsData().Id);
                             }
@@ -402,6 +403,7 @@ namespace AldaRix.GameLogic
                         }, "确定"
                         , delegate (MessageBoxView messageBoxView)
                         {
+                            messageBoxView.CloseWindow();
                             OnStartJingTong();
                             mJinTongModule.RequesrCMD_EQUIP_JINGTONG_WASH(mJinTongEquipItemViewArray[mCurrentSelectedEquipItemIndex].GetGoodsData().Id);
                         }
@@ -728,7 +730,7 @@ namespace AldaRix.GameLogic
 
             // Changing a lock while a pending result exists first asks the player, then sends a
             // result request with 2 before the lock request, in that order.
-            if (jingTongInfo != null && jingTongInfo.notEffectProps != null)
+            if (jingTongInfo != null && jingTongInfo.notEffectProps != null && jingTongInfo.notEffectProps.Count > 0)
             {
                 int oldZhanLi = 0;
                 int newZhanLi = 0;
