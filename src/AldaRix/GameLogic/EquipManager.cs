@@ -341,9 +341,10 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static void ClearYangChengData()
         {
-            // The gem-inlay cache is not cleared here, so its entries remain after this call.
+            // The gem-inlay cache is cleared here along with the other develop caches.
             _QiangHuaInfosServerDic.Clear();
             _ZhuiJiaInfosServerDic.Clear();
+            _XiangQianInfosServerDic.Clear();
             m_ElementGemDevelop.Clear();
         }
 
@@ -544,13 +545,12 @@ namespace AldaRix.GameLogic
             EquipGridIndex equipGridIndex = GoodsManager.GetEquipPositionMySelf(goodsData);
             if (equipDevelopInfos == null || equipDevelopInfos.Count <= 0)
                 return 0;
-            // This indexes the dictionary by key from 0 to Count-1, not by position, so it only
-            // finds entries whose keys are consecutive from 0.
-            for (int i = 0; i < equipDevelopInfos.Count; i++)
+            // This scans the stored entries by value, so the keys need not be consecutive.
+            foreach (EquipDevelopInfo info in equipDevelopInfos.Values)
             {
-                if (equipDevelopInfos[i].equipGridIdx == (int) equipGridIndex)
+                if (info.equipGridIdx == (int) equipGridIndex)
                 {
-                    return equipDevelopInfos[i].forgeLevel;
+                    return info.forgeLevel;
                 }
             }
             return goodsData.Forge_level;
