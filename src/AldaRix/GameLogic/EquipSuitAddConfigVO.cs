@@ -155,9 +155,9 @@ namespace AldaRix.GameLogic
             int zhuijiaLevel = EquipManager.GetZhuiJiaLevel(index);
             if (vVo != null)
             {
-                // Reading ZhuiJiaEquipImage on a row with no such field gives null, and Split then
-                // throws.
-                string tempImageNameDes = vVo.ZhuiJiaEquipImage;
+                // Reading ZhuiJiaEquipImage on a row with no such field gives null, which is then
+                // treated as empty.
+                string tempImageNameDes = vVo.ZhuiJiaEquipImage ?? "";
                 string[] names = tempImageNameDes.Split(new char[] { '|' });
                 if (names != null && names.Length > 1)
                 {
