@@ -988,6 +988,7 @@ namespace AldaRix.GameLogic
         // 获得卓越属性信息
         public void ShowRefineInfo(int vActivatedId = -1)
         {
+            if (EquipSuitData == null) return;
             // The reached tier here comes from AdvanceModule through cur, not from a scan of the
             // tier list as in the other categories.
             vActivatedId = vActivatedId < 0 ? EquipSuitData.ExcellentActivedSuitID : vActivatedId;
