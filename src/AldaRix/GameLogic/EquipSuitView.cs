@@ -1124,6 +1124,7 @@ namespace AldaRix.GameLogic
             int totalNumber = ConfigVO<CQQiangHuaBuffVO>.Instance.GetDataList().Count;
             RightNum = RightNum > totalNumber ? totalNumber : RightNum;
             m_AllBuffVoUI.Clear();
+            mTopCancelSelected = null;
             
             for (int i = leftNumber; i <= RightNum; i++)
             {
@@ -1131,9 +1132,8 @@ namespace AldaRix.GameLogic
                 
                 CQQiangHuaBuffVO buffVo = ConfigVO<CQQiangHuaBuffVO>.Instance.GetData(i);
                 BuffLevelUI previewUI = new BuffLevelUI(prefabWidget, mForgeType, i, buffVo);
-                // Each level item subscribes its CancelSelected here and nothing in this class
-                // unsubscribes it, so mTopCancelSelected keeps growing with every rebuild of the
-                // strip.
+                // Each level item subscribes its CancelSelected here. mTopCancelSelected is reset
+                // before every rebuild of the strip, so it holds only the current items.
                 mTopCancelSelected += previewUI.CancelSelected;
                 previewUI.mBtn.OnClick = () =>
                                          {
@@ -1169,6 +1169,7 @@ namespace AldaRix.GameLogic
             int totalNumber = ConfigVO<ZhuiJiaBuffVO>.Instance.GetDataList().Count;
             RightNum = RightNum > totalNumber ? totalNumber : RightNum;
             m_AllBuffVoUI.Clear();
+            mTopCancelSelected = null;
             
             for (int i = leftNumber; i <= RightNum; i++)
             {
@@ -1209,6 +1210,7 @@ namespace AldaRix.GameLogic
             int totalNumber = ConfigVO<GemStoneAttributeVO>.Instance.GetDataList().Count;
             RightNum = RightNum > totalNumber ? totalNumber : RightNum;
             m_AllBuffVoUI.Clear();
+            mTopCancelSelected = null;
             
             for (int i = leftNumber; i <= RightNum; i++)
             {
@@ -1250,6 +1252,7 @@ namespace AldaRix.GameLogic
             int totalNumber = ConfigVO<ElementGemStoneAttributeVO>.Instance.GetDataList().Count;
             RightNum = RightNum > totalNumber ? totalNumber : RightNum;
             m_AllBuffVoUI.Clear();
+            mTopCancelSelected = null;
 
             for (int i = leftNumber; i <= RightNum; i++)
             {
@@ -1288,6 +1291,7 @@ namespace AldaRix.GameLogic
             int totalNumber = ConfigVO<ExcellentSuitVO>.Instance.GetDataList().Count;
             RightNum = RightNum > totalNumber ? totalNumber : RightNum;
             m_AllBuffVoUI.Clear();
+            mTopCancelSelected = null;
             
             for (int i = leftNumber; i <= RightNum; i++)
             {
