@@ -461,6 +461,7 @@ namespace AldaRix.GameLogic
             this.mGoodsData = goodsIcon.GoodsDataObject;
             this.mGoodsOwnerTypes = types;
             this.mUIViewID = uiViewId;
+            this.mHideBtns = (hideBtns == null) ? null : hideBtns.Select(b => (int) b).ToList();
             this.ContrastInit(this.mGoodsData, types, null);
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
             int categoriy = data.Categoriy;
@@ -1831,7 +1832,7 @@ namespace AldaRix.GameLogic
                                             KeyValuePair<int, long> pair2 = enumerator.Current;
                                             // Gem slot values of 99 or less mark empty slots;
                                             // larger values are gem ids. The slot counter num19
-                                            // only advances for real gems here.
+                                            // advances for every slot, empty ones included.
                                             if (pair2.Value > 99L)
                                             {
                                                 bool flag5 = (GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null);
@@ -1864,8 +1865,8 @@ namespace AldaRix.GameLogic
                                                         }
                                                     }
                                                 }
-                                                num19++;
                                             }
+                                            num19++;
                                         }
                                     }
                                 }
