@@ -9,7 +9,7 @@ namespace AldaRix.GameLogic
         {
             // Wraps npcID in CreateParams inside a params call; the module receives whatever array
             // that produces.
-            HotfixGameInterface.InvokeModuleMethod("AldaRix.GameLogic.EscortModule", "OpenNPCView", Global.CreateParams(npcID));
+            HotfixGameInterface.InvokeModuleMethod("AldaRix.GameLogic.EscortModule", "StaticOpenNPCView", Global.CreateParams(npcID));
         }
 
         public static void GoToNpc()
