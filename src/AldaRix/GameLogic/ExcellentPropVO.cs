@@ -1,3 +1,4 @@
+using System.Globalization;
 using FlatBuffers;
 using ZalbeRia;
 
@@ -271,7 +272,7 @@ namespace AldaRix.GameLogic
             {
                 if (_WhiteAttrMin == float.MinValue)
                 {
-                    _WhiteAttrMin = float.Parse(WhiteAttr.Split(',')[0]);
+                    _WhiteAttrMin = float.Parse(WhiteAttr.Split(',')[0], CultureInfo.InvariantCulture);
                 }
                 return _WhiteAttrMin;
             }
@@ -282,7 +283,7 @@ namespace AldaRix.GameLogic
             {
                 if (_GreenAttrMin == float.MinValue)
                 {
-                    _GreenAttrMin = float.Parse(GreenAttr.Split(',')[0]);
+                    _GreenAttrMin = float.Parse(GreenAttr.Split(',')[0], CultureInfo.InvariantCulture);
                 }
                 return _GreenAttrMin;
             }
@@ -293,7 +294,7 @@ namespace AldaRix.GameLogic
             {
                 if (_BlueAttrMin == float.MinValue)
                 {
-                    _BlueAttrMin = float.Parse(BlueAttr.Split(',')[0]);
+                    _BlueAttrMin = float.Parse(BlueAttr.Split(',')[0], CultureInfo.InvariantCulture);
                 }
                 return _BlueAttrMin;
             }
@@ -304,7 +305,7 @@ namespace AldaRix.GameLogic
             {
                 if (_PurpleAttrMin == float.MinValue)
                 {
-                    _PurpleAttrMin = float.Parse(PurpleAttr.Split(',')[0]);
+                    _PurpleAttrMin = float.Parse(PurpleAttr.Split(',')[0], CultureInfo.InvariantCulture);
                 }
                 return _PurpleAttrMin;
             }
@@ -315,7 +316,7 @@ namespace AldaRix.GameLogic
             {
                 if (_OrangeAttrMin == float.MinValue)
                 {
-                    _OrangeAttrMin = float.Parse(OrangeAttr.Split(',')[0]);
+                    _OrangeAttrMin = float.Parse(OrangeAttr.Split(',')[0], CultureInfo.InvariantCulture);
                 }
                 return _OrangeAttrMin;
             }
@@ -326,7 +327,7 @@ namespace AldaRix.GameLogic
             {
                 if (_RedAttrMin == float.MinValue)
                 {
-                    _RedAttrMin = float.Parse(RedAttr.Split(',')[0]);
+                    _RedAttrMin = float.Parse(RedAttr.Split(',')[0], CultureInfo.InvariantCulture);
                 }
                 return _RedAttrMin;
             }
@@ -350,7 +351,7 @@ namespace AldaRix.GameLogic
             {
                 if (_WhiteAttrMax == float.MinValue)
                 {
-                    _WhiteAttrMax = float.Parse(WhiteAttr.Split(',')[1]);
+                    _WhiteAttrMax = float.Parse(WhiteAttr.Split(',')[1], CultureInfo.InvariantCulture);
                 }
                 return _WhiteAttrMax;
             }
@@ -361,7 +362,7 @@ namespace AldaRix.GameLogic
             {
                 if (_GreenAttrMax == float.MinValue)
                 {
-                    _GreenAttrMax = float.Parse(GreenAttr.Split(',')[1]);
+                    _GreenAttrMax = float.Parse(GreenAttr.Split(',')[1], CultureInfo.InvariantCulture);
                 }
                 return _GreenAttrMax;
             }
@@ -372,7 +373,7 @@ namespace AldaRix.GameLogic
             {
                 if (_BlueAttrMax == float.MinValue)
                 {
-                    _BlueAttrMax = float.Parse(BlueAttr.Split(',')[1]);
+                    _BlueAttrMax = float.Parse(BlueAttr.Split(',')[1], CultureInfo.InvariantCulture);
                 }
                 return _BlueAttrMax;
             }
@@ -383,7 +384,7 @@ namespace AldaRix.GameLogic
             {
                 if (_PurpleAttrMax == float.MinValue)
                 {
-                    _PurpleAttrMax = float.Parse(PurpleAttr.Split(',')[1]);
+                    _PurpleAttrMax = float.Parse(PurpleAttr.Split(',')[1], CultureInfo.InvariantCulture);
                 }
                 return _PurpleAttrMax;
             }
@@ -394,7 +395,7 @@ namespace AldaRix.GameLogic
             {
                 if (_OrangeAttrMax == float.MinValue)
                 {
-                    _OrangeAttrMax = float.Parse(OrangeAttr.Split(',')[1]);
+                    _OrangeAttrMax = float.Parse(OrangeAttr.Split(',')[1], CultureInfo.InvariantCulture);
                 }
                 return _OrangeAttrMax;
             }
@@ -405,7 +406,7 @@ namespace AldaRix.GameLogic
             {
                 if (_RedAttrMax == float.MinValue)
                 {
-                    _RedAttrMax = float.Parse(RedAttr.Split(',')[1]);
+                    _RedAttrMax = float.Parse(RedAttr.Split(',')[1], CultureInfo.InvariantCulture);
                 }
                 return _RedAttrMax;
             }
