@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using AldaRix.GameFramework;
 using Server;
 using Server.Data;
@@ -169,10 +170,10 @@ namespace AldaRix.GameLogic
                     string[] attr = item.Split(',');
                     if (attr.Length == 2)
                     {
-                        // int.Parse/float.Parse throw on bad numbers and use the current culture,
-                        // unlike the Safe* converters above.
+                        // int.Parse/float.Parse throw on bad numbers, unlike the Safe* converters
+                        // above; floats are read with the invariant culture.
                         int type = int.Parse(attr[0]);
-                        float val = float.Parse(attr[1]);
+                        float val = float.Parse(attr[1], CultureInfo.InvariantCulture);
 
                         // Pet attributes with a repeated type are summed; role and function
                         // entries below overwrite instead.
@@ -189,7 +190,7 @@ namespace AldaRix.GameLogic
                         string[] attr = item.Split(',');
                         if (attr.Length == 2)
                         {
-                            dicAttrRole[int.Parse(attr[0])] = float.Parse(attr[1]);
+                            dicAttrRole[int.Parse(attr[0])] = float.Parse(attr[1], CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -206,7 +207,7 @@ namespace AldaRix.GameLogic
                     if (arr.Length == 2)
                     {
                         int type = int.Parse(arr[0]);
-                        float val = float.Parse(arr[1]);
+                        float val = float.Parse(arr[1], CultureInfo.InvariantCulture);
                         dicFuNeng[type] = val;
                     }
                 }
@@ -221,7 +222,7 @@ namespace AldaRix.GameLogic
                 string[] attr = item.Split(',');
                 if (attr.Length == 2)
                 {
-                    dicAttrPet[int.Parse(attr[0])] = float.Parse(attr[1]);
+                    dicAttrPet[int.Parse(attr[0])] = float.Parse(attr[1], CultureInfo.InvariantCulture);
                 }
             }
 
