@@ -721,9 +721,10 @@ namespace AldaRix.GameLogic
 
                 TrainHorseModule.SpriteCompleteHorseTask();
                 TrainHorseModule.TaskID = UnifiedConfig.SpecialPara.GetIntData("XunMa_TaskID");
-                // npc is used without a null check. If NpcID does not match a sprite, this line
-                // throws before CloseWindow.
-                GameInstance.Game.SpriteCompleteTask(npc.RoleID, TrainHorseModule.TaskID,0,0);
+                // Without a sprite for NpcID the task completion is not sent, and the window
+                // still closes.
+                if (npc != null)
+                    GameInstance.Game.SpriteCompleteTask(npc.RoleID, TrainHorseModule.TaskID,0,0);
                 GameInstance.Game.SpriteRunNPCScript(1000000, 10);
                 CloseWindow();
             }
