@@ -438,11 +438,12 @@ namespace AldaRix.GameCore
 
 		public Point GetBirthCoordinate(MercenarySprite sprite, MercenaryMoveType type)
 		{
-			if (type == MercenaryMoveType.Follow)
+			if (type == MercenaryMoveType.Follow && Leader != null)
 			{
 				int offset = UnifiedConfig.SpecialPara.GetIntData("Employ_distance");
 				// Follow mercenaries spawn between offset-5 and offset grids from the leader, with
-				// offset read from Employ_distance.
+				// offset read from Employ_distance. Before the leader exists they spawn at their own
+				// position.
 				return GetBirthAroundCoordinate(sprite, offset - 5, offset, Leader);
 			}
 			else if (type == MercenaryMoveType.Pattol)
