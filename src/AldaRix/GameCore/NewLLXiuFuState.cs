@@ -58,7 +58,9 @@ namespace AldaRix.GameCore
 		
 		public void SetLeaderIdleState()
 		{
-			LeaderSprite leader = GameInstance.Game.GameScene.Leader;
+			RoleSpriteBase leader = mSprite;
+			if (!leader.Animation)
+				return;
 			if (leader.RoleAction.IsFlying)
 			{
 				string idlename = ChangeMapModule.IsAtlantisActionType ? "YTLDS_Swim_Stand2" : leader.GetPrefixAnimName("FlyIdle");
