@@ -34,7 +34,11 @@ namespace AldaRix.GameCore
                 // the reload callback rather than straight away.
                 if (vo != null && !vo.CanInteractNPC)
                 {
-                    mSprite.LoadRoleComplete = new Action<RoleSpriteBase>(sprite => Enter());
+                    mSprite.LoadRoleComplete = new Action<RoleSpriteBase>(sprite =>
+                    {
+                        if (mController.ActiveState == GActions.InterAction)
+                            Enter();
+                    });
 
                     if (mSprite.SpriteType == GSpriteTypes.Leader)
                         GameFramework.GameInstance.Game.SpriteRemoveBuff(GameFramework.GameInstance.Game.GameScene.Leader.BianShenID);
