@@ -39,7 +39,11 @@ namespace AldaRix.GameCore
                 {
                     if (!bianShenVO.CanCutting) //不能砍伐
                     {
-                        mSprite.LoadRoleComplete = (RoleSpriteBase sprite) => Enter();
+                        mSprite.LoadRoleComplete = (RoleSpriteBase sprite) =>
+                        {
+                            if (mController.ActiveState == GActions.CuttingDown)
+                                Enter();
+                        };
                         if (mSprite.SpriteType == GSpriteTypes.Leader)
                             GameInstance.Game.SpriteRemoveBuff(GameInstance.Game.GameScene.Leader.BianShenID);
                         mSprite.BianShenID = 0;
