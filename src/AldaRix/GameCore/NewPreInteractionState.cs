@@ -40,7 +40,11 @@ namespace AldaRix.GameCore
 				BianShenVO vo = ConfigVO<BianShenVO>.Instance.GetData(mSprite.BianShenID);
 				if (vo != null && !vo.CanInteractNPC)
 				{
-					mSprite.LoadRoleComplete = (RoleSpriteBase sprite) => { Enter(); };
+					mSprite.LoadRoleComplete = (RoleSpriteBase sprite) =>
+					{
+						if (mController.ActiveState == GActions.PreInterAction)
+							Enter();
+					};
 
 					if (mSprite.SpriteType == GSpriteTypes.Leader)
 						GameInstance.Game.SpriteRemoveBuff(GameFramework.GameInstance.Game.GameScene.Leader.BianShenID);
