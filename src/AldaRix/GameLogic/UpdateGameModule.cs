@@ -538,8 +538,8 @@ namespace AldaRix.GameLogic
                     // Only entries whose name ends in .pak, in any letter case, are mounted. Other
                     // listed files are ignored here.
                     if (fileName.EndsWith(".pak")) {
-                        bool result = ZalbeRia.AssetManager.MountPak(persistentDataPath + startPak.FileName, startPak.MountPriority);
-                        ZalbeRia.Debug.Log("[GameUpdate] MountPak mountBasePak:" + persistentDataPath +
+                        bool result = ZalbeRia.AssetManager.MountPak(persistentDataPath + startPak.DownloadDir + startPak.FileName, startPak.MountPriority);
+                        ZalbeRia.Debug.Log("[GameUpdate] MountPak mountBasePak:" + persistentDataPath + startPak.DownloadDir +
                                   startPak.FileName + "MountPriority:" + startPak.MountPriority + " result:" + result);
                     }
                 }
