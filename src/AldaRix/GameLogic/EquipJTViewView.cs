@@ -498,7 +498,7 @@ namespace AldaRix.GameLogic
 
             // The pending-result view button shows only while the server holds notEffectProps for
             // this item.
-            TMButton_FanHui.SetVisibility(jingTongInfo == null || jingTongInfo.notEffectProps==null? false: true, false, true);
+            TMButton_FanHui.SetVisibility(jingTongInfo == null || jingTongInfo.notEffectProps==null || jingTongInfo.notEffectProps.Count == 0? false: true, false, true);
 
             if (jingTongInfo != null && jingTongInfo.effectProps != null && jingTongInfo.effectProps.Count > 0)
             {
