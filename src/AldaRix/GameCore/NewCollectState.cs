@@ -67,7 +67,11 @@ namespace AldaRix.GameCore
                     {
                         // The model reloads after BianShenID is cleared, so Enter runs from the
                         // load callback instead of now.
-                        mSprite.LoadRoleComplete = (RoleSpriteBase sprite) => Enter();
+                        mSprite.LoadRoleComplete = (RoleSpriteBase sprite) =>
+                        {
+                            if (mController.ActiveState == GActions.Collect)
+                                Enter();
+                        };
 
                         if (mSprite.SpriteType == GSpriteTypes.Leader)
                             GameInstance.Game.SpriteRemoveBuff(GameInstance.Game.GameScene.Leader.BianShenID);
