@@ -10,7 +10,9 @@ using AldaRix.FlyGame;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
+using AldaRix.Network;
 using Server.Data;
+using Server.Tools;
 using Xunit;
 using Xunit.Abstractions;
 using ZalbeRia;
@@ -63,6 +65,12 @@ namespace Game.Tests
             }
             seen = at + line.Length;
         }
+
+        static void Notify(SCAirFightSpeedNotify notice) =>
+            GameInstance.Game.PlayZone.OnGameProtocolReceived(null, new SocketConnectEventArgs
+            {
+                CmdID = (int)TCPGameServerCmds.CMD_NOTIFY_AIRFIGHT_SPEED, bytesData = DataHelper.ObjectToBytes(notice)
+            });
 
         [Fact]
         public void AFlyFightStageNoticeFliesTheLeaderAlongTheTrackWhereKeypad0CastsTheFlySkillUntilKillMonster()
@@ -118,6 +126,20 @@ namespace Game.Tests
                 FramesUntil("DoAttack SendAttackCmd 9000");
                 FramesUntil("not answered: CMD_SPR_ATTACK (102) from connection");
                 Host.Program.Deliver(game, "--command", "op0");
+                Frame();
+
+                // The server's sprint notice, as the game connection hands it on: the leader sprints to
+                // the track's end; when the next notice ends the sprint he stays there.
+                Notify(new SCAirFightSpeedNotify { SubStage = 1, TrackSpeed = 100000, TrackEndPos = -1 });
+                Frame();
+                Assert.Equal(GActions.FlySprint, leader.Action);
+                while (!leader.Sampler.mIsSampleFinish)
+                {
+                    Assert.True(frame < 2000, "the sprint did not reach the track's end");
+                    Frame();
+                }
+                Notify(new SCAirFightSpeedNotify { SubStage = 1, TrackSpeed = 0, TrackEndPos = -1 });
+                Frame();
                 Frame();
 
                 // The next stage ends the flight: the normal game and its skill panel again.
