@@ -325,9 +325,9 @@ namespace AldaRix.GameLogic
                 if (_dicFashion.ContainsKey(vo.ID))
                 {
                     MsgFashiondInfo info = _dicFashion[vo.ID];
-                    // A negative use state counts as not active; a missing entry is treated the
+                    // A use state below 1 counts as not active; a missing entry is treated the
                     // same way.
-                    if (info.fUseState < 0)
+                    if (info.fUseState < 1)
                     {
                         haveLook = true;                    //如果有这个外观信息，但是外观状态是小于1 ==> 外观没有激活==>红点
                     }
