@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using ProtoBuf;
 using AldaRix.GameFramework;
@@ -77,9 +78,9 @@ namespace AldaRix.GameLogic
                     if (s.Length == 3)
                     {
                         Vector3 point = new Vector3();
-                        float.TryParse(s[0], out point.x);
-                        float.TryParse(s[1], out point.y);
-                        float.TryParse(s[2], out point.z);
+                        float.TryParse(s[0], NumberStyles.Float, CultureInfo.InvariantCulture, out point.x);
+                        float.TryParse(s[1], NumberStyles.Float, CultureInfo.InvariantCulture, out point.y);
+                        float.TryParse(s[2], NumberStyles.Float, CultureInfo.InvariantCulture, out point.z);
                         // X is mirrored to switch from the table's coordinates to scene
                         // coordinates.
                         point.x = -point.x;
