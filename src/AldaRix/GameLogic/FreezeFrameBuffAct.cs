@@ -60,8 +60,12 @@ namespace AldaRix.GameLogic
                 this.sprite.AddEffect(this.EffectID);
                 this.sprite.SetOverrideMaterial(null);
                 // Speed must be restored before Play, or the end animation would stay frozen.
-                this.sprite.Animation.speed = 1f;
-                float second = this.sprite.Animation.Play(this.AnimName, WrapMode.Once, false);
+                float second = 0f;
+                if (this.sprite.Animation != null)
+                {
+                    this.sprite.Animation.speed = 1f;
+                    second = this.sprite.Animation.Play(this.AnimName, WrapMode.Once, false);
+                }
                 // The effect is removed after the returned animation length in seconds; the null
                 // check covers a sprite cleared in the meantime.
                 UIHelper.DelayInvoke(second, delegate (object s, EventArgs e) {
