@@ -481,7 +481,8 @@ namespace AldaRix.GameLogic
 
                 // Every panel is hidden and added even when it lacks two children, keeping list
                 // indexes aligned with the box's children.
-                elem.CurrencyPanel.SetVisibility(false);
+                if (elem.CurrencyPanel != null)
+                    elem.CurrencyPanel.SetVisibility(false);
 
                 mListForCurrencyUI.Add(elem);
             }
