@@ -166,7 +166,7 @@ public class FuBenLeaveMenu
                 // now, so a slow frame is caught up over the next frames instead of lost.
                 if (Time.secondSinceStartup - m_StartTime >= 1f)
                 {
-                    this.Text_Time.text = UIHelper.FormatSecs5(m_CountdonwTime, "-");
+                    SetTimeText(UIHelper.FormatSecs5(m_CountdonwTime, "-"));
 
                     if (OnCountdown != null)
                     {
@@ -180,8 +180,9 @@ public class FuBenLeaveMenu
             }
             else
             {
-                // With no over action the menu just hides; the over branch runs every frame while
-                // the count stays negative, so the action repeats until something else stops it.
+                // With no over action the menu just hides; the over branch runs once and then
+                // stops the countdown until SetUIData starts a new one.
+                m_StartCountdown = false;
                 if (m_CountdownOverAction == null)
                 {
                     MainPrefabWidget.SetVisibility(false);
