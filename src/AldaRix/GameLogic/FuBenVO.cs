@@ -923,14 +923,14 @@ namespace AldaRix.GameLogic
 	            // Only a CostItems vector of exactly two entries counts as an item id plus count;
 	            // any other length, including empty, gives 0 for both EnterCostID and
 	            // EnterCostNum.
-	            return GetCostItemsArray().Length == 2 ? mCostItems[0] : 0;
+	            return GetCostItemsArray() != null && mCostItems.Length == 2 ? mCostItems[0] : 0;
 	        }
 		}
 		public int EnterCostNum
 		{
 	        get
 	        {
-	            return GetCostItemsArray().Length == 2 ? mCostItems[1] : 0;
+	            return GetCostItemsArray() != null && mCostItems.Length == 2 ? mCostItems[1] : 0;
 	        }
 		}
 		public int HelpCount
