@@ -75,6 +75,7 @@ namespace AldaRix.GameLogic
 		/// </summary>
 		public int mNextUpdateTime = 0;
 		public Point mLastUpdateGrid;
+		private bool mForceUpdate = false;
 		/// <summary>
 		/// Only the flags are reset here. Instance meshes and cube objects are left in place.
 		/// </summary>
@@ -189,6 +190,7 @@ namespace AldaRix.GameLogic
 						mObsInstanceMesh.SetInstanceVisibility(i, false);
 					}
 				}
+				mForceUpdate = true;
 				UpdateObs();
 			}
 			else
@@ -219,6 +221,7 @@ namespace AldaRix.GameLogic
 						mInDoorInstanceMesh.SetInstanceVisibility(i, false);
 					}
 				}
+				mForceUpdate = true;
 				UpdateObs();
 			}
 			else
@@ -247,6 +250,7 @@ namespace AldaRix.GameLogic
 						mInWaterInstanceMesh.SetInstanceVisibility(i, false);
 					}
 				}
+				mForceUpdate = true;
 				UpdateObs();
 			}
 			else
@@ -275,6 +279,7 @@ namespace AldaRix.GameLogic
 						mAirWallInstanceMesh.SetInstanceVisibility(i, false);
 					}
 				}
+				mForceUpdate = true;
 				UpdateObs();
 			}
 			else
@@ -303,6 +308,7 @@ namespace AldaRix.GameLogic
                         mAirObsInstanceMesh.SetInstanceVisibility(i, false);
                     }
                 }
+                mForceUpdate = true;
                 UpdateObs();
 	        }
 	        else
@@ -398,6 +404,7 @@ namespace AldaRix.GameLogic
 						mAirDataInstanceMesh.UpdateInstanceTransform(Vector3.zero, Vector3.zero, Vector3.one, i);
 					}
 				}
+				mForceUpdate = true;
 				UpdateObs();
 			}
 			else
@@ -419,10 +426,11 @@ namespace AldaRix.GameLogic
 
 			int dx = gridPoint.X - mLastUpdateGrid.X;
 			int dy = gridPoint.Y - mLastUpdateGrid.Y;
-			// The rebuild only runs once the leader is 6 or more cells from the last rebuilt
+			// Unless a toggle asked for it, the rebuild only runs once the leader is 6 or more cells from the last rebuilt
 			// centre on either axis. For example, with the last centre at (100,100), a leader at
 			// (105,103) returns early, while one at (106,100) rebuilds.
-			if (dx < 6 && dx > -6 && dy < 6 && dy > -6) return;
+			if (!mForceUpdate && dx < 6 && dx > -6 && dy < 6 && dy > -6) return;
+			mForceUpdate = false;
 
 			short[] terrainInfoBuffer = new short[16];
 
@@ -542,22 +550,24 @@ namespace AldaRix.GameLogic
 						var heightIndexBuffer = GameInstance.Game.GameScene.CurrentMapData.AirSpaceMap.GetGridHeightIndexBuffer();
 						var heightBuffer = GameInstance.Game.GameScene.CurrentMapData.AirSpaceMap.GetHeightBuffer();
 						// 坐标转换
-						int fi = p.X + p.Y * GameInstance.Game.GameScene.CurrentMapData.AirSpaceMap.XTitleCount;
-						int gridFirstIndex = heightIndexBuffer[fi];
-						int gridHeightCount = heightIndexBuffer[fi + 1] - gridFirstIndex;
+						int xCount = GameInstance.Game.GameScene.CurrentMapData.AirSpaceMap.XTitleCount;
+						int fi = p.X + p.Y * xCount;
+						bool inMap = p.X >= 0 && p.X < xCount && fi >= 0 && fi + 1 < heightIndexBuffer.Length;
+						int gridFirstIndex = inMap ? heightIndexBuffer[fi] : 0;
+						int gridHeightCount = inMap ? heightIndexBuffer[fi + 1] - gridFirstIndex : 0;
 						int instanceIndex = 0;
 						// k takes the values 1 and 3, so there are two passes and two instances
 						// per cell, in line with the 40*40*2 pool in ToggleAirData.
 						for (int k = 1; k < 5; k+=2)
 						{
-							ix = i * 40 + j + instanceIndex;
+							ix = (i * 40 + j) * 2 + instanceIndex;
 							if (k + 1 < gridHeightCount)
 							{
-								// h is half the gap between the cell's first two heights. The cube
-								// is centred at the first height plus h and scaled by h in z. For
+								// h is half the gap between the pass's two heights. The cube
+								// is centred at the lower height plus h and scaled by h in z. For
 								// heights 200 and 600, h is 200, giving z=400 and scale z=200.
-								float h = (heightBuffer[gridFirstIndex + 1] - heightBuffer[gridFirstIndex]) / 2;
-								var pos = new Vector3((float)-(p.X * 100 + 50), (float)(p.Y * 100 + 50), heightBuffer[gridFirstIndex] + h);
+								float h = (heightBuffer[gridFirstIndex + k + 1] - heightBuffer[gridFirstIndex + k]) / 2;
+								var pos = new Vector3((float)-(p.X * 100 + 50), (float)(p.Y * 100 + 50), heightBuffer[gridFirstIndex + k] + h);
 								var scale = new Vector3(1, 1, h);
 								mAirDataInstanceMesh.UpdateInstanceTransform(pos, Vector3.zero, scale, ix);
 								mAirDataInstanceMesh.SetInstanceVisibility(ix, true);
