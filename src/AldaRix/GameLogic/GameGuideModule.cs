@@ -1026,10 +1026,10 @@ namespace AldaRix.GameLogic
 
                             // The follow-up main task is auto-accepted only when no explicit next
                             // task was sent. The NPC ID for that request is taken from the
-                            // completed task's SourceNPC.
+                            // next main task's SourceNPC.
                             if (taskVO != null && taskVO.SourceNPC > 0 && NextTask == 0)
                             {
-                                GameInstance.Game.SpriteNewTask(ObjectsManager.NPC_ROLE_BEGIN + taskVo.SourceNPC, m_NextMainTaskID);
+                                GameInstance.Game.SpriteNewTask(ObjectsManager.NPC_ROLE_BEGIN + taskVO.SourceNPC, m_NextMainTaskID);
                             }
                         }
                     }
