@@ -259,9 +259,8 @@ namespace AldaRix.GameLogic
 			else
 			{
 				// Integer division: if timeEffect is shorter than the text length, timePerWord
-				// becomes 0 and the progress step divides by zero, so AppearTime must be at least
-				// the content length in milliseconds.
-				timePerWord = talkLine.Length > 0 ? timeEffect / talkLine.Length : 1;
+				// is held at 1 so the progress step never divides by zero.
+				timePerWord = talkLine.Length > 0 ? Math.Max(1, timeEffect / talkLine.Length) : 1;
 				timeShowingLabelEnd = Time.milliseconds + timeEffect;
 				isShowingLabel = true;
 				progressShowingLabel = 0;
@@ -565,9 +564,10 @@ namespace AldaRix.GameLogic
                             // effect are shown and the panel stays open.
                             if (mTaskChooseVO.NextTask != -1)
                             {
-                                // talkNPC is captured here and is not null-checked inside the
-                                // handler.
-                                SpriteBubbleManager.RemoveBubble(talkNPC.RoleID);
+                                // talkNPC is captured here and may be null if the NPC is not in
+                                // the scene.
+                                if (talkNPC != null)
+                                    SpriteBubbleManager.RemoveBubble(talkNPC.RoleID);
                                 mLogic.OnNPCRewardSubmit(mTaskChooseVO.NextTask);
                             }
                             else
