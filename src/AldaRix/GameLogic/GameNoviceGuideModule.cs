@@ -899,10 +899,9 @@ namespace AldaRix.GameLogic
                         GameNoviceGuideVO showVo = guideUIView.GetCurrentShowGuideVo();
                         if (showVo != null && showVo.GuideType == 1)
                         {
-                            // This log line reads currentTriggeredTriggerVO.ID with no null check.
-                            // The surrounding catch hides an exception raised here, and the
-                            // closing steps below are then skipped.
-                            DebugLog("即将打开的UI:" + uiViewId + "=" + uiViewId + " 打开此UI之前有弱引导显示着呢，关掉它  引导id:" + showVo.ID + " groupID:" + showVo.GroupID + " Name:" + showVo.Name + " 当前显示的和当前逻辑触发的是否是同一个:" + (showVo.ID == currentTriggeredTriggerVO.ID));
+                            // This log line compares with currentTriggeredTriggerVO only when it
+                            // is set, so the closing steps below always run.
+                            DebugLog("即将打开的UI:" + uiViewId + "=" + uiViewId + " 打开此UI之前有弱引导显示着呢，关掉它  引导id:" + showVo.ID + " groupID:" + showVo.GroupID + " Name:" + showVo.Name + " 当前显示的和当前逻辑触发的是否是同一个:" + (currentTriggeredTriggerVO != null && showVo.ID == currentTriggeredTriggerVO.ID));
                             showVo.IsTrigged = false;
                             //由于主界面以下UI不处理界面关闭消息,所以移除不显示
                             UIViewManager.Instance.CloseWindow(UIViewID.NoviceGuide);
@@ -2080,9 +2079,8 @@ namespace AldaRix.GameLogic
             {
                 //根据服务器存储的已完成组进行过滤
                 List<int> finishedGroupId = guideData.GetFinishedGroupId();
-                // finishedGroupId.Count is read before the null check that follows, so a null list
-                // throws here.
-                DebugLog("-----服务器存储的当前角色已完成的组的个数:" + finishedGroupId.Count);
+                // A null list is logged as a count of 0.
+                DebugLog("-----服务器存储的当前角色已完成的组的个数:" + (finishedGroupId != null ? finishedGroupId.Count : 0));
                 if (finishedGroupId != null && finishedGroupId.Count > 0)
                 {
                     for (int i = 0; i < finishedGroupId.Count; i++)
@@ -2729,8 +2727,8 @@ namespace AldaRix.GameLogic
             //判断当前引导的步骤是否正确
             int runningGuideId;
             GameNoviceGuideVO runningVo;
-            // dictRunningGuideId is not null-checked. Before initConfig this throws.
-            if (dictRunningGuideId.TryGetValue(setGroupId, out runningGuideId))
+            // dictRunningGuideId is null before initConfig, which counts as no saved step.
+            if (dictRunningGuideId != null && dictRunningGuideId.TryGetValue(setGroupId, out runningGuideId))
             {
                 runningVo = GameNoviceGuideVO.GeSchoolconditionVOById(runningGuideId);
                 if (runningVo != null)
@@ -3121,8 +3119,8 @@ namespace AldaRix.GameLogic
             //点击了其他按钮会关闭弱引导而不需要执行下一个引导
             if (currentGuideVo.clickOtherRectIsCloseCurrentGuide)
             {
-                // currentTriggeredTriggerVO.ID is read here with no null check.
-                DebugLog("当前显示的是弱引导，玩家不听话点击了其他按钮，所以要关闭当前显示的弱引导界面  当前关闭的引导id:" + currentGuideVo.ID + " groupID:" + currentGuideVo.GroupID + " Name:" + currentGuideVo.Name + " 当前显示的和当前逻辑触发的是否是同一个:" + (currentGuideVo.ID == currentTriggeredTriggerVO.ID));
+                // currentTriggeredTriggerVO.ID is read here only when it is set.
+                DebugLog("当前显示的是弱引导，玩家不听话点击了其他按钮，所以要关闭当前显示的弱引导界面  当前关闭的引导id:" + currentGuideVo.ID + " groupID:" + currentGuideVo.GroupID + " Name:" + currentGuideVo.Name + " 当前显示的和当前逻辑触发的是否是同一个:" + (currentTriggeredTriggerVO != null && currentGuideVo.ID == currentTriggeredTriggerVO.ID));
                 currentGuideVo.IsTrigged = false;
 
                 UIViewManager.Instance.CloseWindow(UIViewID.NoviceGuide);
