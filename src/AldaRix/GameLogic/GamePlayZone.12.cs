@@ -374,7 +374,13 @@ namespace AldaRix.GameLogic
                 // 2014-3-8 因为传骑时方法在这就明确disable了操作，摄像机位置偏了。
                 GameInstance.Game.GameScene.DisableInput = false;
 
-                // From this point vo is dereferenced without a null check on the success path.
+                if (vo == null)
+                {
+                    Debug.LogError("CMD_SPR_COMPTASK TaskVO not found, taskID:" + taskID);
+                    return;
+                }
+
+                // From this point vo is known to be non-null on the success path.
                 if (vo.TaskClass == (int)TaskClasses.MainTask)
                 {
                     // The completed main task ID must be stored before system-open data and the
