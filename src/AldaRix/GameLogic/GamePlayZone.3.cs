@@ -156,9 +156,9 @@ namespace AldaRix.GameLogic
         {
             BagGridData data = DataHelperEx.BytesToObject<BagGridData>(e.bytesData, 0, e.bytesData.Length);
 
-            // Only error codes greater than OK count as failures here. Zero and negative codes
-            // both fall through to the unlock path.
-            if (data.ErrorCode > (int)GlobalErrorCode.OK)
+            // Any error code other than OK counts as a failure here. Only OK falls through to
+            // the unlock path.
+            if (data.ErrorCode != (int)GlobalErrorCode.OK)
             {
                 Global.ShowErrorCodeHint(TCPGameServerCmds.CMD_SPR_BAG_GRID_UNLOCK, data.ErrorCode);
             }
