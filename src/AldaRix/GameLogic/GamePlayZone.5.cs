@@ -657,14 +657,15 @@ namespace AldaRix.GameLogic
             {
                 if (fightType == (int)AutoFightTypes.AUTOFIGHT_NORMAL)
                 {
-                    if (state < 0)
+                    if (state <= 0)
                     {
                         // -2 is a request made on the client's behalf and leaves auto-fight state
-                        // alone; other negative states still turn auto-fight on.
+                        // alone; other negative states and a stopped state do not turn auto-fight on.
                         if (-2 == state) // 是副本搬运客户端请求的帮战区自动战斗。  访问范围 [-2,-1]  其他 state<0  错误码。
                         {
                             return;
                         }
+                        return;
                     }
                     // Turning on auto-fight also resets the cancel counter.
                     GameInstance.LocalData.AutoFightData.Fighting = true;
