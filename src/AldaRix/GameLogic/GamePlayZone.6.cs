@@ -137,10 +137,11 @@ namespace AldaRix.GameLogic
                 if (GameInstance.LocalData.IsNeedDealyLoading)
                 {
                     // With a delayed load, the transfer starts only when the team entry effect
-                    // ends, and the flag is reset so the next map change runs at once.
-                    UIEventCenter.Instance.RegisterObserver(
-                        EventType.TeamEnterFuBenEffectPlayEnd,
-                        (EventObject a) => { HandleMapChange(mapChangeData); });
+                    // next ends (the observer then removes itself), and the flag is reset so the
+                    // next map change runs at once.
+                    Action<EventObject> onEffectEnd = null;
+                    onEffectEnd = (EventObject a) => { UIEventCenter.Instance.UnRegisterObserver(EventType.TeamEnterFuBenEffectPlayEnd, onEffectEnd); HandleMapChange(mapChangeData); };
+                    UIEventCenter.Instance.RegisterObserver(EventType.TeamEnterFuBenEffectPlayEnd, onEffectEnd);
                     GameInstance.LocalData.IsNeedDealyLoading = false;
                 }
                 else
@@ -229,8 +230,8 @@ namespace AldaRix.GameLogic
                 UIViewManager.Instance.SetAllNoCloseViewToLoadingTopZOrder();
                 List<int> keepWinListId;
                 // Both lists are copied into a new list when both hold entries. Otherwise one of
-                // the shared static lists is used directly, and the AddRange below appends to that
-                // shared list.
+                // the shared static lists is copied into a new list, so the AddRange below never
+                // changes a shared list.
                 if (UIViewManager.ListNoCloseViewId.Count > 0 && UIViewManager.ListChatModuleNoCloseViewId.Count > 0)
                 {
                     keepWinListId = new List<int>();
@@ -239,11 +240,11 @@ namespace AldaRix.GameLogic
                 }
                 else if (UIViewManager.ListChatModuleNoCloseViewId.Count > 0)
                 {
-                    keepWinListId = UIViewManager.ListChatModuleNoCloseViewId;
+                    keepWinListId = new List<int>(UIViewManager.ListChatModuleNoCloseViewId);
                 }
                 else
                 {
-                    keepWinListId = UIViewManager.ListNoCloseViewId;
+                    keepWinListId = new List<int>(UIViewManager.ListNoCloseViewId);
                 }
                 keepWinListId.AddRange(UIViewManager.ListFunctionNoCloseViewId);
                 UIViewManager.Instance.CloseAllWindow(UIViewManager.ListCacheViewId, keepWinListId);
@@ -528,10 +529,10 @@ namespace AldaRix.GameLogic
             SpriteManaChangeData Data = e.objectData as SpriteManaChangeData;
             if (null == Data || Data.roleID == 0)
                 return;
-            Global.Data.roleData.MaxMagicV = Data.magicV;
-            Global.Data.roleData.MagicV = Data.currentMagicV;
             if (Data.roleID == Global.Data.roleData.RoleID)
             {
+                Global.Data.roleData.MaxMagicV = Data.magicV;
+                Global.Data.roleData.MagicV = Data.currentMagicV;
                 UIEventCenter.Instance.Execute(EventType.MainUILeftTopMsg, (int)EMainUILeftTopMsgType.ManaChange);
             }
         }
