@@ -429,6 +429,7 @@ namespace AldaRix.GameLogic
             if(mSysModule.GoldCastleServerData != null) { 
                 // Free entries take priority in the counter. After that, the per-floor entry limit
                 // is shown. If neither applies, the whole counter is hidden.
+                mRemain_Canvas.SetVisibility(true);
                 if(mSysModule.GoldCastleServerData.lastFreeTimes > 0)
                 {
                     mRemainRemind_Text.text = Global.GetLang("GoldCastle_GoldMapFreeTimes");
@@ -510,6 +511,7 @@ namespace AldaRix.GameLogic
 
         public void EnterDungeon_ClickEvt()
         {
+            if (mSelectedDungeonVo == null) return;
             // Free entries skip every other check, including the goods, team and power checks.
             if (mSysModule.GoldCastleServerData != null && mSysModule.GoldCastleServerData.lastFreeTimes > 0)
             {
