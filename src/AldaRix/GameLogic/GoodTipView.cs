@@ -849,6 +849,12 @@ namespace AldaRix.GameLogic
         /// <param name="mGoodsData"></param>
         public void ShowCountDownInfo(GoodsData mGoodsData, GoodVO vo)
         {
+            if (timerCountDown != null)
+            {
+                timerCountDown.Dispose();
+                timerCountDown = null;
+            }
+
             if (m_Extend.ShowCountDownInfo(mGoodsData, vo))
                 return;
 
