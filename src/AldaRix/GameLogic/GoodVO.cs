@@ -5,6 +5,7 @@ namespace AldaRix.GameLogic
     using AldaRix.GameLogic;
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Text;
     using ZalbeRia;
 
@@ -1209,9 +1210,8 @@ namespace AldaRix.GameLogic
                         if (strArray.Length != 0)
                         {
                             this._WeaponEffectInfos = new WeaponEffectInfo[strArray.Length];
-                            // These locals live outside the loop. An entry without a flag keeps
-                            // the useBlueprint value of the entry before it, and only the first
-                            // entry starts from false.
+                            // These locals live outside the loop. useBlueprint is reset to false
+                            // at the start of each entry.
                             bool useBlueprint = false;
                             string effectResPath = "";
                             Vector3 position = Vector3.zero;
@@ -1221,6 +1221,7 @@ namespace AldaRix.GameLogic
                             {
                                 string[] strArray2 = new string[4];
                                 string val = strArray[i];
+                                useBlueprint = false;
                                 // Cuts the entry at each ",(". The 2nd and 3rd pieces lose their
                                 // trailing ')'. After three cuts the remainder is the scale, and
                                 // it loses its own ')' below. An entry with fewer than three ",("
@@ -1296,6 +1297,7 @@ namespace AldaRix.GameLogic
                             {
                                 string[] strArray2 = new string[4];
                                 string val = strArray[i];
+                                useBlueprint = false;
                                 for (int j = 0; j < 3; j++)
                                 {
                                     int num4 = val.IndexOf(",(");
@@ -2931,7 +2933,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// Parses "x,y,z" where each part may carry a "name=" prefix, which is cut at the first
         /// '='. For example, "x=1,y=2.5,z=0" gives (1, 2.5, 0). Any count other than three parts
-        /// gives Vector3.zero. float.Parse uses the current culture and throws on bad numbers.
+        /// gives Vector3.zero. float.Parse uses the invariant culture and throws on bad numbers.
         /// </summary>
         public Vector3 GetVector3FromString(string InString)
         {
@@ -2943,9 +2945,9 @@ namespace AldaRix.GameLogic
             }
             if (strArray.Length == 3)
             {
-                vector.x = float.Parse(strArray[0]);
-                vector.y = float.Parse(strArray[1]);
-                vector.z = float.Parse(strArray[2]);
+                vector.x = float.Parse(strArray[0], CultureInfo.InvariantCulture);
+                vector.y = float.Parse(strArray[1], CultureInfo.InvariantCulture);
+                vector.z = float.Parse(strArray[2], CultureInfo.InvariantCulture);
             }
             return vector;
         }
