@@ -257,7 +257,7 @@ namespace AldaRix.GameLogic
                         0, // 当前用的界面
                         Global.SafeConvertToInt32(goodsGetWayItemData.goodsGetWayVO.Para), //引导用的
                         goodsGetWayItemData.goodsId    //允许放入合成位置的道具ID
-                    }, new object[] {FromParameter}, IsFromBianQiang);
+                    }, new object[] {FromParameter}, true, IsFromBianQiang);
                 }
             }
             else if (goodsGetWayItemData.goodsGetWayVO.Type == 3)
@@ -285,11 +285,11 @@ namespace AldaRix.GameLogic
                             ActivityVO activityVo = ActivityVO.GetActivityVOByActivityID(ActivityId.QiShengShi);
                             if (activityVo != null && activityVo.ActivityIsOpen(true))
                             {
-                                OpenWayUI((UIViewID) systemID, null, null, new object[] {FromParameter},IsFromBianQiang);
+                                OpenWayUI((UIViewID) systemID, null, null, new object[] {FromParameter}, true, IsFromBianQiang);
                             }
                             break;
                         default:
-                            OpenWayUI((UIViewID)systemID, null, null, new object[]{FromParameter},IsFromBianQiang);
+                            OpenWayUI((UIViewID)systemID, null, null, new object[]{FromParameter}, true, IsFromBianQiang);
                             break;
                     }
                 }
