@@ -106,7 +106,7 @@ namespace AldaRix.GameLogic
                             // Unlike the materials above, these use int.Parse and float.Parse, so
                             // an entry with no comma or with non-numeric text throws.
                             int ID = int.Parse(result[0]);
-                            float radio = float.Parse(result[1]);
+                            float radio = float.Parse(result[1], System.Globalization.CultureInfo.InvariantCulture);
                             KeyValuePair<int, float> item = new KeyValuePair<int, float>(ID, radio);
                             newGoodsItemPairList.Add(item);
                         }
