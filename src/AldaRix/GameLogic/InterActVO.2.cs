@@ -154,9 +154,9 @@ namespace AldaRix.GameLogic
                 if (minteractPos == Vector2.zero)
                 {
                     // Expects "x,y"; a null InteractPos, fewer than two parts or a non-numeric
-                    // part throws here. float.Parse uses the current culture.
+                    // part throws here. float.Parse uses the invariant culture.
                     string[] str = InteractPos.Split(',');
-                    minteractPos = new Vector2(float.Parse(str[0]), float.Parse(str[1]));
+                    minteractPos = new Vector2(float.Parse(str[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[1], System.Globalization.CultureInfo.InvariantCulture));
                 }
                 return minteractPos;
             }
@@ -170,7 +170,7 @@ namespace AldaRix.GameLogic
                     // Expects "x,y,z", for example "1,2.5,0" gives (1, 2.5, 0); fewer than three
                     // parts throws.
                     string[] str = ButtonPos.Split(',');
-                    mbuttonPos = new Vector3(float.Parse(str[0]), float.Parse(str[1]), float.Parse(str[2]));
+                    mbuttonPos = new Vector3(float.Parse(str[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[2], System.Globalization.CultureInfo.InvariantCulture));
                 }
                 return mbuttonPos;
             }
@@ -183,7 +183,7 @@ namespace AldaRix.GameLogic
                 {
                     // ButtonScale is a single number applied to all three axes, so "1.2" gives
                     // (1.2, 1.2, 1.2).
-                    float num = System.Convert.ToSingle(ButtonScale);
+                    float num = System.Convert.ToSingle(ButtonScale, System.Globalization.CultureInfo.InvariantCulture);
                     mbuttonScale = new Vector3(num, num, num);
                 }
                 return mbuttonScale;
@@ -197,7 +197,7 @@ namespace AldaRix.GameLogic
                 {
                     // Expects "x,y,z" like ButtonPos; a null FocusOffset throws.
                     string[] str = FocusOffset.Split(',');
-                    mfocusOffset = new Vector3(float.Parse(str[0]), float.Parse(str[1]), float.Parse(str[2]));
+                    mfocusOffset = new Vector3(float.Parse(str[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[2], System.Globalization.CultureInfo.InvariantCulture));
                 }
                 return mfocusOffset;
             }
