@@ -118,7 +118,8 @@ namespace AldaRix.GameLogic
 			if (paras.Length > 1)
 			{
 				mID = (long)paras[1];
-				mGoodsID = (int)paras[2];
+				if (paras.Length > 2)
+					mGoodsID = (int)paras[2];
 			}
 
 			mLeft.OnClick = ()=>
