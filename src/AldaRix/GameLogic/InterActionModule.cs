@@ -448,10 +448,10 @@ namespace AldaRix.GameLogic
             int slotId = msg.MountID;
 
             RoleSpriteBase sprite = null;
-            // sprite is not null-checked, so a reply for a role missing from ObjectsManager throws
-            // on success, and for the local role on failure too.
+            // A reply for a role missing from ObjectsManager skips the sprite updates; the local
+            // player's input is still restored below.
             sprite = ObjectsManager.FindSprite(roleId) as RoleSpriteBase;
-            if (error == NPC_INTERACT_ERR.Success)
+            if (error == NPC_INTERACT_ERR.Success && null != sprite)
             {
                 sprite.TargetExtensionID = npcId;
                 sprite.CurRoleData.BindNpcID = -1; // 解除绑定
@@ -512,7 +512,7 @@ namespace AldaRix.GameLogic
 
                 InterActionManager.RefreshUI(true);
             }
-            else
+            else if (error != NPC_INTERACT_ERR.Success)
             {
                 ShowError(error);
                 Debug.Log("CMD_SPR_END_INTERACT error:" + error);
@@ -527,7 +527,7 @@ namespace AldaRix.GameLogic
                 // 恢复操作
                 GameInstance.Game.GameScene.DisableInput = false;
                 UIEventCenter.Instance.Execute(EventType.MainUILeftButton, true);
-                sprite.CurRoleData.BindNpcID = -1; // 解除绑定
+                if (null != sprite) sprite.CurRoleData.BindNpcID = -1; // 解除绑定
             }
 
         }
