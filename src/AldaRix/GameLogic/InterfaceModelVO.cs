@@ -63,11 +63,11 @@ namespace AldaRix.GameLogic
             string[] strs = str.Split(',');
             if (strs.Length == 3)
             {
-                // Parts go through int.Parse, so a decimal part such as "1.5" throws and a value
-                // like "0,12,-3" loads as whole numbers only.
-                CameraPos.x = int.Parse(strs[0]);
-                CameraPos.y = int.Parse(strs[1]);
-                CameraPos.z = int.Parse(strs[2]);
+                // Parts go through float.Parse with the invariant culture, so a decimal part such as
+                // "1.5" loads as written.
+                CameraPos.x = float.Parse(strs[0], System.Globalization.CultureInfo.InvariantCulture);
+                CameraPos.y = float.Parse(strs[1], System.Globalization.CultureInfo.InvariantCulture);
+                CameraPos.z = float.Parse(strs[2], System.Globalization.CultureInfo.InvariantCulture);
             }
             //摄像机旋转
             CameraRot = new ZalbeRia.Vector3();
@@ -75,9 +75,9 @@ namespace AldaRix.GameLogic
             string[] rots = rot.Split(',');
             if (rots.Length == 3)
             {
-                CameraRot.x = int.Parse(rots[0]);
-                CameraRot.y = int.Parse(rots[1]);
-                CameraRot.z = int.Parse(rots[2]);
+                CameraRot.x = float.Parse(rots[0], System.Globalization.CultureInfo.InvariantCulture);
+                CameraRot.y = float.Parse(rots[1], System.Globalization.CultureInfo.InvariantCulture);
+                CameraRot.z = float.Parse(rots[2], System.Globalization.CultureInfo.InvariantCulture);
             }
             //摄像机FOV
             FOV = xml.GetAttributeFloat("fov", -1);
@@ -95,9 +95,9 @@ namespace AldaRix.GameLogic
             strs = str.Split(',');
             if (strs.Length == 3)
             {
-                ModelPos.x = int.Parse(strs[0]);
-                ModelPos.y = int.Parse(strs[1]);
-                ModelPos.z = int.Parse(strs[2]);
+                ModelPos.x = float.Parse(strs[0], System.Globalization.CultureInfo.InvariantCulture);
+                ModelPos.y = float.Parse(strs[1], System.Globalization.CultureInfo.InvariantCulture);
+                ModelPos.z = float.Parse(strs[2], System.Globalization.CultureInfo.InvariantCulture);
             }
 
             ModelRot = new ZalbeRia.Vector3();
@@ -105,36 +105,36 @@ namespace AldaRix.GameLogic
             rots = rot.Split(',');
             if (rots.Length == 3)
             {
-                ModelRot.x = int.Parse(rots[0]);
-                ModelRot.y = int.Parse(rots[1]);
-                ModelRot.z = int.Parse(rots[2]);
+                ModelRot.x = float.Parse(rots[0], System.Globalization.CultureInfo.InvariantCulture);
+                ModelRot.y = float.Parse(rots[1], System.Globalization.CultureInfo.InvariantCulture);
+                ModelRot.z = float.Parse(rots[2], System.Globalization.CultureInfo.InvariantCulture);
             }
             RootPos = new ZalbeRia.Vector3();
             str = xml.GetAttributeStr("RootPositon");
             strs = str.Split(',');
             if (strs.Length == 3)
             {
-                RootPos.x = int.Parse(strs[0]);
-                RootPos.y = int.Parse(strs[1]);
-                RootPos.z = int.Parse(strs[2]);
+                RootPos.x = float.Parse(strs[0], System.Globalization.CultureInfo.InvariantCulture);
+                RootPos.y = float.Parse(strs[1], System.Globalization.CultureInfo.InvariantCulture);
+                RootPos.z = float.Parse(strs[2], System.Globalization.CultureInfo.InvariantCulture);
             }
             RootRot = new ZalbeRia.Vector3();
             rot = xml.GetAttributeStr("RootRotation");
             rots = rot.Split(',');
             if (rots.Length == 3)
             {
-                RootRot.x = int.Parse(rots[0]);
-                RootRot.y = int.Parse(rots[1]);
-                RootRot.z = int.Parse(rots[2]);
+                RootRot.x = float.Parse(rots[0], System.Globalization.CultureInfo.InvariantCulture);
+                RootRot.y = float.Parse(rots[1], System.Globalization.CultureInfo.InvariantCulture);
+                RootRot.z = float.Parse(rots[2], System.Globalization.CultureInfo.InvariantCulture);
             }
             LightPosition = new ZalbeRia.Vector3();
             rot = xml.GetAttributeStr("IntensityPosition");
             rots = rot.Split(',');
             if (rots.Length == 3)
             {
-                LightPosition.x = int.Parse(rots[0]);
-                LightPosition.y = int.Parse(rots[1]);
-                LightPosition.z = int.Parse(rots[2]);
+                LightPosition.x = float.Parse(rots[0], System.Globalization.CultureInfo.InvariantCulture);
+                LightPosition.y = float.Parse(rots[1], System.Globalization.CultureInfo.InvariantCulture);
+                LightPosition.z = float.Parse(rots[2], System.Globalization.CultureInfo.InvariantCulture);
             }
             // -1 is kept when Intensity is absent.
             Intensity = xml.GetAttributeInt("Intensity",-1);
