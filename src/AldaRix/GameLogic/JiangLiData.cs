@@ -372,7 +372,7 @@ public class JiangLiListItemData
 
     /// <summary>
     /// An advanced reward counts only once the advanced award is active; this reads role knowledge
-    /// data directly, without the null check used elsewhere.
+    /// data directly and treats missing data as inactive.
     /// </summary>
     public bool HasCanObtainItem()
 	{
@@ -381,6 +381,7 @@ public class JiangLiListItemData
 			return true;
 		}
 		else if(advanceItemData.CanObtain() 
+			&& Global.Data.roleData.knowledgeData != null
 			&& Global.Data.roleData.knowledgeData.IsActiveAdvancedAward)
 		{
 			return true;
