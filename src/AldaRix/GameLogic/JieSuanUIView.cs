@@ -289,12 +289,11 @@ namespace AldaRix.GameLogic
                 // remaining, truncated toward zero. Example: deadline 95000, now 90400 gives 4600
                 // / 1000 = 4. The value reaches 0 during the last second before the deadline, so
                 // the window closes up to a second early rather than exactly on time.
-                int leaveTime = (mLeaveTime - ZalbeRia.Time.milliseconds) / 1000;
+                int leaveTime = Math.Max(0, (mLeaveTime - ZalbeRia.Time.milliseconds) / 1000);
                 this.mTMTextBlock_Quit.text = String.Format(Global.GetLang("STR_101791"), leaveTime);
 
-                // Only an exact 0 triggers the close. This relies on OnUpdate running at least
-                // once per second; if a frame lands after the deadline the value turns negative
-                // and this check is skipped.
+                // The value is clamped at 0, so a frame that lands after the deadline still
+                // triggers the close.
                 if (leaveTime == 0)
                 {
                     AldaRix.GameFramework.GameInstance.Game.SpriteRunNPCScript(1000000, 10);
