@@ -205,12 +205,15 @@ namespace AldaRix.GameLogic
                     if (goodsDataByDbID != null)
                     {
                         index = GoodsManager.GetEquipPositionMySelf(goodsDataByDbID);
-                        // The indexer throws if this slot has no cached entry yet, so a wash reply
-                        // must have filled it before a lock reply arrives.
-                        EquipDevelopInfo info = ModuleManager.Instance.GetUILogic<JingTongModule>().SCJingTongInfosDic[(int) index];
-                        // lockStates is indexed by the server's slot index; 1 means locked, as
-                        // CheckCanRed counts it.
-                        info.lockStates[@lock.index] = @lock.state;
+                        // A slot with no cached entry yet has nothing to update here; the next
+                        // wash reply brings the server's copy.
+                        EquipDevelopInfo info;
+                        if (ModuleManager.Instance.GetUILogic<JingTongModule>().SCJingTongInfosDic.TryGetValue((int) index, out info))
+                        {
+                            // lockStates is indexed by the server's slot index; 1 means locked, as
+                            // CheckCanRed counts it.
+                            info.lockStates[@lock.index] = @lock.state;
+                        }
                         UIEventCenter.Instance.Execute(EventType.JT_UpdataPanel, new object[0]);
                         UIEventCenter.Instance.Execute(EventType.JT_UpdataDialog, new object[] { goodsDataByDbID });
                         Super.HintMainText((@lock.state > 0) ? "ChongZhu_LockMessage" : "ChongZhu_UnLockMessage", false, false);
