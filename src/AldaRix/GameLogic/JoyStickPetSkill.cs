@@ -315,6 +315,9 @@ namespace AldaRix.GameLogic
                 
                 // The server end time is handed to the skill manager before UpdateSkillCD reads it
                 // back.
+                int curSkillId = PetInterface.GetSkillID(iconState.fairyID);
+                if (curSkillId > 0)
+                    SkillID[CurrentIndex] = curSkillId;
                 GameCore.SkillManager.SetPetCDEnd(SkillID[CurrentIndex], iconState.endTime);
 
                 long time = Global.GetCorrectLocalTime();
