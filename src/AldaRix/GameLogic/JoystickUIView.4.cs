@@ -176,9 +176,12 @@ namespace AldaRix.GameLogic
                 {
                     // Each expiry drops the stacked alert count by one. Passing false resets the
                     // count and the timer to zero, so the alert hides only when no newer alert is
-                    // still counted; passing true re-arms the timer for another AssistTimer span.
+                    // still counted; otherwise the timer is re-armed for another AssistTimer span.
                     mNewAssistCount--;
-                    SetAssistEffectVisiblity(mNewAssistCount>0);
+                    if (mNewAssistCount > 0)
+                        mNextEndAssistTimer = ZalbeRia.Time.milliseconds + AssistTimer;
+                    else
+                        SetAssistEffectVisiblity(false);
                 }
             }
         }
