@@ -431,8 +431,9 @@ namespace AldaRix.GameLogic
                 QieHuan_Btn.SetVisibility(false);
 
                 // The switch button is always hidden first and shown only if the check below
-                // allows it; this call runs before the null check that follows.
-                TMButton_BSSwitch.SetVisibility(false);
+                // allows it; both calls run only when the button exists.
+                if (TMButton_BSSwitch != null)
+                    TMButton_BSSwitch.SetVisibility(false);
                 if (TMButton_BSSwitch != null && !Global.IsShowBianShenSwitchBtn(Leader.BianShenID))
                 {
                     TMButton_BSSwitch.SetVisibility(true);
@@ -690,8 +691,8 @@ namespace AldaRix.GameLogic
 
             // The fixed 300/150/50 ms thresholds are used only when there is no ping text widget
             // and the configured first threshold is zero or less; a positive configured threshold
-            // with a null ping text still enters the configured branch, which writes to that text
-            // at the end.
+            // with a null ping text still enters the configured branch, which then skips writing
+            // that text at the end.
             if (TMText_PingNetwork == null && nWithoutLTE1 <= 0)
             {//默认信号
                 if (isWifi)
@@ -775,7 +776,8 @@ namespace AldaRix.GameLogic
                         mSignalSign4.SetRGBColor(sNetColorLow);
                     }
                 }
-                TMText_PingNetwork.text = string.Format(Global.GetLang("CheckPin_22"), GameConnectionManager.ConnectionRTT);
+                if (TMText_PingNetwork != null)
+                    TMText_PingNetwork.text = string.Format(Global.GetLang("CheckPin_22"), GameConnectionManager.ConnectionRTT);
             }       
 
             // Battery level is divided by 100, so it is read as a 0–100 percentage; a value of 0
