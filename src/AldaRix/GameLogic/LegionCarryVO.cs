@@ -71,8 +71,8 @@ namespace AldaRix.GameLogic
             List<int> list = InfoRob[map];
             // The list holds only three values, at positions 0 to 2. Throws if the map has no
             // entry.
-            int x = list[2];
-            int y = list[3];
+            int x = list[1];
+            int y = list[2];
             return new AldaRix.Grid.Point(x, y);
         }
     }
