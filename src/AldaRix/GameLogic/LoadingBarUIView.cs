@@ -126,7 +126,7 @@ namespace AldaRix.GameLogic
             if (m_ProgressBar != null) m_ProgressBar.SetValue(percent);
             // The light is shown only between 2.8% and 93.8% fill, matching the mapping on the
             // last line.
-            if (!mShowThumb && percent >= 28/1000f)
+            if (!mShowThumb && percent >= 28/1000f && percent < 938 / 1000f)
             {
                 mShowThumb = true;
                 m_Thumb.Visibility = UIVisibility.SelfHitTestInvisible;
