@@ -198,7 +198,7 @@ namespace AldaRix.GameLogic
                         // While still connected, the screen waits for the server's start command;
                         // if the connection is no longer in the Connected state it goes straight
                         // to finishing the bar.
-                        mState = GameConnectionManager.State != GameConnectionState.Connected ? LoadingUIState.WaitForServerCmd : LoadingUIState.WaitForFinishProgress;
+                        mState = GameConnectionManager.State == GameConnectionState.Connected ? LoadingUIState.WaitForServerCmd : LoadingUIState.WaitForFinishProgress;
                         Debug.Log("[LoadingMap] change state to " + mState);
                     }
                     else if (mLogic.MapLoadState == (int)StateLoading.EN_STATE_ERROR)
