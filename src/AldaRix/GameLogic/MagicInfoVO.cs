@@ -278,8 +278,8 @@ namespace AldaRix.GameLogic
                 {
                     // This expects a form like "Name(a,b,c)". Without both parentheses the result
                     // stays null and is parsed again on every read.
-                    int startIdx = this.ScanType.IndexOf('(');
-                    int endIdx = this.ScanType.IndexOf(')');
+                    int startIdx = this.ScanType != null ? this.ScanType.IndexOf('(') : -1;
+                    int endIdx = this.ScanType != null ? this.ScanType.IndexOf(')') : -1;
                     if(startIdx != -1 && endIdx != -1)
                     {
                         string strPara = this.ScanType.Substring(startIdx + 1, endIdx - startIdx - 1);
@@ -540,6 +540,7 @@ namespace AldaRix.GameLogic
             if (skillData == null || (skillData.RelateSkillID == 0 && !UseAllAoYi))
             {
                 AoYiSubCDTime = 0;
+                AoYiMoveDistance = 0;
             }
             else if(skillData.RelateSkillID > 0 || UseAllAoYi)
             {
@@ -780,10 +781,10 @@ namespace AldaRix.GameLogic
                 {
                     // ComboGroup is looked up as a skill ID.
                     MagicInfoVO comboMagicInfo = MagicInfoVO.GetMagicInfoVO(ComboGroup);
-                    // This assumes the combo group ID resolves to a record. The combo group's
+                    // A combo group ID that resolves to no record counts as not chained. The combo group's
                     // result is cached, but when neither NextSkillID nor ComboGroup is positive
                     // nothing is cached.
-                    if (comboMagicInfo.NextSkillID > 0)
+                    if (comboMagicInfo != null && comboMagicInfo.NextSkillID > 0)
                     {
                         isBSNormalSkill = 1;
                     }
