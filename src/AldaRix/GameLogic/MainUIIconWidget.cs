@@ -79,7 +79,11 @@ namespace AldaRix.GameLogic
             // SystemID do not reach a widget now showing something else.
             if (vo != null)
             {
-                FunctionIconView.topIconPrefabDic.Remove(vo.SystemID);
+                if (FunctionIconView.topIconPrefabDic.ContainsKey(vo.SystemID) &&
+                    FunctionIconView.topIconPrefabDic[vo.SystemID] == mMainWindow)
+                {
+                    FunctionIconView.topIconPrefabDic.Remove(vo.SystemID);
+                }
                 vo = null;
             }
 
