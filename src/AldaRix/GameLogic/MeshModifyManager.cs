@@ -179,9 +179,9 @@ namespace AldaRix.GameLogic
 
                                     mResourceName = hairSplit[0] + "." + hairSplit[1];
 
-                                    // The stripped name is stored, so the next type 4 call with
-                                    // the original name does not count as a change and reloads.
-                                    mLastResourceName = mResourceName;
+                                    // The unformatted name stays stored, so the next type 4 call
+                                    // with the same resource does not reload, and {0} stays available.
+                                    mLastResourceName = vo.resourceName;
                                 }
                             }
 							// The callback reads mHairTransparency and mLastFairColor when it
