@@ -93,12 +93,11 @@ namespace AldaRix.GameLogic
             if (mGoodsIconList_Horizontal == null) return;
             mGoodsIconList_Horizontal.ClearChildren();
 
-            // An empty or null goods list also returns before the buttons are bound and before the
-            // popup sound plays.
-            if (vMessageData.m_GoodsDataList == null || vMessageData.m_GoodsDataList.Count == 0)
-                return;
+            // An empty or null goods list adds no icons but still binds the buttons and plays the
+            // popup sound.
+            Dictionary<int, long> goodsDataList = vMessageData.m_GoodsDataList ?? new Dictionary<int, long>();
 
-            var enumerator = vMessageData.m_GoodsDataList.GetEnumerator();
+            var enumerator = goodsDataList.GetEnumerator();
             int currPos = 0;
             while (enumerator.MoveNext())
             {
@@ -145,12 +144,16 @@ namespace AldaRix.GameLogic
                     CloseWindow();
                 };
 
+            bool confirmPending = false;
             mConfirm_Btn.OnClick = () =>
                 {
                     // With an arrow, the right action and close wait 0.8 s so the arrow effect can
                     // play first.
                     if (vMessageData.m_ArrowIndex > 0)
                     {
+                        if (confirmPending)
+                            return;
+                        confirmPending = true;
                         PlayArrowAnim();
                         UIHelper.DelayInvokeOnlyOnce(0.8f, (o, e) => { if (vMessageData.m_RightClickEvt != null) vMessageData.m_RightClickEvt(); CloseWindow(); });
                     }
