@@ -121,10 +121,10 @@ namespace AldaRix.GameLogic
                         tipItem.MainWidget.slotPosition = currMainSlotPosition;
 
                         // Over the last line height before END the row fades out. With END.y =
-                        // 100, at y = 120 the alpha is (100 + 40 - 120) / 40 = 0.5.
+                        // 100, at y = 120 the alpha is (120 - 100) / 40 = 0.5.
                         if (currMainSlotPosition.y < END_POSITOIN.y + ONE_LINE_HEIGHT - 5)
                         {
-                            tipItem.SetAlpha((END_POSITOIN.y + ONE_LINE_HEIGHT - currMainSlotPosition.y) / ONE_LINE_HEIGHT);
+                            tipItem.SetAlpha((currMainSlotPosition.y - END_POSITOIN.y) / ONE_LINE_HEIGHT);
                         }
                         else
                         {
