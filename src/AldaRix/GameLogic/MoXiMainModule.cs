@@ -92,7 +92,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public bool isLastUnLock()
         {
-            return unLockNum == StepConfigs.Length;
+            return unLockNum > StepConfigs.Length;
         }
         /// <summary>
         /// 刷新解锁
