@@ -441,7 +441,7 @@ namespace AldaRix.GameLogic
                 if (tempMoXiVO.awardItem.Length < 2) continue;
 
                 //判断是否解锁
-                if (j > 0 && !mMoXiModule.IsThisStepGot(j))
+                if (index > 0 && !mMoXiModule.IsThisStepGot(index))
                 {
                     Super.HintMainText("MXXS_GetAwardTips");
                     return;
