@@ -241,12 +241,12 @@ namespace AldaRix.GameLogic
 			Text_Diamond.text = Global.ToString_Region(Global.Data.roleData.Diamond);
 			Text_BindDiamond.text = Global.ToString_Region(Global.Data.roleData.BindDiamond);
 			Text_BindGold.text = TMTools.GetMoneyNumText(Global.Data.roleData.BindJinBi);
-			Text_Gold.text = TMTools.GetMoneyNumText(Global.Data.roleData.JinBi);
+			Text_Gold.text = TMTools.GetMoneyNumText(Global.GetMoneyByType(MoneyTypes.green_diamond));
 
 			CurrentPosType[0] = (int)MoneyTypes.Diamond;
 			CurrentPosType[1] = (int)MoneyTypes.BindDiamond;
-			// Slot 2 holds green_diamond, not gold, even though its text was just filled from
-			// JinBi. UpdateMoneyValue later rewrites it with the green_diamond balance.
+			// Slot 2 holds green_diamond, not gold, so its text was just filled from the
+			// green_diamond balance. UpdateMoneyValue later rewrites it with that balance.
 			CurrentPosType[2] = (int)MoneyTypes.green_diamond;
 			CurrentPosType[3] = (int)MoneyTypes.BindMoney;
 
