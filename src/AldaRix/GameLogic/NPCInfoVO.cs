@@ -352,9 +352,9 @@ public class NPCInfoVO : IFlatbufferObject
   {
     get
     {
-      // GatherCondition must be non-null here. A value made only of whitespace counts as not being
+      // A missing GatherCondition, or one made only of whitespace, counts as not being
       // a gathering character.
-      return GatherCondition.Trim().Length > 0;
+      return GatherCondition != null && GatherCondition.Trim().Length > 0;
     }
   }
 
@@ -495,8 +495,8 @@ public class NPCInfoVO : IFlatbufferObject
       if (_BubbleOffset == null)
       {
         _BubbleOffset = new int[2];
-        // BubbleOffset must be non-null here, since Split is called on it directly.
-        string[] offsets = BubbleOffset.Split(new char[] { ',' });
+        // A missing BubbleOffset leaves the offset at [0,0].
+        string[] offsets = BubbleOffset != null ? BubbleOffset.Split(new char[] { ',' }) : null;
         if (offsets != null)
         {
           if (offsets.Length == 2)
