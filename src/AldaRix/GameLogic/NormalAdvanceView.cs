@@ -1253,6 +1253,7 @@ namespace AldaRix.GameLogic
 				Server.Data.GoodsData selectedGoodsData = GetGoodsDataInList(dbid);
 				//鉴定结束之后当前材料的数量
 				int totalCount = goodsDataList.Count < (3 * mTheNumberOfRows) ? 3 : goodsDataList.Count % mTheNumberOfRows > 0 ? goodsDataList.Count / mTheNumberOfRows + 1 : goodsDataList.Count / mTheNumberOfRows;
+				mListView.ClearItems();
 				mListView.AddItemData(totalCount);
 				if (isShow)
 				{
@@ -1455,6 +1456,7 @@ namespace AldaRix.GameLogic
 			// 更新界面
 			SetMainGoodsData(AdvanceModule.MainGoodsData);
 			int totalCount = goodsDataList.Count < (3 * mTheNumberOfRows) ? 3 : goodsDataList.Count % mTheNumberOfRows > 0 ? goodsDataList.Count / mTheNumberOfRows + 1 : goodsDataList.Count / mTheNumberOfRows;
+			mListView.ClearItems();
 			mListView.AddItemData(totalCount);
 		}
 
