@@ -668,7 +668,7 @@ namespace AldaRix.GameLogic
             Server.Data.GoodsData gd = eventObject.Param[0] as Server.Data.GoodsData;
             if (gd == null || gd.EquipSuitGroupID <= 0) return;
             {
-                List<GoodsIcon> GetedEquipList = new List<GoodsIcon>();
+                List<QuadGoodsIcon> GetedEquipList = QuadGoodsIcons.FindAll(icon => icon.GoodsDataObject.EquipSuitGroupID == gd.EquipSuitGroupID);
 
                 List<EquipSuitConfigVO> collectedSuits = GoodsManager.GetOneSuitVOList(gd.EquipSuitGroupID, Global.Data.roleData.Occupation);
                 EquipSuitConfigVO tempSuit = null;
