@@ -103,8 +103,9 @@ namespace AldaRix.GameLogic
             if (mCurSprite == null) 
                 return null;
 
-            if (mActInfo == null)
-                mActInfo = new ActionInfo("Stand",WrapMode.Loop);
+            if (mOwnActInfo == null)
+                mOwnActInfo = new ActionInfo("Stand",WrapMode.Loop);
+            mActInfo = mOwnActInfo;
 
             if (mCurSprite.IsMoveNpc)
             {
@@ -135,6 +136,7 @@ namespace AldaRix.GameLogic
 
         StayEventVO mSevo = null;
         ActionInfo mActInfo;
+        ActionInfo mOwnActInfo = null;
         bool   mIsInWaterRegion;
         int    mLastEventID;
     }
