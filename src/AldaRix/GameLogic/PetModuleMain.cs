@@ -150,7 +150,7 @@ namespace AldaRix.GameLogic
                     if (!DicFormation[i].ContainsKey(weiziID)
                     || DicFormation[i][weiziID] <= 0) continue;
                     PetVO vo = ConfigVO<PetVO>.Instance.GetData(DicFormation[i][weiziID]);
-                    if (null != vo && !sortFormationList.Contains(vo))
+                    if (null != vo && !temp1.Contains(vo) && !temp2.Contains(vo))
                     {
                         PetFormationVO formationVO = ConfigVO<PetFormationVO>.Instance.GetData(weiziID);
                         // Within all tabs, pets in fighting positions come before pets that are
@@ -163,9 +163,8 @@ namespace AldaRix.GameLogic
                         {
                             temp2.Add(vo);
                         }
-                        // The contains check tests the final list, which stays empty until after
-                        // this loop, so a pet placed in several tabs is added to temp1 or temp2
-                        // more than once.
+                        // The contains check tests both groups, so a pet placed in several tabs
+                        // is added to temp1 or temp2 only once.
                         initList.Remove(vo);
                     }
                 }
