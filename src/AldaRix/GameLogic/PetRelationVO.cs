@@ -34,9 +34,8 @@ namespace AldaRix.GameLogic
             string[] strs = str.Split('|');
             // The arrays are sized by group count, doubled when the first group uses ';'. For
             // example "1,2;3,4|5,6" gives size 4.
-            int cap = strs[0].Contains(";") ? strs.Length : 0;
-            // Only the first group is checked for ';', so later groups with more ';' pairs than
-            // the size allows overflow the arrays and throw.
+            int cap = Math.Max(strs[0].Contains(";") ? strs.Length : 0, strs.Sum(s => s.Split(';').Length) - strs.Length);
+            // The size grows further when needed so every ';' pair in any group fits.
             AttributeID = new int[strs.Length + cap];
             AttributeIncreaseP = new float[strs.Length + cap];
             int count = 0;
