@@ -52,8 +52,8 @@ namespace AldaRix.GameLogic
                 {
                     continue;
                 }
-                // nan_num calls .Length on nan, so a row missing this field throws
-                // NullReferenceException here; the same holds for nv, xing and fuhao.
+                // nan_num is 0 when nan is missing, so such a row adds nothing here; the same
+                // holds for nv, xing and fuhao.
                 if (playerName.nan_num > 0)
                 {
                     if (!nan_Dic.ContainsKey(playerName.nan_num))
@@ -202,7 +202,7 @@ namespace AldaRix.GameLogic
             // PreLoadConfig.
             get
             {
-                return this.nan.Length;
+                return this.nan == null ? 0 : this.nan.Length;
             }
         }
         public string nv        //女
@@ -216,7 +216,7 @@ namespace AldaRix.GameLogic
         {
             get
             {
-                return this.nv.Length;
+                return this.nv == null ? 0 : this.nv.Length;
             }
         }
         public string xing      //姓
@@ -230,7 +230,7 @@ namespace AldaRix.GameLogic
         {
             get
             {
-                return this.xing.Length;
+                return this.xing == null ? 0 : this.xing.Length;
             }
         }
         public string fuhao     //姓的符号
@@ -244,7 +244,7 @@ namespace AldaRix.GameLogic
         {
             get
             {
-                return this.fuhao.Length;
+                return this.fuhao == null ? 0 : this.fuhao.Length;
             }
         }
         #endregion
