@@ -1083,16 +1083,16 @@ namespace AldaRix.GameLogic
                             matIDsWithout1.Remove(secondIndex);
                             if (finalIDs.Count > 0)
                                 thirdIndex = finalIDs[Random.Range(0, finalIDs.Count)];
-                            else
+                            else if (matIDsWithout1.Count > 0)
                                 thirdIndex = matIDsWithout1[Random.Range(0, matIDsWithout1.Count)];
                         }
                         else
                         {
                             secondIndex = matIDsWithout1[Random.Range(0, matIDsWithout1.Count)];
                             matIDsWithout1.Remove(secondIndex);
-                            // Needs at least three distinct owned ids. With only two distinct ids
-                            // but three or more stacks, this picks from an empty list.
-                            thirdIndex = matIDsWithout1[Random.Range(0, matIDsWithout1.Count)];
+                            // With only two distinct owned ids the third slot stays at 0.
+                            if (matIDsWithout1.Count > 0)
+                                thirdIndex = matIDsWithout1[Random.Range(0, matIDsWithout1.Count)];
                         }
                     }
                     ids.Clear();
@@ -1102,7 +1102,7 @@ namespace AldaRix.GameLogic
                     // Rolls again only while the new trio holds exactly the previous ids, so a
                     // shake never repeats the last pick. With three or more distinct owned
                     // materials, a different trio always exists.
-                    if (oldIDs.Count != ids.Count || !oldIDs.All(ids.Contains))
+                    if (ownedMatIds.Count < 3 || oldIDs.Count != ids.Count || !oldIDs.All(ids.Contains))
                         reRandom = false;
                 }
                 m_mat1Id = ids[0];
@@ -1316,10 +1316,10 @@ namespace AldaRix.GameLogic
             for (int i = 0; i < childVOs.Count; ++i)
             {
                 childVO = childVOs[i];
-                // Matching compares only the sum of the three material ids, so any trio whose ids
-                // add up to the same total counts as this child recipe. An empty slot adds 0 to
-                // the sum.
-                if (childVO.MaterialItemID1 + childVO.MaterialItemID2 + childVO.MaterialItemID3 == m_mat1Id + m_mat2Id + m_mat3Id)
+                // Matching compares the three material ids in any order. An empty slot counts as
+                // id 0.
+                List<int> listChild = new List<int> { childVO.MaterialItemID1, childVO.MaterialItemID2, childVO.MaterialItemID3 };
+                if (listChild.Remove(m_mat1Id) && listChild.Remove(m_mat2Id) && listChild.Contains(m_mat3Id))
                 {
                     canActiveFormula = childVO.ID;
                     break;
