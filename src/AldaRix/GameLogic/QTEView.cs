@@ -187,7 +187,7 @@ namespace AldaRix.GameLogic
             {
                 OffQTE();
             }
-            else Refresh(listVO[0], f);
+            else if (duringQTE) Refresh(listVO[0], f);
             
         }
 
