@@ -292,7 +292,7 @@ namespace AldaRix.GameLogic
 
        /// <summary>
        /// Accepts a saved level ID in the same packing, e.g. 23005 sets attribute index 2 of column
-       /// 2 to level 5; IDs for another column or an attribute digit outside 1 to 3 are ignored.
+       /// 2 to level 5; IDs for another column or an attribute digit outside 1 to 4 are ignored.
        /// </summary>
        public void Init(int ZhuanJingID)
        {
@@ -300,9 +300,8 @@ namespace AldaRix.GameLogic
            if (ZhuanJingID / 10000 != Position)
                return;
            int tmep = (ZhuanJingID / 1000) % 10;
-           // Attribute digit 4 is rejected here although the column holds four attributes, so the
-           // fourth slot is never set from this method.
-           if (tmep <= 0 || tmep > 3)
+           // Attribute digits 1 to 4 map to the column's four attribute slots.
+           if (tmep <= 0 || tmep > 4)
                return;
            int level = ZhuanJingID % 1000;
            // Setting both levels equal marks the level as saved, so it cannot be lowered and does
