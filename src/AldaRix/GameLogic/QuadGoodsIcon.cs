@@ -372,6 +372,10 @@ namespace AldaRix.GameLogic
                 // fall through to the use-after countdown instead.
                 if (base.GoodEndTime.Year > 1900)
                 {
+                    if (this.mPnlCountDown == null)
+                    {
+                        return false;
+                    }
                     // The Endtime countdown is shown even when show is false. The flag only
                     // affects the use-after path below.
                     this.mPnlCountDown.Visibility = UIVisibility.HitTestInvisible;
