@@ -64,7 +64,7 @@ namespace AldaRix.GameLogic
 				{
 					// TitleLv is 1-based: level 3 lights StarList[2]. A level of 0 or above five
 					// skips the star.
-					if(this.StarList.Count >= vo.TitleLv && this.StarList[vo.TitleLv - 1] != null)
+					if(vo.TitleLv > 0 && this.StarList.Count >= vo.TitleLv && this.StarList[vo.TitleLv - 1] != null)
 					{
 						this.StarList[vo.TitleLv - 1].PlayUMGAnimationByName("ShengXing", 0f, 1, (int)EUMGSequencePlayMode.Forward, 1f, false);
 						
