@@ -442,7 +442,7 @@ namespace AldaRix.GameLogic
                     Touch touch4 = Input.GetTouch(mJoyStickTouchIndex);
                     Vector2 position = Input.WorldMousePosToScreen(touch4.position.x, touch4.position.y);
 
-                    if(touch4.phase == TouchPhase.Ended)
+                    if(touch4.phase == TouchPhase.Ended || touch4.phase == TouchPhase.Canceled)
                     {
                         Log($"TouchPhase.Ended   {mJoyStickTouchIndex}");
                         if (!TouchEnd)
