@@ -71,8 +71,14 @@ namespace AldaRix.GameLogic
                 }
                 else if (this.Obj_Model != null)
                 {
+                    if (this.roleSprite != null)
+                    {
+                        this.roleSprite.SkillMonsterObj = null;
+                        this.roleSprite.SkillMonsterAnimation = null;
+                    }
                     this.Obj_Model.Destroy();
                     this.Obj_Model = null;
+                    this.mAnimator = null;
                 }
             }
         }
