@@ -696,9 +696,9 @@ namespace AldaRix.GameLogic
                     mScrollBox_YeQian.SetVisibility(isMoreProperties);
                     mAttrbuttonButtonText.text = isMoreProperties ? Global.GetLang("STR_102102") : Global.GetLang("STR_102103");
                 };
-
-                mWidgetContent.AddChild(mPropertiesPrefabWidget);
             }
+
+            mWidgetContent.AddChild(mPropertiesPrefabWidget);
 
 
             // Re-applied on every load because the panel is reused and isMoreProperties may have
@@ -802,17 +802,16 @@ namespace AldaRix.GameLogic
             mWidgetContent.AddChild(mGuoShiPrefabWidget);
 
             ZhuanShengAddPointVO vo = GoodsManager.GetZhuanShengAddPointDataByLv(Global.Data.roleData.Level);
-            // Slot order is Strength, Dexterity, Intelligence, Constitution, but props below lists
-            // Strength, Constitution, Intelligence, Dexterity, so slots 1 and 3 pair the values of
-            // different attributes.
+            // Slot order is Strength, Dexterity, Intelligence, Constitution, and props below uses
+            // the same order.
             AddPoint = new int[4] { vo.Strength, vo.Dexterity, vo.Intelligence, vo.Constitution };
             strings = new string[4] { "StrengthFruit", "DexterityFruit", "IntelligenceFruit", "ConstitutionFruit" };
             props = new double[4]
             {
                 Global.GetCurrentRolePropOutGuoShi((int)PropsPage.ExtProps, (int)ExtProp.Strength),
-                Global.GetCurrentRolePropOutGuoShi((int)PropsPage.ExtProps, (int)ExtProp.Constitution),
-                Global.GetCurrentRolePropOutGuoShi((int)PropsPage.ExtProps, (int)ExtProp.Intelligence),
                 Global.GetCurrentRolePropOutGuoShi((int)PropsPage.ExtProps, (int)ExtProp.Dexterity),
+                Global.GetCurrentRolePropOutGuoShi((int)PropsPage.ExtProps, (int)ExtProp.Intelligence),
+                Global.GetCurrentRolePropOutGuoShi((int)PropsPage.ExtProps, (int)ExtProp.Constitution),
             };
 
             ShowBasicPropertyForGuoShi();
