@@ -31,8 +31,8 @@ namespace AldaRix.GameLogic
         public static OccupationVO m_occupationVO = new OccupationVO();
         public static int Sex = 0;
         /// <summary>
-        /// Resets all gaze state; occupationVO must not be null, since the angle limits read from
-        /// it in OnGazeDragHandle.
+        /// Resets all gaze state; with a null occupationVO the gaze stays at rest, since the angle
+        /// limits are read from it in OnGazeDragHandle.
         /// </summary>
         public static void OnEnableGaze(GameObject player, bool isForword = false, OccupationVO occupationVO = null, int sex = 0)
         {
@@ -102,7 +102,7 @@ namespace AldaRix.GameLogic
 
             PlayerObject = player;
 
-            if (player != null && Mathf.Abs(deltaZ) > 0.0001f)
+            if (player != null && m_occupationVO != null && Mathf.Abs(deltaZ) > 0.0001f)
             {
                 //跟随摄像机视角转角度
                 
