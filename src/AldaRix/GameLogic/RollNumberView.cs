@@ -55,6 +55,7 @@ namespace AldaRix.GameLogic
 
             mTargetNum = curNum;
             mOriginNum = curNum;
+            mCurNum = curNum;
             SetNumber(mOriginNum, NumType.Cur);
         }
 
