@@ -1062,9 +1062,9 @@ namespace AldaRix.GameLogic
 				num = roleData.BranchId;
 			}
 			SchoolupVO schoolupVO = null;
-			// The stage list always comes from the current role's occupation, not from the
-			// roleData passed in. Only BranchId is taken from roleData.
-			List<SchoolupVO> currentOccAllList = GetCurrentOccAllList();
+			// The stage list comes from the occupation of the roleData passed in, or from the
+			// current role's occupation when roleData is null. BranchId is taken from roleData.
+			List<SchoolupVO> currentOccAllList = GetOccAllList(roleData != null ? roleData.Occupation : -1);
 			if (currentOccAllList != null && currentOccAllList.Count > 0)
 			{
 				for (int i = 0; i < currentOccAllList.Count; i++)
