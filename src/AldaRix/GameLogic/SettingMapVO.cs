@@ -1376,9 +1376,8 @@ namespace AldaRix.GameLogic
         {
             get
             {
-                // The field is initialised to an empty list, so this null check never passes and
-                // GatePos is never parsed; the getter always returns the same empty list unless
-                // something assigns null to mGatePosg first.
+                // The field starts as null, so GatePos is parsed on the first access and the
+                // resulting list is cached for later calls.
                 if (this.mGatePosg == null)
                 {
                     this.mGatePosg = new List<Vector2>();
@@ -1407,10 +1406,10 @@ namespace AldaRix.GameLogic
         }
 
         /// <summary>
-        /// Starting this cache non-null means GatePosG skips its parse on every call; the parse
-        /// runs only after mGatePosg is set to null.
+        /// This cache starts as null, so GatePosG parses GatePos on its first call; the parse
+        /// runs again only after mGatePosg is set to null.
         /// </summary>
-        public List<Vector2> mGatePosg = new List<Vector2>();
+        public List<Vector2> mGatePosg = null;
         /// <summary>
         /// 组队专属
         /// </summary>
