@@ -51,9 +51,8 @@ namespace AldaRix.GameLogic
 
         public static void OpenDataUpdateModule()
         {
-            // Calls the lang-key tip method with no argument, unlike
-            // OpenCommonTipInfoViewByLangKey above.
-            HotfixManager.Instance.InvokeStatic("AldaRix.GameLogic.CommonTipInfoView", "OpenCommonTipInfoViewByLangKey");
+            // Opens the hotfix data update module.
+            HotfixManager.Instance.InvokeStatic("AldaRix.GameLogic.DataUpdateModule", "OpenDataUpdateModule");
         }
 
         #region  [AutoDonateModule]
