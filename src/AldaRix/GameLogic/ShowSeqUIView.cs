@@ -38,7 +38,7 @@ namespace AldaRix.GameLogic
             string content = (string)param.Param[1];
             if (this.mSpeakerText != null)
                 this.mSpeakerText.text = speaker;
-            this.mContentText.text = content;
+            this.mContentText.text = this.mSpeakerText != null ? content : speaker + " : " + content;
         }
     }
 }
