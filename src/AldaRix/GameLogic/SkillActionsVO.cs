@@ -473,7 +473,7 @@ namespace AldaRix.GameLogic
 		}
 
 		/// <summary>
-		/// Returns null when no actions exist for the computed key.
+		/// Returns null when no actions exist for the computed key or for the level 1 key.
 		/// </summary>
 		public static List<SkillActionsVO> GetSkillActionBySkillId(int skillID, Server.Data.SkillData skillData = null)
 		{
@@ -491,7 +491,8 @@ namespace AldaRix.GameLogic
             }
 
 			List<SkillActionsVO> actionList = null;
-			SkillActionMap.TryGetValue(masterID, out actionList);
+			if (!SkillActionMap.TryGetValue(masterID, out actionList))
+				SkillActionMap.TryGetValue(skillID * 1000 + 1, out actionList);
 
 			return actionList;
 		}
