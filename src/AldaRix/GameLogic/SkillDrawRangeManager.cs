@@ -73,7 +73,7 @@ namespace AldaRix.GameLogic
             // warning's end time, so no second decal is drawn.
             for (int i = ActDecalPlayersList.Count - 1; i >= 0; i--)
             {
-                if (ActDecalPlayersList[i].mSprite == targetSprite && ActDecalPlayersList[i].SkillId == skillId)
+                if (targetSprite != null && ActDecalPlayersList[i].mSprite == targetSprite && ActDecalPlayersList[i].SkillId == skillId)
                 {
                     //延长持续时间
                     ActDecalPlayersList[i].GMEndTime = ZalbeRia.Time.milliseconds + 1000 + magicInfo.ActionPlaySeconds;
