@@ -161,7 +161,7 @@ namespace AldaRix.GameLogic
                         {
                             if (GameInstance.Game.GameScene.PlayMode == GamePlayMode.FlyGame)
                             {
-                                GameInstance.Game.GameScene.ExternalSkillAttack(FlyGameSettings.CameraDistance, 3f, 3f, null, false);
+                                GameInstance.Game.GameScene.ExternalSkillAttack(this.mFlyGameMagic0, 3f, 3f, null, false);
                                 this.mNextAttackTime = Time.milliseconds + 100;
                             }
                             else
