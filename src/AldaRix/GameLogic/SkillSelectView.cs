@@ -593,7 +593,7 @@ namespace AldaRix.GameLogic
                     }
                     // The two slots then animate around each other, and the final positions are
                     // restored in RotateComplete.
-                    SetRotate(RightItemList[pos].MainPrefab, RightItemList[replacePos].MainPrefab);
+                    if (replacePos >= 0) SetRotate(RightItemList[pos].MainPrefab, RightItemList[replacePos].MainPrefab);
                 }
             
             }
