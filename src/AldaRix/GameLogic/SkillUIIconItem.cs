@@ -258,7 +258,7 @@ namespace AldaRix.GameLogic
                 TMText_Level.text = "0/" + actVo.MaxUpLevel;
                 TMText_Level.SetColor("DDEAF8");
             }
-            else
+            else if (actVo != null)
             {
                 TMText_Level.text = skillData.SkillLevel + "/" + actVo.MaxUpLevel;
                 TMText_Level.SetColor(skillData.SkillLevel >= actVo.MaxUpLevel ? UIConst.Color_EquipGreen : "DDEAF8");
