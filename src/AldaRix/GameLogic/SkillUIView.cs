@@ -3243,7 +3243,7 @@ namespace AldaRix.GameLogic
             for (int i = PropertyListShengJi.Count - 1; i >= lis.Count; i--)
             {
                 PropertyListShengJi.RemoveAt(i);
-                mBox_ZhuangJing.RemoveChildAt(i);
+                mBox_ShengJi.RemoveChildAt(i);
             }
 
             // With no current level, group 1 is used.
