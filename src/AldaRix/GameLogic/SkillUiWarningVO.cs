@@ -43,12 +43,11 @@ namespace AldaRix.GameLogic
         }
 
         /// <summary>
-        /// ReadWord is already translated, so this looks the translated text up a second time as if
-        /// it were a key.
+        /// Looks up the translated text for the ReadWord key.
         /// </summary>
         public string GetReadWord_Language()
         {
-            return MultiLangModule.GetLangConfig(ReadWord);
+            return MultiLangModule.GetLangConfig(m_ReadWord);
         }
     }
 }
