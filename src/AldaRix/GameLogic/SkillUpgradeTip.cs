@@ -65,15 +65,14 @@ namespace AldaRix.GameLogic
             RoleSkillIDsVO mVO = ConfigVO<RoleSkillIDsVO>.Instance.GetData(Global.Data.roleData.Occupation);
             // Rows follow the occupation's skill order, not the server list order, and each skill
             // fills at most one row.
-            for (int i = 0; i < mVO.SkillList.Length; i++)
+            for (int i = 0; i < mVO.SkillList.Length && Index < Prefab_Items.Length; i++)
             {
                 Int32 id = mVO.SkillList[i];
                 for (int j = 0; j < list.Count; j++)
                 {
                     if (list[j].SkillID == id)
                     {
-                        // Only five rows exist, so more than five matching skills would index past
-                        // the array.
+                        // Only five rows exist, so matching stops once all five rows are filled.
                         Prefab_Items[Index].SetVisibility(true);
 
                         TMImage Image_Skill_Icon = Prefab_Items[Index].GetWidgetByName("TMImage_Skill_Icon") as TMImage;
@@ -100,7 +99,7 @@ namespace AldaRix.GameLogic
             if (Branch > 0)
             {
                 int[] BranchSkillList = mVO.GetBranchSpecialList(Branch);
-                for (int i = 0; i < BranchSkillList.Length; i++)
+                for (int i = 0; i < BranchSkillList.Length && Index < Prefab_Items.Length; i++)
                 {
                     Int32 id = BranchSkillList[i];
                     for (int j = 0; j < list.Count; j++)
