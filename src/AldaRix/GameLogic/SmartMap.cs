@@ -74,13 +74,12 @@ namespace AldaRix.GameLogic
             
             changeParallelObj = HotfixManager.Instance.Instantiate("AldaRix.GameLogic.ParallelSceneShowWidget", mMainWindow) as HotfixObject;
 
-            // A tap opens the area map only when the current map's settings allow it; setMap is
-            // dereferenced with no null check, so a map code missing from the config would throw
-            // here.
+            // A tap opens the area map only when the current map's settings allow it; a map code
+            // missing from the config does nothing.
             m_Btn.OnClick = ()=>
             {
                 SettingMapVO setMap = FlatBufferVO<SettingMapVO>.Instance.GetData(Global.Data.roleData.MapCode);
-                if (!setMap.IsShowAreaMapG)
+                if (setMap == null || !setMap.IsShowAreaMapG)
                 {
                     return;
                 }
@@ -497,11 +496,12 @@ namespace AldaRix.GameLogic
             {
                 GRadarMapPoint.ReleaseGRadarMapPoint(p.Value);
             }
-            // In Reset, moving NPC icons are not released back to the shared pool, unlike in
+            // In Reset, moving NPC icons are released back to the shared pool, as in
             // ClearNPCPoints below.
             mStaticNPCs.Clear();
             foreach (var p in mMovableNPCs)
             {
+                GRadarMapPoint.ReleaseGRadarMapPoint(p.Value.pointUI);
                 SpritePointItem.PushSpritePointItem(p.Value);
             }
             mMovableNPCs.Clear();
@@ -927,9 +927,7 @@ namespace AldaRix.GameLogic
 
 			if (item.RoleTypeInited)
 			{
-				// A negative Enemy flag hides all roles, not only enemies, when the role type is
-				// first set up (see the check below); after that, only roles found to be enemies
-				// are hidden.
+				// A negative Enemy flag hides only roles found to be enemies.
 				if (item.IsEnemy && mShowFlags[(int)MapSmartType.Enemy] < 0)
 				{
 					mOtherRolePointPool.Add(ret);
@@ -947,7 +945,7 @@ namespace AldaRix.GameLogic
 			item.IsEnemy = Global.IsOpposition(Leader, tRole, false);
             item.IsAlly = Global.Data.roleData.ZMData.BHID > 0 && tRole.CurRoleData.ZMData.BHID == Global.Data.roleData.ZMData.BHID;	// 战盟
 
-			if (mShowFlags[(int)MapSmartType.Enemy] < 0)
+			if (item.IsEnemy && mShowFlags[(int)MapSmartType.Enemy] < 0)
 			{
 				mOtherRolePointPool.Add(ret);
 				return null;
