@@ -370,6 +370,9 @@ namespace AldaRix.GameLogic
 
 			// Each limit type shows its own badge, only when the level is met. The None type shows
 			// no badge.
+			mRiXianGou.SetVisibility(false);
+			mZhouXianGou.SetVisibility(false);
+			mZhongShenXianGou.SetVisibility(false);
 			switch (storeItemData.mLimitType)
 			{
 				case StoreLimitBuyType.Day:
@@ -431,6 +434,11 @@ namespace AldaRix.GameLogic
 
 				ShowPetShopState(storeItemData.goodsId);
 			}
+			else
+			{
+				CanvasPanel_PetBiaoQian.SetVisibility(false);
+				BuyButtonEnabled = true;
+			}
 
 			if (string.IsNullOrEmpty(storeItemData.DiscountShoweIcon))
 			{
@@ -456,7 +464,7 @@ namespace AldaRix.GameLogic
 			// set. Every other effect is hidden so earlier data does not stay visible.
 			foreach (KeyValuePair<int, Widget> Item in mPinZhiEffectDic)
 			{
-				if (Item.Key == goodVO.GoodsQuality)
+				if (goodVO != null && Item.Key == goodVO.GoodsQuality)
 				{
 					Item.Value.SetVisibility(storeItemData.mIsShowEffect);
 				}
@@ -478,7 +486,7 @@ namespace AldaRix.GameLogic
 
 			// The tile background comes from the quality row. If there is no row, the previous
 			// sprite stays.
-			DropColorVO vo = ConfigVO<DropColorVO>.Instance.GetData(goodVO.GoodsQuality);
+			DropColorVO vo = goodVO != null ? ConfigVO<DropColorVO>.Instance.GetData(goodVO.GoodsQuality) : null;
 			if (vo != null)
 			{
 				mItemBG.SetSpriteSync(vo.StoreImage);
@@ -753,6 +761,7 @@ namespace AldaRix.GameLogic
 			if (campVO != null && vo != null)
 			{
 				string text = string.Format(Global.GetLang("Store_PrestigeBuy"), campVO.Name, vo.StageName);
+				SetRequiredPrestigeText(text);
 			}
 			else
 			{
