@@ -131,9 +131,12 @@ namespace AldaRix.GameLogic
             {
                 List<BaseEffectDataVO> vos = EffectVOLogic.GetEffectGroup(mSavo.EffectID);
                 // If the effect group has no camshake entry, no timer is created and the cutscene
-                // never starts.
+                // starts at once.
                 if (vos == null)
+                {
+                    StartCGInternal();
                     return;
+                }
                 for (int i = 0; i < vos.Count; ++i)
                 {
                     if (vos[i].EffectType != "camshake")
@@ -160,8 +163,9 @@ namespace AldaRix.GameLogic
                     // waits 2000 ms.
                     mEffectEndTime = Global.GetCorrectLocalTime() + (long)vos[i].Duration * 1000;
                     ActEffectManager.Instance.PlayAct(mSavo.EffectID, 0, GameInstance.Game.GameScene.Leader, 0, ZalbeRia.Vector3.zero, ZalbeRia.Vector3.zero, ZalbeRia.Quaternion.identity);
-                    break;
+                    return;
                 }
+                StartCGInternal();
             }
         }
 
