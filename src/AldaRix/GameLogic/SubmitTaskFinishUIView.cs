@@ -291,6 +291,11 @@ namespace AldaRix.GameLogic
 
         public void OnClickSubmitBtn()
         {
+            if (taskVO == null || this.taskData == null)
+            {
+                runCloseLogic();
+                return;
+            }
             int nTaskNpcOrg = taskVO.DestNPC;
             long nTaskNpc = 2130706432L + nTaskNpcOrg;
             int nTaskID = this.taskData.TaskID;
@@ -351,7 +356,7 @@ namespace AldaRix.GameLogic
                         if (data != null && data.SourceNPC > 0 && afterTaskID == 0)
                         {
                             ZalbeRia.Debug.LogError("-点击--OnNPCRewardSubmit----1");
-                            GameInstance.Game.SpriteNewTask(2130706432L + taskVO.SourceNPC, nextTaskID);
+                            GameInstance.Game.SpriteNewTask(2130706432L + data.SourceNPC, nextTaskID);
                         }
                     }
                 }
