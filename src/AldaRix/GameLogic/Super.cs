@@ -841,7 +841,7 @@ namespace AldaRix.GameLogic
                 //STR_101446: "点卡余额不足"
                 Super.HintMainText(GLang.STR_101446, false);
                 //直接显示充值界面，需服务器增加GM“需求余额不足时直接发送充值界面”功能
-                long needBindMoney = moneyCost - hasAllMoney;
+                long needBindMoney = moneyCost - hasBindMoney;
                 Global.ShowMoneyWayView(MoneyTypes.BindJinBi, needBindMoney);
             }
             else if (hasBindMoney >= moneyCost)
@@ -2127,6 +2127,7 @@ namespace AldaRix.GameLogic
                     // is still reported as limited.
                     if (null != view)
                     {
+                        limitLoadMapDialogIsVisible = false;
                         return true;
                     }
                     // 日志统计
