@@ -313,7 +313,7 @@ namespace AldaRix.GameLogic
             {
                 progressBarBox.value = 0;
             }
-            else if (curBoxIndex == awardPoints.Length - 1)
+            else if (awardPoints != null && curBoxIndex == awardPoints.Length - 1)
             {
                 progressBarBox.value = 1;
             }
@@ -365,7 +365,7 @@ namespace AldaRix.GameLogic
             {
                 // A length mismatch is only logged; boxes past the end of awardPoints show a
                 // target of 0.
-                if (rankVOs.Count != awardPoints.Length)
+                if (awardPoints == null || rankVOs.Count != awardPoints.Length)
                 {
                     Debug.LogError("策划配置数组长度不一样 MilitaryRank有物品的length!=TaraTrialData.AwardPoints的length");
                 }
