@@ -2,6 +2,7 @@ namespace AldaRix.GameLogic
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using Mellalia.Xml;
     using ZalbeRia;
 
@@ -71,8 +72,8 @@ namespace AldaRix.GameLogic
                 // 3. A shorter value leaves both at 0.
                 if (strArray2.Length >= 2)
                 {
-                    this.BigRange = float.Parse(strArray2[0]);
-                    this.SmallRange = float.Parse(strArray2[1]);
+                    this.BigRange = float.Parse(strArray2[0], CultureInfo.InvariantCulture);
+                    this.SmallRange = float.Parse(strArray2[1], CultureInfo.InvariantCulture);
                 }
             }
             this.ExAction = xml.GetAttributeInt("ExtraAct", -1);
@@ -114,9 +115,9 @@ namespace AldaRix.GameLogic
             if (strArray.Length >= 5)
             {
                 this.EndMapCode = int.Parse(strArray[0]);
-                this.EndPosition.x = float.Parse(strArray[1]);
-                this.EndPosition.y = float.Parse(strArray[2]);
-                this.EndPosition.z = float.Parse(strArray[3]);
+                this.EndPosition.x = float.Parse(strArray[1], CultureInfo.InvariantCulture);
+                this.EndPosition.y = float.Parse(strArray[2], CultureInfo.InvariantCulture);
+                this.EndPosition.z = float.Parse(strArray[3], CultureInfo.InvariantCulture);
                 this.EndDirection = int.Parse(strArray[4]);
             }
         }
@@ -127,9 +128,9 @@ namespace AldaRix.GameLogic
             if (strArray.Length >= 5)
             {
                 this.StartMapCode = int.Parse(strArray[0]);
-                this.StartPosition.x = float.Parse(strArray[1]);
-                this.StartPosition.y = float.Parse(strArray[2]);
-                this.StartPosition.z = float.Parse(strArray[3]);
+                this.StartPosition.x = float.Parse(strArray[1], CultureInfo.InvariantCulture);
+                this.StartPosition.y = float.Parse(strArray[2], CultureInfo.InvariantCulture);
+                this.StartPosition.z = float.Parse(strArray[3], CultureInfo.InvariantCulture);
                 this.StartDirection = int.Parse(strArray[4]);
             }
         }
