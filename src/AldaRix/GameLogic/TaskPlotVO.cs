@@ -28,7 +28,7 @@ namespace AldaRix.GameLogic
 
         /// <summary>
         /// Splits on full-width '｝'. A segment of the form "npc,xtext" keeps the NPC ID before the
-        /// comma and skips one character after it. A segment with no comma takes the text after '｛'
+        /// comma and skips one character after it. A segment with no comma before '｛' takes the text after '｛'
         /// and parses the NPC from the prefix before it. With neither, NpcID is -1. Returns null
         /// for null or empty input.
         /// </summary>
@@ -44,7 +44,8 @@ namespace AldaRix.GameLogic
             {
                 TalkTextNode node = new TalkTextNode();
                 int index = strArray2[i].IndexOf(',');
-                if (index < 0)
+                int braceIndex = strArray2[i].IndexOf('｛');
+                if (index < 0 || (braceIndex >= 0 && braceIndex < index))
                 {
                     index = strArray2[i].IndexOf('｛');
                     if (index < 0)
