@@ -112,8 +112,8 @@ namespace AldaRix.GameLogic
 				return;
 			}
 
-            // This flag is set and then reset to false a few lines down, so after a scene switch
-            // config-driven state stays off and Taskliststandout is zero.
+            // This flag is reset a few lines down and set again from the config values read
+            // there.
             if (Taskliststandout>0)
             {
                 isOpenStateByConfig = true;
@@ -131,8 +131,16 @@ namespace AldaRix.GameLogic
             isOpenStateByConfig = false;
             IsMovingTime =0f;
             IsStandingTime = 0f;
-            Taskliststandout = 0;
-            TasklistFightRecover = 0;
+            Taskliststandout = UnifiedConfig.SpecialPara.GetIntData("Taskliststandout");
+            TasklistFightRecover = UnifiedConfig.SpecialPara.GetIntData("TasklistFightRecover");
+            if (TasklistFightRecover <= 0)
+            {
+                TasklistFightRecover = 5000;
+            }
+            if (Taskliststandout>0)
+            {
+                isOpenStateByConfig = true;
+            }
             mLeader = null;
             clickTaskTimerIsRun = false;
             // The running click timer is disposed so that it cannot fire into the reset state of
@@ -1248,8 +1256,7 @@ namespace AldaRix.GameLogic
             stopClickTaskTimer();
             clickTaskTimerIsRun = true;
             // The delay is TasklistFightRecover in milliseconds converted to seconds, e.g. 5000
-            // gives 5.0. After a scene switch the value is zeroed, so the timer fires with a zero
-            // delay until OnOpen reads the config again.
+            // gives 5.0. The value is read from config in OnOpen and again on each scene switch.
             autoFightClickTaskTimer = UIHelper.DelayInvoke((float)(TasklistFightRecover / 1000.0f), new EventHandler((object sender, EventArgs e) =>
             {
                 stopClickTaskTimer();
