@@ -2009,7 +2009,7 @@ namespace AldaRix.GameLogic
         {
             // A first choice of -1 marks "no branch choice". An empty choice list also means no
             // choice.
-            return TaskChoose.Length > 0 && TaskChoose[0] != -1;
+            return TaskChoose != null && TaskChoose.Length > 0 && TaskChoose[0] != -1;
         }
 
         // 是父任务, 就返回孩子节点的任务ID。
