@@ -311,7 +311,7 @@ namespace AldaRix.GameLogic
 			if (m_OccGoodsNum == null)
 			{
 				m_OccGoodsNum = new Dictionary<int, List<string>>();
-				string[] array = GoodsNum.Split(new char[]
+				string[] array = (GoodsNum ?? string.Empty).Split(new char[]
 				{
 					'|'
 				});
@@ -373,7 +373,7 @@ namespace AldaRix.GameLogic
 					{
 						continue;
 					}
-					string[] array = dataList[i].GoodsNum.Split(new char[]
+					string[] array = (dataList[i].GoodsNum ?? string.Empty).Split(new char[]
 					{
 						'|'
 					});
