@@ -58,8 +58,8 @@ namespace AldaRix.GameLogic
             foreach (KeyValuePair<int, TitleActivationVO> item in ConfigVO<TitleActivationVO>.Instance)
             {
                 TitleActivationVO vo = item.Value;
-                // Strictly greater, so a role exactly at UnlockLv does not yet count that slot.
-                if (tempRoleLv > vo.UnlockLv)
+                // Greater or equal, so a role exactly at UnlockLv already counts that slot.
+                if (tempRoleLv >= vo.UnlockLv)
                     tempLockTitleCount += 1;
             }
 
