@@ -195,6 +195,8 @@ namespace AldaRix.GameLogic
         }
         public void SetUIData(ToggleMessageBoxData data) {
             this.data = data;
+            showTimerBtnIndex = -1;
+            formatBtnStr = null;
             // If the arrays are missing, empty or of different lengths, nothing is shown and the
             // countdown is not started. The data is still kept.
             if (data == null || data.btnText == null || data.btnText.Length == 0 || data.btnEventType == null || data.btnText.Length != data.btnEventType.Length) return;
