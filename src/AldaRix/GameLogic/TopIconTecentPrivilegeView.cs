@@ -203,12 +203,9 @@ namespace AldaRix.GameLogic
 
             if (systemUIVO.SystemID == 217)
             {
-                // Entry 217 listens on RedDotId.TencentAiWan through a lambda. OnClose only
-                // removes registrations made under TipId, so this lambda stays registered.
-                RedDotModule.Instance.RegRedDotEvent(RedDotId.TencentAiWan, (int type, RedDotItem redDotItem) =>
-                {
-                    mHongDian_Image.SetVisibility(redDotItem.IsActive);
-                });
+                // Entry 217 listens on RedDotId.TencentAiWan. OnClose removes this
+                // registration as well.
+                RedDotModule.Instance.RegRedDotEvent(RedDotId.TencentAiWan, HandleRegRedDot);
             }
             else if (systemUIVO.TipId > 0) {
                 RedDotModule.Instance.RegRedDotEvent(systemUIVO.TipId, HandleRegRedDot);
@@ -322,6 +319,9 @@ namespace AldaRix.GameLogic
 
         public void OnClose() {
             if(systemUIVO != null) {
+                if (systemUIVO.SystemID == 217) {
+                    RedDotModule.Instance.UnRegRedDotItem(RedDotId.TencentAiWan, HandleRegRedDot);
+                }
                 if(systemUIVO.TipId > 0) {
                     RedDotModule.Instance.UnRegRedDotItem(systemUIVO.TipId, HandleRegRedDot);
                 }
