@@ -153,8 +153,8 @@ namespace AldaRix.GameLogic
         #region 请求
 
         /// <summary>
-        /// bCanUpgrade blocks repeat sends until the reply's delayed callback sets it back. On an
-        /// error reply it is never re-enabled.
+        /// bCanUpgrade blocks repeat sends until the reply sets it back. On an error reply, or with
+        /// the main window closed, it is re-enabled at once.
         /// </summary>
         public static void RequesrCMD_SPR_FIGHT_TITLE_UPGRADE(long RoleID, int nextTitleID)
         {
@@ -207,6 +207,10 @@ namespace AldaRix.GameLogic
                         }
                     });
                 }
+                else
+                {
+                    Instance.bCanUpgrade = true;
+                }
                 // Local state is updated even when the main window isn't open.
                 Global.Data.roleData.FightTitleID = Data.newTitleID;
                 UIEventCenter.Instance.Execute(EventType.RefreshTouXian);
@@ -216,6 +220,7 @@ namespace AldaRix.GameLogic
             else
             {
                 Global.ShowErrorCodeHint(TCPGameServerCmds.CMD_SPR_FIGHT_TITLE_UPGRADE, Data.errorCode);
+                Instance.bCanUpgrade = true;
             }
         }
 
