@@ -493,14 +493,14 @@ namespace AldaRix.GameLogic
                     Dictionary<int, BuffCooling> dictionary = enumerator.Current.Value;
                     using (Dictionary<int, BuffCooling>.Enumerator enumerator2 = dictionary.GetEnumerator())
                     {
-                        // Only the first buff in each role's map is advanced on each frame.
-                        if (enumerator2.MoveNext())
+                        // Every buff in each role's map is advanced on each frame.
+                        while (enumerator2.MoveNext())
                         {
                             BuffCooling cooling = enumerator2.Current.Value;
-                            // The full time elapsed since StartTick is subtracted on every frame,
-                            // and StartTick is never moved forward. So RemainTime falls faster
-                            // than real time after the first frame.
+                            // The time elapsed since StartTick is subtracted, and StartTick is then
+                            // moved forward to the current frame.
                             cooling.RemainTime -= ((float) (milliseconds - cooling.StartTick)) / 1000f;
+                            cooling.StartTick = milliseconds;
                             if (cooling.RemainTime <= 0f)
                             {
                                 BuffTimeOut item = new BuffTimeOut();
