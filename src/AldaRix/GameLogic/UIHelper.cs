@@ -610,7 +610,7 @@ namespace AldaRix.GameLogic
             ParseHexToByte(attr, 0, ref colorTemp.r);
             ParseHexToByte(attr, 2, ref colorTemp.g);
             ParseHexToByte(attr, 4, ref colorTemp.b);
-            if (attr.Length > 6)
+            if (attr.Length > 7)
                 ParseHexToByte(attr, 6, ref colorTemp.a);
             return colorTemp;
         }
@@ -699,7 +699,7 @@ namespace AldaRix.GameLogic
                     nextRefreshTime = BeginTime[j];
                     break;
                 }
-                else if (CurTime < BeginTime[j] && CurTime > BeginTime[j-1])
+                else if (CurTime < BeginTime[j] && CurTime >= BeginTime[j-1])
                 {
                     nextRefreshTime = BeginTime[j];
                     break;
