@@ -137,9 +137,9 @@ namespace AldaRix.GameLogic
 				int curIndex = 0;
 				int maxCount = 0;
 				int MaxIndex = -1;
-				// Starting at 1000 means an entrance is only picked as least crowded if its count
-				// is below 1000; if all four reach it, minIndex stays -1.
-				int minCount = 1000;
+				// Starting at the largest int means the least crowded entrance is always found,
+				// whatever its count.
+				int minCount = int.MaxValue;
 				int minIndex = -1;
 				for (int i =0 ; i < 4; i++) {
 					if(TMText_MyNum[i].tag > maxCount){
