@@ -33,7 +33,7 @@ namespace AldaRix.GameLogic
             TMButton_OK= mMainWindow.GetWidgetByName("TMButton_TiHuan") as TMButton;
             Canvas = mMainWindow.GetWidgetByName("Canvas") as CanvasPanel;
 
-            // If activity 19 is missing, the arrays stay empty and the OK handler throws on the
+            // If activity 19 is missing, the arrays stay empty and the OK handler skips the
             // null toggles.
             ActivityVO base_0 = ActivityVO.GeActivityVOById(19);
             if (base_0 != null)
@@ -93,7 +93,7 @@ namespace AldaRix.GameLogic
             {
                 for (int i = 0; i < Toggle_Time.Length; i++)
                 {
-                    if (Toggle_Time[i].isChecked)
+                    if (Toggle_Time[i] != null && Toggle_Time[i].isChecked)
                     {
                         // The server slot is 1-based, so toggle index 0 is sent as 1. With nothing
                         // checked, OK does nothing and the window stays open.
