@@ -505,10 +505,10 @@ namespace AldaRix.GameLogic
             }
 
             // Pads the list with placeholder entries until it holds at least four, so the view can
-            // read slots 0-3 without null checks. The pass starts at the current count, not at 0,
-            // and only checks IDs from that count upward. For example, infos with enterIDs {0, 2}
-            // gives i = 2 then 3; ID 2 is found and 3 is added, leaving 0, 2, 3 and no slot 1.
-            int i = rsp.infos.Count;
+            // read slots 0-3 without null checks. The pass checks IDs 0-3 and adds each missing
+            // one, then orders the list by enterID. For example, infos with enterIDs {0, 2}
+            // gets 1 and 3 added, leaving 0, 1, 2, 3.
+            int i = 0;
             while (i < 4)
             {
                 bool find = false;
@@ -533,6 +533,7 @@ namespace AldaRix.GameLogic
                 }
                 i++;
             }
+            rsp.infos.Sort((a, b) => a.enterID.CompareTo(b.enterID));
 
             UIEventCenter.Instance.Execute(EventType.UnderCityEnterInfo, rsp);
         }
