@@ -598,7 +598,8 @@ namespace AldaRix.GameLogic
                 mStage = UpdateGameStage.FastFollow;
             }
             else {
-                // The in-game download list is queued only on the non-waiting path. Filling
+                // The in-game download list is queued here on the non-waiting path, and when the
+                // pack completes on the waiting path. Filling
                 // CDNInGameResInfo has to happen before this point.
                 RemoteResourceManager.Instance.CreateBatchTask(TMCDNManager.CDNInGameResInfo);
 
@@ -724,8 +725,10 @@ namespace AldaRix.GameLogic
 
                     MountFastFollowPak();
 
-                    if (mStage == UpdateGameStage.FastFollow)
+                    if (mStage == UpdateGameStage.FastFollow) {
+                        RemoteResourceManager.Instance.CreateBatchTask(TMCDNManager.CDNInGameResInfo);
                         OnEnterPSOStage();
+                    }
                 }
             }
         }
