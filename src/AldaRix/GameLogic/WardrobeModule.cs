@@ -972,9 +972,8 @@ namespace AldaRix.GameLogic
                 }
 
                 int total = 0;
-                // The count uses CurrLevel, not data.wardrobeId, so the two must refer to the same
-                // wardrobe for the total to be right.
-                foreach (GoodsData gd in DicData[CurrLevel].DicGoods.Values)
+                // The count uses data.wardrobeId, the wardrobe the server reported storing into.
+                foreach (GoodsData gd in DicData[level].DicGoods.Values)
                 {
                     if (gd != null && gd.EquipSuitGroupID == newData.EquipSuitGroupID)
                         total++;
