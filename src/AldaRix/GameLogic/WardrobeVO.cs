@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Mellalia.Xml;
 using static AldaRix.GameFramework.Global;
 
@@ -81,7 +82,7 @@ namespace AldaRix.GameLogic
                         {
                             int occ = int.Parse(occAndAttrsDivBySex[0]);
                             int attr = int.Parse(occAndAttrsDivBySex[1]);
-                            float value = float.Parse(occAndAttrsDivBySex[2]);
+                            float value = float.Parse(occAndAttrsDivBySex[2], CultureInfo.InvariantCulture);
                             if (!AttrAngelLeft.ContainsKey(occ)
                                 || AttrAngelLeft[occ] == null)
                             {
@@ -101,7 +102,7 @@ namespace AldaRix.GameLogic
                         {
                             int occ = int.Parse(occAndAttrsDivBySex[0]);
                             int attr = int.Parse(occAndAttrsDivBySex[1]);
-                            float value = float.Parse(occAndAttrsDivBySex[2]);
+                            float value = float.Parse(occAndAttrsDivBySex[2], CultureInfo.InvariantCulture);
                             if (!AttrAngelRight.ContainsKey(occ)
                                 || AttrAngelRight[occ] == null)
                             {
