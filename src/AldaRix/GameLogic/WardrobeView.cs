@@ -684,7 +684,7 @@ namespace AldaRix.GameLogic
 
             if (IsAngelShowing)
             {
-                InitAngel(currLevelAngel, false);
+                InitAngel(currLevelAngel, true);
             }
             else
             {
@@ -1145,7 +1145,7 @@ namespace AldaRix.GameLogic
 
             // The completion handler instantiates mModelPath, set just above; it must be assigned
             // before this load finishes.
-            AssetManager.LoadAssetAsync(occData.EquipWardrobeModle, LoadRoleComplete);
+            AssetManager.LoadAssetAsync(mModelPath, LoadRoleComplete);
 
             StaticMeshComponent smc = standPosition.GetComponentByName<StaticMeshComponent>("Noraml");
             standPosition.GetComponentByName<StaticMeshComponent>("Noraml").SetVisible(!IsAngelShowing, true);
