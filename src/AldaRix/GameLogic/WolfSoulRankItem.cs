@@ -80,7 +80,7 @@ namespace AldaRix.GameLogic
             }
             mRankText.text = Global.ToString_Region(ItemId);
             // A missing or empty leader name shows as empty text.
-            string name = data.StrList != null && !string.IsNullOrEmpty(data.StrList[0]) ? data.StrList[0] : "";
+            string name = data.StrList != null && data.StrList.Count > 0 && !string.IsNullOrEmpty(data.StrList[0]) ? data.StrList[0] : "";
 
             mPaiHangVO = PaiHangModule.GetPaiHangVO(typeId);
 
