@@ -151,6 +151,7 @@ namespace AldaRix.GameLogic
             mBOSS_dead.Visibility = UIVisibility.Hidden;
             mBOSS_fight.Visibility = UIVisibility.Hidden;
             mBOSS_lock.Visibility = UIVisibility.HitTestInvisible;
+            mTMImage_BossIcon.color = Color.white;
             mText_MapLevel.text = Global.GetShowLevel(worldBossItemData.bossInfoConfigVO.MinLv);
             mText_MapLevel1.text = Global.GetShowLevel(worldBossItemData.bossInfoConfigVO.MinLv);
             mText_MapLevel2.text = Global.GetShowLevel(worldBossItemData.bossInfoConfigVO.MinLv);
@@ -164,8 +165,8 @@ namespace AldaRix.GameLogic
             mBOSS_fight.Visibility = UIVisibility.Hidden;
             mBOSS_lock.Visibility = UIVisibility.Hidden;
             m_RefreshTime = RefreshTime;
-            // A dark gray tint on the icon marks the boss as dead. Nothing in this class resets
-            // it.
+            // A dark gray tint on the icon marks the boss as dead. SetFight and SetLock set it
+            // back to white.
             mTMImage_BossIcon.color = new Color(0.164706f, 0.164706f, 0.164706f);
             // A dead boss always shows 0/3 remaining.
             mTMText_Num2.text = string.Format("{0}/{1}", 0, 3);
@@ -176,6 +177,7 @@ namespace AldaRix.GameLogic
             mBOSS_dead.Visibility = UIVisibility.Hidden;
             mBOSS_fight.Visibility = UIVisibility.HitTestInvisible;
             mBOSS_lock.Visibility = UIVisibility.Hidden;
+            mTMImage_BossIcon.color = Color.white;
             mTMText_Num.text = string.Format("{0}/{1}", 3 - KillNum, 3);
         }
 
