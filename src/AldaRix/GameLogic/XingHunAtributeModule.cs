@@ -358,8 +358,8 @@ namespace AldaRix.GameLogic
 		{
 			MsgXingMingRecycleRsp xhRecycleReq = DataHelperEx.BytesToObject<MsgXingMingRecycleRsp>( e.bytesData, 0, e.bytesData.Length );
 
-			// A reply that cannot be parsed still raises the divide event. A successful parse
-			// raises nothing here.
+			// A reply that cannot be parsed still raises the divide event. A successful reply
+			// raises it too.
 			if(xhRecycleReq == null)
 			{
 				Debug.LogError("收到分解消息返回 ");
@@ -373,6 +373,8 @@ namespace AldaRix.GameLogic
 				Global.ShowErrorCodeHint ( (TCPGameServerCmds.CMD_XINGMING_RECYCLE) , xhRecycleReq.errorCode);
 				return;
 			}
+
+			UIEventCenter.Instance.Execute( EventType.XHDivide);
 		}
 
 		[NetworkCallback( TCPGameServerCmds.CMD_XINGMING_WASH )]
