@@ -296,6 +296,7 @@ namespace AldaRix.GameLogic
         {
             mModule.DivideList.Clear();
             RefreshPanel();
+            RefreshDivideList();
         }
 
         protected override void OnClose()
