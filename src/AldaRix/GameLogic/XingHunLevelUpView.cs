@@ -69,6 +69,7 @@ namespace AldaRix.GameLogic
             mAutoLvUp = new GameFramework.DispatcherTimer("AutoLvUp");
             mAutoLvUp.IntervalSeconds = UnifiedConfig.SpecialPara.GetFloatData(SpecialParamsID.StarAutoLvlupCD);
             mAutoLvUp.Tick = AutoLvUpTick;
+            mAutoLvUp.Start();
 
             RegisterUIEvent(EventType.UpdateMoney, UpdateMoneyEvent);
             RegisterUIEvent(EventType.XHLevelUp, RefreshEvent);
