@@ -244,9 +244,9 @@ namespace AldaRix.GameLogic
                 case GoodsOwnerTypes.Bag:
                     mFenJieBtn.Visibility = UIVisibility.Visible;
                     mXiangQianBtn.Visibility = UIVisibility.Visible;
-                    // For bag items the list is collapsed as a whole, so the visible state set on
-                    // decompose and inlay does not show.
-                    mButtonList.Visibility = UIVisibility.Collapsed;
+                    // For bag items the list is shown, so the decompose and inlay buttons set
+                    // visible above appear.
+                    mButtonList.Visibility = UIVisibility.Visible;
                     // If an equipped star soul matches this bag item, a comparison tooltip opens
                     // beside this one.
                     GoodsData tGoodsDataInfo = XingMingManager.EquipSameXH(mData);
