@@ -136,6 +136,7 @@ namespace AldaRix.GameLogic
 				this.AddQualityEffect(data, slot, true);
 				tMImage.SetSprite(UIHelper.GetImageUrlByGoodID(data.GoodsID), false, true, 1f);
                 (slot.FindWidgetByName("UpImage") as TMImage).Visibility = ((!XingMingManager.IsShowUpImage(data, 8000)) ? UIVisibility.Hidden : UIVisibility.Visible);
+				(slot.FindWidgetByName("UnlockImage") as TMImage).Visibility = UIVisibility.Hidden;
 				this.AddSlotClick(slot, data, type, index);
 				break;
 			}
@@ -146,6 +147,7 @@ namespace AldaRix.GameLogic
 				this.AddQualityEffect(data, slot, false);
 				(slot.FindWidgetByName("XingHunImage") as TMImage).Visibility = UIVisibility.Hidden;
                 (slot.FindWidgetByName("UpImage") as TMImage).Visibility = ((!XingMingManager.IsEmptyShowUpImage(8000)) ? UIVisibility.Hidden : UIVisibility.Visible);
+				(slot.FindWidgetByName("UnlockImage") as TMImage).Visibility = UIVisibility.Hidden;
 				this.AddSlotClick(slot, data, type, index);
 				break;
 			}
