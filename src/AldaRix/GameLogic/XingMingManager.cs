@@ -398,8 +398,8 @@ namespace AldaRix.GameLogic
 
         /// <summary>
         /// True when some unequipped piece of the same StarType has higher combat power than data.
-        /// Any bag item without both goods and star-soul config logs an error and aborts with
-        /// false, even if a better piece comes later.
+        /// Bag items without both goods and star-soul config are skipped. A star-soul item missing
+        /// its star-soul config logs an error.
         /// </summary>
         public static bool IsHaveMaxZhanLiData(GoodsData data)
         {
@@ -411,8 +411,11 @@ namespace AldaRix.GameLogic
                 XingHunBasicVO vo = ConfigVO<XingHunBasicVO>.Instance.GetData(bag.GoodsID);
                 if ((goodVO == null) || (vo == null))
                 {
-                    Debug.LogError("Not Find XingHun GoodsID: " + bag.GoodsID, false, false);
-                    return false;
+                    if ((goodVO != null) && (goodVO.Categoriy == 0x44c))
+                    {
+                        Debug.LogError("Not Find XingHun GoodsID: " + bag.GoodsID, false, false);
+                    }
+                    continue;
                 }
                 if (((bag.Using < 1) && (goodVO.Categoriy == 0x44c)) && (vo.StarType == myStarType))
                 {
