@@ -99,6 +99,7 @@ namespace AldaRix.GameLogic
             {
 
                 PrefabWidget slot = mSlotList[i];
+                SetSelectStyle(slot, UIVisibility.Hidden);
                 // Slots at or above OpenSlotNum are drawn locked whatever data exists. Below it, a
                 // slot is empty when no equipped item has that BagIndex.
                 if (i < mModule.OpenSlotNum)
@@ -204,6 +205,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public void RefreshSlotEvent(EventObject obj)
         {
+            mModule.UsedGoodsDataList = XingMingManager.GetUsedXHList();
             bool isFind = false;
             for (int i = 0; i < mModule.OpenSlotNum; i++)
             {
@@ -368,9 +370,12 @@ namespace AldaRix.GameLogic
                 case SlotType.Empty:
                     slotBtn.OnClick = () =>
                     {
-                        // Clicking an empty slot forces the souls tab: it unhighlights the current
-                        // tab, highlights Tab1, sets tab 8001 and opens the soul bag.
+                        // Clicking an empty slot forces the souls tab: it closes another tab's
+                        // window, unhighlights the current tab, highlights Tab1, sets tab 8001 and
+                        // opens the soul bag.
                         mModule.OpenXingHunBag = true;
+                        if (mModule.CurSelectedTab != 8001)
+                            UIViewManager.Instance.CloseWindow((UIViewID)mModule.CurSelectedTab);
                         SetSelectStyle(mSlotList[mModule.SelectedIndex], UIVisibility.Hidden);
                         SetTabStyle(mMainWindow.GetWidgetByName("Tab" + (mModule.CurSelectedTab - 8000)) as PrefabWidget, UIVisibility.Hidden, UIVisibility.Visible);
                         SetTabStyle(mMainWindow.GetWidgetByName("Tab" + 1) as PrefabWidget, UIVisibility.Visible, UIVisibility.Hidden);
