@@ -476,7 +476,13 @@ namespace AldaRix.GameLogic
         protected override void OnClose()
         {
             base.OnClose();
-            StopHeart();
+            if (_Timer != null)
+            {
+                _Timer.Dispose();
+                _Timer.Tick = null;
+                _Timer = null;
+                jumpTimes = 0;
+            }
         }
 
         #endregion
@@ -486,7 +492,7 @@ namespace AldaRix.GameLogic
 
     /// <summary>
     /// Instructions view. It loops an intro animation and then shows the button that starts the
-    /// first round without a reset.
+    /// first round without a reset; the main view was already reset when it was opened.
     /// </summary>
     public class XunMa_ShuoMingView : UIView
     {
@@ -599,8 +605,8 @@ namespace AldaRix.GameLogic
                 {
 
                     #region 判断终端设备是否多点触控支持的数量
-                    // Indices up to 2 are read even when fewer touches exist. The surrounding
-                    // try/catch logs what GetTouch throws in that case.
+                    // Indices up to 2 are read even when fewer touches exist; a finger that is
+                    // not down reads as Canceled.
                     for (int i = 0; i < 3; i++)
                     {
 
