@@ -842,6 +842,7 @@ namespace AldaRix.GameLogic
                     float percent = (float)minMonsterLevel / (float)maxMonsterLevel;
                     SetMonsterProgressValueText(minMonsterLevel, maxMonsterLevel);
                     SetMonsterProgress(percent);
+                    SetOneKeyCommitButtonActive(Global.Data.roleData.Level >= this.m_ShowCommit);
 
                     //隐藏满级后的祝贺冲击文本
                     SetJiXianTextBlockActive(false);
