@@ -347,10 +347,12 @@ namespace AldaRix.GameLogic
             if(YueLiEntranceModule.IsPreviewScene)
             {
                 int[] displayYueLiMapCodes = UnifiedConfig.SpecialPara.GetIntArrData("PreviewSceneDisplayYueLiMapCodes");
-                for (int i = 0; i < displayYueLiMapCodes.Length; i++)
+                for (int i = 0; i < knowledgeLabelList.Count; i++)
                 {
-                    // In preview, the count of configured map codes limits how many chapters, in
-                    // ID order, are considered.
+                    // In preview, only the chapters whose map is one of the configured map codes
+                    // are considered, in ID order.
+                    if (Array.IndexOf(displayYueLiMapCodes, knowledgeLabelList[i].MapID) < 0)
+                        continue;
                     SettingMapVO settingMapVO = FlatBufferVO<SettingMapVO>.Instance.GetData(knowledgeLabelList[i].MapID);
                     if (settingMapVO != null)
                     {
@@ -1836,7 +1838,7 @@ namespace AldaRix.GameLogic
                 MonsterKnowledgeVO monsterKnowledgeVO = monsterKeyValuePair.Value;
                 if (monsterKnowledgeVO != null && monsterKnowledgeVO.Label == label)
                 {
-                    hasAttribute = !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility1) || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility2) || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility3) || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility4) || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility5);
+                    hasAttribute = hasAttribute || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility1) || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility2) || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility3) || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility4) || !string.IsNullOrEmpty(monsterKnowledgeVO.LevelAbility5);
                 }
             }
             return hasAttribute;
