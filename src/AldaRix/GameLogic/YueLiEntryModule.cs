@@ -112,6 +112,7 @@ namespace AldaRix.GameLogic
             UIEventCenter.Instance.UnRegisterObserver(EventType.LevelUp, OnLevelUp);
 
             UIEventCenter.Instance.UnRegisterObserver(EventType.RefreshYueLiRedDotCaculate, DetectedRedDot);
+            UIEventCenter.Instance.UnRegisterObserver(EventType.ON_FUBEN_EXIT_WINDOW_CLOSED, OpenMx);
 
             mEntryData.Reset();
         }
@@ -282,6 +283,7 @@ namespace AldaRix.GameLogic
         }
         public void OpenMx(EventObject obj)
         {
+            UIEventCenter.Instance.UnRegisterObserver(EventType.ON_FUBEN_EXIT_WINDOW_CLOSED, OpenMx);
             // Opening the calendar always pauses auto path-finding because the two windows
             // conflict.
             TaskModule.StartSafePauseAutoFindRoad();//这里只要打开月历，总停止这个功能了，因为两个窗口会冲突
