@@ -355,9 +355,12 @@ namespace AldaRix.GameLogic
         /// <summary> 设置红点 </summary>
 	    public void SetRedDotActive(bool active)
         {
-            // This is the only setter with no null check. If the prefab has no TMTextBlock named
-            // "CanvasPanel_CommitRedPoint1", calling it throws a NullReferenceException.
-            mRedDotPanel.SetVisibility(active, false, false);
+            // If the prefab has no CanvasPanel named "CanvasPanel_CommitRedPoint1", this does
+            // nothing.
+            if (mRedDotPanel != null)
+            {
+                mRedDotPanel.SetVisibility(active, false, false);
+            }
         }
 
         /// <summary> 设置选择 </summary>
