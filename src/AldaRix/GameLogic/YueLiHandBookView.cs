@@ -490,9 +490,10 @@ namespace AldaRix.GameLogic
 
         public void OnSelectedMapTabChanged(int tabIndex)
         {
-            // tabIndex is the index passed to SetData, which comes from knowledgeLabelList; it
-            // matches the position in mMapTabItems only while every earlier label is unlocked.
-            YueLiMapTabItem mapTabItem = mMapTabItems[tabIndex];
+            // tabIndex is the index passed to SetData, which comes from knowledgeLabelList, so the
+            // tab is looked up by its label rather than by position in mMapTabItems.
+            KnowledgeLabelVO selectedLabel = mEntryData.knowledgeLabelList[tabIndex];
+            YueLiMapTabItem mapTabItem = mMapTabItems.Find(item => item.LabelVO.ID == selectedLabel.ID);
 
             // Clicking the tab that is already current does nothing, which avoids rebuilding the
             // model and list.
@@ -2040,6 +2041,7 @@ namespace AldaRix.GameLogic
             if (mLeftItemListView != null)
             {
                 // Only data is added here; rows are built later through OnGenerateLeftItemEntry.
+                mLeftItemListView.ClearItems();
                 mLeftItemListView.AddItemData(count);
             }
         }
