@@ -387,11 +387,11 @@ namespace AldaRix.GameLogic
 						if (tempVO != null)
 						{
 							List<ZMSkillUpgradeVO> skillList = StoreVOBySkillID[skillID];
-							// The affordability test runs over every row of this skill, not only
-							// the next level. Any row the role meets is enough to return true.
+							// The affordability test runs only on the next level's row. Meeting
+							// that row is enough to return true.
 							ZMSkillUpgradeVO vo = skillList.Find(delegate(ZMSkillUpgradeVO tVo)
 							{
-								if (Global.Data.roleData.Level >= tVo.NeedRoleLv)
+								if (tVo == tempVO && Global.Data.roleData.Level >= tVo.NeedRoleLv)
 								{
 									if (Global.GetMoneyByType(MoneyTypes.BangGong) >= tVo.LevelUpMoney)
 									{
