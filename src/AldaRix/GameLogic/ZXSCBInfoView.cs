@@ -29,6 +29,7 @@ namespace AldaRix.GameLogic
             mUnselectedText = mainWidget.GetWidgetByName("_NameTextBlock1") as TextBlock;
             mUnselectedText.text = Global.GetLang(XSCBEntranceView.RankTitleText[tabIndex]);
             mButton = mainWidget.GetWidgetByName("_SubTabButton") as TMButton;
+            mButton.OnClick = () => { SetSelected(true); if (onTabSelected != null) onTabSelected(mIndex); };
         }
 
         public void SetSelected(bool selected)
@@ -284,9 +285,8 @@ namespace AldaRix.GameLogic
             for (int i = 0; i < 2; ++i)
             {
                 PrefabWidget temp = mMainWindow.GetWidgetByName("XueSeTabItem" + i) as PrefabWidget;
-                // No selection callback is passed, so clicking a tab does not call OnChangeRankTab
-                // from here.
-                mRankTabs[i] = new XSCBRankTabItem(temp, i, null);
+                // Clicking a tab marks it selected and calls OnChangeRankTab with its index.
+                mRankTabs[i] = new XSCBRankTabItem(temp, i, OnChangeRankTab);
                 mRankTabs[i].SetSelected(i == 1);
             }
             mRankAwardPanel = mMainWindow.GetWidgetByName("CanvasPanel_PMJL") as CanvasPanel;
@@ -585,6 +585,7 @@ namespace AldaRix.GameLogic
             {
                 mShowAwardType = mSelectedTab;
                 mRankAwardPanel.SetVisibility(true, false, false);
+                mRankAwardListView.ClearItems();
                 mRankAwardListView.AddItemData(mShowAwardType == 0 ? mPersonAwardCount : mBHAwardCount);
             }
 
