@@ -242,13 +242,13 @@ namespace AldaRix.GameLogic
 
             public static void RemoveAllMonster()
             {
-                // Monster sprites are destroyed and dropped from MonsterDict only. Their entries
-                // stay in ObjectDict until Remove or Clear.
+                // Monster sprites are destroyed and dropped from both MonsterDict and ObjectDict.
                 Dictionary<int, NpcSprite>.Enumerator enumerator = MonsterDict.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
                     enumerator.Current.Value.SetRobberHeadShow(false);
                     enumerator.Current.Value.Destroy();
+                    ObjectDict.Remove(enumerator.Current.Key);
                 }
                 MonsterDict.Clear();
             }
@@ -702,6 +702,8 @@ namespace AldaRix.GameLogic
             npc.Direction = angle;
             npc.Coordinate = pos;
 
+            if (ActivityObjManager.ObjectDict.ContainsKey(npcID))
+                return;
             ActivityObjManager.Add(npcID, npc);
 
             npc.Start();
