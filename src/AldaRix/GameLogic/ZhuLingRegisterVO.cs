@@ -129,8 +129,11 @@ namespace AldaRix.GameLogic
 			if(gd == null) return 0;
 			//获取基础战力和基础属性战力
 			ZhuLingRegisterVO vo = GetVOByGoodsID(gd.GoodsID);
-			zhanLi += vo.ZhanLi;
-			zhanLi += vo.BaseZhanLi;
+			if (vo != null)
+			{
+				zhanLi += vo.ZhanLi;
+				zhanLi += vo.BaseZhanLi;
+			}
 			//获取卓越属性战力  暂时取消掉属性栏目
 			if (gd.ExcellenceDic != null)
 			{
