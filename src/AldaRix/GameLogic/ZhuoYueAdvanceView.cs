@@ -867,7 +867,7 @@ namespace AldaRix.GameLogic
 
                                 Dictionary<int, AttributeDataForUIShow> mRightAttributeDic = null;
                                 Dictionary<int, AttributeDataForUIShow> mRefineAttributeDic = null;
-                                EquipUpgradeVO nextEquipUpgradeVO = ConfigVO<EquipUpgradeVO>.Instance.GetData(equipUpgradeVO.NextStar);
+                                EquipUpgradeVO nextEquipUpgradeVO = equipUpgradeVO != null ? ConfigVO<EquipUpgradeVO>.Instance.GetData(equipUpgradeVO.NextStar) : null;
                                 int equipNextStar = 0;
                                 if (nextEquipUpgradeVO != null)
                                     equipNextStar = nextEquipUpgradeVO.Star;
@@ -886,7 +886,7 @@ namespace AldaRix.GameLogic
 
                                 // Rising star previews the row for the computed target star.
                                 // Advancing keeps the NextStar row.
-                                if (!equipUpgradeVO.IsJinJie)
+                                if (equipUpgradeVO != null && !equipUpgradeVO.IsJinJie)
                                 {
                                     nextEquipUpgradeVO = EquipUpgradeVO.GetVOBySuitId(goodVO.NewSuitID, equipNextStar);
                                 }
@@ -908,7 +908,7 @@ namespace AldaRix.GameLogic
                                     mRefineAttributeDic = UtilityFunctions.GetAttributeDataForDic(mRightAttributeList, "");
                                 }
 
-                                isAdvance = equipUpgradeVO.IsJinJie;
+                                isAdvance = equipUpgradeVO != null && equipUpgradeVO.IsJinJie;
                                 // The refine-first option appears only for rising star, only when
                                 // the feature is open, and never on the bag tab.
                                 mRefine_Canvas.SetVisibility(((!isAdvance)
@@ -1345,9 +1345,9 @@ namespace AldaRix.GameLogic
             GoodVO mGood = FlatBufferVO<GoodVO>.Instance.GetData(mAdvanceData.mainGoodsData.GoodsID);
             if (mGood != null)
             {
-                // The level limit is looked up by Forge_level, while elsewhere in this file the
+                // The level limit is looked up by Forge_Star, as elsewhere in this file the
                 // star row is found by Forge_Star.
-                EquipUpgradeVO mEquip = EquipUpgradeVO.GetVOBySuitId(mGood.NewSuitID, mAdvanceData.mainGoodsData.Forge_level);
+                EquipUpgradeVO mEquip = EquipUpgradeVO.GetVOBySuitId(mGood.NewSuitID, mAdvanceData.mainGoodsData.Forge_Star);
                 if (mEquip != null)
                 {
                     if (Global.Data.roleData.Level < mEquip.LvLimit)
@@ -2939,6 +2939,7 @@ namespace AldaRix.GameLogic
                     {
                         MessageBoxView.ShowMessageBox(Global.GetLang("EquipJinJie_Text108"), Global.GetLang("STR_101243"), (messageBoxView) =>
                         {
+                            mCanChangeEquipSelected = true;
                             messageBoxView.CloseWindow();
                         }, Global.GetLang("STR_101244"), (messageBoxView) =>
                         {
@@ -2946,6 +2947,7 @@ namespace AldaRix.GameLogic
                             {
                                 MessageBoxView.ShowMessageBox(mRemindString, Global.GetLang("STR_101243"), (messageBoxView1) =>
                                 {
+                                    mCanChangeEquipSelected = true;
                                     messageBoxView1.CloseWindow();
                                 }, Global.GetLang("STR_101244"), (messageBoxView1) =>
                                 {
@@ -2967,6 +2969,7 @@ namespace AldaRix.GameLogic
                         {
                             MessageBoxView.ShowMessageBox(mRemindString, Global.GetLang("STR_101243"), (messageBoxView) =>
                             {
+                                mCanChangeEquipSelected = true;
                                 messageBoxView.CloseWindow();
                             }, Global.GetLang("STR_101244"), (messageBoxView) =>
                             {
@@ -2980,7 +2983,7 @@ namespace AldaRix.GameLogic
                         }
                     }
                     // Set at once, even while a confirm dialog is still open; cancelling a dialog
-                    // does not clear it here.
+                    // clears it again.
                     mCanChangeEquipSelected = false;
                 }
             }
@@ -3649,8 +3652,9 @@ namespace AldaRix.GameLogic
                             }
                             if (AdvanceModule.ForgeSelectedGoodsData != null)
                             {
-                                if (AdvanceModule.IsShowRefineIcon(AdvanceModule.ForgeSelectedGoodsData, m_SelectedStarMaterialIcon[0].GoodsDataObject))
+                                if (mBuyGoodsData != null && m_SelectedStarMaterialIcon.Count > 0 && AdvanceModule.IsShowRefineIcon(AdvanceModule.ForgeSelectedGoodsData, mBuyGoodsData))
                                 {
+                                    AddSelectRisingStarMaterial(mBuyGoodsData);
                                     ExecuteRefine();
                                     return;
                                 }
