@@ -864,10 +864,10 @@ namespace AldaRix.GameLogic
         public override void Clear()
         {
             DisableEntity();
-            // The horse copy is removed on every finish, whatever the FinishedState.
-            RemoveNpc(m_vo.HorseNpcID);
             if ( m_vo != null )
             {
+                // The horse copy is removed on every finish, whatever the FinishedState.
+                RemoveNpc(m_vo.HorseNpcID);
                 if (m_vo.FinishedState == (Int32)TG_FINISHED_STATE.RECOVERY_NPC)
                 {
                     ShowOriginalNPC();
@@ -909,8 +909,8 @@ namespace AldaRix.GameLogic
 
             if (m_npc != null && m_vo != null)
             {
-                // m_bStartAction is never set to true here, so the target is reassigned every
-                // frame and the finish check below is not reached.
+                // The target is assigned once, then m_bStartAction is set so the finish check
+                // runs on later frames.
                 if (m_bStartAction == true)
                 {
                     if (m_npc.CurYawAngle == m_npc.TargetYAngle)
@@ -923,6 +923,7 @@ namespace AldaRix.GameLogic
                 if (m_bStartAction == false)
                 {
                     m_npc.TargetYAngle = m_vo.EndDirection;
+                    m_bStartAction = true;
                 }
             }
         }
