@@ -737,7 +737,7 @@ namespace AldaRix.SDKManagement
                         return true;
 
                     SDKBaseResult wakeUpResult = ZalbeRia.SDKInterface.Instance.WakeUpResult;
-                    string extraJson = wakeUpResult.extraJson;
+                    string extraJson = wakeUpResult != null ? wakeUpResult.extraJson : null;
                     if (String.IsNullOrEmpty(extraJson))
                         return false;
 
@@ -807,7 +807,7 @@ namespace AldaRix.SDKManagement
                         return true;
 
                     SDKBaseResult wakeUpResult = ZalbeRia.SDKInterface.Instance.WakeUpResult;
-                    string extraJson = wakeUpResult.extraJson;
+                    string extraJson = wakeUpResult != null ? wakeUpResult.extraJson : null;
                     if (String.IsNullOrEmpty(extraJson))
                         return false;
 
