@@ -186,9 +186,11 @@ namespace AldaRix.SDKManagement
                 else
                 {
                     string str = System.Text.Encoding.UTF8.GetString(bytes);
-                    // LitJson can throw on malformed text rather than return null, so only a null
-                    // result is handled here.
-                    ServerGetOrderData responsePara = LitJson.JsonMapper.ToObject<ServerGetOrderData>(str);
+                    // LitJson can throw on malformed text rather than return null, so a throw is
+                    // treated the same as a null result.
+                    ServerGetOrderData responsePara = null;
+                    try { responsePara = LitJson.JsonMapper.ToObject<ServerGetOrderData>(str); }
+                    catch (Exception e) { Debug.LogError("MidasPayTransaction platform request respond parse exception " + e.Message); }
                     
                     if (responsePara == null)
                     {
