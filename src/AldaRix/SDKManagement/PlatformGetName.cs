@@ -114,6 +114,12 @@ namespace AldaRix.SDKManagement
             if (bytesData == null)
             {
                 Debug.LogError("GopenId请求OpenId 失败", true);
+                if (mCreateRoleName != null)
+                {
+                    var failCallBack = mCreateRoleName;
+                    mCreateRoleName = null;
+                    failCallBack(string.Empty);
+                }
                 return;
             }
 
