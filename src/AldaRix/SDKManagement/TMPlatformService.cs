@@ -183,6 +183,16 @@ namespace AldaRix.SDKManagement
                 long tick = (Time.ticksSinceStartup - startTick) / 10000;
                 if (tick >= TMRecmRequestInterval)
                 {
+                    if (mIsWaitForUserServerList)
+                    {
+                        mRespondArgs.errorCode = -1;
+                        mRespondArgs.reason = "timeout";
+                    }
+                    else if (mIsWaitForAllServerList)
+                    {
+                        mRespondArgs.errorCode = -3;
+                        mRespondArgs.reason = "timeout";
+                    }
                     // The wait flags are cleared first so a late reply from any request is dropped
                     // by the guard at the top of its handler instead of being merged after the
                     // session has finished.
