@@ -63,14 +63,12 @@ namespace AldaRix.SceneNav3D
             float originHegiit = newPos.z;
             float newHeight = originHegiit + boddyHeight + (isFlying ? FlyAnimtionHeight : 0);
             Point newGrid = WorldPos2Tile(newPos);
-            int outIndex = newGrid.Y * mXTileCount + newGrid.X;
-            // The table is read before the bounds test below, so a tile outside the grid can still
-            // index past the array.
-            int outStarId = mGridHeightIndexBuffer[outIndex];
-            int outCount = mGridHeightIndexBuffer[outIndex + 1] - outStarId;
-            float outLayerHeight = mHeightBuffer[outStarId];
-
             bool isOut = newGrid.X >= mXTileCount || newGrid.X < 0 || newGrid.Y >= mYTileCount || newGrid.Y < 0;
+            int outIndex = newGrid.Y * mXTileCount + newGrid.X;
+            // The table is only read for a tile inside the grid.
+            int outStarId = isOut ? 0 : mGridHeightIndexBuffer[outIndex];
+            int outCount = isOut ? 0 : mGridHeightIndexBuffer[outIndex + 1] - outStarId;
+            float outLayerHeight = isOut ? 0 : mHeightBuffer[outStarId];
             // Staying in the same tile well above ground only adjusts height against ceilings; the
             // later steps still run.
             if (!isOut && newGrid == lastGrid && newPos.z > outLayerHeight + GroundThreshold + 200)
