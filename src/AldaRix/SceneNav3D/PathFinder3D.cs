@@ -468,8 +468,8 @@ namespace AldaRix.SceneNav3D
                             break;
                         }
                         nodeIndex = depth - 1;
-                        lowerBound = regions[nodes[nodeIndex].regionIndexOffset + regionIndex - 1];
-                        upperBound = regions[nodes[nodeIndex].regionIndexOffset + regionIndex];
+                        lowerBound = regions[nodes[nodeIndex].regionIndexOffset + nodes[nodeIndex].usedRegionIndex - 1];
+                        upperBound = regions[nodes[nodeIndex].regionIndexOffset + nodes[nodeIndex].usedRegionIndex];
                     }
                 }
                 endCm.x = nodes[topContinueRegionIndex].coordX;
@@ -513,7 +513,7 @@ namespace AldaRix.SceneNav3D
                             int backY = nodes[back].coordY;
                             int backClamped = (backHeight > backMax) ? backMax : backMin;
                             this.mFlyPathNodes.Insert(insertIndex, new Vector3((float) -backX, (float) backY, (float) backClamped));
-                            backSlope = ((float) clampedHeight - anchor.z) / ((alongX ? (backX - anchor.x) : (backY - anchor.y)));
+                            backSlope = ((float) backClamped - anchor.z) / ((alongX ? (backX - anchor.x) : (backY - anchor.y)));
                         }
                     }
                     this.mFlyPathNodes.Add(new Vector3((float) -coordX, (float) coordY, (float) clampedHeight));
