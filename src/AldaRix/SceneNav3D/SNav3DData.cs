@@ -47,9 +47,11 @@ namespace AldaRix.SceneNav3D
         {
             if (Data == null)
                 Data = new Vector3[1024];
+            else if (Count == Data.Length)
+                Array.Resize(ref Data, Data.Length + 1024);
 
-            // The array grows by 1024 as soon as it becomes full, so there is always one free slot
-            // before the next write.
+            // The array grows by 1024 when it is full, both before and after a write, so the write
+            // always has a free slot.
             Data[Count++] = path;
             if (Count == Data.Length)
             {
