@@ -160,7 +160,7 @@ public static class FlyConst
                 ListAllOccSprintAddSpeed[j].Add(new int[3] {      
                     xml.GetIntData(string.Format("sprintSpeed{0}_A_{1}", i, occStr)),       //sprintSpeed1_A_PL
                     xml.GetIntData("RideforwardSpeed{0}_A".XFormat(i)),
-                    xml.GetIntData("YTLDS_forwardSpeed".XFormat(i))
+                    xml.GetIntData("YTLDS_forwardSpeed{0}_A".XFormat(i))
                 });
 
                 ListAllOccSprintPauseSpeed[j].Add(new int[3] {      
