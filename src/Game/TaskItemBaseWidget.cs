@@ -573,7 +573,7 @@ using PELLAREX;
                 if (taskRewardShowData != null && icon != null)
                 {
                     // ItemID is a single id, or a list of "goodsId,occupation" pairs joined by
-                    // '|'. Exactly two '|'-separated entries set no GoodsID.
+                    // '|'.
                     var goods = new Server.Data.GoodsData() { nIdentified = 1 };
 
                     var ItemIdStrArray = taskRewardShowData.ItemID.Split('|');
@@ -581,7 +581,7 @@ using PELLAREX;
                     {
                         goods.GoodsID = LibExt.SafeToInt32(ItemIdStrArray[0], 0);
                     }
-                    else if (ItemIdStrArray.Length > 2)
+                    else if (ItemIdStrArray.Length > 1)
                     {
                         var roleOccupation = AldaRix.GameFramework.Global.Data.roleData.Occupation;
                         var roleOccupationId = AldaRix.GameFramework.Global.Data.roleData.OccupationID;
