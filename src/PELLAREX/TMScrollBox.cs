@@ -136,10 +136,10 @@ namespace PELLAREX
 
 
         /// <summary>
-        /// Native callback. It takes a ScrollBox parameter and reads OnScroll from it; a null box
+        /// Native callback. It takes a TMScrollBox parameter and reads OnScroll from it; a null box
         /// is ignored.
         /// </summary>
-        private static void OnTMScrollCallback(ScrollBox scrollBox, float currentOffset)
+        private static void OnTMScrollCallback(TMScrollBox scrollBox, float currentOffset)
         {
 
 
