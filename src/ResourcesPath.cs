@@ -31,7 +31,7 @@ public static class ResourcesPath{
 	public static readonly string WritePath = dataPath+"/"+PlatformKey+"/";//写地址	
 	
 	//本地资源文件夹路径
-	public static readonly string LocalBasePath = "file://" + streamingAssetsPath +"/"+PlatformKey+"/";
+	public static readonly string LocalBasePath = (streamingAssetsPath.Contains("://") ? "" : "file://") + streamingAssetsPath +"/"+PlatformKey+"/";
 	public static readonly string LocalDataPath = LocalBasePath+PlatformKey+".bm";
 	//临时数据
 	public static readonly string LocalTempPath = "file://" + WritePath;
