@@ -201,6 +201,9 @@ namespace Server.Data
             clonedData.LegionIndex = this.LegionIndex;
             clonedData.LegionPosition = this.LegionPosition;
             clonedData.MessageShowType = this.MessageShowType;
+            clonedData.BHID = this.BHID;
+            clonedData.BHZhiWu = this.BHZhiWu;
+            clonedData.BHHuoYueLv = this.BHHuoYueLv;
 
             // 20150421. 添加v3聊天协议
             clonedData.SourceLanguage = this.SourceLanguage;
