@@ -737,9 +737,8 @@ namespace Server.Data
         public List<string> SkinGainTimes = new List<string>();
 
         /// <summary>
-        /// SkinIDs is assigned by reference, so the clone and the source share one list and skin
-        /// changes on either show in both. SkinGainTimes is not copied and starts empty in the
-        /// clone.
+        /// SkinIDs and SkinGainTimes are copied into new lists, so skin changes on the clone do not
+        /// show in the source.
         /// </summary>
         public MountsDataV2 Clone() {
             MountsDataV2 rsp = new MountsDataV2();
@@ -750,7 +749,8 @@ namespace Server.Data
             rsp.StarExp = StarExp;
             rsp.FailedNum = FailedNum;
             rsp.UsingSkinID = UsingSkinID;
-            rsp.SkinIDs= SkinIDs;
+            rsp.SkinIDs= SkinIDs == null ? null : new List<int>(SkinIDs);
+            rsp.SkinGainTimes = SkinGainTimes == null ? null : new List<string>(SkinGainTimes);
             // Level is copied explicitly because a new instance would otherwise start at 1, not 0.
             rsp.Level = Level;
             rsp.LevelExp = LevelExp;
