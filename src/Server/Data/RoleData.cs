@@ -646,9 +646,8 @@ namespace Server.Data
 
         public bool hasAward
         {
-            // The indexer throws KeyNotFoundException when key 66 is absent from
-            // RoleCommonUseIntPamams.
-            get { return RoleCommonUseIntPamams[66] > 0; }
+            // A missing key 66 in RoleCommonUseIntPamams counts as no award.
+            get { int value; return RoleCommonUseIntPamams.TryGetValue(66, out value) && value > 0; }
         }
 
         [ProtoMember(228, IsRequired = false)]
@@ -1030,8 +1029,9 @@ namespace Server.Data
             int modelId = Global.SafeConvertToInt32(equips[7]);
             if (modelId > 0)
             {
-                // MyWingData was copied by reference from roleData, so these writes also change
-                // the source object's wing data; it must be non-null when a wing id is present.
+                // MyWingData was copied by reference from roleData, so it is replaced by its own
+                // copy (or a new one when absent) before these writes.
+                this.MyWingData = this.MyWingData == null ? new WingData() : Serializer.DeepClone(this.MyWingData);
                 this.MyWingData.equiped = 1;
                 this.MyWingData.modelid = modelId;
             }
