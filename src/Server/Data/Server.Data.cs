@@ -699,7 +699,7 @@ namespace Server.Data
 
             len += ProtoBuf.ProtoUtil.GetIntSize(Reason, true, 8);
             len += ProtoBuf.ProtoUtil.GetLongSize(ShowExpValue, true, 9);
-            len += ProtoBuf.ProtoUtil.GetLongSize(MultiAwardRate, true, 10);
+            len += ProtoBuf.ProtoUtil.GetIntSize(MultiAwardRate, true, 10);
 
             len += ProtoBuf.ProtoUtil.GetArraySize(HotFixBytes, true, 11);
 
