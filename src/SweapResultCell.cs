@@ -112,8 +112,8 @@ public class SweapResultCell
             }
         }
 
-        // Unused slots are collapsed. Indexing assumes all 16 slots were bound.
-        for (int i = idx; i < 16; i++)
+        // Unused slots are collapsed. Only the bound slots are indexed.
+        for (int i = idx; i < icons.Count; i++)
         {
             if (icons[i] != null)
                 icons[i].SetVisibility(PELLAREX.UIVisibility.Collapsed);
