@@ -134,9 +134,9 @@ namespace ZalbeRia
 
 		public void SetTargetResolution(float width, float height)
 		{
-			// The arguments are passed in the order given; the native signature names its
-			// parameters height, width.
-			Internal_SetTargetResolution(m_CachedPtr, width, height);
+			// The native signature takes its parameters as height, width, so they are passed in
+			// that order.
+			Internal_SetTargetResolution(m_CachedPtr, height, width);
 		}
 
 		public void CaptureNow()
