@@ -210,7 +210,7 @@ namespace AldaRix.GameLogic
 
             // The red tip needs a claimable reward, and for advanced slots also an activated
             // premium tier.
-            mQuadGoodsIcon.SetRedTipVisibility(mJiangLiItemData.CanObtain() && (!mJiangLiItemData.isAdvance || Global.Data.roleData.knowledgeData.IsActiveAdvancedAward));
+            mQuadGoodsIcon.SetRedTipVisibility(mJiangLiItemData.CanObtain() && (!mJiangLiItemData.isAdvance || (Global.Data.roleData.knowledgeData != null && Global.Data.roleData.knowledgeData.IsActiveAdvancedAward)));
 
             if (!string.IsNullOrEmpty(mJiangLiItemData.tag))
             {
