@@ -571,7 +571,7 @@ namespace AldaRix.GameLogic
 				Item.Value.SetVisibility(false);
 			}
 
-			DropColorVO vo = ConfigVO<DropColorVO>.Instance.GetData(goodVO.GoodsQuality);
+			DropColorVO vo = goodVO != null ? ConfigVO<DropColorVO>.Instance.GetData(goodVO.GoodsQuality) : null;
 			if (vo != null)
 			{
 				mItemBG.SetSpriteSync(vo.StoreImage);
