@@ -304,6 +304,7 @@ namespace AldaRix.GameLogic
                     slot.userData = data;
                     var icon = slot.GetWidgetByName("XingHunImage") as TMImage;
                     icon.SetVisibility(true);
+                    (slot.GetWidgetByName("UnlockImage") as TMImage).SetVisibility(false, true);
                     AddQualityEffect(data, slot,true);
                     icon.SetSprite(UIHelper.GetImageUrlByGoodID(data.GoodsID));
                     (slot.GetWidgetByName("UpImage") as TMImage).Visibility=XingMingManager.IsShowUpImage(data,mModule.CurSelectedTab)?UIVisibility.Visible:UIVisibility.Hidden;
