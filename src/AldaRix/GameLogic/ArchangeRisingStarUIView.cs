@@ -784,8 +784,8 @@ namespace AldaRix.GameLogic
             GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(mAdvanceData.mainGoodsData.GoodsID);
             if (goodVO != null)
             {
-                // The level limit is read for the item's current forge level, not its star.
-                EquipUpgradeVO equipUpgradeVO = EquipUpgradeVO.GetVOBySuitId(goodVO.NewSuitID, mAdvanceData.mainGoodsData.Forge_level);
+                // The level limit is read from the row of the item's current star.
+                EquipUpgradeVO equipUpgradeVO = EquipUpgradeVO.GetVOBySuitId(goodVO.NewSuitID, mAdvanceData.mainGoodsData.Forge_Star);
                 if (equipUpgradeVO != null)
                 {
                     if (Global.Data.roleData.Level < equipUpgradeVO.LvLimit)
