@@ -147,7 +147,11 @@ namespace AldaRix.SDKManagement
 
             var returndata = System.Text.Encoding.UTF8.GetString(returnBytes);
             Debug.LogError("GallenexPayTransaction returnContent " + returndata);
-            ServerGetOrderData responseData = LitJson.JsonMapper.ToObject<ServerGetOrderData>(returndata);
+            // LitJson can throw on malformed text rather than return null, so a throw is
+            // treated the same as a null result.
+            ServerGetOrderData responseData = null;
+            try { responseData = LitJson.JsonMapper.ToObject<ServerGetOrderData>(returndata); }
+            catch (System.Exception e) { Debug.LogError("GallenexPayTransaction platform request respond parse exception " + e.Message); }
             if (responseData == null)
             {
                 Debug.LogError("GallenexPayTransaction OnOrderRequestRespond BuyGameCurrency platform request respond parse error", true);
