@@ -40,7 +40,8 @@ public class FenZhiTaskView
             if (!isSubmitting)
             {
                 GameGuideModule.Instance.CloseUI(true);
-                SpriteBubbleManager.RemoveBubble(talkNPC.RoleID);
+                if (talkNPC != null)
+                    SpriteBubbleManager.RemoveBubble(talkNPC.RoleID);
             }
         };
         panels[0] = mMainWindow.GetWidgetByName("CanvasPanel_03") as CanvasPanel;
@@ -198,7 +199,8 @@ public class FenZhiTaskView
             {
                 timeSubmit = int.MaxValue;
                 mLogic.OnNPCRewardSubmit(idChoose);
-                SpriteBubbleManager.RemoveBubble(talkNPC.RoleID);
+                if (talkNPC != null)
+                    SpriteBubbleManager.RemoveBubble(talkNPC.RoleID);
             }
         }
     }
