@@ -39,11 +39,13 @@ namespace Game.Tests
             string log = RunStart("--frames 1200 --fps 60");
             // Sign-in on the login connection, then the game connection; the role step and
             // CMD_INIT_GAME; the map's load finished and its data read; the leader at the
-            // server's position; the main UI views, the last opened by the CMD_PLAY_GAME reply.
+            // server's position; the main UI views, the last opened by the CMD_PLAY_GAME reply,
+            // which the loading view, connected, waits for before it fills its bar.
             int[] steps = new[] { "[LoginLogic] OpenLoginUI account tester", "TCPClient0 SocketConnected", "TCPClient1 SocketConnected",
                 "[LoginLogic] CMD_ROLE_LIST 0 roles", "[LoginLogic] CMD_CREATE_ROLE 1", "[LoginLogic] CMD_INIT_GAME role 1",
                 "InitNetwork Hook Game Protocol Handler", "parse air data", "Leader.Coordinate:1050,1050", "UIViewId:  900  Joystick",
-                "UIViewId:  1000  TaskUIView", "UIViewId:  1800  MainUILeftTop", "OnApplicationQuit" }
+                "[LoadingMap] change state to WaitForServerCmd", "UIViewId:  1000  TaskUIView", "UIViewId:  1800  MainUILeftTop",
+                "[LoadingMap] change state to WaitForFinishProgress", "OnApplicationQuit" }
                 .Select(s => log.IndexOf(s, StringComparison.Ordinal)).ToArray();
             Assert.True(steps[0] >= 0 && steps.Zip(steps.Skip(1), (a, b) => a < b).All(x => x), log);
             Assert.DoesNotContain("[Exception]", log);
