@@ -112,8 +112,8 @@ namespace AldaRix.GameLogic
 				return;
 			}
 
-            // This flag is reset a few lines down and set again from the config values read
-            // there.
+            // This flag is reset a few lines down and set again there from the config values
+            // that OnOpen read.
             if (Taskliststandout>0)
             {
                 isOpenStateByConfig = true;
@@ -131,12 +131,6 @@ namespace AldaRix.GameLogic
             isOpenStateByConfig = false;
             IsMovingTime =0f;
             IsStandingTime = 0f;
-            Taskliststandout = UnifiedConfig.SpecialPara.GetIntData("Taskliststandout");
-            TasklistFightRecover = UnifiedConfig.SpecialPara.GetIntData("TasklistFightRecover");
-            if (TasklistFightRecover <= 0)
-            {
-                TasklistFightRecover = 5000;
-            }
             if (Taskliststandout>0)
             {
                 isOpenStateByConfig = true;
@@ -1256,7 +1250,7 @@ namespace AldaRix.GameLogic
             stopClickTaskTimer();
             clickTaskTimerIsRun = true;
             // The delay is TasklistFightRecover in milliseconds converted to seconds, e.g. 5000
-            // gives 5.0. The value is read from config in OnOpen and again on each scene switch.
+            // gives 5.0. The value is read from config in OnOpen and kept across scene switches.
             autoFightClickTaskTimer = UIHelper.DelayInvoke((float)(TasklistFightRecover / 1000.0f), new EventHandler((object sender, EventArgs e) =>
             {
                 stopClickTaskTimer();
