@@ -113,7 +113,7 @@ public class AddPointItem
         this._CurrPro.OnValue = this.OnDragFinish;
         // MaxVal becomes the points available from levelling up, and the keypad cap follows it.
         // Until then MaxVal stays at 30.
-        MaxVal = (int)Global.Data.CurrentPropData.PointsByLevelUp;
+        MaxVal = Global.Data.CurrentPropData.PointsByLevelUp;
         mNumberKeyboardView.MaxValue = MaxVal;
     }
 

@@ -856,7 +856,7 @@ public class ConfigStreamWriter
         // tell them apart and gets null back.
         if (array == null || array.Length == 0)
         {
-            mBytes.Add((byte)0);
+            mBytes.Add(0);
         }
         else
         {
@@ -872,7 +872,7 @@ public class ConfigStreamWriter
     {
         if (array == null || array.Length == 0)
         {
-            mBytes.Add((byte)0);
+            mBytes.Add(0);
         }
         else
         {
@@ -888,7 +888,7 @@ public class ConfigStreamWriter
     {
         if (array == null || array.Length == 0)
         {
-            mBytes.Add((byte)0);
+            mBytes.Add(0);
         }
         else
         {

@@ -164,7 +164,7 @@ public class MapListItem
 
         lblName = m_MainWindow.GetWidgetByName("text") as TextBlock;
         Icon = m_MainWindow.GetWidgetByName("icon") as TMImage;
-        m_Choose = m_MainWindow.GetWidgetByName("choose") as Widget;
+        m_Choose = m_MainWindow.GetWidgetByName("choose");
 
         btn = m_MainWindow.GetWidgetByName("btn") as TMButton;
         mPanelSelected = m_MainWindow.GetWidgetByName("Panel_Selected") as CanvasPanel;

@@ -16,7 +16,7 @@ namespace ZalbeRia
         /// </summary>
         public static implicit operator bool(Object exists)
         {
-            return (object)exists != null && exists.m_CachedPtr != IntPtr.Zero;
+            return exists != null && exists.m_CachedPtr != IntPtr.Zero;
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace ZalbeRia
         /// </summary>
         public static void Destroy(Object obj, float delay = 0f)
         {
-            if ((object)obj == null)
+            if (obj == null)
                 return;
             obj.Unbind();
             Internal_Destroy(obj.m_CachedPtr, delay);

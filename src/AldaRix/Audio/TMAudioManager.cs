@@ -556,13 +556,13 @@ namespace AldaRix.Audio
         if (GameInstance.LocalData.IsPlayingSequence && mNPCVolume > 0)
         {
           mNPCVolume = Mathf.Max(mNPCVolume - 2, 0);
-          float npc = (float)mNPCVolume / 100.0f * Global.Data.roleData.sysSettingData.ActionMusicVoice;
+          float npc = mNPCVolume / 100.0f * Global.Data.roleData.sysSettingData.ActionMusicVoice;
           SetNPCVolume(npc);
         }
         else if (!GameInstance.LocalData.IsPlayingSequence && mNPCVolume < 100)
         {
           mNPCVolume = Mathf.Min(mNPCVolume + 2, 100);
-          float npc = (float)mNPCVolume / 100.0f* Global.Data.roleData.sysSettingData.ActionMusicVoice;
+          float npc = mNPCVolume / 100.0f* Global.Data.roleData.sysSettingData.ActionMusicVoice;
           SetNPCVolume(npc);
         }
       }
@@ -598,7 +598,7 @@ namespace AldaRix.Audio
 
     public void SetBGMFightAisac()
     {
-      float percent = ((float)mFightAisac / 100.0f);
+      float percent = (mFightAisac / 100.0f);
       // Maps 0..100 to the 0..1 range for the "Interactive_Music" AISAC; e.g. 50 gives 0.5.
       mBackgroundAtomPlayer.SetAisacValue("Interactive_Music", percent);
     }

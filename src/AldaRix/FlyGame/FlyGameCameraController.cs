@@ -102,7 +102,7 @@ namespace AldaRix.FlyGame
                     // t rises from 0 to 1 over SpecilaTime ms. Since the lerp starts from the
                     // current angle each frame, the camera eases in and reaches the target at the
                     // end.
-                    var t = 1 - (float)(mSwitchToAutoTime - Time.milliseconds) / (float)SpecilaTime;
+                    var t = 1 - (mSwitchToAutoTime - Time.milliseconds) / (float)SpecilaTime;
                     mYawAngle = Mathf.LerpAngle(mYawAngle, targetyawAngle, t);
                     mPitchAngle = Mathf.LerpAngle(mPitchAngle, targetPitchAngle, t);
                     mPOV.rotation = Quaternion.Euler(new Vector3(0, mPitchAngle, mYawAngle));

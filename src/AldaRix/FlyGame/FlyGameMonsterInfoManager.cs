@@ -297,13 +297,13 @@ namespace AldaRix.FlyGame
             if (headInfo.nameLabel.Visibility == UIVisibility.Visible)
             {
                 headInfo.nameLabel.Visibility = UIVisibility.Hidden;
-                var count = VisibleMonsterNames[(long)headInfo.monsterID];
+                var count = VisibleMonsterNames[headInfo.monsterID];
                 // Removes the key once the count reaches zero, so the map holds only monster types
                 // that have visible names.
                 if (count > 1)
-                    VisibleMonsterNames[(long)headInfo.monsterID] = count - 1;
+                    VisibleMonsterNames[headInfo.monsterID] = count - 1;
                 else
-                    VisibleMonsterNames.Remove((long)headInfo.monsterID);
+                    VisibleMonsterNames.Remove(headInfo.monsterID);
                 headInfo.belongingLabel.Visibility = UIVisibility.Hidden;
                 headInfo.nameCounted = false;
             }

@@ -168,7 +168,7 @@ namespace AldaRix.FlyGame
             };
             // The camera starts from the leader's current roll, the fight pitch and the fight
             // distance, offset by body height, so the switch does not jump.
-            mCamController.Set((float)Contex.LeaderPlayer.RootTrans.rotation.eulerAngles.z, CameraConst.FightPitchAngle, CameraConst.FightDistance,
+            mCamController.Set(Contex.LeaderPlayer.RootTrans.rotation.eulerAngles.z, CameraConst.FightPitchAngle, CameraConst.FightDistance,
                 Contex.LeaderPlayer.RootTrans, GameInstance.Game.GameScene.Leader.BodyHeight * CameraConst.DefaultFreeYOffset);
             CameraManager.Instance.SwitchController(mCamController, 0, false, false);
 

@@ -117,7 +117,7 @@ namespace AldaRix.GameCore
                     return;
                 }
                 offsetPos = Magic.GetScanOffSet;
-                offsetRotate = (int)(Magic.ScanRot * 100);
+                offsetRotate = Magic.ScanRot * 100;
                 mETargetPos = Magic.ETargetPos;
                 mScanType = Magic.GetScanType;
             }

@@ -258,7 +258,7 @@ namespace AldaRix.GameCore
 				if (!mIsUI
 					&& ((playerType == PlayerTypeMask.UI || 
 					playerType == PlayerTypeMask.LeaderBossOnly 
-					&& (mInvoker != null && (int)mInvoker.SpriteType != 0 
+					&& (mInvoker != null && mInvoker.SpriteType != 0 
 					&& mInvoker.SpriteType != GSpriteTypes.Monster
 					&& mInvoker.SpriteType != GSpriteTypes.Entity))))
 				{

@@ -217,7 +217,7 @@ namespace AldaRix.GameCore
 						}
 						// Entry point on the monster's circle, so the dash ends at its edge; for
 						// example dist 300, radius 100, perpendicular 0 gives 200.
-						float aftlen = dist - Mathf.Sqrt(((float)(maxpower2) - spow2));
+						float aftlen = dist - Mathf.Sqrt((maxpower2 - spow2));
 						Point p = new Point(prePos.X + (int)(directionNorm.x * aftlen), prePos.Y + (int)(directionNorm.y * aftlen));
 						if (!mapData.OnObstructionOrWater(p, 0)) targetPos = p;
 						// Only the first monster hit in enumeration order is considered, not the

@@ -37,7 +37,7 @@ namespace AldaRix.GameCore
                 }
                 else
                 {
-                    mMoveStartTime = (int)(Time.milliseconds + Data.moveStartTime);
+                    mMoveStartTime = Time.milliseconds + Data.moveStartTime;
                     mMoveTime = Data.moveTime;
                 }
                 mStartPos = Data.startPos;

@@ -97,7 +97,7 @@ namespace AldaRix.GameCore
                         // 根据加速度算一个时间出来
                         LeaderSprite role = GameFramework.GameInstance.Game.GameScene.Leader;
                         //最大速度=加速度*时间  => 时间=最大速度/加速度
-                        mLastChangeYawAngleTime = Time.milliseconds - (int)((FlyConst.SprintMuzzleSpeed[role.FlySprintState] * 1000) / FlyConst.SprintCameraHorLerpSpeed[role.FlySprintState]);
+                        mLastChangeYawAngleTime = Time.milliseconds - (FlyConst.SprintMuzzleSpeed[role.FlySprintState] * 1000) / FlyConst.SprintCameraHorLerpSpeed[role.FlySprintState];
                     }
                     else
                     {
@@ -175,7 +175,7 @@ namespace AldaRix.GameCore
                         // 根据加速度算一个时间出来
                         LeaderSprite role = GameFramework.GameInstance.Game.GameScene.Leader;
                         //最大速度=加速度*时间  => 时间=最大速度/加速度
-                        mLastChangePitchAngleTime = Time.milliseconds - (int)((FlyConst.SprintMuzzleSpeed[role.FlySprintState] * 1000) / FlyConst.SprintCameraHorLerpSpeed[role.FlySprintState]);
+                        mLastChangePitchAngleTime = Time.milliseconds - (FlyConst.SprintMuzzleSpeed[role.FlySprintState] * 1000) / FlyConst.SprintCameraHorLerpSpeed[role.FlySprintState];
                     }
                     else
                     {

@@ -16,7 +16,7 @@ namespace AldaRix.GameCore
         {
             m_Actor = GameObject.InstantiatePrefab("/Game/Prefabs/CuttingDownActor.CuttingDownActor_C");
 
-            m_WidgetComponent = m_Actor.GetComponent<TMWidgetComponent>() as TMWidgetComponent;
+            m_WidgetComponent = m_Actor.GetComponent<TMWidgetComponent>();
             m_WidgetComponent.LoadTemplate("UI/CommonUI/CuttingDown.CuttingDown");
             m_WidgetComponent.SetDrawSize(500, 500);
             // Lifts the widget 100 units above the actor's origin so the button sits over the

@@ -325,8 +325,8 @@ namespace AldaRix.GameCore
                 // X is negated to match the map-to-world mapping used in ChangeCoordinateProperty
                 // (world x = -X).
                 _Rotation = Quaternion.LookRotation(
-                    new Vector3((float)-EntityData.TargetDirX, (float)EntityData.TargetDirY, 0) -
-                    new Vector3((float)-EntityData.PosX, (float)EntityData.PosY, 0), Vector3.up);
+                    new Vector3(-EntityData.TargetDirX, EntityData.TargetDirY, 0) -
+                    new Vector3(-EntityData.PosX, EntityData.PosY, 0), Vector3.up);
                 RootTrans.rotation = _Rotation;
 
                 int iPerLV = 0;

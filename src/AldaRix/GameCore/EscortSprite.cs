@@ -41,7 +41,7 @@ public class EscortSprite : MonsterSprite
     {
         // Health as a 0 to 100 percentage; a zero MaxLifeV gives NaN or infinity, which falls into
         // state 2.
-        double percent = (double)MData.LifeV / (double)MData.MaxLifeV * 100f;
+        double percent = MData.LifeV / MData.MaxLifeV * 100f;
 
         int oldState = HPState;
         HPState = GetHPState(percent);

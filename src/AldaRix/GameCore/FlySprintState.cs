@@ -498,13 +498,13 @@ namespace AldaRix.GameCore
                 {
                     // Fraction of the ramp elapsed times the max blur. For example, with a 400 ms
                     // lerp time and 100 ms left, the blur is 0.75 * scale.
-                    float renderValue = (1f - ((float)(this.mMaxEffectTime - milliseconds) / ((float)FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState]))) * FlyConst.SprintEffectBlurScale[this.mSprite.FlySprintState];
+                    float renderValue = (1f - ((this.mMaxEffectTime - milliseconds) / ((float)FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState]))) * FlyConst.SprintEffectBlurScale[this.mSprite.FlySprintState];
                     CameraManager.Instance.MainCamera.SetBlendableMaterialScalarParam(SprintPostEffectPath, "BlurScale", renderValue);
                 }
                 else if ((this.EndSprintTime > 0) && (milliseconds >= this.mEndEffectTime))
                 {
                     // Linear fade from full blur at mEndEffectTime to 0 at EndSprintTime.
-                    float num7 = (((float)(this.EndSprintTime - milliseconds)) / ((float)FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState])) * FlyConst.SprintEffectBlurScale[this.mSprite.FlySprintState];
+                    float num7 = ((this.EndSprintTime - milliseconds) / ((float)FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState])) * FlyConst.SprintEffectBlurScale[this.mSprite.FlySprintState];
                     CameraManager.Instance.MainCamera.SetBlendableMaterialScalarParam(SprintPostEffectPath, "BlurScale", num7);
                 }
                 if (CameraManager.Instance.IsMainCameraClose)
@@ -562,7 +562,7 @@ namespace AldaRix.GameCore
                     this.mIsInWaterGrid = flag3;
                     // "Near surface" means the sprite's height above the cached water height is
                     // below WaterEffectThreshold.
-                    this.mIsNearWaterSurface = this.mIsInWaterGrid && ((((float)z) - this.mWaterHeight) < FlyConst.WaterEffectThreshold);
+                    this.mIsNearWaterSurface = this.mIsInWaterGrid && ((z - this.mWaterHeight) < FlyConst.WaterEffectThreshold);
                 }
                 // All three spray containers are created together and released together.
                 // mSprintWaterParticle1 stands for the whole set.
@@ -590,7 +590,7 @@ namespace AldaRix.GameCore
                     position.z = this.mWaterHeight;
                     // The spray sits on the water surface, ahead of the sprite by a per-state
                     // offset. The three systems are fanned at 0, +25 and -18 degrees around z.
-                    position += this.mSprite.RootTrans.forward * ((float)FlyConst.SprintWaterEffectOffset[this.mSprite.FlySprintState]);
+                    position += this.mSprite.RootTrans.forward * FlyConst.SprintWaterEffectOffset[this.mSprite.FlySprintState];
                     float angleZ = this.mSprite.RootTrans.eulerAngles.z;
                     this.mSprintWaterParticle1.tranform.SetPositionAndRotation(position, ZalbeRia.Quaternion.Euler(0f, 0f, angleZ));
                     this.mSprintWaterParticle2.tranform.SetPositionAndRotation(position, ZalbeRia.Quaternion.Euler(0f, 0f, angleZ + 25f));

@@ -87,7 +87,7 @@ namespace AldaRix.GameCore
 				// The touch x is scaled to a 1334-wide reference screen, so on a 2668-pixel-wide
 				// screen a touch at x 1000 maps to 500; presses left of 300 in reference units
 				// never start a click.
-				float x = (float)touch.position.x / (float)(Screen.width) * 1334f;
+				float x = touch.position.x / Screen.width * 1334f;
                 if (x > 300 && x < 1334f)
                     if (touch.phase == TouchPhase.Began)
                     {

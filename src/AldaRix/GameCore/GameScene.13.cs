@@ -139,7 +139,7 @@ namespace AldaRix.GameCore
 
             //寻路到其他地图拦截
             if (mapCode != MapCode
-                && ((int)MapGameModeUtil.GetMapSceneUIClass(-1) == 0
+                && (MapGameModeUtil.GetMapSceneUIClass(-1) == 0
                     || Global.IsKuaFuMap(-1)
                     || MapGameModeUtil.GetMapSceneUIClass(-1) == MapGameMode.ZhanMengLingDi))
             {
@@ -517,7 +517,7 @@ namespace AldaRix.GameCore
                 // This is the squared distance computed in long to avoid overflow, so
                 // FlightDistance and AutoRideDistance are compared as squared values. For example,
                 // an offset of (3000, 4000) gives 25,000,000.
-                long offsetDist = (long)offset.X * (long)offset.X + (long)offset.Y * (long)offset.Y;
+                long offsetDist = offset.X * (long)offset.X + offset.Y * (long)offset.Y;
                 if (offsetDist > UnifiedConfig.SpecialPara.GetIntData("FlightDistance"))
                 {
                     ExtActionTypes delayAction = GameInstance.LocalData.AutoRoadExtAction;
@@ -732,8 +732,8 @@ namespace AldaRix.GameCore
                     // The ID is set only after SelectMonster or SelectOtherRole runs, because they
                     // use the old ID to clear the previous marker.
                     mManualSelectedSpriteID = value.RoleID;
-                    GMHotfixGameInterface.GMShowHateView_Selecter((GSprite)value);
-                    GMHotfixGameInterface.GMSelecterPropView_Selecter((GSprite)value);
+                    GMHotfixGameInterface.GMShowHateView_Selecter(value);
+                    GMHotfixGameInterface.GMSelecterPropView_Selecter(value);
                 }
 
                 Private_UpdateFocusMonsterCameraState(value);

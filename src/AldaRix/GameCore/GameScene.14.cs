@@ -243,12 +243,12 @@ namespace AldaRix.GameCore
             // one in front.
             if (!isJingji)
             {// 技能选择顺序为 顺时针 前，两侧，后，竞技场无此需求
-                targetSprite = Private_SeekSpriteNearest(mTempSeekList, radius, (double)90);
+                targetSprite = Private_SeekSpriteNearest(mTempSeekList, radius, 90);
                 if (null == targetSprite)
-                    targetSprite = Private_SeekSpriteNearest(mTempSeekList, radius, (double)180);
+                    targetSprite = Private_SeekSpriteNearest(mTempSeekList, radius, 180);
             }
             if (null == targetSprite)
-                targetSprite = Private_SeekSpriteNearest(mTempSeekList, radius, (double)360);
+                targetSprite = Private_SeekSpriteNearest(mTempSeekList, radius, 360);
             // mTempSeekList is a shared field. It must be emptied before returning so the next
             // call starts from an empty list; the first-pass "Count == 0" checks depend on it.
             mTempSeekList.Clear();

@@ -234,7 +234,7 @@ namespace AldaRix.GameCore
 			{
 				// NPC role ids are the config id plus this fixed offset; the same sum builds the
 				// click event below.
-				long num = (2130706432L + (long)GameInstance.LocalData.TargetExtensionID);
+				long num = (2130706432L + GameInstance.LocalData.TargetExtensionID);
 				GSprite gSprite = ObjectsManager.FindSprite(num);
 				NPCInfoVO data = FlatBufferVO<NPCInfoVO>.Instance.GetData(GameInstance.LocalData.TargetExtensionID);
 				Point point = new Point(0, 0);
@@ -256,7 +256,7 @@ namespace AldaRix.GameCore
 					this.Leader.StopMove2D();
 					this.LeftButtonClickOnSprite(this, new SpriteNotifyEventArgs
 					{
-						RoleID = (2130706432L + (long)GameInstance.LocalData.TargetExtensionID),
+						RoleID = (2130706432L + GameInstance.LocalData.TargetExtensionID),
 						SpriteType = GSpriteTypes.NPC,
 						ShowDlg = true,
 						ExtensionID = GameInstance.LocalData.TargetExtensionID

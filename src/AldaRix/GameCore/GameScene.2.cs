@@ -152,7 +152,7 @@ namespace AldaRix.GameCore
 					// Squared distance in map units, so no square root is needed. 1000000 is
 					// 1000², so a far mercenary always re-paths. 202500 is 450², so between 450
 					// and 1000 it re-paths only while the leader is moving.
-					long distance = ((long)leaderPos.X - (long)mercPos.X) * (leaderPos.X - mercPos.X) + (leaderPos.Y - mercPos.Y) * (leaderPos.Y - mercPos.Y);
+					long distance = (leaderPos.X - (long)mercPos.X) * (leaderPos.X - mercPos.X) + (leaderPos.Y - mercPos.Y) * (leaderPos.Y - mercPos.Y);
 					if (distance > 1000000 ||
 						(distance > 202500 && Leader.IsMoving))//如果紧贴，在地图逆向边缘处会出现卡顿退后位置
 					{

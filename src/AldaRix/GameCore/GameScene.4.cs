@@ -939,11 +939,11 @@ namespace AldaRix.GameCore
                     SettingMapVO data = FlatBufferVO<SettingMapVO>.Instance.GetData(MapCode);
                     if (data != null && data.GuaJiType == 1)
                     {
-                        GameInstance.Game.SpriteFindMonsterPosition((int)GameInstance.LocalData.AutoFightData.FightPoint.X, (int)GameInstance.LocalData.AutoFightData.FightPoint.Y, GameInstance.LocalData.AutoFightData.FightRange);
+                        GameInstance.Game.SpriteFindMonsterPosition(GameInstance.LocalData.AutoFightData.FightPoint.X, GameInstance.LocalData.AutoFightData.FightPoint.Y, GameInstance.LocalData.AutoFightData.FightRange);
                     }
                     else
                     {
-                        GameInstance.Game.SpriteFindMonsterPosition((int)GameInstance.LocalData.AutoFightData.FightPoint.X, (int)GameInstance.LocalData.AutoFightData.FightPoint.Y, LOGIC_TICK_CHECK_MILL);
+                        GameInstance.Game.SpriteFindMonsterPosition(GameInstance.LocalData.AutoFightData.FightPoint.X, GameInstance.LocalData.AutoFightData.FightPoint.Y, LOGIC_TICK_CHECK_MILL);
                     }
                 }
             }

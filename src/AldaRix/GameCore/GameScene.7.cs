@@ -684,8 +684,8 @@ namespace AldaRix.GameCore
                     MedicineData medicineData = Global.Data.roleData.sysSettingData.medicineData;
                     // Thresholds compare fractions of max. Example: 300 of 1000 life is 0.3, so a
                     // 0.3 AutoBloodValue starts auto-use.
-                    double lifePercent = (double)currentLifeV / (double)maxLifeV;
-                    double magicPercent = (double)currentMagicV / (double)maxMagicV;
+                    double lifePercent = currentLifeV / (double)maxLifeV;
+                    double magicPercent = currentMagicV / (double)maxMagicV;
                     if (magicPercent <= medicineData.AutoMagicValue || lifePercent <= medicineData.AutoBloodValue)
                     {
                         AutoUseGoodManager.SetupAutoUse();

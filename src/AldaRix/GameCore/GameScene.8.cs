@@ -715,7 +715,7 @@ namespace AldaRix.GameCore
                     if (attackData.forwardX != 0)
                     {
                         // The X direction is negated when building the facing rotation.
-                        atkSprite.Rotation = Quaternion.LookRotation(new Vector3(-attackData.forwardX, (float)attackData.forwardY, 0));
+                        atkSprite.Rotation = Quaternion.LookRotation(new Vector3(-attackData.forwardX, attackData.forwardY, 0));
                     }
                 }
 

@@ -493,7 +493,7 @@ namespace AldaRix.GameCore
             {
                 foreach (SkillActionsVO tmp in list)
                 {
-                    if ((int)tmp.PartID == data.PartID)
+                    if (tmp.PartID == data.PartID)
                     {
                         hitEffectCode = tmp.HitEffect;
                         break;

@@ -394,8 +394,8 @@ namespace AldaRix.GameCore
             roleData.LifeV = 1000;
 
 
-            double X = (double)roleData.PosX;
-            double Y = (double)roleData.PosY;
+            double X = roleData.PosX;
+            double Y = roleData.PosY;
             double direction = roleData.RoleDirection;
 
             StatueSprite statueSprite = new StatueSprite(statueRoleData, roleData);

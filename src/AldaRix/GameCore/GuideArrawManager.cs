@@ -82,7 +82,7 @@ namespace AldaRix.GameCore
                 // The object and the instanced mesh are created once and reused. Clearing removes
                 // only their instances.
                 mInstanceActor = new GameObject(false);
-                GuideArrowInstance = mInstanceActor.AddComponent<InstancedStaticMeshComponent>() as InstancedStaticMeshComponent;
+                GuideArrowInstance = mInstanceActor.AddComponent<InstancedStaticMeshComponent>();
 
                 if (GuideArrowInstance)
                 {

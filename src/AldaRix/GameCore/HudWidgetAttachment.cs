@@ -930,7 +930,7 @@ namespace AldaRix.GameCore
             // When fullH is an exact multiple of a quarter, the last divider would land on the
             // bar's right edge, so one line is dropped. Example: fullH 100, max 100 gives 4 lines,
             // reduced to 3.
-            if ((float)line == linecount)
+            if (line == linecount)
             {
                 line--;
             }

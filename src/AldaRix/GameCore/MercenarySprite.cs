@@ -102,7 +102,7 @@ namespace AldaRix.GameCore
             }
         }
 
-        public long MaxAttackSlotTicks = (long)1400;
+        public long MaxAttackSlotTicks = 1400;
         public float _PrevAttack = 0f;
 
         public override bool Visible
@@ -131,10 +131,10 @@ namespace AldaRix.GameCore
 
             // The map X axis is mirrored into world space. The ground probe supplies only z; x and
             // y come from the coordinate again.
-            Vector3 position = new Vector3((float)-mCoordinate.X, mCoordinate.Y, 0);
+            Vector3 position = new Vector3(-mCoordinate.X, mCoordinate.Y, 0);
             GMapData cMap = GameInstance.Game.GameScene.CurrentMapData;
             TM3DUtility.GetGroundPos(ref position, StandLayer);
-            mMotor3D.SetCurrentPosition(new Vector3((float)-mCoordinate.X, mCoordinate.Y, position.z), false);
+            mMotor3D.SetCurrentPosition(new Vector3(-mCoordinate.X, mCoordinate.Y, position.z), false);
             // Copies the leader's velocity so the companion does not start from rest next to a
             // moving leader.
             if (GameInstance.Game.GameScene.Leader != null)
@@ -289,7 +289,7 @@ namespace AldaRix.GameCore
                     UpdateBaseMoveSpeed();
                 }
 
-                Vector3 adjustHeightPos = new Vector3((float)-mCoordinate.X, mCoordinate.Y, mRootContainer.RootTransform.localPosition.z);
+                Vector3 adjustHeightPos = new Vector3(-mCoordinate.X, mCoordinate.Y, mRootContainer.RootTransform.localPosition.z);
                 // Within 20 units of the last probe the old height is kept, which skips ground or
                 // water raycasts on small moves.
                 if (Mathf.Abs(adjustHeightPos.x - mLastCheckHeightPosX) < 20f && Mathf.Abs(adjustHeightPos.y - mLastCheckHeightPosY) < 20f)

@@ -198,7 +198,7 @@ namespace AldaRix.GameCore
                 }
                 // If every DieFxTime adds up to zero, timeTotal is zero and this division gives
                 // infinity or NaN. Infinity is greater than 1 and stops the timer; NaN is not.
-                float percent = (float)tickTime / (float)timeTotal;
+                float percent = tickTime / (float)timeTotal;
                 // The timer stops only after the total time is passed, so the last effect gets its
                 // full duration.
                 if (percent > 1)

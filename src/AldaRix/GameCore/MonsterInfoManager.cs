@@ -1079,7 +1079,7 @@ namespace AldaRix.GameCore
             int _num;
             // Names are capped per monster config ID, not globally: at most 12 visible names for
             // each monsterID.
-            if (VisibleMonsterNames.TryGetValue((int)monsterID, out _num))
+            if (VisibleMonsterNames.TryGetValue(monsterID, out _num))
             {
                 if (_num >= MaxMonsterNameCount)
                 {

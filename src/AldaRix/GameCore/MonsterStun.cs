@@ -31,8 +31,8 @@ namespace AldaRix.GameCore
         {
             // Only the stun bits count, so the frozen check sees the same masked value as
             // UpdateStunAnim.
-            long BuffStatus = mSprite.MData.BuffStatus & (long)BuffStatusMask.Stun;
-            bool BingDong = (BuffStatus & (long)BuffStatusMask.BingDong) != 0;
+            long BuffStatus = mSprite.MData.BuffStatus & BuffStatusMask.Stun;
+            bool BingDong = (BuffStatus & BuffStatusMask.BingDong) != 0;
             // Leaving the state while still frozen keeps speed 0 and the frozen flag.
             if (!BingDong)
             {
@@ -64,7 +64,7 @@ namespace AldaRix.GameCore
         private void UpdateStunAnim()
         {
             if (mSprite != null) mSprite.StopMove2D();
-            long BuffStatus = mSprite.MData.BuffStatus & (long)BuffStatusMask.Stun;
+            long BuffStatus = mSprite.MData.BuffStatus & BuffStatusMask.Stun;
             if (BuffStatus == 0)
             {
                 mActionCtl.SetSpriteState(ActionState.Idle);
@@ -80,7 +80,7 @@ namespace AldaRix.GameCore
 
             // Frozen only pauses the current animation at speed 0; speed is set to 0 once on entry
             // and back to 1 on every update that finds the bit cleared.
-            bool BingDong = (BuffStatus & (long)BuffStatusMask.BingDong) != 0;
+            bool BingDong = (BuffStatus & BuffStatusMask.BingDong) != 0;
             if (!BingDong)
             {
                 mInBingDongState = BingDong;
@@ -109,7 +109,7 @@ namespace AldaRix.GameCore
             // knockback restarts its clamped clip; other stuns keep running untouched.
             if (mCurStunIndex == newIndex)
             {
-                if (mCurStunIndex > 0 && NewStunState.StunMasks[mCurStunIndex] == (long)BuffStatusMask.JiTui)
+                if (mCurStunIndex > 0 && NewStunState.StunMasks[mCurStunIndex] == BuffStatusMask.JiTui)
                 {
                     // On a forced re-entry, "Stand" is played first so the same clip starts again
                     // instead of continuing where it stopped.

@@ -368,7 +368,7 @@ namespace AldaRix.GameCore
             Vector3Int tempCoord = mSprite.Motor3D.WorldCoord;
             // The grid position is set to the current world cell before the grid state is
             // refreshed.
-            mSprite.Coordinate = new Grid.Point((int)tempCoord.x, (int)tempCoord.y);
+            mSprite.Coordinate = new Grid.Point(tempCoord.x, tempCoord.y);
 
             mSprite.UpdateGridState(true);
 

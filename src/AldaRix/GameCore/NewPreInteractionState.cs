@@ -268,7 +268,7 @@ namespace AldaRix.GameCore
 						}
 						focusPos = socketPosition + rotation * (mActVO.buttonPos + mActVO.focusOffset);
 
-						mCameraController.Set(crtCameraController.YawAngle, crtCameraController.PitchAngle, (float)mActVO.CamDis, focusPos);
+						mCameraController.Set(crtCameraController.YawAngle, crtCameraController.PitchAngle, mActVO.CamDis, focusPos);
 						CameraManager.Instance.SwitchController(mCameraController, 0f, false, false);
 					}
 				}

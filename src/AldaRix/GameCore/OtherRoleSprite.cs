@@ -80,7 +80,7 @@ namespace AldaRix.GameCore
 			{
 				// The rotation is only rebuilt when the cached angle changes, so setting the same
 				// direction twice leaves any other rotation as it is.
-				int RotateAngle = (int)(this._Direction);
+				int RotateAngle = this._Direction;
 				this._Direction = value;
 				if (RotateAngle != _Direction)
 				{
@@ -157,7 +157,7 @@ namespace AldaRix.GameCore
 			var gmap = GameFramework.GameInstance.Game.GameScene.CurrentMapData;
 			// The world X axis is mirrored against the data X, the same as in
 			// Private_ChangeCoordinateProperty.
-			mMotor3D.SetCurrentPosition(new Vector3(-mRoleData.PosX, (float)mRoleData.PosY, (float)mRoleData.PosZ), false);
+			mMotor3D.SetCurrentPosition(new Vector3(-mRoleData.PosX, mRoleData.PosY, mRoleData.PosZ), false);
 			mMotor3D.SetVelocity(new Vector3(mRoleData.VelocityX, mRoleData.VelocityY, mRoleData.VelocityZ));
 			if (mRoleData.VelocityX != 0 || mRoleData.VelocityY != 0)
 			{
@@ -409,7 +409,7 @@ namespace AldaRix.GameCore
 				return false;
 			}
 			Point centerMePos = new Point(GameFramework.Global.Data.roleData.PosX, GameFramework.Global.Data.roleData.PosY);
-			LeaderSprite leader = GameFramework.GameInstance.Game.GameScene.Leader as LeaderSprite;
+			LeaderSprite leader = GameFramework.GameInstance.Game.GameScene.Leader;
 			if (leader != null)
 			{
 				centerMePos = leader.Coordinate;

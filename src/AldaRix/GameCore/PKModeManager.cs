@@ -16,12 +16,12 @@ namespace AldaRix.GameCore
 			Modes = new Dictionary<int, PKMode>();
 			HotfixModes = null;
 			//初始化所有的PK状态
-		    Modes.Add((int)PKModeID.Peace,  (PKMode) new PKMode_Normal());      //和平
-			Modes.Add((int)PKModeID.FullServer,     (PKMode) new PKMode_Whole());       //全体
-			Modes.Add((int)PKModeID.Team,      (PKMode) new PKMode_Team());         //组队
-			Modes.Add((int)PKModeID.Faction,      (PKMode) new PKMode_Faction());         //同帮
-			Modes.Add((int)PKModeID.Kind,       (PKMode) new PKMode_Kind());        //同族
-			Modes.Add((int)PKModeID.ChouHen,       (PKMode) new PKMode_ChouRen());     //仇人仇怨
+		    Modes.Add((int)PKModeID.Peace, new PKMode_Normal());      //和平
+			Modes.Add((int)PKModeID.FullServer, new PKMode_Whole());       //全体
+			Modes.Add((int)PKModeID.Team, new PKMode_Team());         //组队
+			Modes.Add((int)PKModeID.Faction, new PKMode_Faction());         //同帮
+			Modes.Add((int)PKModeID.Kind, new PKMode_Kind());        //同族
+			Modes.Add((int)PKModeID.ChouHen, new PKMode_ChouRen());     //仇人仇怨
 		}
 
 		private static Dictionary<int, PKMode> Modes;

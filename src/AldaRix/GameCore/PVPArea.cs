@@ -82,7 +82,7 @@ namespace AldaRix.GameCore
             {
                 mGameObject = GameObject.InstantiatePrefab(Path, false);
                 mGameObject.tag = SceneID;
-                mGameObject.cachedTransform.position = TM3DUtility.GetGroundPos(mCoordinate, (byte)0);
+                mGameObject.cachedTransform.position = TM3DUtility.GetGroundPos(mCoordinate, 0);
                 // Integer division sets the footprint scale: radius 740 gives 20, and 750 also
                 // gives 20.
                 mGameObject.cachedTransform.localScale = new Vector3(AreaRadius / 37, AreaRadius / 37, EffectHight);

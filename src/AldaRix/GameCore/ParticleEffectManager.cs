@@ -318,7 +318,7 @@ namespace AldaRix.GameCore
             // a boss HP bar and a positive scale.
             if (invoker != null 
                 && invoker.SpriteType == GSpriteTypes.Monster 
-                && ((int)vo.HangType == 0 || vo.HangType==EffectHangType.World || vo.HangType== EffectHangType.MoveWithoutRotate))
+                && (vo.HangType == 0 || vo.HangType==EffectHangType.World || vo.HangType== EffectHangType.MoveWithoutRotate))
             {
                 monster = invoker as MonsterSprite;
                 if (!MonsterTypeBehaviour.HasBossHPUI((int)monster.MonsterType) || monster.monsterVo.Scale <= 0f)
@@ -364,7 +364,7 @@ namespace AldaRix.GameCore
 
             // A hang type of 0 and Trace both attach to the invoker; Trace then detaches, so it
             // takes the start pose but does not follow.
-            if ((int)vo.HangType == 0 || vo.HangType == EffectHangType.Trace)
+            if (vo.HangType == 0 || vo.HangType == EffectHangType.Trace)
             {
                 if (string.IsNullOrEmpty(vo.HangSocket) || !invoker.BodyObject)
                 {

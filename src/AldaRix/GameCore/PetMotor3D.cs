@@ -107,7 +107,7 @@ namespace AldaRix.GameCore
                     if (mMasterSprite == null) return mWorldPos;
                     // The point sits FlyAnimtionHeight above the master along world z, which this
                     // map treats as the vertical axis.
-                    return mMasterSprite.RootTrans.position + new Vector3(0, 0, (float)MapData3D.FlyAnimtionHeight);
+                    return mMasterSprite.RootTrans.position + new Vector3(0, 0, MapData3D.FlyAnimtionHeight);
                 }
 
                 public bool IsCanFly(Vector3 result)

@@ -318,7 +318,7 @@ namespace AldaRix.GameCore
             else if (showInfoType == QueueInfoType.TaiLaShiLianJinFenChange)
             {
                 
-                int addScoreType = (int)showExp.TaiLaShiLianType;
+                int addScoreType = showExp.TaiLaShiLianType;
                 int fontIndexOffset = TaiLaShiLianModule.GetFontIndexOffsetMap((TaiLaShiLianModule.AddScoreReason)addScoreType);
 
                 // A lookup result of zero or less means no leading reason glyph is added.
@@ -350,7 +350,7 @@ namespace AldaRix.GameCore
             {
                 StringBuilder sb2 = new StringBuilder();
 
-                int addScoreType = (int)showExp.TaiLaShiLianType;
+                int addScoreType = showExp.TaiLaShiLianType;
 
                 int fontIndexOffset = (int)HotfixGameInterface.InvokeModuleStatic("AldaRix.GameLogic.LuoLanChengZhanModule_New", "GetZQCityFontIndexOffsetMap", addScoreType);
                 // If the module returns zero or less for this type, nothing is shown and the

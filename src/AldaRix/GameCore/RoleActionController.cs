@@ -114,7 +114,7 @@ namespace AldaRix.GameCore
 
 			// Landing wins over steering: once the ground height reaches the sprite's height, no
 			// horizontal velocity is set this frame.
-			if (mSprite.Motor3D.FallingGroundHeight >= (float)endFallingPos.z)
+			if (mSprite.Motor3D.FallingGroundHeight >= endFallingPos.z)
 			{
 				StartLanding();
 

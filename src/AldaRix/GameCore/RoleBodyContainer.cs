@@ -82,8 +82,8 @@ public class RoleBodyContainer
         mSex = sex;
 
         BodyObject = GameObject.InstantiatePrefab(FlatBufferVO<OccupationVO>.Instance.GetData(occupation).GetModel(sex), true);
-        CapsuleComponent = (CapsuleComponent)BodyObject.GetComponent<CapsuleComponent>();
-        AssambledMeshComponent = (AssambledMeshComponent)BodyObject.GetComponent<AssambledMeshComponent>();
+        CapsuleComponent = BodyObject.GetComponent<CapsuleComponent>();
+        AssambledMeshComponent = BodyObject.GetComponent<AssambledMeshComponent>();
         AnimComponent = BodyObject.GetComponentByName<Animation>("TMPlayerAnim");
         FaceAnimComponent = BodyObject.GetComponentByName<Animation>("TMPlayerAnim_Face");
         RootSkeletalMeshComponent = BodyObject.GetComponentByTag<SkeletalMeshComponent>("RootSkeletalMesh");
@@ -92,7 +92,7 @@ public class RoleBodyContainer
         for (int partType = 0; partType < 5; partType++)
         {
             string partTag = SkeletonUtil.GetPartTag(partType);
-            BodyPartComponents[partType] = (SkeletalMeshComponent)AssambledMeshComponent.GetSkeletalMeshComponent(partTag);
+            BodyPartComponents[partType] = AssambledMeshComponent.GetSkeletalMeshComponent(partTag);
         }
 
         PinchManager = new PinchDataManager();

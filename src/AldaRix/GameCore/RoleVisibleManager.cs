@@ -251,7 +251,7 @@ namespace AldaRix.GameCore
                                 // -5.
                                 if (forward.z > -0.8f)
                                 {
-                                    Vector3 normalized = ((Vector3)(vector4 - vector3)).normalized;
+                                    Vector3 normalized = (vector4 - vector3).normalized;
                                     if (Vector3.Dot(normalized, forward) < 0.5f)
                                     {
                                         num -= 5;

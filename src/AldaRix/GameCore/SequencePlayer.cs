@@ -348,7 +348,7 @@ namespace AldaRix.GameCore
         
         public static void JumpToFrame(int position)
         {
-            m_actor?.JumpToFrame((int)position);
+            m_actor?.JumpToFrame(position);
         }
 
         public static float GetTotalSeconds()

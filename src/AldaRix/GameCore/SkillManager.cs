@@ -122,9 +122,9 @@ namespace AldaRix.GameCore
         public static float GetRemainPercent(int tag)
         {
             if (tag == 1)
-                return (float)(mNextHorseSprintMillisecs - Time.milliseconds) / (float)mMaxSprintCD;
+                return (mNextHorseSprintMillisecs - Time.milliseconds) / (float)mMaxSprintCD;
 
-            return (float)(mNextSprintMillisecs - Time.milliseconds) / (float)mMaxSprintCD;
+            return (mNextSprintMillisecs - Time.milliseconds) / (float)mMaxSprintCD;
         }
 
         public static int mMaxSprintCD = 0;//最大cd时间
@@ -983,7 +983,7 @@ namespace AldaRix.GameCore
             {
                 // Throws if the current scheme ID is not a key in ZhanHunSchemes, so this getter
                 // never gives null for a missing key.
-                return Global.Data.roleData.ZhanHunSchemes[(int)Global.Data.roleData.ZhanHunSchemeID];
+                return Global.Data.roleData.ZhanHunSchemes[Global.Data.roleData.ZhanHunSchemeID];
             }
         }
         /// <summary>

@@ -371,7 +371,7 @@ namespace AldaRix.GameCore {
                 {
                     if( info.FaceLockTarget > 0 )
                     {
-                        Vector3 mtp = target != (GSprite)CurrentSprite ? target.RootTrans.position : targetPos;
+                        Vector3 mtp = target != CurrentSprite ? target.RootTrans.position : targetPos;
                         Quaternion cachedRotation = CurrentSprite.Rotation;
                         // The x coordinate is negated to convert from world to map coordinates for
                         // the facing calculation.

@@ -152,7 +152,7 @@ namespace AldaRix.GameCore
             // give no facing.
             if (mRoleData.VelocityX != 0 || mRoleData.VelocityY != 0)
             {
-                Rotation = Quaternion.LookRotation(new Vector3((float)mRoleData.VelocityX, (float)mRoleData.VelocityY, 0f), Vector3.up);
+                Rotation = Quaternion.LookRotation(new Vector3(mRoleData.VelocityX, mRoleData.VelocityY, 0f), Vector3.up);
             }
             mIsInWaterRegion = tMapData.IsInWaterRegion(mCoordinate, StandLayer);
             UpdateBaseMoveSpeed();

@@ -101,7 +101,7 @@ namespace AldaRix.GameData
             {
                 return BangHuiRelationShip.League;
             }
-            return (BangHuiRelationShip)0;
+            return 0;
         }
     }
 }

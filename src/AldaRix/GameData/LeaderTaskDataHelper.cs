@@ -221,7 +221,7 @@ namespace AldaRix.GameData
             for (int n = 0; n < taskDataListInfo.Count; n++)
             {
                 // A null entry in the list would throw here when TaskID is read.
-                Server.Data.TaskData td = taskDataListInfo[n] as Server.Data.TaskData;
+                Server.Data.TaskData td = taskDataListInfo[n];
                 if (id == td.TaskID)
                 {
                     return td;
@@ -234,7 +234,7 @@ namespace AldaRix.GameData
             {
                 for (int n = 0; n < listWaitShowShengWangTaskData.Count; n++)
                 {
-                    Server.Data.TaskData td = listWaitShowShengWangTaskData[n] as Server.Data.TaskData;
+                    Server.Data.TaskData td = listWaitShowShengWangTaskData[n];
                     if (id == td.TaskID)
                     {
                         return td;
@@ -264,7 +264,7 @@ namespace AldaRix.GameData
 
             for (int n = 0; n < taskDataListInfo.Count; n++)
             {
-                Server.Data.TaskData td = taskDataListInfo[n] as Server.Data.TaskData;
+                Server.Data.TaskData td = taskDataListInfo[n];
                 if (td.TaskID >= tryTaskId && td.TaskID <= maxTaskId)
                 {
                     return true;
@@ -346,7 +346,7 @@ namespace AldaRix.GameData
                 }
                 if (taskVo.TaskClass == taskType)
                 {
-                    return taskDataListInfo[n] as Server.Data.TaskData;
+                    return taskDataListInfo[n];
                 }
             }
             return null;
@@ -378,7 +378,7 @@ namespace AldaRix.GameData
                 }
                 if (taskVo.TargetType1 == TargetType1)
                 {
-                    newTaskListInfo.Add(taskDataListInfo[n] as Server.Data.TaskData);
+                    newTaskListInfo.Add(taskDataListInfo[n]);
                 }
             }
 

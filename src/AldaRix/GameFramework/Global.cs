@@ -528,7 +528,7 @@ namespace AldaRix.GameFramework
                     // legions may attack them only when their PK mode is not 0.
                     if (leader.CurRoleData.LegionData == null || !(leader.CurRoleData.LegionData.LegionID == monster.MData.LegionID))
                     {
-                        if ((int)leader.PKMode == 0)
+                        if (leader.PKMode == 0)
                         {
                             return -1;
                         }
@@ -563,7 +563,7 @@ namespace AldaRix.GameFramework
             {
                 if (leader.CurRoleData.LegionData == null || !(leader.CurRoleData.LegionData.LegionID == monster.MData.LegionID))
                 {
-                    if ((int)leader.PKMode == 0)
+                    if (leader.PKMode == 0)
                     {
                         return -1;
                     }
@@ -4585,7 +4585,7 @@ namespace AldaRix.GameFramework
             }
             else
             {
-                string f = ((decimal)count / (decimal)Devied).ToString_Region();
+                string f = (count / (decimal)Devied).ToString_Region();
                 int i = f.IndexOf(".");
                 if (i == -1)
                 {
@@ -5741,7 +5741,7 @@ namespace AldaRix.GameFramework
                             ModuleManager.Instance.CloseAllUILogic();
                             UIViewManager.Instance.CloseAllWindow(false);
                         }
-                        UIViewManager.Instance.SafeOpenWindow((int)uiID, _onLoadedView, preUIViewData, true);
+                        UIViewManager.Instance.SafeOpenWindow(uiID, _onLoadedView, preUIViewData, true);
                     }, false);
                     break;
                 case (int)UIViewID.TaskEnterPlot:
@@ -5753,7 +5753,7 @@ namespace AldaRix.GameFramework
                             etfbView.Init((int)(param[0]), (int)(param[1]));
                         }
                     };
-                    UIViewManager.Instance.SafeOpenWindow((int)uiID, _onLoadedView2, preUIViewData, true);
+                    UIViewManager.Instance.SafeOpenWindow(uiID, _onLoadedView2, preUIViewData, true);
                     break;
                 case (int)UIViewID.FBBOX:
                     ModuleManager.Instance.OpenUILogic<FuBenBoxModule>();

@@ -157,7 +157,7 @@ namespace AldaRix.GameFramework
         {
             // A positive RoleId means the request targets the arena and every field comes from the
             // switch data. Otherwise the request is built for the home server.
-            if (kuaFuServerLoginData != null && kuaFuServerLoginData.RoleId > (long)0)
+            if (kuaFuServerLoginData != null && kuaFuServerLoginData.RoleId > 0)
             {
                 req.roleId = kuaFuServerLoginData.RoleId;
                 req.gameId = kuaFuServerLoginData.GameId;  // 当前跨服所属游戏ID
@@ -170,7 +170,7 @@ namespace AldaRix.GameFramework
             else
             {
                 // A non-positive RoleID is sent as 0.
-                req.roleId = Global.Data.RoleID > (long)0 ? Global.Data.RoleID : 0;
+                req.roleId = Global.Data.RoleID > 0 ? Global.Data.RoleID : 0;
                 req.gameId = 0;  // 当前跨服所属游戏ID
                 req.seqID = 0;// 当前跨服所属副本序列号
                 req.gameType = 0;// 当前跨服所属游戏ID
@@ -229,7 +229,7 @@ namespace AldaRix.GameFramework
             instance.errorCode = kuaFuServerLoginData.reason;
 
             //原服 || 跨服
-            if (kuaFuServerLoginData != null && kuaFuServerLoginData.RoleId > (long)0)
+            if (kuaFuServerLoginData != null && kuaFuServerLoginData.RoleId > 0)
             {
                 JoystickModule.ReturnLogin(BackLoginEvent.GameServerToKuaFuServer);
             }
@@ -251,7 +251,7 @@ namespace AldaRix.GameFramework
                 ClearKuaFuServerInfo();
                 return;
             }
-            if (kuaFuServerLoginData == null || kuaFuServerLoginData.RoleId <= (long)0)
+            if (kuaFuServerLoginData == null || kuaFuServerLoginData.RoleId <= 0)
             {
                 return;
             }
@@ -378,7 +378,7 @@ namespace AldaRix.GameFramework
                 roleId = Global.Data.RoleID;
             }
 
-            if (roleId <= (long)0)
+            if (roleId <= 0)
             {
                 return;
             }

@@ -505,7 +505,7 @@ namespace AldaRix.GameFramework
                     mStage = TMVersionUpdateStage.DownloadVersionIndexFinish;
                     // The caller receives the size to download and decides when to call
                     // ContinueUpdate.
-                    mVersionInfo.needDownloadSize = (ulong)mTotalSize;
+                    mVersionInfo.needDownloadSize = mTotalSize;
                     OnVersionInfoCallback?.Invoke(mVersionInfo);
                 }
             }
@@ -608,7 +608,7 @@ namespace AldaRix.GameFramework
                 EventReportProgressBytes[6] = EventReportProgressBytes[4] + EventReportProgressBytes[5];
                 GallenexAdjustReportMgr.AdjustNormalReport("custom8");
                 mStage = TMVersionUpdateStage.DownloadVersionIndexFinish;
-                mVersionInfo.needDownloadSize = (ulong)mTotalSize;
+                mVersionInfo.needDownloadSize = mTotalSize;
                 OnVersionInfoCallback?.Invoke(mVersionInfo);
 
             }

@@ -320,7 +320,7 @@ namespace AldaRix.GameFramework
                 m_subAction = null;
             }
 			
-			  LeaderSprite leader = GameInstance.Game.GameScene.Leader as LeaderSprite;
+			  LeaderSprite leader = GameInstance.Game.GameScene.Leader;
                 Grid.Point p = default(Grid.Point);
                 // The last path point is the destination. Points lying behind the leader relative
                 // to it are skipped.

@@ -6,7 +6,7 @@ namespace AldaRix.GameFramework
     /// </summary>
     public enum TaskType
     {
-        Kill1 = (int)TaskTypes.KillMonster,
+        Kill1 = TaskTypes.KillMonster,
         Kill_Boss = 18,
     }
 }

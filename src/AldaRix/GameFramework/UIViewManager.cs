@@ -356,7 +356,7 @@ namespace AldaRix.GameFramework
                         //每次打开这个界面时 执行切换场景写的logic
                         uiView.InternalOnSwitchScene(true, parameters);
                         Global.SafeRunAction<UIView>(actUILoadFinish, uiView);
-                        UIEventCenter.Instance.Execute(EventType.OpenWindow, (int)viewId, uiView, parameters);
+                        UIEventCenter.Instance.Execute(EventType.OpenWindow, viewId, uiView, parameters);
                         if (HasHideDownLayerView(uiView.LayerType))
                         {
                             uiView.Visibility = UIVisibility.Hidden;

@@ -66,9 +66,9 @@ namespace AldaRix.GameLogic
         /// Widget size passed to SetDrawSize before the template is loaded; the layout inside
         /// ActivityItem is drawn for 218x94.
         /// </summary>
-        public ActivityItemView(ZalbeRia.GameObject parentGameObject, ActivityItemBaseData itemData) : base(itemData as WorldMapPinData)
+        public ActivityItemView(ZalbeRia.GameObject parentGameObject, ActivityItemBaseData itemData) : base(itemData)
         {
-            this.activityData = itemData as ActivityItemBaseData;
+            this.activityData = itemData;
             // The widget component is owned by this view and is attached to the caller's game
             // object; Release only drops the reference here.
             mWidgetComponent = parentGameObject.AddComponent<ZalbeRia.TMWidgetComponent>();

@@ -349,7 +349,7 @@ namespace AldaRix.GameLogic
         Super.HintMainText("InteractNpc_1");
         return;
       }
-      ActivityVO vo = ActivityVO.GeActivityVOById((int)itemData.code);
+      ActivityVO vo = ActivityVO.GeActivityVOById(itemData.code);
       // ID 18 opens the calendar window instead of focusing the map; 14 and 19 first require the
       // activity to be open and the player to belong to a guild.
       if (vo.ID == 18)
@@ -674,7 +674,7 @@ namespace AldaRix.GameLogic
     {
       if (item == null) return;
 
-      ActivityVO vo = ActivityVO.GeActivityVOById((int)item.code);
+      ActivityVO vo = ActivityVO.GeActivityVOById(item.code);
 
       if (vo == null)
       {

@@ -61,7 +61,7 @@ namespace AldaRix.GameLogic
                     {
                         // This stays below 1 here, because a value at or above Time goes to the
                         // finish branch instead.
-                        float fPercent = (float)mSealMonsterDurationTime / (float)mVoForSummonMonster.Time;
+                        float fPercent = mSealMonsterDurationTime / (float)mVoForSummonMonster.Time;
                         GameScene gameScene = GameInstance.Game.GameScene;
                         gameScene.Leader.CollectWidgetAttachment.SetProgressBarPercent(fPercent);
                     }

@@ -438,7 +438,7 @@ namespace AldaRix.GameLogic
             m_BtnWorld.OnClick = () =>
             {
                 //人物在地下城显示地下城世界
-                UIViewID viewID = (UIViewID)(isInKuaFu ? UIViewID.KuaFuLieMoWorldMap : UIViewID.LieMoWorldMap);
+                UIViewID viewID = isInKuaFu ? UIViewID.KuaFuLieMoWorldMap : UIViewID.LieMoWorldMap;
                 UIViewManager.Instance.CloseWindow(UIViewID.SystemUI);
                 if (tempMapCode != 0)
                 {
@@ -836,7 +836,7 @@ namespace AldaRix.GameLogic
             if (m_PlayerTransform == null)
             {
                 // The leader transform is fetched once and kept for later frames.
-                m_PlayerTransform = (Transform)GameInstance.Game.GameScene.Leader.RootTrans;//玩家transform
+                m_PlayerTransform = GameInstance.Game.GameScene.Leader.RootTrans;//玩家transform
             }
             if (null != m_Arrow && null != m_PlayerTransform && m_Arrow.isVisibility)
             {

@@ -259,7 +259,7 @@ namespace AldaRix.GameLogic
             if (Global.Data.OtherRoles.TryGetValue(mSysModule.BeChallengedSpriteId, out tBeChallengedRoleData))
             {
                 // If MaxLifeV is 0 this divides by zero, giving NaN or infinity on the bar.
-                this.mHpProgress.value = (float)((double)tBeChallengedRoleData.LifeV / (double)tBeChallengedRoleData.MaxLifeV);
+                this.mHpProgress.value = (float)(tBeChallengedRoleData.LifeV / (double)tBeChallengedRoleData.MaxLifeV);
             }
         }
 
@@ -270,7 +270,7 @@ namespace AldaRix.GameLogic
             RoleData tBeChallengedRoleData = null;
             if (Global.Data.OtherRoles.TryGetValue(mSysModule.BeChallengedSpriteId, out tBeChallengedRoleData))
             {
-                this.mHpProgress.value = (float)((double)tBeChallengedRoleData.LifeV / (double)tBeChallengedRoleData.MaxLifeV);
+                this.mHpProgress.value = (float)(tBeChallengedRoleData.LifeV / (double)tBeChallengedRoleData.MaxLifeV);
             }
         }
 

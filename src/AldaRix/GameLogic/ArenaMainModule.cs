@@ -501,7 +501,7 @@ namespace AldaRix.GameLogic
                         // duration in case the local clock is behind the server's. With 10 s and 3
                         // s elapsed, the count starts at 7.
                         var mPassedSecond = (nCurrentSysTime - tReadyData.ReadyTicks) / 1000;
-                        double nLeftTime = (double)(mDurationTime - mPassedSecond);
+                        double nLeftTime = mDurationTime - mPassedSecond;
                         nLeftTime = nLeftTime > mDurationTime ? mDurationTime : nLeftTime;
                         RedNumberCountDownData mCountDownData = new RedNumberCountDownData((int)nLeftTime,
                             () =>

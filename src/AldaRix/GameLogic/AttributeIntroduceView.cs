@@ -132,7 +132,7 @@ namespace AldaRix.GameLogic
                 // unformatted.
                 if (!Global.Data.CurrentPropData.DicProperty.ContainsKey(roleProID))
                 {
-                    var logic = (BasePropertiesLogic)ModuleManager.Instance.GetUILogic<BasePropertiesLogic>();
+                    var logic = ModuleManager.Instance.GetUILogic<BasePropertiesLogic>();
                     itemValue = logic.TryGetBasicValue(roleProID);
                     double value;
                     if (double.TryParse(itemValue, out value))

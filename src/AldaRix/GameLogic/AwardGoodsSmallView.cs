@@ -456,7 +456,7 @@ namespace AldaRix.GameLogic
 									
 									if (circlePoslist.Count > 0)
 									{
-										int value = (int) ZalbeRia.Random.Range(0, circlePoslist.Count - 1);
+										int value = ZalbeRia.Random.Range(0, circlePoslist.Count - 1);
 										var p = circlePoslist[value];
 										// Each cell is removed once taken, so two goods never land
 										// in the same cell while cells remain.

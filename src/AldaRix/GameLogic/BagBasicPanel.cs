@@ -130,7 +130,7 @@ namespace AldaRix.GameLogic {
                 if (goodsIcon == null) {
                     goodsIcon = base.GetGoodsIcon((GoodsData)null);
                     mPanelIcon.AddChild(goodsIcon.MainWidget);
-                    mPanelIcon.userData = (object)goodsIcon;
+                    mPanelIcon.userData = goodsIcon;
                     goodsIcon.SupportCD = true;
 
                     // Each icon is added only on creation, so listAllIcon holds one entry per

@@ -431,7 +431,7 @@ namespace AldaRix.GameLogic
 					// Offset 0 means the field is absent from the buffer, and 0 is returned as the
 					// default.
 					int o = __p.__offset(4);
-					mId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mId;
 			}
@@ -465,7 +465,7 @@ namespace AldaRix.GameLogic
 				if(mTouchType == int.MinValue)
 				{
 					int o = __p.__offset(8);
-					mTouchType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mTouchType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mTouchType;
 			}
@@ -481,7 +481,7 @@ namespace AldaRix.GameLogic
 				if(mDestroyType == int.MinValue)
 				{
 					int o = __p.__offset(10);
-					mDestroyType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mDestroyType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mDestroyType;
 			}
@@ -497,7 +497,7 @@ namespace AldaRix.GameLogic
 				if(mMoveType == int.MinValue)
 				{
 					int o = __p.__offset(12);
-					mMoveType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mMoveType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mMoveType;
 			}
@@ -513,7 +513,7 @@ namespace AldaRix.GameLogic
 				if(mMoveDelayTime == int.MinValue)
 				{
 					int o = __p.__offset(14);
-					mMoveDelayTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mMoveDelayTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mMoveDelayTime;
 			}
@@ -529,7 +529,7 @@ namespace AldaRix.GameLogic
 				if(mSpeed == int.MinValue)
 				{
 					int o = __p.__offset(16);
-					mSpeed = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mSpeed = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mSpeed;
 			}
@@ -545,7 +545,7 @@ namespace AldaRix.GameLogic
 				if(mDamageSkillID == int.MinValue)
 				{
 					int o = __p.__offset(18);
-					mDamageSkillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mDamageSkillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mDamageSkillID;
 			}
@@ -561,7 +561,7 @@ namespace AldaRix.GameLogic
 				if(mDamageInterval == int.MinValue)
 				{
 					int o = __p.__offset(20);
-					mDamageInterval = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mDamageInterval = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mDamageInterval;
 			}
@@ -577,7 +577,7 @@ namespace AldaRix.GameLogic
 				if(mLiveTime == int.MinValue)
 				{
 					int o = __p.__offset(22);
-					mLiveTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mLiveTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mLiveTime;
 			}
@@ -593,7 +593,7 @@ namespace AldaRix.GameLogic
 				if(mDamageDelayTime == int.MinValue)
 				{
 					int o = __p.__offset(24);
-					mDamageDelayTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mDamageDelayTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mDamageDelayTime;
 			}
@@ -609,7 +609,7 @@ namespace AldaRix.GameLogic
 				if(mDamageStopTime == int.MinValue)
 				{
 					int o = __p.__offset(26);
-					mDamageStopTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mDamageStopTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mDamageStopTime;
 			}
@@ -625,7 +625,7 @@ namespace AldaRix.GameLogic
 				if(mDelayRemoveEffect == int.MinValue)
 				{
 					int o = __p.__offset(28);
-					mDelayRemoveEffect = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					mDelayRemoveEffect = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mDelayRemoveEffect;
 			}

@@ -193,7 +193,7 @@ namespace AldaRix.GameLogic
                     // First sighting of this task id: the countdown starts at the full CDTime, and
                     // the deadline is recorded so later Init calls for the same id resume from it.
                     // For example, CDTime 3000 gives 3.0 here and a tick of now + 3000.
-                    ClickRunRemainTime = (float)m_TaskVO.CDTime / 1000.0f;
+                    ClickRunRemainTime = m_TaskVO.CDTime / 1000.0f;
                     TaskModule.Instance.dictTaskClickCanRunTick[m_TaskId] = Global.GetCorrectLocalTime() + m_TaskVO.CDTime;
                 }
 
@@ -457,7 +457,7 @@ namespace AldaRix.GameLogic
                     int cur = -1;
                     int target = -1;
                     bool isenough = LeaderTaskDataHelper.CanDoPaoHuanTask((int)TaskSpecilTypes.TaskSpecilTypes_ReincarnaTask_PRESTIGE, out cur, out target);
-                    string timesStr = string.Format(task.GetTitle_Language(), cur / (int)10 + 1);
+                    string timesStr = string.Format(task.GetTitle_Language(), cur / 10 + 1);
                     strBuilder.Append("<TaskTitle>").Append(_head).Append(task.GetTitle_Language()).Append("</>");
                 }
                 else if (task.TaskClass == (int)TaskClasses.TaskClass_ReincarnaTask_8YUAN)

@@ -51,15 +51,15 @@ namespace AldaRix.GameLogic
 	    public int ID { get {
             // int.MinValue marks "not read yet". A stored value of int.MinValue is therefore
             // re-read on every access, and an absent field reads as 0.
-            if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mID;} }
         public int mID = int.MinValue;
 	    public int BuffID { get {
-            if (mBuffID == int.MinValue) { int o = __p.__offset(6); mBuffID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mBuffID == int.MinValue) { int o = __p.__offset(6); mBuffID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mBuffID;} }
         public int mBuffID = int.MinValue;
 	    public int BuffLevel { get {
-            if (mBuffLevel == int.MinValue) { int o = __p.__offset(8); mBuffLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mBuffLevel == int.MinValue) { int o = __p.__offset(8); mBuffLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mBuffLevel;} }
         public int mBuffLevel = int.MinValue;
 	    public string BuffName { get {
@@ -77,7 +77,7 @@ namespace AldaRix.GameLogic
             return mTemplateID;} }
         public string mTemplateID = null;
 	    public int IsDebuff { get {
-            if (mIsDebuff == int.MinValue) { int o = __p.__offset(16); mIsDebuff = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mIsDebuff == int.MinValue) { int o = __p.__offset(16); mIsDebuff = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mIsDebuff;} }
         public int mIsDebuff = int.MinValue;
 	    /// <summary>
@@ -98,11 +98,11 @@ namespace AldaRix.GameLogic
             return mImmuStatus;} }
         public string mImmuStatus = null;
 	    public int BuffGroup { get {
-            if (mBuffGroup == int.MinValue) { int o = __p.__offset(26); mBuffGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mBuffGroup == int.MinValue) { int o = __p.__offset(26); mBuffGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mBuffGroup;} }
         public int mBuffGroup = int.MinValue;
 	    public int ImmuGroup { get {
-            if (mImmuGroup == int.MinValue) { int o = __p.__offset(28); mImmuGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mImmuGroup == int.MinValue) { int o = __p.__offset(28); mImmuGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mImmuGroup;} }
         public int mImmuGroup = int.MinValue;
 	    public string ValuesRule { get {
@@ -114,7 +114,7 @@ namespace AldaRix.GameLogic
             return mEffectStage;} }
         public string mEffectStage = null;
 	    public int PileRule { get {
-            if (mPileRule == int.MinValue) { int o = __p.__offset(34); mPileRule = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mPileRule == int.MinValue) { int o = __p.__offset(34); mPileRule = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mPileRule;} }
         public int mPileRule = int.MinValue;
 	    public string ReplaceRule { get {
@@ -136,7 +136,7 @@ namespace AldaRix.GameLogic
             return mMaxPile;} }
         public string mMaxPile = null;
 	    public int MaxLayer { get {
-            if (mMaxLayer == int.MinValue) { int o = __p.__offset(46); mMaxLayer = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mMaxLayer == int.MinValue) { int o = __p.__offset(46); mMaxLayer = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mMaxLayer;} }
         public int mMaxLayer = int.MinValue;
 	    public string BuffPriority { get {
@@ -144,19 +144,19 @@ namespace AldaRix.GameLogic
             return mBuffPriority;} }
         public string mBuffPriority = null;
 	    public int Duration { get {
-            if (mDuration == int.MinValue) { int o = __p.__offset(50); mDuration = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mDuration == int.MinValue) { int o = __p.__offset(50); mDuration = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mDuration;} }
         public int mDuration = int.MinValue;
 	    public int BuffTiming { get {
-            if (mBuffTiming == int.MinValue) { int o = __p.__offset(52); mBuffTiming = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mBuffTiming == int.MinValue) { int o = __p.__offset(52); mBuffTiming = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mBuffTiming;} }
         public int mBuffTiming = int.MinValue;
 	    public int ShowGroup { get {
-            if (mShowGroup == int.MinValue) { int o = __p.__offset(54); mShowGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mShowGroup == int.MinValue) { int o = __p.__offset(54); mShowGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mShowGroup;} }
         public int mShowGroup = int.MinValue;
 	    public int ShowPriority { get {
-            if (mShowPriority == int.MinValue) { int o = __p.__offset(56); mShowPriority = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mShowPriority == int.MinValue) { int o = __p.__offset(56); mShowPriority = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mShowPriority;} }
         public int mShowPriority = int.MinValue;
 	    public string BaseProPerty { get {
@@ -192,7 +192,7 @@ namespace AldaRix.GameLogic
             return mBuffLvUpAttrGrow;} }
         public string mBuffLvUpAttrGrow = null;
 	    public int GrowMaxLv { get {
-            if (mGrowMaxLv == int.MinValue) { int o = __p.__offset(74); mGrowMaxLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mGrowMaxLv == int.MinValue) { int o = __p.__offset(74); mGrowMaxLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mGrowMaxLv;} }
         public int mGrowMaxLv = int.MinValue;
 	    public string BuffEffect { get {
@@ -204,7 +204,7 @@ namespace AldaRix.GameLogic
             return mRefresh;} }
         public string mRefresh = null;
 	    public int IsTipsDeactive { get {
-            if (mIsTipsDeactive == int.MinValue) { int o = __p.__offset(80); mIsTipsDeactive = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }
+            if (mIsTipsDeactive == int.MinValue) { int o = __p.__offset(80); mIsTipsDeactive = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }
             return mIsTipsDeactive;} }
         public int mIsTipsDeactive = int.MinValue;
 	    public string Param { get {

@@ -64,7 +64,7 @@ namespace AldaRix.GameLogic
                 {
                     // Fraction of the gather done, below 1 here because the finished case is taken
                     // above. For example, 1500 ms into a 3000 ms gather gives 0.5.
-                    var percent = (float)curMillisecs / (float)mDuration;
+                    var percent = curMillisecs / (float)mDuration;
                     GameInstance.Game.GameScene.Leader.CollectWidgetAttachment.SetProgressBarPercent(percent);
                 }
             }

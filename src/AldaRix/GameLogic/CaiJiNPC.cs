@@ -249,8 +249,8 @@ namespace AldaRix.GameLogic
             {
                 camCtrl.Set(
                     GameInstance.Game.GameScene.Leader.RootTrans.eulerAngles.z + tempCamTurn[0],  //Z 轴上自传
-                    (float) tempCamTurn[1], //X轴上俯仰角
-                    (float) tempCamTurn[2], //Y轴上的Y
+                     tempCamTurn[1], //X轴上俯仰角
+                     tempCamTurn[2], //Y轴上的Y
                     //预览相机与英主头顶的距离
                     GameInstance.Game.GameScene.Leader.RootTrans.position + new Vector3(0, 0, vo.CamFocus)); //相机对焦焦点的设置
             }

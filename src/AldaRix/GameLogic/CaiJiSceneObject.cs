@@ -99,7 +99,7 @@ namespace AldaRix.GameLogic
             // action is sent at once.
             if (!isfind)
             {
-                GameInstance.Game.SpriteSceneAction((int)leader.Direction, (int)GActions.GroundSubState, leader.Coordinate, leader.EnemyTarget, leader.YAngle, new Point(0, 0), sprite.MData.RoleID);
+                GameInstance.Game.SpriteSceneAction(leader.Direction, (int)GActions.GroundSubState, leader.Coordinate, leader.EnemyTarget, leader.YAngle, new Point(0, 0), sprite.MData.RoleID);
             }
         }
 
@@ -208,7 +208,7 @@ namespace AldaRix.GameLogic
             
             //真到有足够时间播采集动作
             TaskVO taskVO = FlatBufferVO<TaskVO>.Instance.GetData(GameInstance.LocalData.CurrRunTaskId);
-            GameInstance.Game.SpriteSceneAction((int)leader.Direction, (int)GActions.GroundSubState, leader.Coordinate, leader.EnemyTarget, leader.YAngle, new Point(0, 0), leader.RoleAction.Vars.CutMonsterID);
+            GameInstance.Game.SpriteSceneAction(leader.Direction, (int)GActions.GroundSubState, leader.Coordinate, leader.EnemyTarget, leader.YAngle, new Point(0, 0), leader.RoleAction.Vars.CutMonsterID);
         }
 
         public override void Clear()

@@ -43,7 +43,7 @@ namespace AldaRix.GameLogic
             if (Global.Data != null && Global.Data.roleData != null)
             {
                 var settingVO3 = FlatBufferVO<SettingMapVO>.Instance.GetData(Global.Data.roleData.MapCode);
-                LeaderSprite Leader = GameInstance.Game.GameScene.Leader as LeaderSprite;
+                LeaderSprite Leader = GameInstance.Game.GameScene.Leader;
                 // On a public map inside a safe region, the side text and images are hidden.
                 if (settingVO3 != null && settingVO3.MapType == (int)EM_LINE_MAP_TYPE.ELMT_PUBLIC && Leader.IsInSafeRegion == true)
                 {

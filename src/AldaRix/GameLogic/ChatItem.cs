@@ -269,8 +269,8 @@ namespace AldaRix.GameLogic
         {
             // Only legion positions 1 to 4 get a title badge. Any other value leaves ZhiWeiImage
             // hidden, as initChatItem0 set it.
-            if ((int)chatMsg.LegionPosition >= 1
-                    && (int)chatMsg.LegionPosition <= 4)
+            if (chatMsg.LegionPosition >= 1
+                    && chatMsg.LegionPosition <= 4)
             {
                 bool isCanShow = false;
                 // In the general list, a legion-chat message shows the badge. In the legion or war
@@ -302,7 +302,7 @@ namespace AldaRix.GameLogic
                 if (isCanShow == true)
                 {
                     ZhiWeiImage.SetVisibility(true);
-                    ZhiWeiImage.SetSprite(JunTuanHotfixGameInterface.GetJunTuanChatTitle((int)chatMsg.LegionPosition), true);
+                    ZhiWeiImage.SetSprite(JunTuanHotfixGameInterface.GetJunTuanChatTitle(chatMsg.LegionPosition), true);
                 }
             }
         }
@@ -345,7 +345,7 @@ namespace AldaRix.GameLogic
                     }
                 }
                 // 设置资源
-                JunTuan_Icon.SetSprite(JunTuanHotfixGameInterface.GetJunTuanTagImagePath((int)chatMsg.LegionIndex), false);
+                JunTuan_Icon.SetSprite(JunTuanHotfixGameInterface.GetJunTuanTagImagePath(chatMsg.LegionIndex), false);
             }
         }
 
@@ -667,12 +667,12 @@ namespace AldaRix.GameLogic
             else if ((eChannelType == ENUM_ChatChannel.LegionChat) && nId <= 0)
             {
                 //需要加载军团的图片
-                touXiangItem.Init(chatMsg.roleSex, 0, 0, 0, occupation, JunTuanHotfixGameInterface.GetJunTuanChatNpcHeadIcon((int)chatMsg.LegionIndex), true);
+                touXiangItem.Init(chatMsg.roleSex, 0, 0, 0, occupation, JunTuanHotfixGameInterface.GetJunTuanChatNpcHeadIcon(chatMsg.LegionIndex), true);
                 touXiangItem.LongPressAction = () => { };
                 touXiangItem.ClickAction = () => { };
                 touXiangItem.ShowLevel = false;
                 touXiangItem.ShowJobImage = false;
-                mTMTextBlock_Name.text = JunTuanHotfixGameInterface.GetJunTuanChatNpcName((int)chatMsg.LegionIndex);
+                mTMTextBlock_Name.text = JunTuanHotfixGameInterface.GetJunTuanChatNpcName(chatMsg.LegionIndex);
                 ContentMsgtext = Msgtext;
                 // 设置伯爵使印
                 ZhiWeiImage.SetVisibility(false);

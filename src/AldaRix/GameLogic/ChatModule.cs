@@ -220,7 +220,7 @@ namespace AldaRix.GameLogic
             {
                int chatNum= UnifiedConfig.SpecialPara.GetIntData("ChatRecordNum");
                // Never below 20: a config value of 0 or 5 still gives 20, while 50 gives 50.
-               return (int)Mathf.Max(chatNum, 20);
+               return Mathf.Max(chatNum, 20);
             }
         }
         #endregion
@@ -1145,7 +1145,7 @@ namespace AldaRix.GameLogic
             msg.FromRoleZoneID = Global.Data.roleData.ZoneID;
             msg.strVoiceFileID = strFileID;
             // Voice length is rounded up to whole seconds: 3.2 becomes 4.
-            msg.nVoiceLength = (int)Mathf.CeilToInt(fLength);
+            msg.nVoiceLength = Mathf.CeilToInt(fLength);
             msg.Level = Global.Data.roleData.Level;
             msg.ToRoleID = toRoleID;
             msg.ToGroupID = toGroupID;

@@ -177,7 +177,7 @@ namespace AldaRix.GameLogic
                     }
                 }
 
-                if (Global.GetMoneyByType((MoneyTypes)UseMoneyType) < CastMoney)
+                if (Global.GetMoneyByType(UseMoneyType) < CastMoney)
                 {
                     Super.HintMainText(UseMoneyType == MoneyTypes.JinBi ? "JingTongNoCoin1" : "JingTongNoCoin");
                 }
@@ -512,7 +512,7 @@ namespace AldaRix.GameLogic
                         mCostImage.spriteName = Global.GetMoneyIconPathByType(LockNum > 0 && jv.IsAllJinMang ? MoneyTypes.JinMang : MoneyTypes.TongQian);
                         // The cost turns red when the balance is short. The re-roll button repeats
                         // this check before sending a request.
-                        if (Global.GetMoneyByType((MoneyTypes)UseMoneyType) < CastMoney)
+                        if (Global.GetMoneyByType(UseMoneyType) < CastMoney)
                         {
                             mCostCoinText.SetColor("960500");
                         }

@@ -40,7 +40,7 @@ namespace AldaRix.GameLogic
             // again in OnBeforeOpenView.
             if (ZalbeRia.Screen.width != 0)
             {
-                NeedUp = (float)ZalbeRia.Screen.height / (float)ZalbeRia.Screen.width > Percent;
+                NeedUp = ZalbeRia.Screen.height / (float)ZalbeRia.Screen.width > Percent;
                 NeedUpIsSet = true;
             }
         }
@@ -108,7 +108,7 @@ namespace AldaRix.GameLogic
                     {
                         if (ZalbeRia.Screen.width != 0)
                         {
-                            NeedUp = (float)ZalbeRia.Screen.height / (float)ZalbeRia.Screen.width > Percent;
+                            NeedUp = ZalbeRia.Screen.height / (float)ZalbeRia.Screen.width > Percent;
                             NeedUpIsSet = true;
                         }
                     }

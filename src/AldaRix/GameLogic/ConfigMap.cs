@@ -51,7 +51,7 @@ namespace AldaRix.GameLogic
                 vo.CopyFrom(node);
                 // The teleport Key is the dictionary key, so duplicate keys in teleports.xml make
                 // Add throw.
-                ret.Add((int)vo.Key, vo);
+                ret.Add(vo.Key, vo);
             }
             return ret;
         }

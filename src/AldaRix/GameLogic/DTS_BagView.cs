@@ -155,7 +155,7 @@ namespace AldaRix.GameLogic
             {
                 // Frames past FlyTime give per > 1, but the check below hides the icon on the same
                 // frame.
-                float per = (float)(Time.milliseconds - BeginTime) / (float)FlyTime;
+                float per = (Time.milliseconds - BeginTime) / (float)FlyTime;
                 Icon.slotPosition = Vector2.Lerp(Old, Tar, per);
 
             }

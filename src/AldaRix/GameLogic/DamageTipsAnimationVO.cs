@@ -9,7 +9,7 @@ public class DamageTipsAnimationVO : FlatBuffers.IFlatbufferObject
   public void __init(int _i, ZalbeRia.ByteArrayFileStream _bb) { __p.bb_pos = _i; __p.bb = _bb; }
 
   private int mID = int.MinValue;
-  public int ID { get { if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mID; } }
+  public int ID { get { if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mID; } }
   private string mAnimationPath = null;
   public string AnimationPath { get { if (mAnimationPath != null) { return mAnimationPath; } int o = __p.__offset(6); mAnimationPath = o != 0 ? __p.__string(o + __p.bb_pos) : null; return mAnimationPath; } }
   private string mAnimation = null;

@@ -438,7 +438,7 @@ namespace AldaRix.GameLogic
                     {
                         // Longer lines move faster: with n = 200 and K = 5, a 400-wide line at
                         // speed 1 moves (1 + 2) * 5 = 15 units per second.
-                        var Speed = (1 + (InDanmuList[i][j].PrefabWidget_AnimDanmuLine.DesiredSize.x / (float)DanmuSpeed_n)) * DanmuSpeed_K * InDanmuList[i][j].speed;
+                        var Speed = (1 + (InDanmuList[i][j].PrefabWidget_AnimDanmuLine.DesiredSize.x / DanmuSpeed_n)) * DanmuSpeed_K * InDanmuList[i][j].speed;
                         InDanmuList[i][j].PrefabWidget_AnimDanmuLine.slotSize = InDanmuList[i][j].PrefabWidget_AnimDanmuLine.DesiredSize;
                         // Position comes from elapsed time rather than from the last frame, so a
                         // slow frame does not change where the line is drawn.

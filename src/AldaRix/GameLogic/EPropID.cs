@@ -5,6 +5,6 @@ namespace AldaRix.GameLogic
     /// </summary>
     public enum EPropID
     {
-        eSkillCDDecrease = (int)ExtProp.SkillCDPercent
+        eSkillCDDecrease = ExtProp.SkillCDPercent
     }
 }

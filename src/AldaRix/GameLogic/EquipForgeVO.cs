@@ -80,10 +80,10 @@ namespace AldaRix.GameLogic {
                     zhanli += RuneSuitVO.GetSuitAttrPower(item.SuitID);
                     continue;
                 }
-                if (item.Noraml != null) zhanli += RuneAttrLibraryVO.CalPower((int)ivec3.x, item.Noraml.PropID, item.Noraml.PropValue);
+                if (item.Noraml != null) zhanli += RuneAttrLibraryVO.CalPower(ivec3.x, item.Noraml.PropID, item.Noraml.PropValue);
                 if (item.Add != null)
                 {
-                    zhanli += RuneAttrLibraryVO.CalPower((int)ivec3.x, item.Add.PropID, item.Add.PropValue);
+                    zhanli += RuneAttrLibraryVO.CalPower(ivec3.x, item.Add.PropID, item.Add.PropValue);
                 }
             }
             // The float sum is truncated toward zero before it is added to the base and quality

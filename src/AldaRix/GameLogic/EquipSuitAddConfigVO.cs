@@ -18,23 +18,23 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// An absent field reads as 0, so IDs of 0 mean missing.
         /// </summary>
-        public int mID = int.MinValue; public int ID { get { if (mID != int.MinValue) return mID; int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; return mID; } }
+        public int mID = int.MinValue; public int ID { get { if (mID != int.MinValue) return mID; int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; return mID; } }
 
 
         /// <summary>
         /// 索引值
         /// </summary>
-        public int mSortid = int.MinValue; public int Sortid { get { if (mSortid != int.MinValue) return mSortid; int o = __p.__offset(6); mSortid = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; return mSortid; } }
+        public int mSortid = int.MinValue; public int Sortid { get { if (mSortid != int.MinValue) return mSortid; int o = __p.__offset(6); mSortid = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; return mSortid; } }
         /// <summary>
         /// 身上的格子
         /// </summary>
-        public int mEquipPoisonID = int.MinValue; public int EquipPoisonID { get { if (mEquipPoisonID != int.MinValue) return mEquipPoisonID; int o = __p.__offset(8); mEquipPoisonID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; return mEquipPoisonID; } }
-        public int mSuitGroupType = int.MinValue; public int SuitGroupType { get { if (mSuitGroupType != int.MinValue) return mSuitGroupType; int o = __p.__offset(10); mSuitGroupType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; return mSuitGroupType; } }
+        public int mEquipPoisonID = int.MinValue; public int EquipPoisonID { get { if (mEquipPoisonID != int.MinValue) return mEquipPoisonID; int o = __p.__offset(8); mEquipPoisonID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; return mEquipPoisonID; } }
+        public int mSuitGroupType = int.MinValue; public int SuitGroupType { get { if (mSuitGroupType != int.MinValue) return mSuitGroupType; int o = __p.__offset(10); mSuitGroupType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; return mSuitGroupType; } }
 
         /// <summary>
         /// 是否要进行旋转
         /// </summary>
-        public int mUIIsRotate = int.MinValue; public int UIIsRotate { get { if (mUIIsRotate != int.MinValue) return mUIIsRotate; int o = __p.__offset(12); mUIIsRotate = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; return mUIIsRotate; } }
+        public int mUIIsRotate = int.MinValue; public int UIIsRotate { get { if (mUIIsRotate != int.MinValue) return mUIIsRotate; int o = __p.__offset(12); mUIIsRotate = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; return mUIIsRotate; } }
         /// <summary>
         /// 锻造大师名称
         /// </summary>
@@ -42,7 +42,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 追加排序
         /// </summary>
-        public int mZhuiJiaSort = int.MinValue; public int ZhuiJiaSort { get { if (mZhuiJiaSort != int.MinValue) return mZhuiJiaSort; int o = __p.__offset(16); mZhuiJiaSort = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; return mZhuiJiaSort; } }
+        public int mZhuiJiaSort = int.MinValue; public int ZhuiJiaSort { get { if (mZhuiJiaSort != int.MinValue) return mZhuiJiaSort; int o = __p.__offset(16); mZhuiJiaSort = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; return mZhuiJiaSort; } }
         /// <summary>
         /// D3D图片
         /// </summary>

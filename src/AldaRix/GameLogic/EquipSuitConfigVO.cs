@@ -55,15 +55,15 @@ namespace AldaRix.GameLogic
         /// A zero vtable offset means the field is absent, so the getter falls back to 0 and caches
         /// that.
         /// </summary>
-        public int ID { get { if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mID; } }
+        public int ID { get { if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mID; } }
         /// <summary>
         /// 套装组类型
         /// </summary>
-        public int SuitGroupType { get { if (mSuitGroupType == int.MinValue) { int o = __p.__offset(6); mSuitGroupType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mSuitGroupType; } }
+        public int SuitGroupType { get { if (mSuitGroupType == int.MinValue) { int o = __p.__offset(6); mSuitGroupType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mSuitGroupType; } }
         /// <summary>
         /// 套装组ID
         /// </summary>
-        public int SuitGroupID { get { if (mSuitGroupID == int.MinValue) { int o = __p.__offset(8); mSuitGroupID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mSuitGroupID; } }
+        public int SuitGroupID { get { if (mSuitGroupID == int.MinValue) { int o = __p.__offset(8); mSuitGroupID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mSuitGroupID; } }
         /// <summary>
         /// 套装组名字
         /// </summary>
@@ -71,7 +71,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 职业ID
         /// </summary>
-        public int Occupation { get { if (mOccupation == int.MinValue) { int o = __p.__offset(12); mOccupation = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mOccupation; } }
+        public int Occupation { get { if (mOccupation == int.MinValue) { int o = __p.__offset(12); mOccupation = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mOccupation; } }
         /// <summary>
         /// 套装图标
         /// </summary>
@@ -87,7 +87,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 所需装备数量
         /// </summary>
-        public int EquipNum { get { if (mEquipNum == int.MinValue) { int o = __p.__offset(20); mEquipNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mEquipNum; } }
+        public int EquipNum { get { if (mEquipNum == int.MinValue) { int o = __p.__offset(20); mEquipNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mEquipNum; } }
         /// <summary>
         /// 套装组件ID
         /// </summary>
@@ -95,11 +95,11 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 装备品质类型
         /// </summary>
-        public int SuitQuality { get { if (mSuitQuality == int.MinValue) { int o = __p.__offset(24); mSuitQuality = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mSuitQuality; } }
+        public int SuitQuality { get { if (mSuitQuality == int.MinValue) { int o = __p.__offset(24); mSuitQuality = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mSuitQuality; } }
         /// <summary>
         /// 天使星级
         /// </summary>
-        public int AngelStar { get { if (mAngelStar == int.MinValue) { int o = __p.__offset(26); mAngelStar = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mAngelStar; } }
+        public int AngelStar { get { if (mAngelStar == int.MinValue) { int o = __p.__offset(26); mAngelStar = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mAngelStar; } }
         /// <summary>
         /// 升级时属性星级说明文本
         /// </summary>
@@ -111,11 +111,11 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 装备等级
         /// </summary>
-        public int EquipLv { get { if (mEquipLv == int.MinValue) { int o = __p.__offset(32); mEquipLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mEquipLv; } }
+        public int EquipLv { get { if (mEquipLv == int.MinValue) { int o = __p.__offset(32); mEquipLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mEquipLv; } }
         /// <summary>
         /// 是否进阶
         /// </summary>
-        public int IsAdvanced { get { if (mIsAdvanced == int.MinValue) { int o = __p.__offset(34); mIsAdvanced = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mIsAdvanced; } }
+        public int IsAdvanced { get { if (mIsAdvanced == int.MinValue) { int o = __p.__offset(34); mIsAdvanced = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mIsAdvanced; } }
         /// <summary>
         /// 套装激活时使用衣橱的ID
         ///[[tableArray3]]
@@ -133,7 +133,7 @@ namespace AldaRix.GameLogic
         /// 总属性描述
         /// </summary>
         public string SuitAllEffectDescribe { get { if (mSuitAllEffectDescribe == null) { int o = __p.__offset(42); mSuitAllEffectDescribe = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mSuitAllEffectDescribe; } }
-        public int Score { get { if (mScore == int.MinValue) { int o = __p.__offset(44); mScore = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mScore; } }
+        public int Score { get { if (mScore == int.MinValue) { int o = __p.__offset(44); mScore = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mScore; } }
         /// <summary>
         /// 幻化技能id
         /// </summary>
@@ -145,11 +145,11 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// 体验解锁等级需求
         /// </summary>
-        public int Level { get { if (mLevel == int.MinValue) { int o = __p.__offset(50); mLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mLevel; } }
+        public int Level { get { if (mLevel == int.MinValue) { int o = __p.__offset(50); mLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mLevel; } }
         /// <summary>
         /// 下一星级体验
         /// </summary>
-        public int NextStar { get { if (mNextStar == int.MinValue) { int o = __p.__offset(52); mNextStar = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mNextStar; } }
+        public int NextStar { get { if (mNextStar == int.MinValue) { int o = __p.__offset(52); mNextStar = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mNextStar; } }
         public int GetID() { return ID; }
 
         public void OnSwitchLangue()

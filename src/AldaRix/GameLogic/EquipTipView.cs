@@ -1121,7 +1121,7 @@ namespace AldaRix.GameLogic
                             {
                                 StringBuilder builder10 = new StringBuilder();
                                 builder10.Append("<AttName>").Append(Global.GetLang("Equip_UseTxet1")).Append("</>").Append(" ");
-                                builder10.Append("<Default>").Append(Global.GetShowLevel((int) toLevel, false, false).ToString()).Append("</>").Append("  ");
+                                builder10.Append("<Default>").Append(Global.GetShowLevel(toLevel, false, false).ToString()).Append("</>").Append("  ");
                                 builder10.Append("<AttNum>").Append(Global.GetLang("Equip_UseTxet2")).Append("</>").Append(" ");
                                 this.AddBaseStyleLine(builder10.ToString());
                             }
@@ -1129,7 +1129,7 @@ namespace AldaRix.GameLogic
                             {
                                 StringBuilder builder11 = new StringBuilder();
                                 builder11.Append("<AttName>").Append(Global.GetLang("Equip_UseTxet1")).Append("</>").Append(" ");
-                                builder11.Append("<Default>").Append(Global.GetShowLevel((int) toLevel, false, false).ToString()).Append("</>").Append("  ");
+                                builder11.Append("<Default>").Append(Global.GetShowLevel(toLevel, false, false).ToString()).Append("</>").Append("  ");
                                 this.AddBaseStyleLine(builder11.ToString());
                             }
                         }
@@ -1372,7 +1372,7 @@ namespace AldaRix.GameLogic
                         // data.
                         if (((num7 > 0) && (data.Categoriy != 9)) && (this.mGoodsData.Using > 0))
                         {
-                            float maxZhuiJiaLevelByRoleLevel = EquipZhuiJiaVO.GetMaxZhuiJiaLevelByRoleLevel((int) roleData.Level);
+                            float maxZhuiJiaLevelByRoleLevel = EquipZhuiJiaVO.GetMaxZhuiJiaLevelByRoleLevel(roleData.Level);
                             this.AddTitleLine(Global.GetLang("STR_101834"), Global.GetLang("STR_101835") + num7.ToString() + "/" + maxZhuiJiaLevelByRoleLevel.ToString());
                             float num11 = 0f;
                             int key = EquipManager.GetQiangHuaLevel(this.mGoodsData);
@@ -2049,7 +2049,7 @@ namespace AldaRix.GameLogic
                         // uses the raw value.
                         if (RoleTipVO.IsInt(idx))
                         {
-                            num3 = (double) Mathf.RoundToInt((float) num3);
+                            num3 = Mathf.RoundToInt((float)num3);
                         }
                         ExcellentPropVO excellentPropVO = ExcellentPropTable.GetExcellentPropVO(data.NewSuitID, GoodsManager.GetIDByStoreKey(pair.Key), gd.ExcellenceInfo);
                         if (excellentPropVO != null)
@@ -2544,7 +2544,7 @@ namespace AldaRix.GameLogic
                     this.mEquipRecyclingBtn.Visibility = (QualityCheckButtonsVO.EquipCanBeRecycled(goodVO.GoodsQuality) && (goodsData.Using == 0)) ? PELLAREX.UIVisibility.Visible : PELLAREX.UIVisibility.Collapsed;
                     this.mEquipRecyclingBtn.OnClick = new Action(this.EquipRecycled_Evt);
                     this.CanvasPanel_JianDing.Visibility = GoodsManager.IsNeedJianDing(goodsData, false, true) ? PELLAREX.UIVisibility.Visible : PELLAREX.UIVisibility.Collapsed;
-                    this.TextBlock_JianDingLevel.text = Global.GetShowLevel((int) goodVO.IdentifyLv, false, false);
+                    this.TextBlock_JianDingLevel.text = Global.GetShowLevel(goodVO.IdentifyLv, false, false);
                     if (Global.Data.roleData.Level < goodVO.IdentifyLv)
                     {
                         this.TextBlock_JianDingLevel.SetVisibility(true, false, false);
@@ -3068,7 +3068,7 @@ namespace AldaRix.GameLogic
             EquipTipView tipView = UIViewManager.Instance.FindWindow(UIViewID.EquipTip) as EquipTipView;
             if (tipView != null)
             {
-                tipView.mMainWindow.transformPosition = new ZalbeRia.Vector2((float) this.CONTRANST_DISTANCE, 0f);
+                tipView.mMainWindow.transformPosition = new ZalbeRia.Vector2(CONTRANST_DISTANCE, 0f);
                 tipView.ClearPreviewData();
             }
             EquipTipView contrastView = null;
@@ -3106,7 +3106,7 @@ namespace AldaRix.GameLogic
             EquipTipView view = UIViewManager.Instance.FindWindow(UIViewID.EquipTip) as EquipTipView;
             if (view != null)
             {
-                view.mMainWindow.transformPosition = new ZalbeRia.Vector2((float) -this.CONTRANST_DISTANCE, 0f);
+                view.mMainWindow.transformPosition = new ZalbeRia.Vector2(-this.CONTRANST_DISTANCE, 0f);
                 view.ClearPreviewData();
             }
             UIViewManager.Instance.SafeOpenWindow(UIViewID.EquipTipContrast, delegate (UIView args) {
@@ -3198,14 +3198,14 @@ namespace AldaRix.GameLogic
 
         public void SetContrastLocation()
         {
-            this.mMainWindow.transformPosition = new ZalbeRia.Vector2((float) -this.CONTRANST_DISTANCE, 0f);
+            this.mMainWindow.transformPosition = new ZalbeRia.Vector2(-this.CONTRANST_DISTANCE, 0f);
             (this.mMainWindow.GetWidgetByName("Close") as TMButton).Visibility = PELLAREX.UIVisibility.Hidden;
             (this.mMainWindow.GetWidgetByName("CanvasPanel_Btn") as CanvasPanel).Visibility = PELLAREX.UIVisibility.Hidden;
         }
 
         public void SetOtherContrastLocation()
         {
-            this.mMainWindow.transformPosition = new ZalbeRia.Vector2((float) this.CONTRANST_DISTANCE, 0f);
+            this.mMainWindow.transformPosition = new ZalbeRia.Vector2(CONTRANST_DISTANCE, 0f);
             (this.mMainWindow.GetWidgetByName("Close") as TMButton).Visibility = PELLAREX.UIVisibility.Hidden;
             (this.mMainWindow.GetWidgetByName("CanvasPanel_Btn") as CanvasPanel).Visibility = PELLAREX.UIVisibility.Hidden;
         }

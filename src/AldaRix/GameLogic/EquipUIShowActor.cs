@@ -62,7 +62,7 @@ namespace AldaRix.GameLogic
             // built, so only one model is ever attached.
             DestoryEquip();
 
-            mWeaponObj = (WeaponObject)new WeaponObject();
+            mWeaponObj = new WeaponObject();
             mCurPreviewObjCanRotate = ExtsionSuipSuitAddConfigVo.IsRotate((int)GoodsManager.GetEquipPositionMySelf(goodsData));
             StaticMeshComponentOld = mWeaponObj.AddComponent<StaticMeshComponent>();
             var targetP = goodVO.GetEquipUIPointName(Global.Data.roleData.RoleSex);

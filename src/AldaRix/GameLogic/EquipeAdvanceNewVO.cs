@@ -135,7 +135,7 @@ namespace AldaRix.GameLogic
             int maxLevel = GetMaxJieShu() - 1;
             // With tiers 1..11, tier 6 gives 5/10 = 0.5. If only one tier exists, maxLevel is 0
             // and the division yields infinity or NaN.
-            float progress = (float)curJieShu / (float)maxLevel;
+            float progress = curJieShu / (float)maxLevel;
             if (progress < 0)
             {
                 progress = 0;

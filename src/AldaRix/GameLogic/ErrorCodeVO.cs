@@ -28,7 +28,7 @@ namespace AldaRix.GameLogic
                 {
                     // An offset of 0 means the field is absent from the buffer, so the default 0
                     // is used.
-                    int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mID;
             }
@@ -49,7 +49,7 @@ namespace AldaRix.GameLogic
             {
                 if (mCode == int.MinValue)
                 {
-                    int o = __p.__offset(8); mCode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(8); mCode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mCode;
             }

@@ -28,7 +28,7 @@ namespace AldaRix.GameLogic
                 if (mID == int.MinValue)
                 {
                     var o = __p.__offset(4);
-                    mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mID;
             }
@@ -40,7 +40,7 @@ namespace AldaRix.GameLogic
                 if (mExcellentPropKey == int.MinValue)
                 {
                     var o = __p.__offset(6);
-                    mExcellentPropKey = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mExcellentPropKey = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mExcellentPropKey;
             }
@@ -52,7 +52,7 @@ namespace AldaRix.GameLogic
                 if (mSuitID == int.MinValue)
                 {
                     var o = __p.__offset(8);
-                    mSuitID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mSuitID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mSuitID;
             }
@@ -64,7 +64,7 @@ namespace AldaRix.GameLogic
                 if (mAttrType == int.MinValue)
                 {
                     var o = __p.__offset(10);
-                    mAttrType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mAttrType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mAttrType;
             }

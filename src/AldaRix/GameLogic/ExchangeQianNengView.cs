@@ -199,7 +199,7 @@ namespace AldaRix.GameLogic
                     button.tag = i;
                     button.OnClick = () =>
                     {
-                        OnClickNum((int)button.tag);
+                        OnClickNum(button.tag);
                     };
                 }
             }

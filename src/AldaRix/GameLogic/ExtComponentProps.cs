@@ -5,7 +5,7 @@ namespace AldaRix.GameLogic
     /// </summary>
     public enum ExtComponentProps
     {
-        EX_PROP_HP = (int)ExtProp.MaxLifeV,
-        EX_PROP_ATTACK_SPEED = (int)ExtProp.AttackSpeed
+        EX_PROP_HP = ExtProp.MaxLifeV,
+        EX_PROP_ATTACK_SPEED = ExtProp.AttackSpeed
     }
 }

@@ -90,9 +90,9 @@ namespace AldaRix.GameLogic
 		public Dictionary<int, float> GetAttributeDict()
 		{
 			Dictionary<int, float> dictionary = new Dictionary<int, float>();
-			if (this.TitleAttributeOcc != null && (int)Global.Data.roleData.Occupation < this.TitleAttributeOcc.Length)
+			if (this.TitleAttributeOcc != null && Global.Data.roleData.Occupation < this.TitleAttributeOcc.Length)
 			{
-				string value = this.TitleAttributeOcc[(int)Global.Data.roleData.Occupation];
+				string value = this.TitleAttributeOcc[Global.Data.roleData.Occupation];
 				string[] array = XElement.String2StringArray(value, ';');
 				for (int i = 0; i < array.Length; i++)
 				{
@@ -105,9 +105,9 @@ namespace AldaRix.GameLogic
 					})[1]);
 				}
 			}
-			if (this.BaseTitleAttributeOcc != null && (int)Global.Data.roleData.Occupation < this.BaseTitleAttributeOcc.Length)
+			if (this.BaseTitleAttributeOcc != null && Global.Data.roleData.Occupation < this.BaseTitleAttributeOcc.Length)
 			{
-				string value2 = this.BaseTitleAttributeOcc[(int)Global.Data.roleData.Occupation];
+				string value2 = this.BaseTitleAttributeOcc[Global.Data.roleData.Occupation];
 				string[] array2 = XElement.String2StringArray(value2, ';');
 				for (int j = 0; j < array2.Length; j++)
 				{

@@ -17,7 +17,7 @@ public class MultiLangFlatVO : IFlatbufferObject
 {
   public FlatBuffers.Table __p;
   public void __init(int _i, ByteArrayFileStream _bb) { __p.bb_pos = _i; __p.bb = _bb; }
-  public int mID = int.MinValue;            public int ID { get { if(mID==int.MinValue){ int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;} return mID; } }
+  public int mID = int.MinValue;            public int ID { get { if(mID==int.MinValue){ int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mID; } }
 
   public int GetID()
   {
@@ -38,7 +38,7 @@ public class LangConfigFlatVO : IFlatbufferObject
 {
   public FlatBuffers.Table __p;
   public void __init(int _i, ByteArrayFileStream _bb) { __p.bb_pos = _i; __p.bb = _bb; }
-  public int mID = int.MinValue;            public int ID { get { if(mID==int.MinValue){ int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;} return mID; } }
+  public int mID = int.MinValue;            public int ID { get { if(mID==int.MinValue){ int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mID; } }
 
   public int GetID()
   {

@@ -284,7 +284,7 @@ namespace AldaRix.GameLogic
 						}
 						// A zero-length stage gives a division by zero here, yielding an infinite
 						// or NaN percent.
-						float percent = (float)stageSpantTicks / (float)mStageTicksArray[mCurrentStage];
+						float percent = stageSpantTicks / (float)mStageTicksArray[mCurrentStage];
 						mTaskFuBenBoxView.SetTimeCirclePercent(percent);
 						
 						//update评级文本

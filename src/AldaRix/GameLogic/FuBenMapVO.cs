@@ -27,7 +27,7 @@ namespace AldaRix.GameLogic
                 if (mMapCode == int.MinValue)
                 {
                     var o = __p.__offset(4);
-                    mMapCode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mMapCode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMapCode;
             }
@@ -39,7 +39,7 @@ namespace AldaRix.GameLogic
                 if (mCopyID == int.MinValue)
                 {
                     var o = __p.__offset(6);
-                    mCopyID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mCopyID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mCopyID;
             }
@@ -51,7 +51,7 @@ namespace AldaRix.GameLogic
                 if (mMaxTime == int.MinValue)
                 {
                     var o = __p.__offset(8);
-                    mMaxTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mMaxTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMaxTime;
             }
@@ -63,7 +63,7 @@ namespace AldaRix.GameLogic
                 if (mMinSaoDangTime == int.MinValue)
                 {
                     var o = __p.__offset(10);
-                    mMinSaoDangTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mMinSaoDangTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMinSaoDangTime;
             }
@@ -88,7 +88,7 @@ namespace AldaRix.GameLogic
                 if (mLevelGoodsIDs == int.MinValue)
                 {
                     var o = __p.__offset(14);
-                    mLevelGoodsIDs = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mLevelGoodsIDs = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mLevelGoodsIDs;
             }
@@ -112,7 +112,7 @@ namespace AldaRix.GameLogic
                 if (mMoneyaward == int.MinValue)
                 {
                     var o = __p.__offset(18);
-                    mMoneyaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mMoneyaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMoneyaward;
             }
@@ -124,7 +124,7 @@ namespace AldaRix.GameLogic
                 if (mExperienceaward == int.MinValue)
                 {
                     var o = __p.__offset(20);
-                    mExperienceaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mExperienceaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mExperienceaward;
             }
@@ -136,7 +136,7 @@ namespace AldaRix.GameLogic
                 if (mRongLianZhi == int.MinValue)
                 {
                     var o = __p.__offset(22);
-                    mRongLianZhi = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mRongLianZhi = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mRongLianZhi;
             }
@@ -148,7 +148,7 @@ namespace AldaRix.GameLogic
                 if (mYuanSuFenMoaward == int.MinValue)
                 {
                     var o = __p.__offset(24);
-                    mYuanSuFenMoaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mYuanSuFenMoaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mYuanSuFenMoaward;
             }
@@ -160,7 +160,7 @@ namespace AldaRix.GameLogic
                 if (mZhanGongaward == int.MinValue)
                 {
                     var o = __p.__offset(26);
-                    mZhanGongaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mZhanGongaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanGongaward;
             }
@@ -172,7 +172,7 @@ namespace AldaRix.GameLogic
                 if (mLingLiAward == int.MinValue)
                 {
                     var o = __p.__offset(28);
-                    mLingLiAward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mLingLiAward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mLingLiAward;
             }
@@ -196,7 +196,7 @@ namespace AldaRix.GameLogic
                 if (mFirstGold == int.MinValue)
                 {
                     var o = __p.__offset(32);
-                    mFirstGold = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mFirstGold = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFirstGold;
             }
@@ -208,7 +208,7 @@ namespace AldaRix.GameLogic
                 if (mFirstExp == int.MinValue)
                 {
                     var o = __p.__offset(34);
-                    mFirstExp = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mFirstExp = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFirstExp;
             }
@@ -220,7 +220,7 @@ namespace AldaRix.GameLogic
                 if (mFirstRongLianZhi == int.MinValue)
                 {
                     var o = __p.__offset(36);
-                    mFirstRongLianZhi = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mFirstRongLianZhi = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFirstRongLianZhi;
             }
@@ -232,7 +232,7 @@ namespace AldaRix.GameLogic
                 if (mFirstLingLiAward == int.MinValue)
                 {
                     var o = __p.__offset(38);
-                    mFirstLingLiAward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mFirstLingLiAward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFirstLingLiAward;
             }
@@ -244,7 +244,7 @@ namespace AldaRix.GameLogic
                 if (mLingwen == int.MinValue)
                 {
                     var o = __p.__offset(40);
-                    mLingwen = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mLingwen = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mLingwen;
             }

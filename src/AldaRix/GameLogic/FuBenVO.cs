@@ -146,7 +146,7 @@ namespace AldaRix.GameLogic
 
         public static FuBenVO GetFuBenVOById(int id)
         {
-            FuBenVO data = FlatBufferVO<FuBenVO>.Instance.GetData((int)id);
+            FuBenVO data = FlatBufferVO<FuBenVO>.Instance.GetData(id);
             
             return data;
         }
@@ -156,7 +156,7 @@ namespace AldaRix.GameLogic
 		///</summary>
 		public static string GetFuBenNameById(int id)
 		{
-			FuBenVO data = FlatBufferVO<FuBenVO>.Instance.GetData((int)id);
+			FuBenVO data = FlatBufferVO<FuBenVO>.Instance.GetData(id);
 			
 			if (data != null)
 			{

@@ -1939,7 +1939,7 @@ namespace AldaRix.GameLogic
                 int sysId = Global.GetGuideParams<int>(widget);
                 if (sysId == SystemId)
                 {
-                    PrefabWidget prefab = widget as PrefabWidget;
+                    PrefabWidget prefab = widget;
                     if (prefab != null)
                     {
                         TMButton button = prefab.GetWidgetByName("TMButton_0") as TMButton;
@@ -2019,7 +2019,7 @@ namespace AldaRix.GameLogic
                     int systemId = Global.GetGuideParams<int>(widget);
                     if (systemId == sysId)
                     {
-                        PrefabWidget prefab = widget as PrefabWidget;
+                        PrefabWidget prefab = widget;
                         if (prefab != null)
                         {
                             TMButton button = prefab.GetWidgetByName("TMButton_0") as TMButton;

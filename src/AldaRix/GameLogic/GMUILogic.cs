@@ -511,7 +511,7 @@ namespace AldaRix.GameLogic
 						else
 						{
 							mAirWallInstanceMesh.SetInstanceVisibility(ix, true);
-							Vector3 v = new Vector3 ( (float)-(p.X * 100 + 50), (float)(p.Y * 100 + 50), 0 );
+							Vector3 v = new Vector3 (-(p.X * 100 + 50), p.Y * 100 + 50, 0 );
 							TM3DUtility.GetGroundPos(ref v);
                             mAirWallInstanceMesh.UpdateInstanceTransform(v, Vector3.zero, Vector3.one, ix);
 						}
@@ -567,7 +567,7 @@ namespace AldaRix.GameLogic
 								// is centred at the lower height plus h and scaled by h in z. For
 								// heights 200 and 600, h is 200, giving z=400 and scale z=200.
 								float h = (heightBuffer[gridFirstIndex + k + 1] - heightBuffer[gridFirstIndex + k]) / 2;
-								var pos = new Vector3((float)-(p.X * 100 + 50), (float)(p.Y * 100 + 50), heightBuffer[gridFirstIndex + k] + h);
+								var pos = new Vector3(-(p.X * 100 + 50), p.Y * 100 + 50, heightBuffer[gridFirstIndex + k] + h);
 								var scale = new Vector3(1, 1, h);
 								mAirDataInstanceMesh.UpdateInstanceTransform(pos, Vector3.zero, scale, ix);
 								mAirDataInstanceMesh.SetInstanceVisibility(ix, true);
@@ -636,7 +636,7 @@ namespace AldaRix.GameLogic
             // hiding after interaction.
             if (npcInfo.IsInteractHide && 
                   Global.Data.roleData.InteractRec != null &&
-                  Global.Data.roleData.InteractRec.Contains((long)npcEXID))
+                  Global.Data.roleData.InteractRec.Contains(npcEXID))
             {
                 text = "显示NPC判断 交互完成隐藏NPC判断 : \"Global.Data.roleData.InteractRec.Contains(npcEXID) \" => 导致隐藏";
                 sb.Append(text).Append("\n");

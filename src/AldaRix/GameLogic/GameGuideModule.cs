@@ -179,14 +179,14 @@ namespace AldaRix.GameLogic
                             // InteractDist 200 the leader stands 200 units from the NPC on the
                             // leader's side.
                             Vector2 vector = leader.Coordinate - npcSprite.Coordinate;
-                            Vector2 v1 = vector.normalized * (float)npcVo.InteractDist;
+                            Vector2 v1 = vector.normalized * npcVo.InteractDist;
                             
                             leader.RoleAction.Vars.LeaderActualPos = leader.Coordinate;
                             Point point = npcSprite.Coordinate + new Point(v1.x, v1.y);
                             if (GameInstance.Game.GameScene.CurrentMapData.OnObstruction(point))
                             {
                                 Vector2 vnpc = new Vector2(-npcSprite.RootTrans.forward.x, npcSprite.RootTrans.forward.y);
-                                Vector2 vl = vnpc.normalized * (float)npcVo.InteractDist;
+                                Vector2 vl = vnpc.normalized * npcVo.InteractDist;
                                 Point pointl = npcSprite.Coordinate + new Point(vl.x, vl.y);
                                 leader.Coordinate = npcSprite.Coordinate + new Point(vl.x, vl.y);
                             }
@@ -325,7 +325,7 @@ namespace AldaRix.GameLogic
                 TaskVO tvo = FlatBufferVO<TaskVO>.Instance.GetData(TaskID);
                 if (tvo != null && tvo.ChangeCam > 0)
                 {
-                    angle = (float)tvo.ChangeCam;
+                    angle = tvo.ChangeCam;
                 }
                 else
                 {
@@ -543,7 +543,7 @@ namespace AldaRix.GameLogic
             TaskPlotVO plotVo = null;
             foreach (var p in tplot.GetData())
             {
-                var tvo = p.Value as TaskPlotVO;
+                var tvo = p.Value;
                 if (tvo.TriggerCondition == (int)mode && tvo.TimeParameters == timeParameters)
                 {
                     plotVo = tvo;

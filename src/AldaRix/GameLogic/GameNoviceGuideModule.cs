@@ -2968,7 +2968,7 @@ namespace AldaRix.GameLogic
                 return;
             }
             //跳过场景的引导就不播了
-            if ((int)MapGameModeUtil.GetMapSceneUIClass(-1) != 0 && currentFrameLogicVO.IsSkipCopy)
+            if (MapGameModeUtil.GetMapSceneUIClass(-1) != 0 && currentFrameLogicVO.IsSkipCopy)
             {
                 return;
             }
@@ -3706,7 +3706,7 @@ namespace AldaRix.GameLogic
                 return;
             }
             int errorCode = tmpUserData.errcode;
-            if (errorCode != (int)ErrorCode.ERR_SUCCEED)
+            if (errorCode != ErrorCode.ERR_SUCCEED)
             {
                 Global.ShowErrorCodeHint(TCPGameServerCmds.CMD_SPR_TASK_GUIDE_RECORD, errorCode);
                 DebugLog("提交引导组数据给服务器后，服务器回复 errorCode:" + errorCode);

@@ -804,7 +804,7 @@ namespace AldaRix.GameLogic
                         // is flipped against the screen height. For example, with height 1080 and
                         // a rect centre at y 200, the value sent is 880. The last two components
                         // are the half width and half height.
-                        m_NormalBG.SetMaterialVectorProperty("RevealRect", new Color(lt.x + half.x, (float)Screen.height - (lt.y + half.y), half.x, half.y));
+                        m_NormalBG.SetMaterialVectorProperty("RevealRect", new Color(lt.x + half.x, Screen.height - (lt.y + half.y), half.x, half.y));
                     }
                     else
                     {

@@ -481,7 +481,7 @@ namespace AldaRix.GameLogic
                 {
                     // When not starting from the beginning, only trigger type 0 is evaluated and
                     // all other conditions are skipped.
-                    if (!isFromStart && (int)cTriggerType != 0)
+                    if (!isFromStart && cTriggerType != 0)
                         continue;
                 }
                 switch (cTriggerType)

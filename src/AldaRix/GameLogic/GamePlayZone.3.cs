@@ -316,7 +316,7 @@ namespace AldaRix.GameLogic
             BagDetailData bagData = null;
 
 
-            bagData = BagCangKuManager.GetBagDetail((int)data.BagType);
+            bagData = BagCangKuManager.GetBagDetail(data.BagType);
             // The reply object itself becomes the bag's BagInfoData, so later reads see exactly
             // what the server sent.
             bagData.BagInfoData = data;
@@ -326,7 +326,7 @@ namespace AldaRix.GameLogic
 
             if (cangkuLogic != null && cangkuLogic.IsOpened)
             {
-                cangkuLogic.ChangeCangKuTab((int)data.BagType);
+                cangkuLogic.ChangeCangKuTab(data.BagType);
             }
 
         }

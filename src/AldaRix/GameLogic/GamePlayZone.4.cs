@@ -319,7 +319,7 @@ namespace AldaRix.GameLogic
             mNetCommandCallbacks = new Dictionary<int, Action<SocketConnectEventArgs>>();
 
             Type thisType = GetType();
-            MethodInfo[] methodInfos = thisType.GetMethods((BindingFlags)BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            MethodInfo[] methodInfos = thisType.GetMethods(BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             Type attributeType = typeof(NetworkCallbackAttribute);
             Type callbackType = typeof(Action<SocketConnectEventArgs>);
             for (int i = 0; i < methodInfos.Length; i++)
@@ -368,7 +368,7 @@ namespace AldaRix.GameLogic
         public void _registerUIModuleCmdCallBack(Type thisType)
         {
             // Only static methods are scanned, because the delegate is created with a null target.
-            MethodInfo[] methodInfos = thisType.GetMethods((BindingFlags)BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.InvokeMethod);
+            MethodInfo[] methodInfos = thisType.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.InvokeMethod);
             Type attributeType = typeof(NetworkCallbackAttribute);
             Type callbackType = typeof(Action<SocketConnectEventArgs>);
             for (int i = 0; i < methodInfos.Length; i++)

@@ -172,7 +172,7 @@ namespace AldaRix.GameLogic
             long monsterRoleID = caijiDataRsp.caiJiRoleID;
             long gatherTime = caijiDataRsp.gatherTime;
             // Any result other than Success cancels the gathering bar that is in progress.
-            if (result == (int)ErrorCode.Success)
+            if (result == ErrorCode.Success)
             {
                 MonsterData mData = null;
                 Global.Data.SystemMonsters.TryGetValue(monsterRoleID, out mData);
@@ -204,7 +204,7 @@ namespace AldaRix.GameLogic
             long monsterRoleID = caijiFinishRsp.caiJiRoleID;
 
             int typeID = caijiFinishRsp.monsterTypeID;
-            if (result == (int)ErrorCode.Success)
+            if (result == ErrorCode.Success)
             {
                 MonsterData mData = null;
                 Global.Data.SystemMonsters.TryGetValue(monsterRoleID, out mData);

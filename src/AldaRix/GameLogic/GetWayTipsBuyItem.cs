@@ -181,7 +181,7 @@ namespace AldaRix.GameLogic
 
             itemData.originalPrice = Cur.goodsInfo.BeforePri;
 
-            itemData.mLimitType = (StoreLimitBuyType)Cur.GetLimitBuyType();
+            itemData.mLimitType = Cur.GetLimitBuyType();
             // Offers that can be bought forever have no count limit, so both counts are set to
             // MAX_COUNT (-1).
             if (StoreLimitBuyType.Life != itemData.mLimitType)

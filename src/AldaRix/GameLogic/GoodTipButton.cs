@@ -592,7 +592,7 @@ namespace AldaRix.GameLogic
 				{
 					this.CloseLastView();
                     // Opens the production view with the item id and argument 204.
-                    Global.ShowUI((UIViewID)2500, false, (PrevUIViewData)null, new object[]
+                    Global.ShowUI((UIViewID)2500, false, null, new object[]
                     {
                         this.m_GoodsData.GoodsID,
                         204

@@ -1723,9 +1723,9 @@ namespace AldaRix.GameLogic
             {
                 tButton.MainWidget.SetVisibility(false);
             }
-            PrefabWidget GoodTipsButton = mMainWindow.GetWidgetByName("GoodTipsButton" + (int)0) as PrefabWidget;
+            PrefabWidget GoodTipsButton = mMainWindow.GetWidgetByName("GoodTipsButton" + 0) as PrefabWidget;
             GoodTipsButton.SetVisibility(false);
-            PrefabWidget GoodTipsButton_1 = mMainWindow.GetWidgetByName("GoodTipsButton" + (int)1) as PrefabWidget;
+            PrefabWidget GoodTipsButton_1 = mMainWindow.GetWidgetByName("GoodTipsButton" + 1) as PrefabWidget;
             GoodTipsButton_1.SetVisibility(false);
             CanvasPanelMoney.SetVisibility(false);
         }

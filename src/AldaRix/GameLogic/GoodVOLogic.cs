@@ -142,7 +142,7 @@ namespace AldaRix.GameLogic
                 float[] goodsEquipProps = goodsConfigVO.EquipProps;
                 for (int i = 0; i < goodsEquipProps.Length; ++i)
                 {
-                    doubleList.Add((double)goodsEquipProps[i]);
+                    doubleList.Add(goodsEquipProps[i]);
                 }
             }
             // Pads with zeros to 346 entries so callers can index by attribute even for unknown

@@ -475,7 +475,7 @@ namespace AldaRix.GameLogic
                 else
                 {
                     bagView.HideBagRightCanvas(false);
-                    ShiLiHotfixGameInterface.OpenDonateUIView(false, (int) Global.SafeConvertToInt32(goodsGetWayItemData.goodsGetWayVO.Para));
+                    ShiLiHotfixGameInterface.OpenDonateUIView(false, Global.SafeConvertToInt32(goodsGetWayItemData.goodsGetWayVO.Para));
                 }
             }
             else if(goodsGetWayItemData.goodsGetWayVO.Type == 21)

@@ -23,7 +23,7 @@ namespace AldaRix.GameLogic
                 this.iconCachePanel.AddChild(child);
                 // The x offset grows with the panel's child count after adding, e.g. the third
                 // child lands at x = 300.
-                child.slotPosition = new Vector2((float) (100 * this.iconCachePanel.GetChildCount()), 0f);
+                child.slotPosition = new Vector2(100 * this.iconCachePanel.GetChildCount(), 0f);
             }
         }
 
@@ -64,7 +64,7 @@ namespace AldaRix.GameLogic
 
         public QuadGoodsIcon GetGoodsIcon(PrefabWidget iconWidget)
         {
-            return new QuadGoodsIcon(iconWidget, (GoodsData) null);
+            return new QuadGoodsIcon(iconWidget, null);
         }
 
         public void ReleaseGoodsIcon(QuadGoodsIcon icon)

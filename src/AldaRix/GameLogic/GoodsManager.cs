@@ -1351,7 +1351,7 @@ namespace AldaRix.GameLogic
                 }
             }
             // It returns 0 when no item has this goods id.
-            return (long) num;
+            return num;
         }
 
         public static List<GoodsUseData> GetUseGoodsData(int goodsTableId, int totalNum)
@@ -1427,7 +1427,7 @@ namespace AldaRix.GameLogic
             // This is the fraction of the cooldown already elapsed, from 0 to 1. For example, a
             // 5000 tick cooldown started 2000 ticks ago gives 0.4. It returns 1 when there is no
             // entry or the cooldown has ended.
-            return (float)(correctLocalTime - item.StartTicks) / (float)item.CDTicks;
+            return (correctLocalTime - item.StartTicks) / (float)item.CDTicks;
         }
 
         public static QuadGoodsIcon GetPreviewQuadGoodsIcon(int goodsID)

@@ -159,7 +159,7 @@ namespace AldaRix.GameLogic
             var num = addFruitNum[goodId - 6401];
             // Both values are truncated before subtracting, so a cap of 50 with 45.7 gained gives
             // 5.
-            return (int)limit - (int)num;
+            return limit - (int)num;
         }
 
         public void LoadStaticInfo()

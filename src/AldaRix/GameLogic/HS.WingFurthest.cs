@@ -25,7 +25,7 @@ namespace AldaRix.GameLogic
                 // A field absent from the row caches 0, which then stops further reads.
                 if (mId == int.MinValue)
                 {
-                    int o = __p.__offset(4); mId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(4); mId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mId;
             }
@@ -37,7 +37,7 @@ namespace AldaRix.GameLogic
             {
                 if (mCost == int.MinValue)
                 {
-                    int o = __p.__offset(6); mCost = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(6); mCost = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mCost;
             }
@@ -104,7 +104,7 @@ namespace AldaRix.GameLogic
                 if (mReturn == int.MinValue)
                 {
                     int o = __p.__offset(16);
-                    mReturn = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mReturn = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mReturn;
             }
@@ -117,7 +117,7 @@ namespace AldaRix.GameLogic
                 if (mZhanli == int.MinValue)
                 {
                     int o = __p.__offset(18);
-                    mZhanli = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mZhanli = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanli;
             }

@@ -49,7 +49,7 @@ namespace AldaRix.GameLogic
             {
                 if (mId == int.MinValue)
                 {
-                    int o = __p.__offset(4); mId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(4); mId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mId;
             }
@@ -61,7 +61,7 @@ namespace AldaRix.GameLogic
             {
                 if (mItemid == int.MinValue)
                 {
-                    int o = __p.__offset(6); mItemid = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(6); mItemid = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mItemid;
             }
@@ -86,7 +86,7 @@ namespace AldaRix.GameLogic
             {
                 if (mIsShow == int.MinValue)
                 {
-                    int o = __p.__offset(10); mIsShow = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(10); mIsShow = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mIsShow;
             }
@@ -98,7 +98,7 @@ namespace AldaRix.GameLogic
             {
                 if (mFeatype == int.MinValue)
                 {
-                    int o = __p.__offset(12); mFeatype = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(12); mFeatype = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFeatype;
             }
@@ -110,7 +110,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTypeRank == int.MinValue)
                 {
-                    int o = __p.__offset(14); mTypeRank = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(14); mTypeRank = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTypeRank;
             }
@@ -122,7 +122,7 @@ namespace AldaRix.GameLogic
             {
                 if (mRank == int.MinValue)
                 {
-                    int o = __p.__offset(16); mRank = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(16); mRank = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mRank;
             }
@@ -134,7 +134,7 @@ namespace AldaRix.GameLogic
             {
                 if (mExchangeitem == int.MinValue)
                 {
-                    int o = __p.__offset(18); mExchangeitem = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(18); mExchangeitem = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mExchangeitem;
             }
@@ -146,7 +146,7 @@ namespace AldaRix.GameLogic
             {
                 if (mExchangenum == int.MinValue)
                 {
-                    int o = __p.__offset(20); mExchangenum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(20); mExchangenum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mExchangenum;
             }
@@ -158,7 +158,7 @@ namespace AldaRix.GameLogic
             {
                 if (mZhanli == int.MinValue)
                 {
-                    int o = __p.__offset(22); mZhanli = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(22); mZhanli = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanli;
             }
@@ -170,7 +170,7 @@ namespace AldaRix.GameLogic
             {
                 if (mSuitId == int.MinValue)
                 {
-                    int o = __p.__offset(24); mSuitId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(24); mSuitId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mSuitId;
             }
@@ -195,7 +195,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMaxLevel == int.MinValue)
                 {
-                    int o = __p.__offset(28); mMaxLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(28); mMaxLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMaxLevel;
             }
@@ -207,7 +207,7 @@ namespace AldaRix.GameLogic
             {
                 if (mEARamd == int.MinValue)
                 {
-                    int o = __p.__offset(30); mEARamd = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(30); mEARamd = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mEARamd;
             }

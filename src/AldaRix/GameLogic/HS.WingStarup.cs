@@ -26,7 +26,7 @@ namespace AldaRix.GameLogic
             {
                 if (mId == int.MinValue)
                 {
-                    int o = __p.__offset(4); mId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(4); mId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mId;
             }
@@ -68,7 +68,7 @@ namespace AldaRix.GameLogic
             {
                 if (mNeedGoods1 == int.MinValue)
                 {
-                    int o = __p.__offset(10); mNeedGoods1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(10); mNeedGoods1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mNeedGoods1;
             }
@@ -80,7 +80,7 @@ namespace AldaRix.GameLogic
             {
                 if (mNeedGoodsNum1 == int.MinValue)
                 {
-                    int o = __p.__offset(12); mNeedGoodsNum1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(12); mNeedGoodsNum1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mNeedGoodsNum1;
             }
@@ -92,7 +92,7 @@ namespace AldaRix.GameLogic
             {
                 if (mNeedGoods2 == int.MinValue)
                 {
-                    int o = __p.__offset(14); mNeedGoods2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(14); mNeedGoods2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mNeedGoods2;
             }
@@ -104,7 +104,7 @@ namespace AldaRix.GameLogic
             {
                 if (mNeedGoodsNum2 == int.MinValue)
                 {
-                    int o = __p.__offset(16); mNeedGoodsNum2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(16); mNeedGoodsNum2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mNeedGoodsNum2;
             }
@@ -116,7 +116,7 @@ namespace AldaRix.GameLogic
             {
                 if (mGold == int.MinValue)
                 {
-                    int o = __p.__offset(18); mGold = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(18); mGold = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mGold;
             }
@@ -128,7 +128,7 @@ namespace AldaRix.GameLogic
             {
                 if (mGoodsExp == int.MinValue)
                 {
-                    int o = __p.__offset(20); mGoodsExp = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(20); mGoodsExp = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mGoodsExp;
             }
@@ -140,7 +140,7 @@ namespace AldaRix.GameLogic
             {
                 if (mStarExp == int.MinValue)
                 {
-                    int o = __p.__offset(22); mStarExp = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(22); mStarExp = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mStarExp;
             }
@@ -169,7 +169,7 @@ namespace AldaRix.GameLogic
             {
                 if (mZhanLi1 == int.MinValue)
                 {
-                    int o = __p.__offset(26); mZhanLi1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(26); mZhanLi1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanLi1;
             }
@@ -194,7 +194,7 @@ namespace AldaRix.GameLogic
             {
                 if (mZhanLi2 == int.MinValue)
                 {
-                    int o = __p.__offset(30); mZhanLi2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(30); mZhanLi2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanLi2;
             }
@@ -219,7 +219,7 @@ namespace AldaRix.GameLogic
             {
                 if (mZhanLi3 == int.MinValue)
                 {
-                    int o = __p.__offset(34); mZhanLi3 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(34); mZhanLi3 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanLi3;
             }
@@ -244,7 +244,7 @@ namespace AldaRix.GameLogic
             {
                 if (mZhanLi4 == int.MinValue)
                 {
-                    int o = __p.__offset(38); mZhanLi4 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(38); mZhanLi4 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanLi4;
             }
@@ -269,7 +269,7 @@ namespace AldaRix.GameLogic
             {
                 if (mZhanLi5 == int.MinValue)
                 {
-                    int o = __p.__offset(42); mZhanLi5 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(42); mZhanLi5 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanLi5;
             }
@@ -294,7 +294,7 @@ namespace AldaRix.GameLogic
             {
                 if (mZhanLi6 == int.MinValue)
                 {
-                    int o = __p.__offset(46); mZhanLi6 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(46); mZhanLi6 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhanLi6;
             }
@@ -306,7 +306,7 @@ namespace AldaRix.GameLogic
             {
                 if (mJobClass == int.MinValue)
                 {
-                    int o = __p.__offset(48); mJobClass = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(48); mJobClass = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mJobClass;
             }
@@ -318,7 +318,7 @@ namespace AldaRix.GameLogic
             {
                 if (mNoticeID == int.MinValue)
                 {
-                    int o = __p.__offset(50); mNoticeID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(50); mNoticeID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mNoticeID;
             }

@@ -121,7 +121,7 @@ namespace AldaRix.GameLogic
 		/// <param name="errorCode"></param>
 		public void OnActivateAdvancedAwardResponse(int errorCode)
 		{
-			if (errorCode == (int)ErrorCode.Success)
+			if (errorCode == ErrorCode.Success)
 			{
 				// Both the role copy and the module copy of the activated flag are set, because
 				// icons read the role flag for red tips and the module flag for the lock image.
@@ -189,7 +189,7 @@ namespace AldaRix.GameLogic
 		/// <param name="errorCode"></param>
 		public void OnGetAwardResponse(int errorCode)
 		{
-			if (errorCode == (int)ErrorCode.Success)
+			if (errorCode == ErrorCode.Success)
 			{
 				// This looks up the module instance again instead of using this; the effect is the
 				// same when only one module instance exists.
@@ -385,7 +385,7 @@ namespace AldaRix.GameLogic
 		public void OnUseGoodsResponse(int errorCode)
 		{
 			// Success shows nothing here; only failures produce a hint.
-			if (errorCode != (int)ErrorCode.Success)
+			if (errorCode != ErrorCode.Success)
 			{
 				Global.ShowErrorCodeHint(TCPGameServerCmds.CMD_SPR_KNOWLEDGE_USE_GOODS, errorCode);
 			}
@@ -434,7 +434,7 @@ namespace AldaRix.GameLogic
 				resp = new SCTuJianInfo();
 			}
 
-			if (resp.errorCode != (int)ErrorCode.Success)
+			if (resp.errorCode != ErrorCode.Success)
 			{
 				// Failure hints are shown under the material formula command, not the command that
 				// was received.

@@ -201,7 +201,7 @@ public partial class JoystickUIView : UIView
                 return;
             for (int i = 0; i < this.SkillJoystick.BS_SkillList.Count; i++)
             {
-                SkillCoolDownUI ui = (SkillCoolDownUI)this.SkillJoystick.BS_SkillList[i];
+                SkillCoolDownUI ui = this.SkillJoystick.BS_SkillList[i];
                 if (ui == null || ui.SkillID != skillID)
                 {
                     continue;

@@ -189,7 +189,7 @@ namespace AldaRix.GameLogic
         {
             if (IsLegionCarryRobbing)
             {
-                mBarLegionCarry.value = (float)(Time.milliseconds - mLegionCarryStartTime) / (float)(mLegionCarryFinishTime - mLegionCarryStartTime);
+                mBarLegionCarry.value = (Time.milliseconds - mLegionCarryStartTime) / (float)(mLegionCarryFinishTime - mLegionCarryStartTime);
 
                 if (Time.milliseconds >= mLegionCarryFinishTime)
                 {
@@ -201,7 +201,7 @@ namespace AldaRix.GameLogic
             }
             else if (IsLegionCarryTransition)
             {
-                mBarLegionCarry.value = (float)(Time.milliseconds - mLegionCarryStartTime) / (float)(mLegionCarryFinishTime - mLegionCarryStartTime);
+                mBarLegionCarry.value = (Time.milliseconds - mLegionCarryStartTime) / (float)(mLegionCarryFinishTime - mLegionCarryStartTime);
 
                 if (Time.milliseconds >= mLegionCarryFinishTime)
                 {

@@ -381,7 +381,7 @@ ZalbeRia.Debug.LogError("PC快捷键   PCKeyCodeDownEvent      keyEnum:  "+keyEn
             if (evt != null && evt.Param != null && evt.Param.Length > 0)
             {
                 type = (int)evt.Param[0];
-                TeamTargetListVO tvo = TeamTargetListVO.GetDataByType((int)type);
+                TeamTargetListVO tvo = TeamTargetListVO.GetDataByType(type);
                 if (tvo != null)
                 {
                     Super.HintMainText(string.Format(Global.GetLang("GoldenArmySys_GotoRemind"), tvo.NameStr));

@@ -9,11 +9,11 @@ public class KnowledgeAwardVO : FlatBuffers.IFlatbufferObject
   public void __init(int _i, ZalbeRia.ByteArrayFileStream _bb) { __p.bb_pos = _i; __p.bb = _bb; }
 
   private int mID = int.MinValue;
-  public int ID { get { if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mID; } }
+  public int ID { get { if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mID; } }
   private int mIsSpecial = int.MinValue;
-  public int IsSpecial { get { if (mIsSpecial == int.MinValue) { int o = __p.__offset(6); mIsSpecial = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mIsSpecial; } }
+  public int IsSpecial { get { if (mIsSpecial == int.MinValue) { int o = __p.__offset(6); mIsSpecial = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mIsSpecial; } }
   private int mOrdinaryType = int.MinValue;
-  public int OrdinaryType { get { if (mOrdinaryType == int.MinValue) { int o = __p.__offset(8); mOrdinaryType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mOrdinaryType; } }
+  public int OrdinaryType { get { if (mOrdinaryType == int.MinValue) { int o = __p.__offset(8); mOrdinaryType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mOrdinaryType; } }
   private string mOrdinaryItem = null;
   public string OrdinaryItem { get { if (mOrdinaryItem != null) { return mOrdinaryItem; } int o = __p.__offset(10); mOrdinaryItem = o != 0 ? __p.__string(o + __p.bb_pos) : null; return mOrdinaryItem; } }
   private string mOrdinaryParam = null;
@@ -21,7 +21,7 @@ public class KnowledgeAwardVO : FlatBuffers.IFlatbufferObject
   private string mOrdinaryTag = null;
   public string OrdinaryTag { get { if (mOrdinaryTag != null) { return mOrdinaryTag; } int o = __p.__offset(14); mOrdinaryTag = o != 0 ? __p.__string(o + __p.bb_pos) : null; return mOrdinaryTag; } }
   private int mAdvancedType = int.MinValue;
-  public int AdvancedType { get { if (mAdvancedType == int.MinValue) { int o = __p.__offset(16); mAdvancedType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mAdvancedType; } }
+  public int AdvancedType { get { if (mAdvancedType == int.MinValue) { int o = __p.__offset(16); mAdvancedType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mAdvancedType; } }
   private string mAdvancedItem = null;
   public string AdvancedItem { get { if (mAdvancedItem != null) { return mAdvancedItem; } int o = __p.__offset(18); mAdvancedItem = o != 0 ? __p.__string(o + __p.bb_pos) : null; return mAdvancedItem; } }
   private string mAdvancedParam = null;

@@ -124,86 +124,86 @@ namespace AldaRix.GameLogic
          /// as not yet read, and an absent field reads as 0 or null. A string that really is null
          /// is re-read on every access.
          /// </summary>
-         public int ID { get { if( mID == int.MinValue ) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mID; } }
-         public int EffectGroupID { get { if( mEffectGroupID == int.MinValue ) { int o = __p.__offset(6); mEffectGroupID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mEffectGroupID; } }
-         public int EffectGroupID1 { get { if( mEffectGroupID1 == int.MinValue ) { int o = __p.__offset(8); mEffectGroupID1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mEffectGroupID1; } }
-         public int EffectGroupID2 { get { if( mEffectGroupID2 == int.MinValue ) { int o = __p.__offset(10); mEffectGroupID2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mEffectGroupID2; } }
-         public int ComboGroup { get { if( mComboGroup == int.MinValue ) { int o = __p.__offset(12); mComboGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mComboGroup; } }
-         public int NextSkillID { get { if( mNextSkillID == int.MinValue ) { int o = __p.__offset(14); mNextSkillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mNextSkillID; } }
-         public int FaceLockTarget { get { if( mFaceLockTarget == int.MinValue ) { int o = __p.__offset(16); mFaceLockTarget = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mFaceLockTarget; } }
-         public int MainStorageSkill { get { if( mMainStorageSkill == int.MinValue ) { int o = __p.__offset(18); mMainStorageSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMainStorageSkill; } }
+         public int ID { get { if( mID == int.MinValue ) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mID; } }
+         public int EffectGroupID { get { if( mEffectGroupID == int.MinValue ) { int o = __p.__offset(6); mEffectGroupID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mEffectGroupID; } }
+         public int EffectGroupID1 { get { if( mEffectGroupID1 == int.MinValue ) { int o = __p.__offset(8); mEffectGroupID1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mEffectGroupID1; } }
+         public int EffectGroupID2 { get { if( mEffectGroupID2 == int.MinValue ) { int o = __p.__offset(10); mEffectGroupID2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mEffectGroupID2; } }
+         public int ComboGroup { get { if( mComboGroup == int.MinValue ) { int o = __p.__offset(12); mComboGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mComboGroup; } }
+         public int NextSkillID { get { if( mNextSkillID == int.MinValue ) { int o = __p.__offset(14); mNextSkillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mNextSkillID; } }
+         public int FaceLockTarget { get { if( mFaceLockTarget == int.MinValue ) { int o = __p.__offset(16); mFaceLockTarget = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mFaceLockTarget; } }
+         public int MainStorageSkill { get { if( mMainStorageSkill == int.MinValue ) { int o = __p.__offset(18); mMainStorageSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMainStorageSkill; } }
          public string StorageSkill { get { if( mStorageSkill == null ) { int o = __p.__offset(20); mStorageSkill = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mStorageSkill; } }
-         public int ParentMagicID { get { if( mParentMagicID == int.MinValue ) { int o = __p.__offset(22); mParentMagicID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mParentMagicID; } }
-         public int NextMagicID { get { if( mNextMagicID == int.MinValue ) { int o = __p.__offset(24); mNextMagicID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mNextMagicID; } }
-         public int ToOcuupation { get { if( mToOcuupation == int.MinValue ) { int o = __p.__offset(26); mToOcuupation = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mToOcuupation; } }
+         public int ParentMagicID { get { if( mParentMagicID == int.MinValue ) { int o = __p.__offset(22); mParentMagicID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mParentMagicID; } }
+         public int NextMagicID { get { if( mNextMagicID == int.MinValue ) { int o = __p.__offset(24); mNextMagicID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mNextMagicID; } }
+         public int ToOcuupation { get { if( mToOcuupation == int.MinValue ) { int o = __p.__offset(26); mToOcuupation = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mToOcuupation; } }
          public string Name { get { if( mName == null ) { int o = __p.__offset(28); mName = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mName; } }
          public string FanWeiDescription { get { if( mFanWeiDescription == null ) { int o = __p.__offset(30); mFanWeiDescription = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mFanWeiDescription; } }
-         public int LianJiChildSkill { get { if( mLianJiChildSkill == int.MinValue ) { int o = __p.__offset(32); mLianJiChildSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mLianJiChildSkill; } }
-         public int LianJiMainSkill { get { if( mLianJiMainSkill == int.MinValue ) { int o = __p.__offset(34); mLianJiMainSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mLianJiMainSkill; } }
-         public int LianJiOverTime { get { if( mLianJiOverTime == int.MinValue ) { int o = __p.__offset(36); mLianJiOverTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mLianJiOverTime; } }
-         public int SkillType { get { if( mSkillType == int.MinValue ) { int o = __p.__offset(38); mSkillType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mSkillType; } }
-         public int MagicType { get { if( mMagicType == int.MinValue ) { int o = __p.__offset(40); mMagicType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMagicType; } }
-         public int IsSingleTarget { get { if( mIsSingleTarget == int.MinValue ) { int o = __p.__offset(42); mIsSingleTarget = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mIsSingleTarget; } }
-         public int TraceBulletNum { get { if( mTraceBulletNum == int.MinValue ) { int o = __p.__offset(44); mTraceBulletNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTraceBulletNum; } }
-         public int TraceTargetType { get { if( mTraceTargetType == int.MinValue ) { int o = __p.__offset(46); mTraceTargetType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTraceTargetType; } }
-         public int TraceBulletEffect { get { if( mTraceBulletEffect == int.MinValue ) { int o = __p.__offset(48); mTraceBulletEffect = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTraceBulletEffect; } }
-         public int TraceSpeed { get { if( mTraceSpeed == int.MinValue ) { int o = __p.__offset(50); mTraceSpeed = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTraceSpeed; } }
-         public int TraceMaxTime { get { if( mTraceMaxTime == int.MinValue ) { int o = __p.__offset(52); mTraceMaxTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTraceMaxTime; } }
-         public int TraceBulletDelayTime { get { if( mTraceBulletDelayTime == int.MinValue ) { int o = __p.__offset(54); mTraceBulletDelayTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTraceBulletDelayTime; } }
-         public int AttackDistance { get { if( mAttackDistance == int.MinValue ) { int o = __p.__offset(56); mAttackDistance = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mAttackDistance; } }
-         public int AssaultDistance { get { if( mAssaultDistance == int.MinValue ) { int o = __p.__offset(58); mAssaultDistance = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mAssaultDistance; } }
-         public int AssaultSpeed { get { if( mAssaultSpeed == int.MinValue ) { int o = __p.__offset(60); mAssaultSpeed = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mAssaultSpeed; } }
-         public int CrossModel { get { if( mCrossModel == int.MinValue ) { int o = __p.__offset(62); mCrossModel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mCrossModel; } }
-         public int TargetType { get { if( mTargetType == int.MinValue ) { int o = __p.__offset(64); mTargetType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTargetType; } }
+         public int LianJiChildSkill { get { if( mLianJiChildSkill == int.MinValue ) { int o = __p.__offset(32); mLianJiChildSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mLianJiChildSkill; } }
+         public int LianJiMainSkill { get { if( mLianJiMainSkill == int.MinValue ) { int o = __p.__offset(34); mLianJiMainSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mLianJiMainSkill; } }
+         public int LianJiOverTime { get { if( mLianJiOverTime == int.MinValue ) { int o = __p.__offset(36); mLianJiOverTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mLianJiOverTime; } }
+         public int SkillType { get { if( mSkillType == int.MinValue ) { int o = __p.__offset(38); mSkillType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mSkillType; } }
+         public int MagicType { get { if( mMagicType == int.MinValue ) { int o = __p.__offset(40); mMagicType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMagicType; } }
+         public int IsSingleTarget { get { if( mIsSingleTarget == int.MinValue ) { int o = __p.__offset(42); mIsSingleTarget = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mIsSingleTarget; } }
+         public int TraceBulletNum { get { if( mTraceBulletNum == int.MinValue ) { int o = __p.__offset(44); mTraceBulletNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTraceBulletNum; } }
+         public int TraceTargetType { get { if( mTraceTargetType == int.MinValue ) { int o = __p.__offset(46); mTraceTargetType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTraceTargetType; } }
+         public int TraceBulletEffect { get { if( mTraceBulletEffect == int.MinValue ) { int o = __p.__offset(48); mTraceBulletEffect = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTraceBulletEffect; } }
+         public int TraceSpeed { get { if( mTraceSpeed == int.MinValue ) { int o = __p.__offset(50); mTraceSpeed = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTraceSpeed; } }
+         public int TraceMaxTime { get { if( mTraceMaxTime == int.MinValue ) { int o = __p.__offset(52); mTraceMaxTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTraceMaxTime; } }
+         public int TraceBulletDelayTime { get { if( mTraceBulletDelayTime == int.MinValue ) { int o = __p.__offset(54); mTraceBulletDelayTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTraceBulletDelayTime; } }
+         public int AttackDistance { get { if( mAttackDistance == int.MinValue ) { int o = __p.__offset(56); mAttackDistance = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mAttackDistance; } }
+         public int AssaultDistance { get { if( mAssaultDistance == int.MinValue ) { int o = __p.__offset(58); mAssaultDistance = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mAssaultDistance; } }
+         public int AssaultSpeed { get { if( mAssaultSpeed == int.MinValue ) { int o = __p.__offset(60); mAssaultSpeed = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mAssaultSpeed; } }
+         public int CrossModel { get { if( mCrossModel == int.MinValue ) { int o = __p.__offset(62); mCrossModel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mCrossModel; } }
+         public int TargetType { get { if( mTargetType == int.MinValue ) { int o = __p.__offset(64); mTargetType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTargetType; } }
          public string Description { get { if( mDescription == null ) { int o = __p.__offset(66); mDescription = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mDescription; } }
-         public int TargetPos { get { if( mTargetPos == int.MinValue ) { int o = __p.__offset(68); mTargetPos = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTargetPos; } }
-         public int IsYuJing { get { if( mIsYuJing == int.MinValue ) { int o = __p.__offset(70); mIsYuJing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mIsYuJing; } }
-         public int YuJingDuration { get { if( mYuJingDuration == int.MinValue ) { int o = __p.__offset(72); mYuJingDuration = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mYuJingDuration; } }
+         public int TargetPos { get { if( mTargetPos == int.MinValue ) { int o = __p.__offset(68); mTargetPos = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTargetPos; } }
+         public int IsYuJing { get { if( mIsYuJing == int.MinValue ) { int o = __p.__offset(70); mIsYuJing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mIsYuJing; } }
+         public int YuJingDuration { get { if( mYuJingDuration == int.MinValue ) { int o = __p.__offset(72); mYuJingDuration = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mYuJingDuration; } }
          public string ScanType { get { if( mScanType == null ) { int o = __p.__offset(74); mScanType = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mScanType; } }
          public string ScanOffSet { get { if( mScanOffSet == null ) { int o = __p.__offset(76); mScanOffSet = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mScanOffSet; } }
-         public int ScanRot { get { if( mScanRot == int.MinValue ) { int o = __p.__offset(78); mScanRot = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mScanRot; } }
-         public int MaxCastCount { get { if( mMaxCastCount == int.MinValue ) { int o = __p.__offset(80); mMaxCastCount = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMaxCastCount; } }
-         public int CastCountCD { get { if( mCastCountCD == int.MinValue ) { int o = __p.__offset(82); mCastCountCD = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mCastCountCD; } }
-         public int ShowDuration { get { if( mShowDuration == int.MinValue ) { int o = __p.__offset(84); mShowDuration = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mShowDuration; } }
-         public int CDTime { get { if( mCDTime == int.MinValue ) { int o = __p.__offset(86); mCDTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mCDTime; } }
-         public int CDGroup { get { if( mCDGroup == int.MinValue ) { int o = __p.__offset(88); mCDGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mCDGroup; } }
-         public int PubCDTime { get { if( mPubCDTime == int.MinValue ) { int o = __p.__offset(90); mPubCDTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mPubCDTime; } }
-         public int BaseMagic { get { if( mBaseMagic == int.MinValue ) { int o = __p.__offset(92); mBaseMagic = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mBaseMagic; } }
+         public int ScanRot { get { if( mScanRot == int.MinValue ) { int o = __p.__offset(78); mScanRot = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mScanRot; } }
+         public int MaxCastCount { get { if( mMaxCastCount == int.MinValue ) { int o = __p.__offset(80); mMaxCastCount = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMaxCastCount; } }
+         public int CastCountCD { get { if( mCastCountCD == int.MinValue ) { int o = __p.__offset(82); mCastCountCD = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mCastCountCD; } }
+         public int ShowDuration { get { if( mShowDuration == int.MinValue ) { int o = __p.__offset(84); mShowDuration = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mShowDuration; } }
+         public int CDTime { get { if( mCDTime == int.MinValue ) { int o = __p.__offset(86); mCDTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mCDTime; } }
+         public int CDGroup { get { if( mCDGroup == int.MinValue ) { int o = __p.__offset(88); mCDGroup = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mCDGroup; } }
+         public int PubCDTime { get { if( mPubCDTime == int.MinValue ) { int o = __p.__offset(90); mPubCDTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mPubCDTime; } }
+         public int BaseMagic { get { if( mBaseMagic == int.MinValue ) { int o = __p.__offset(92); mBaseMagic = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mBaseMagic; } }
          public string CheckStatusC { get { if( mCheckStatusC == null ) { int o = __p.__offset(94); mCheckStatusC = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mCheckStatusC; } }
-         public int MaxNum { get { if( mMaxNum == int.MinValue ) { int o = __p.__offset(96); mMaxNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMaxNum; } }
+         public int MaxNum { get { if( mMaxNum == int.MinValue ) { int o = __p.__offset(96); mMaxNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMaxNum; } }
          public string MagicIcon { get { if( mMagicIcon == null ) { int o = __p.__offset(98); mMagicIcon = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mMagicIcon; } }
-         public int AutoStart { get { if( mAutoStart == int.MinValue ) { int o = __p.__offset(100); mAutoStart = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mAutoStart; } }
-         public int AutoEquip { get { if( mAutoEquip == int.MinValue ) { int o = __p.__offset(102); mAutoEquip = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mAutoEquip; } }
-         public int MainSkill { get { if( mMainSkill == int.MinValue ) { int o = __p.__offset(104); mMainSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMainSkill; } }
-         public int IsRotateSkill { get { if( mIsRotateSkill == int.MinValue ) { int o = __p.__offset(106); mIsRotateSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mIsRotateSkill; } }
-         public int RotatePalstance { get { if( mRotatePalstance == int.MinValue ) { int o = __p.__offset(108); mRotatePalstance = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mRotatePalstance; } }
+         public int AutoStart { get { if( mAutoStart == int.MinValue ) { int o = __p.__offset(100); mAutoStart = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mAutoStart; } }
+         public int AutoEquip { get { if( mAutoEquip == int.MinValue ) { int o = __p.__offset(102); mAutoEquip = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mAutoEquip; } }
+         public int MainSkill { get { if( mMainSkill == int.MinValue ) { int o = __p.__offset(104); mMainSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMainSkill; } }
+         public int IsRotateSkill { get { if( mIsRotateSkill == int.MinValue ) { int o = __p.__offset(106); mIsRotateSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mIsRotateSkill; } }
+         public int RotatePalstance { get { if( mRotatePalstance == int.MinValue ) { int o = __p.__offset(108); mRotatePalstance = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mRotatePalstance; } }
          public string MoveType { get { if( mMoveType == null ) { int o = __p.__offset(110); mMoveType = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mMoveType; } }
          public string MoveSkillSpeed { get { if( mMoveSkillSpeed == null ) { int o = __p.__offset(112); mMoveSkillSpeed = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mMoveSkillSpeed; } }
-         public int CanInterrupt { get { if( mCanInterrupt == int.MinValue ) { int o = __p.__offset(114); mCanInterrupt = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mCanInterrupt; } }
-         public int CanBeInterrupted { get { if( mCanBeInterrupted == int.MinValue ) { int o = __p.__offset(116); mCanBeInterrupted = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mCanBeInterrupted; } }
-         public int ActionPlaySeconds { get { if( mActionPlaySeconds == int.MinValue ) { int o = __p.__offset(118); mActionPlaySeconds = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mActionPlaySeconds; } }
+         public int CanInterrupt { get { if( mCanInterrupt == int.MinValue ) { int o = __p.__offset(114); mCanInterrupt = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mCanInterrupt; } }
+         public int CanBeInterrupted { get { if( mCanBeInterrupted == int.MinValue ) { int o = __p.__offset(116); mCanBeInterrupted = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mCanBeInterrupted; } }
+         public int ActionPlaySeconds { get { if( mActionPlaySeconds == int.MinValue ) { int o = __p.__offset(118); mActionPlaySeconds = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mActionPlaySeconds; } }
          public string SkillAction { get { if( mSkillAction == null ) { int o = __p.__offset(120); mSkillAction = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mSkillAction; } }
          public string MonsterEffect { get { if( mMonsterEffect == null ) { int o = __p.__offset(122); mMonsterEffect = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mMonsterEffect; } }
          public string MagicScripts { get { if( mMagicScripts == null ) { int o = __p.__offset(124); mMagicScripts = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mMagicScripts; } }
          public string ManyTimeDamage { get { if( mManyTimeDamage == null ) { int o = __p.__offset(126); mManyTimeDamage = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mManyTimeDamage; } }
          public string SkillAudio { get { if( mSkillAudio == null ) { int o = __p.__offset(128); mSkillAudio = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mSkillAudio; } }
-         public int UIAttackStateLength { get { if( mUIAttackStateLength == int.MinValue ) { int o = __p.__offset(130); mUIAttackStateLength = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mUIAttackStateLength; } }
-         public int DeadRange { get { if( mDeadRange == int.MinValue ) { int o = __p.__offset(132); mDeadRange = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDeadRange; } }
-         public int DeadRangeTime { get { if( mDeadRangeTime == int.MinValue ) { int o = __p.__offset(134); mDeadRangeTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDeadRangeTime; } }
-         public int MagicRec { get { if( mMagicRec == int.MinValue ) { int o = __p.__offset(136); mMagicRec = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMagicRec; } }
-         public int TemplateID { get { if( mTemplateID == int.MinValue ) { int o = __p.__offset(138); mTemplateID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTemplateID; } }
+         public int UIAttackStateLength { get { if( mUIAttackStateLength == int.MinValue ) { int o = __p.__offset(130); mUIAttackStateLength = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mUIAttackStateLength; } }
+         public int DeadRange { get { if( mDeadRange == int.MinValue ) { int o = __p.__offset(132); mDeadRange = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDeadRange; } }
+         public int DeadRangeTime { get { if( mDeadRangeTime == int.MinValue ) { int o = __p.__offset(134); mDeadRangeTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDeadRangeTime; } }
+         public int MagicRec { get { if( mMagicRec == int.MinValue ) { int o = __p.__offset(136); mMagicRec = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMagicRec; } }
+         public int TemplateID { get { if( mTemplateID == int.MinValue ) { int o = __p.__offset(138); mTemplateID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTemplateID; } }
          public string TemplateParam { get { if( mTemplateParam == null ) { int o = __p.__offset(140); mTemplateParam = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mTemplateParam; } }
-         public int DelayDecoToMap { get { if( mDelayDecoToMap == int.MinValue ) { int o = __p.__offset(142); mDelayDecoToMap = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDelayDecoToMap; } }
+         public int DelayDecoToMap { get { if( mDelayDecoToMap == int.MinValue ) { int o = __p.__offset(142); mDelayDecoToMap = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDelayDecoToMap; } }
          public long PersistTime { get { if( mPersistTime == long.MinValue ) { int o = __p.__offset(144); mPersistTime = o != 0 ? __p.bb.GetLong(o + __p.bb_pos) : 0L; } return mPersistTime; } }
-         public int MaxRange { get { if( mMaxRange == int.MinValue ) { int o = __p.__offset(146); mMaxRange = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMaxRange; } }
+         public int MaxRange { get { if( mMaxRange == int.MinValue ) { int o = __p.__offset(146); mMaxRange = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMaxRange; } }
          /// <summary>
          /// The vector is cached after the first read. A null result leads to a fresh read on each
          /// call.
          /// </summary>
          public int[] GetTargetDecorationArray() { if (mTargetDecoration == null) { mTargetDecoration = __p.__vector_as_array<int>(148); } return mTargetDecoration; }
-         public int DelayDecoration { get { if( mDelayDecoration == int.MinValue ) { int o = __p.__offset(150); mDelayDecoration = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDelayDecoration; } }
+         public int DelayDecoration { get { if( mDelayDecoration == int.MinValue ) { int o = __p.__offset(150); mDelayDecoration = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDelayDecoration; } }
  
-         public int TargetPlayingType { get { if( mTargetPlayingType == int.MinValue ) { int o = __p.__offset(152); mTargetPlayingType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTargetPlayingType; } }
+         public int TargetPlayingType { get { if( mTargetPlayingType == int.MinValue ) { int o = __p.__offset(152); mTargetPlayingType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTargetPlayingType; } }
 
          public string GetFanWeiDescription_Language()
          {

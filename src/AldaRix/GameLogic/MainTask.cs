@@ -230,7 +230,7 @@ namespace AldaRix.GameLogic
                         // Otherwise the quest is ready to hand in at the NPC, so progress shows
                         // full (NO_1 of NO_1).
                         desc = this.GetTaskDestNPCDesc(true);
-                        value2 = (int)NO_1;
+                        value2 = NO_1;
                         value1 = value2;
                     }
 

@@ -104,7 +104,7 @@ namespace AldaRix.GameLogic
             else
             {
                 //当高度比例小于宽度比例，比如 2 小于 2.2 
-                this.DanmuWidth = (width * ((float)heightOn / (float)height));
+                this.DanmuWidth = (width * (heightOn / (float)height));
             }
 
             // These config values replace the defaults above. A zero DanmuSpeed_n would divide by

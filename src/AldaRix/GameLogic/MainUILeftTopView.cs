@@ -580,8 +580,8 @@ namespace AldaRix.GameLogic
                     mNextUpdateLifeBarTime = Time.milliseconds + 80;
                     mLastLifePercentage = mTargetLifePercentage;
                     // Both orb images get the same PR value so their layers stay in step.
-                    BloodBallL.SetMaterialProperty("PR", (float)mLastLifePercentage);
-                    BloodBallA.SetMaterialProperty("PR", (float)mLastLifePercentage);
+                    BloodBallL.SetMaterialProperty("PR", mLastLifePercentage);
+                    BloodBallA.SetMaterialProperty("PR", mLastLifePercentage);
                     // Three segments follow the orb's curved edge. Each segment ends where the
                     // next begins (-87,-12 then -90,-47), so the marker does not jump at 45% or
                     // 83%. Example: at 24%, the position is (-76.5, 7.25).
@@ -624,8 +624,8 @@ namespace AldaRix.GameLogic
                 {
                     mNextUpdateMagicBarTime = Time.milliseconds + 80;
                     mLastMagicPercentage = mTargetMagicPercentage;
-                    BloodBallL.SetMaterialProperty("PL", (float)mLastMagicPercentage);
-                    BloodBallA.SetMaterialProperty("PL", (float)mLastMagicPercentage);
+                    BloodBallL.SetMaterialProperty("PL", mLastMagicPercentage);
+                    BloodBallA.SetMaterialProperty("PL", mLastMagicPercentage);
                     if (mLastMagicPercentage >= 0.03f && mLastMagicPercentage < 0.45f)
                     {
 

@@ -1203,9 +1203,9 @@ namespace AldaRix.GameLogic
                     // Once the countdown ends, the button label goes back to the plain text kept
                     // in the dialog data, without the "(n)" suffix.
                     if (data.timeShowInRight)
-                        messageBoxView.GetMessageBoxButtonView().SetButtonText(1, messageBoxView.GetMessageBoxData().styleButtonArray[1].buttonText as string);
+                        messageBoxView.GetMessageBoxButtonView().SetButtonText(1, messageBoxView.GetMessageBoxData().styleButtonArray[1].buttonText);
                     else
-                        messageBoxView.GetMessageBoxButtonView().SetButtonText(0, messageBoxView.GetMessageBoxData().styleButtonArray[0].buttonText as string);
+                        messageBoxView.GetMessageBoxButtonView().SetButtonText(0, messageBoxView.GetMessageBoxData().styleButtonArray[0].buttonText);
                 }
                 else
                 {

@@ -449,7 +449,7 @@ namespace AldaRix.GameLogic
 
                 // Only the first entry with an award is requested. The return stops any further
                 // entries.
-                mMoXiModule.GetReward((int)tempMoXiVO.ID);
+                mMoXiModule.GetReward(tempMoXiVO.ID);
                 return;
             }
         }

@@ -23,15 +23,15 @@ namespace AldaRix.GameLogic
         /// read" sentinel, so a stored value equal to the sentinel is read again on every access. A
         /// missing field gives 0 or null.
         /// </summary>
-        public int ID { get { if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mID; } }
+        public int ID { get { if (mID == int.MinValue) { int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mID; } }
         public int mID = int.MinValue;
         public string SName { get { if ((object)mSName == null) { int o = __p.__offset(6); mSName = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mSName; } }
         public string mSName = null;
-        public int MonsterType { get { if (mMonsterType == int.MinValue) { int o = __p.__offset(8); mMonsterType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMonsterType; } }
+        public int MonsterType { get { if (mMonsterType == int.MinValue) { int o = __p.__offset(8); mMonsterType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMonsterType; } }
         public int mMonsterType = int.MinValue;
-        public int MapCode { get { if (mMapCode == int.MinValue) { int o = __p.__offset(10); mMapCode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mMapCode; } }
+        public int MapCode { get { if (mMapCode == int.MinValue) { int o = __p.__offset(10); mMapCode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mMapCode; } }
         public int mMapCode = int.MinValue;
-        public int DropContent { get { if (mDropContent == int.MinValue) { int o = __p.__offset(12); mDropContent = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDropContent; } }
+        public int DropContent { get { if (mDropContent == int.MinValue) { int o = __p.__offset(12); mDropContent = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDropContent; } }
         public int mDropContent = int.MinValue;
         /// <summary>
         /// Vector getters cache the array on first call.
@@ -40,39 +40,39 @@ namespace AldaRix.GameLogic
         public int[] mDropType = null;
         public int[] GetFlagsArray() { if (mFlags == null) { mFlags = __p.__vector_as_array<int>(16); } return mFlags; }
         public int[] mFlags = null;
-        public int PicCode { get { if (mPicCode == int.MinValue) { int o = __p.__offset(18); mPicCode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mPicCode; } }
+        public int PicCode { get { if (mPicCode == int.MinValue) { int o = __p.__offset(18); mPicCode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mPicCode; } }
         public int mPicCode = int.MinValue;
         public string ResName { get { if ((object)mResName == null) { int o = __p.__offset(20); mResName = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mResName; } }
         public string mResName = null;
         public int[] GetXueTiaoTypeArray() { if (mXueTiaoType == null) { mXueTiaoType = __p.__vector_as_array<int>(22); } return mXueTiaoType; }
         public int[] mXueTiaoType = null;
-        public int Blood { get { if (mBlood == int.MinValue) { int o = __p.__offset(24); mBlood = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mBlood; } }
+        public int Blood { get { if (mBlood == int.MinValue) { int o = __p.__offset(24); mBlood = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mBlood; } }
         public int mBlood = int.MinValue;
         public float Scale { get { if (mScale == float.MinValue) { int o = __p.__offset(26); mScale = o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } return mScale; } }
         public float mScale = float.MinValue;
-        public int InjureRadius { get { if (mInjureRadius == int.MinValue) { int o = __p.__offset(28); mInjureRadius = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mInjureRadius; } }
+        public int InjureRadius { get { if (mInjureRadius == int.MinValue) { int o = __p.__offset(28); mInjureRadius = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mInjureRadius; } }
         public int mInjureRadius = int.MinValue;
-        public int IsGotoLock { get { if (mIsGotoLock == int.MinValue) { int o = __p.__offset(30); mIsGotoLock = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mIsGotoLock; } }
+        public int IsGotoLock { get { if (mIsGotoLock == int.MinValue) { int o = __p.__offset(30); mIsGotoLock = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mIsGotoLock; } }
         public int mIsGotoLock = int.MinValue;
-        public int ShaderID { get { if (mShaderID == int.MinValue) { int o = __p.__offset(32); mShaderID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mShaderID; } }
+        public int ShaderID { get { if (mShaderID == int.MinValue) { int o = __p.__offset(32); mShaderID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mShaderID; } }
         public int mShaderID = int.MinValue;
-        public int Level { get { if (mLevel == int.MinValue) { int o = __p.__offset(34); mLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mLevel; } }
+        public int Level { get { if (mLevel == int.MinValue) { int o = __p.__offset(34); mLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mLevel; } }
         public int mLevel = int.MinValue;
         public string Patrolact { get { if ((object)mPatrolact == null) { int o = __p.__offset(36); mPatrolact = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mPatrolact; } }
         public string mPatrolact = null;
-        public int Display { get { if (mDisplay == int.MinValue) { int o = __p.__offset(38); mDisplay = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDisplay; } }
+        public int Display { get { if (mDisplay == int.MinValue) { int o = __p.__offset(38); mDisplay = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDisplay; } }
         public int mDisplay = int.MinValue;
-        public int PriorityDisplay { get { if (mPriorityDisplay == int.MinValue) { int o = __p.__offset(40); mPriorityDisplay = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mPriorityDisplay; } }
+        public int PriorityDisplay { get { if (mPriorityDisplay == int.MinValue) { int o = __p.__offset(40); mPriorityDisplay = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mPriorityDisplay; } }
         public int mPriorityDisplay = int.MinValue;
         public string MinniIcon { get { if ((object)mMinniIcon == null) { int o = __p.__offset(42); mMinniIcon = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mMinniIcon; } }
         public string mMinniIcon = null;
-        public int AIID { get { if (mAIID == int.MinValue) { int o = __p.__offset(44); mAIID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mAIID; } }
+        public int AIID { get { if (mAIID == int.MinValue) { int o = __p.__offset(44); mAIID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mAIID; } }
         public int mAIID = int.MinValue;
         public string BuffBlood { get { if ((object)mBuffBlood == null) { int o = __p.__offset(46); mBuffBlood = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mBuffBlood; } }
         public string mBuffBlood = null;
         public string Buffid { get { if ((object)mBuffid == null) { int o = __p.__offset(48); mBuffid = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mBuffid; } }
         public string mBuffid = null;
-        public int BirthSkillID { get { if (mBirthSkillID == int.MinValue) { int o = __p.__offset(50); mBirthSkillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mBirthSkillID; } }
+        public int BirthSkillID { get { if (mBirthSkillID == int.MinValue) { int o = __p.__offset(50); mBirthSkillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mBirthSkillID; } }
         public int mBirthSkillID = int.MinValue;
         public string RefreshAnimation { get { if ((object)mRefreshAnimation == null) { int o = __p.__offset(52); mRefreshAnimation = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mRefreshAnimation; } }
         public string mRefreshAnimation = null;
@@ -88,39 +88,39 @@ namespace AldaRix.GameLogic
         public string mDieSound = null;
         public string BGM { get { if ((object)mBGM == null) { int o = __p.__offset(64); mBGM = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mBGM; } }
         public string mBGM = null;
-        public int Select { get { if (mSelect == int.MinValue) { int o = __p.__offset(66); mSelect = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mSelect; } }
+        public int Select { get { if (mSelect == int.MinValue) { int o = __p.__offset(66); mSelect = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mSelect; } }
         public int mSelect = int.MinValue;
-        public int DeadTime { get { if (mDeadTime == int.MinValue) { int o = __p.__offset(68); mDeadTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDeadTime; } }
+        public int DeadTime { get { if (mDeadTime == int.MinValue) { int o = __p.__offset(68); mDeadTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDeadTime; } }
         public int mDeadTime = int.MinValue;
-        public int DieSkill { get { if (mDieSkill == int.MinValue) { int o = __p.__offset(70); mDieSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDieSkill; } }
+        public int DieSkill { get { if (mDieSkill == int.MinValue) { int o = __p.__offset(70); mDieSkill = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDieSkill; } }
         public int mDieSkill = int.MinValue;
-        public int ExistTime { get { if (mExistTime == int.MinValue) { int o = __p.__offset(72); mExistTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mExistTime; } }
+        public int ExistTime { get { if (mExistTime == int.MinValue) { int o = __p.__offset(72); mExistTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mExistTime; } }
         public int mExistTime = int.MinValue;
-        public int PlayDeadAction { get { if (mPlayDeadAction == int.MinValue) { int o = __p.__offset(74); mPlayDeadAction = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mPlayDeadAction; } }
+        public int PlayDeadAction { get { if (mPlayDeadAction == int.MinValue) { int o = __p.__offset(74); mPlayDeadAction = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mPlayDeadAction; } }
         public int mPlayDeadAction = int.MinValue;
-        public int BornFx { get { if (mBornFx == int.MinValue) { int o = __p.__offset(76); mBornFx = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mBornFx; } }
+        public int BornFx { get { if (mBornFx == int.MinValue) { int o = __p.__offset(76); mBornFx = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mBornFx; } }
         public int mBornFx = int.MinValue;
         public string DieFx { get { if ((object)mDieFx == null) { int o = __p.__offset(78); mDieFx = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mDieFx; } }
         public string mDieFx = null;
-        public int RobotID { get { if (mRobotID == int.MinValue) { int o = __p.__offset(80); mRobotID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mRobotID; } }
+        public int RobotID { get { if (mRobotID == int.MinValue) { int o = __p.__offset(80); mRobotID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mRobotID; } }
         public int mRobotID = int.MinValue;
         public string GatherCondition { get { if ((object)mGatherCondition == null) { int o = __p.__offset(82); mGatherCondition = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mGatherCondition; } }
         public string mGatherCondition = null;
-        public int HangEffectName { get { if (mHangEffectName == int.MinValue) { int o = __p.__offset(84); mHangEffectName = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mHangEffectName; } }
+        public int HangEffectName { get { if (mHangEffectName == int.MinValue) { int o = __p.__offset(84); mHangEffectName = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mHangEffectName; } }
         public int mHangEffectName = int.MinValue;
-        public int DieSlowAction { get { if (mDieSlowAction == int.MinValue) { int o = __p.__offset(86); mDieSlowAction = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDieSlowAction; } }
+        public int DieSlowAction { get { if (mDieSlowAction == int.MinValue) { int o = __p.__offset(86); mDieSlowAction = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDieSlowAction; } }
         public int mDieSlowAction = int.MinValue;
-        public int DeadRange { get { if (mDeadRange == int.MinValue) { int o = __p.__offset(88); mDeadRange = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mDeadRange; } }
+        public int DeadRange { get { if (mDeadRange == int.MinValue) { int o = __p.__offset(88); mDeadRange = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mDeadRange; } }
         public int mDeadRange = int.MinValue;
-        public int LMArea { get { if (mLMArea == int.MinValue) { int o = __p.__offset(90); mLMArea = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mLMArea; } }
+        public int LMArea { get { if (mLMArea == int.MinValue) { int o = __p.__offset(90); mLMArea = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mLMArea; } }
         public int mLMArea = int.MinValue;
-        public int TwelveStarID { get { if (mTwelveStarID == int.MinValue) { int o = __p.__offset(92); mTwelveStarID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mTwelveStarID; } }
+        public int TwelveStarID { get { if (mTwelveStarID == int.MinValue) { int o = __p.__offset(92); mTwelveStarID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mTwelveStarID; } }
         public int mTwelveStarID = int.MinValue;
         public string JYGIcon { get { if ((object)mJYGIcon == null) { int o = __p.__offset(94); mJYGIcon = o != 0 ? __p.__string(o + __p.bb_pos) : null; } return mJYGIcon; } }
         public string mJYGIcon = null;
-        public int HighExp { get { if (mHighExp == int.MinValue) { int o = __p.__offset(96); mHighExp = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mHighExp; } }
+        public int HighExp { get { if (mHighExp == int.MinValue) { int o = __p.__offset(96); mHighExp = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mHighExp; } }
         public int mHighExp = int.MinValue;
-        public int IfHit { get { if (mIfHit == int.MinValue) { int o = __p.__offset(98); mIfHit = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } return mIfHit; } }
+        public int IfHit { get { if (mIfHit == int.MinValue) { int o = __p.__offset(98); mIfHit = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } return mIfHit; } }
         public int mIfHit = int.MinValue;
 
         public FlatBuffers.Table __p;

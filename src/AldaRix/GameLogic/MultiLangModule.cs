@@ -856,7 +856,7 @@ namespace AldaRix.GameLogic
             if (Application.cachedIsEditor)
                 return true;
 
-            int iSwitch = (int)UnifiedConfig.SpecialPara.GetIntData("EA_Language_Switch");
+            int iSwitch = UnifiedConfig.SpecialPara.GetIntData("EA_Language_Switch");
             if (iSwitch == 1)
                 return true;
 
@@ -1037,7 +1037,7 @@ namespace AldaRix.GameLogic
             // equals GoodGameLV at that moment. A value of 0 or less disables it.
             if (UnifiedConfig.SpecialPara.GetIntData("GoodGameLV") > 0)
             {
-                goodGameLV = (int)UnifiedConfig.SpecialPara.GetIntData("GoodGameLV");//好评活动
+                goodGameLV = UnifiedConfig.SpecialPara.GetIntData("GoodGameLV");//好评活动
             }
 
             if (goodGameLV > 0 && Global.Data.roleData.Level == goodGameLV)
@@ -1060,7 +1060,7 @@ namespace AldaRix.GameLogic
                     int taskID = (int)defaultEventObject.Param[0];
                     if (UnifiedConfig.SpecialPara.GetIntData("GoodGameTaskID") > 0)
                     {
-                        goodGameTaskID = (int)UnifiedConfig.SpecialPara.GetIntData("GoodGameTaskID");//好评活动
+                        goodGameTaskID = UnifiedConfig.SpecialPara.GetIntData("GoodGameTaskID");//好评活动
                     }
 
                     if (goodGameTaskID > 0 && taskID == goodGameTaskID)

@@ -26,24 +26,24 @@ public class NPCInfoVO : IFlatbufferObject
   /// float.MinValue or null means "not read yet". A field that is absent from the table caches 0 or
   /// null. A stored value equal to the sentinel is read from the buffer again on every access.
   /// </summary>
-  public int ID { get { if (mID==int.MinValue){int o = __p.__offset(4); mID=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mID;} }
+  public int ID { get { if (mID==int.MinValue){int o = __p.__offset(4); mID=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mID;} }
   public string SName { get { if (mSName==null){int o = __p.__offset(6); mSName=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mSName;} }
   public string Function { get { if (mFunction==null){int o = __p.__offset(8); mFunction=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mFunction;} }
-  public int Type { get { if (mType==int.MinValue){int o = __p.__offset(10); mType=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mType;} }
+  public int Type { get { if (mType==int.MinValue){int o = __p.__offset(10); mType=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mType;} }
   public string ResName { get { if (mResName==null){int o = __p.__offset(12); mResName=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mResName;} }
-  public int MapCode { get { if (mMapCode==int.MinValue){int o = __p.__offset(14); mMapCode=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mMapCode;} }
-  public float Scale { get { if (mScale==float.MinValue){int o = __p.__offset(16); mScale=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0;}return mScale;} }
-  public int Hideable { get { if (mHideable==int.MinValue){int o = __p.__offset(18); mHideable=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mHideable;} }
-  public int Importance { get { if (mImportance==int.MinValue){int o = __p.__offset(20); mImportance=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mImportance;} }
-  public int HomeShow { get { if (mHomeShow==int.MinValue){int o = __p.__offset(22); mHomeShow=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mHomeShow;} }
-  public int Clickable { get { if (mClickable==int.MinValue){int o = __p.__offset(24); mClickable=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mClickable;} }
-  public int Turn { get { if (mTurn==int.MinValue){int o = __p.__offset(26); mTurn=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mTurn;} }
-  public int ShowName { get { if (mShowName==int.MinValue){int o = __p.__offset(28); mShowName=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mShowName;} }
-  public int Focus { get { if (mFocus==int.MinValue){int o = __p.__offset(30); mFocus=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mFocus;} }
-  public int MapShow { get { if (mMapShow==int.MinValue){int o = __p.__offset(32); mMapShow=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mMapShow;} }
-  public int Display { get { if (mDisplay==int.MinValue){int o = __p.__offset(34); mDisplay=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mDisplay;} }
-  public int PriorityDisplay { get { if (mPriorityDisplay==int.MinValue){int o = __p.__offset(36); mPriorityDisplay=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mPriorityDisplay;} }
-  public int RadarDisplay { get { if (mRadarDisplay==int.MinValue){int o = __p.__offset(38); mRadarDisplay=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mRadarDisplay;} }
+  public int MapCode { get { if (mMapCode==int.MinValue){int o = __p.__offset(14); mMapCode=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mMapCode;} }
+  public float Scale { get { if (mScale==float.MinValue){int o = __p.__offset(16); mScale=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : 0; }return mScale;} }
+  public int Hideable { get { if (mHideable==int.MinValue){int o = __p.__offset(18); mHideable=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mHideable;} }
+  public int Importance { get { if (mImportance==int.MinValue){int o = __p.__offset(20); mImportance=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mImportance;} }
+  public int HomeShow { get { if (mHomeShow==int.MinValue){int o = __p.__offset(22); mHomeShow=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mHomeShow;} }
+  public int Clickable { get { if (mClickable==int.MinValue){int o = __p.__offset(24); mClickable=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mClickable;} }
+  public int Turn { get { if (mTurn==int.MinValue){int o = __p.__offset(26); mTurn=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mTurn;} }
+  public int ShowName { get { if (mShowName==int.MinValue){int o = __p.__offset(28); mShowName=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mShowName;} }
+  public int Focus { get { if (mFocus==int.MinValue){int o = __p.__offset(30); mFocus=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mFocus;} }
+  public int MapShow { get { if (mMapShow==int.MinValue){int o = __p.__offset(32); mMapShow=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mMapShow;} }
+  public int Display { get { if (mDisplay==int.MinValue){int o = __p.__offset(34); mDisplay=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mDisplay;} }
+  public int PriorityDisplay { get { if (mPriorityDisplay==int.MinValue){int o = __p.__offset(36); mPriorityDisplay=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mPriorityDisplay;} }
+  public int RadarDisplay { get { if (mRadarDisplay==int.MinValue){int o = __p.__offset(38); mRadarDisplay=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mRadarDisplay;} }
   public string MinniIcon { get { if (mMinniIcon==null){int o = __p.__offset(40); mMinniIcon=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mMinniIcon;} }
   /// <summary>
   /// The array is taken from the vector at slot 42 and cached. An absent vector leaves the cache
@@ -54,46 +54,46 @@ public class NPCInfoVO : IFlatbufferObject
   public string BubbleOffset { get { if (mBubbleOffset==null){int o = __p.__offset(46); mBubbleOffset=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mBubbleOffset;} }
   public int[] GetCollideChatArray() { if (mCollideChat==null){mCollideChat=__p.__vector_as_array<int>(48);}return mCollideChat; }
   public string BubbleTalk { get { if (mBubbleTalk==null){int o = __p.__offset(50); mBubbleTalk=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mBubbleTalk;} }
-  public int CollisionDis { get { if (mCollisionDis==int.MinValue){int o = __p.__offset(52); mCollisionDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mCollisionDis;} }
-  public int TalkDis { get { if (mTalkDis==int.MinValue){int o = __p.__offset(54); mTalkDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mTalkDis;} }
-  public int TalkDisMin { get { if (mTalkDisMin==int.MinValue){int o = __p.__offset(56); mTalkDisMin=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mTalkDisMin;} }
-  public int Npcangle { get { if (mNpcangle==int.MinValue){int o = __p.__offset(58); mNpcangle=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mNpcangle;} }
-  public int InteractDis { get { if (mInteractDis==int.MinValue){int o = __p.__offset(60); mInteractDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mInteractDis;} }
-  public int InteractCamDis { get { if (mInteractCamDis==int.MinValue){int o = __p.__offset(62); mInteractCamDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mInteractCamDis;} }
-  public int InteractHeight { get { if (mInteractHeight==int.MinValue){int o = __p.__offset(64); mInteractHeight=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mInteractHeight;} }
-  public float VerticalAngle { get { if (mVerticalAngle==float.MinValue){int o = __p.__offset(66); mVerticalAngle=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0;}return mVerticalAngle;} }
-  public int HorizonAngle { get { if (mHorizonAngle==int.MinValue){int o = __p.__offset(68); mHorizonAngle=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mHorizonAngle;} }
-  public int TalkRotation { get { if (mTalkRotation==int.MinValue){int o = __p.__offset(70); mTalkRotation=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mTalkRotation;} }
+  public int CollisionDis { get { if (mCollisionDis==int.MinValue){int o = __p.__offset(52); mCollisionDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mCollisionDis;} }
+  public int TalkDis { get { if (mTalkDis==int.MinValue){int o = __p.__offset(54); mTalkDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mTalkDis;} }
+  public int TalkDisMin { get { if (mTalkDisMin==int.MinValue){int o = __p.__offset(56); mTalkDisMin=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mTalkDisMin;} }
+  public int Npcangle { get { if (mNpcangle==int.MinValue){int o = __p.__offset(58); mNpcangle=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mNpcangle;} }
+  public int InteractDis { get { if (mInteractDis==int.MinValue){int o = __p.__offset(60); mInteractDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mInteractDis;} }
+  public int InteractCamDis { get { if (mInteractCamDis==int.MinValue){int o = __p.__offset(62); mInteractCamDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mInteractCamDis;} }
+  public int InteractHeight { get { if (mInteractHeight==int.MinValue){int o = __p.__offset(64); mInteractHeight=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mInteractHeight;} }
+  public float VerticalAngle { get { if (mVerticalAngle==float.MinValue){int o = __p.__offset(66); mVerticalAngle=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : 0; }return mVerticalAngle;} }
+  public int HorizonAngle { get { if (mHorizonAngle==int.MinValue){int o = __p.__offset(68); mHorizonAngle=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mHorizonAngle;} }
+  public int TalkRotation { get { if (mTalkRotation==int.MinValue){int o = __p.__offset(70); mTalkRotation=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mTalkRotation;} }
   public string FocusOffset { get { if (mFocusOffset==null){int o = __p.__offset(72); mFocusOffset=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mFocusOffset;} }
   public int[] GetOccupationOffsetArray() { if (mOccupationOffset==null){mOccupationOffset=__p.__vector_as_array<int>(74);}return mOccupationOffset; }
-  public int MoveInteractCam { get { if (mMoveInteractCam==int.MinValue){int o = __p.__offset(76); mMoveInteractCam=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mMoveInteractCam;} }
-  public int FocusDepth { get { if (mFocusDepth==int.MinValue){int o = __p.__offset(78); mFocusDepth=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mFocusDepth;} }
+  public int MoveInteractCam { get { if (mMoveInteractCam==int.MinValue){int o = __p.__offset(76); mMoveInteractCam=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mMoveInteractCam;} }
+  public int FocusDepth { get { if (mFocusDepth==int.MinValue){int o = __p.__offset(78); mFocusDepth=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mFocusDepth;} }
   public string DepthParam { get { if (mDepthParam==null){int o = __p.__offset(80); mDepthParam=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mDepthParam;} }
   public int[] GetPeriodShowArray() { if (mPeriodShow==null){mPeriodShow=__p.__vector_as_array<int>(82);}return mPeriodShow; }
   public int[] GetWeatherShowArray() { if (mWeatherShow==null){mWeatherShow=__p.__vector_as_array<int>(84);}return mWeatherShow; }
   public int[] GetTaskShowArray() { if (mTaskShow==null){mTaskShow=__p.__vector_as_array<int>(86);}return mTaskShow; }
-  public int TaskHide { get { if (mTaskHide==int.MinValue){int o = __p.__offset(88); mTaskHide=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mTaskHide;} }
-  public int InteractHide { get { if (mInteractHide==int.MinValue){int o = __p.__offset(90); mInteractHide=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mInteractHide;} }
-  public int CollideDis { get { if (mCollideDis==int.MinValue){int o = __p.__offset(92); mCollideDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mCollideDis;} }
+  public int TaskHide { get { if (mTaskHide==int.MinValue){int o = __p.__offset(88); mTaskHide=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mTaskHide;} }
+  public int InteractHide { get { if (mInteractHide==int.MinValue){int o = __p.__offset(90); mInteractHide=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mInteractHide;} }
+  public int CollideDis { get { if (mCollideDis==int.MinValue){int o = __p.__offset(92); mCollideDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mCollideDis;} }
   public string CollideActL { get { if (mCollideActL==null){int o = __p.__offset(94); mCollideActL=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mCollideActL;} }
   public string CollideActR { get { if (mCollideActR==null){int o = __p.__offset(96); mCollideActR=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mCollideActR;} }
-  public int CollideTime { get { if (mCollideTime==int.MinValue){int o = __p.__offset(98); mCollideTime=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mCollideTime;} }
+  public int CollideTime { get { if (mCollideTime==int.MinValue){int o = __p.__offset(98); mCollideTime=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mCollideTime;} }
   public string PeriodAct { get { if (mPeriodAct==null){int o = __p.__offset(100); mPeriodAct=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mPeriodAct;} }
   public string WeatherAct { get { if (mWeatherAct==null){int o = __p.__offset(102); mWeatherAct=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mWeatherAct;} }
   public string WelcomeAct { get { if (mWelcomeAct==null){int o = __p.__offset(104); mWelcomeAct=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mWelcomeAct;} }
-  public int WelcomeDis { get { if (mWelcomeDis==int.MinValue){int o = __p.__offset(106); mWelcomeDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mWelcomeDis;} }
+  public int WelcomeDis { get { if (mWelcomeDis==int.MinValue){int o = __p.__offset(106); mWelcomeDis=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mWelcomeDis;} }
   public int[] GetPathArray() { if (mPath==null){mPath=__p.__vector_as_array<int>(108);}return mPath; }
-  public int Broadcast { get { if (mBroadcast==int.MinValue){int o = __p.__offset(110); mBroadcast=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mBroadcast;} }
-  public int InteractRange { get { if (mInteractRange==int.MinValue){int o = __p.__offset(112); mInteractRange=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mInteractRange;} }
+  public int Broadcast { get { if (mBroadcast==int.MinValue){int o = __p.__offset(110); mBroadcast=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mBroadcast;} }
+  public int InteractRange { get { if (mInteractRange==int.MinValue){int o = __p.__offset(112); mInteractRange=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mInteractRange;} }
   public string MountID { get { if (mMountID==null){int o = __p.__offset(114); mMountID=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mMountID;} }
-  public int ShowLG { get { if (mShowLG==int.MinValue){int o = __p.__offset(116); mShowLG=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mShowLG;} }
+  public int ShowLG { get { if (mShowLG==int.MinValue){int o = __p.__offset(116); mShowLG=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mShowLG;} }
   public string ColorLG { get { if (mColorLG==null){int o = __p.__offset(118); mColorLG=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mColorLG;} }
   public string Talk { get { if (mTalk==null){int o = __p.__offset(120); mTalk=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mTalk;} }
-  public float RotationSpeed { get { if (mRotationSpeed==float.MinValue){int o = __p.__offset(122); mRotationSpeed=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0;}return mRotationSpeed;} }
+  public float RotationSpeed { get { if (mRotationSpeed==float.MinValue){int o = __p.__offset(122); mRotationSpeed=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : 0; }return mRotationSpeed;} }
   public string GatherCondition { get { if (mGatherCondition==null){int o = __p.__offset(124); mGatherCondition=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mGatherCondition;} }
   public string DefaultAct { get { if (mDefaultAct==null){int o = __p.__offset(126); mDefaultAct=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mDefaultAct;} }
-  public float DefaultActTime { get { if (mDefaultActTime==float.MinValue){int o = __p.__offset(128); mDefaultActTime=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0;}return mDefaultActTime;} }
-  public int Printable { get { if (mPrintable==int.MinValue){int o = __p.__offset(130); mPrintable=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mPrintable;} }
+  public float DefaultActTime { get { if (mDefaultActTime==float.MinValue){int o = __p.__offset(128); mDefaultActTime=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : 0; }return mDefaultActTime;} }
+  public int Printable { get { if (mPrintable==int.MinValue){int o = __p.__offset(130); mPrintable=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mPrintable;} }
   public string PicCode { get { if (mPicCode==null){int o = __p.__offset(132); mPicCode=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mPicCode;} }
   public string Code { get { if (mCode==null){int o = __p.__offset(134); mCode=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mCode;} }
   public string Sex { get { if (mSex==null){int o = __p.__offset(136); mSex=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mSex;} }
@@ -101,17 +101,17 @@ public class NPCInfoVO : IFlatbufferObject
   public string Operations { get { if (mOperations==null){int o = __p.__offset(140); mOperations=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mOperations;} }
   public string SaleID { get { if (mSaleID==null){int o = __p.__offset(142); mSaleID=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mSaleID;} }
   public string Scripts { get { if (mScripts==null){int o = __p.__offset(144); mScripts=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mScripts;} }
-  public int IsSafe { get { if (mIsSafe==int.MinValue){int o = __p.__offset(146); mIsSafe=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mIsSafe;} }
+  public int IsSafe { get { if (mIsSafe==int.MinValue){int o = __p.__offset(146); mIsSafe=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mIsSafe;} }
   public string YouShou { get { if (mYouShou==null){int o = __p.__offset(148); mYouShou=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mYouShou;} }
   public string ZuoShou { get { if (mZuoShou==null){int o = __p.__offset(150); mZuoShou=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mZuoShou;} }
   public string Wing { get { if (mWing==null){int o = __p.__offset(152); mWing=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mWing;} }
   public string FlyPet { get { if (mFlyPet==null){int o = __p.__offset(154); mFlyPet=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mFlyPet;} }
-  public int ShaderID { get { if (mShaderID==int.MinValue){int o = __p.__offset(156); mShaderID=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;}return mShaderID;} }
+  public int ShaderID { get { if (mShaderID==int.MinValue){int o = __p.__offset(156); mShaderID=o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }return mShaderID;} }
   public string GuaJieDian { get { if (mGuaJieDian==null){int o = __p.__offset(158); mGuaJieDian=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mGuaJieDian;} }
   public string GuaJieTeXiao { get { if (mGuaJieTeXiao==null){int o = __p.__offset(160); mGuaJieTeXiao=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mGuaJieTeXiao;} }
   public string LuaScriptFile { get { if (mLuaScriptFile==null){int o = __p.__offset(162); mLuaScriptFile=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mLuaScriptFile;} }
   public string PlaySound { get { if (mPlaySound==null){int o = __p.__offset(164); mPlaySound=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mPlaySound;} }
-  public float Interval { get { if (mInterval==float.MinValue){int o = __p.__offset(166); mInterval=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0;}return mInterval;} }
+  public float Interval { get { if (mInterval==float.MinValue){int o = __p.__offset(166); mInterval=o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : 0; }return mInterval;} }
   public string TakeSound { get { if (mTakeSound==null){int o = __p.__offset(168); mTakeSound=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mTakeSound;} }
   public string Collide { get { if (mCollide==null){int o = __p.__offset(170); mCollide=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mCollide;} }
   public string Obstacle { get { if (mObstacle==null){int o = __p.__offset(172); mObstacle=o != 0 ? __p.__string(o + __p.bb_pos) : null;}return mObstacle;} }

@@ -1482,7 +1482,7 @@ namespace AldaRix.GameLogic
 				SetEquipSuitBuff(AdvanceModule.Instance.ExcellentSuitVo.GetPropertyText_Language());
 				// Uses the unclamped count, so the bar value can go above 1. AllExcellentLv must
 				// be non-zero here.
-				mNumProgress.value = (float)AdvanceModule.Instance.mBuffAchieveGoalsCount / (float)AdvanceModule.Instance.ExcellentSuitVo.AllExcellentLv;
+				mNumProgress.value = AdvanceModule.Instance.mBuffAchieveGoalsCount / (float)AdvanceModule.Instance.ExcellentSuitVo.AllExcellentLv;
 				SetVerticalBar(AdvanceModule.Instance.ExcellentSuitVo.MaxBar);
 			}
 			else

@@ -397,8 +397,8 @@ namespace AldaRix.GameLogic
             if (chats == null || chats.Length == 0) return 0;
             EnvPeriod curPeriod = NpcBehiviorLogic.GetCurPeriod();
             EnvWeather curWeather = NpcBehiviorLogic.GetCurWeather();
-            int era = (int)Global.Data.roleData.CurEpochLevel;
-            int acadamy = (int)Global.Data.roleData.SchoolID;
+            int era = Global.Data.roleData.CurEpochLevel;
+            int acadamy = Global.Data.roleData.SchoolID;
 
             List<int> condition = new List<int>();
             foreach (var item in chats)

@@ -235,7 +235,7 @@ namespace AldaRix.GameLogic
 			mBatchBtn.OnClick = OnOperateTypeChangeBtnClick;
 
 			InitPanel();
-			InitData((int)CangKuName.PAGE1);
+			InitData(CangKuName.PAGE1);
 
 			IconClick = AddIconClick;
 
@@ -255,7 +255,7 @@ namespace AldaRix.GameLogic
 			// Resets the shared open flag and tab so the next open starts on page 1. It also
 			// closes any picker left open for this panel.
 			BagCangKuManager.IsOpenCangKu = false;
-			CangKuUILogic.CurTabIndex = (int)CangKuName.PAGE1;
+			CangKuUILogic.CurTabIndex = CangKuName.PAGE1;
 			
 			UIEventCenter.Instance.Execute(EventType.RefreshCangKuBtn, new object[]{});
 
@@ -265,12 +265,12 @@ namespace AldaRix.GameLogic
 
 		public void InitPanel()
 		{
-			for (int i = 0; i < (int)CangKuName.PAGE_COUNT; i++)
+			for (int i = 0; i < CangKuName.PAGE_COUNT; i++)
 			{
 				TMButton tabBtn = mMainWindow.GetWidgetByName("TabBtn" + ((i + 1).ToString())) as TMButton;
 				// The tab's tag holds the warehouse page id and is used later by click handling
 				// and lookups.
-				tabBtn.tag = (int)CangKuName.PAGE1 + i;
+				tabBtn.tag = CangKuName.PAGE1 + i;
 
 				BagSystemVO detail = BagCangKuManager.GetBagSystemVoByType(tabBtn.tag);
 				// Pages that are not open in the config have their whole tab hidden and get no
@@ -293,7 +293,7 @@ namespace AldaRix.GameLogic
 			
 			SetSelectBtnStyle(mPageIndex, true);
 			
-			mCurTabIndex = (int)CangKuName.PAGE1;
+			mCurTabIndex = CangKuName.PAGE1;
 			// The mode is restored from the role's saved BagAccessSetting, so the enum values must
 			// match what SendSetAccessSetting stores.
 			mCurOpType = (CKOperateType)Global.Data.roleData.BagAccessSetting;
@@ -465,7 +465,7 @@ namespace AldaRix.GameLogic
 			mCurTabIndex = (int)e.Param[0];
 			// The page index is 1-based from PAGE1 and matches widget name suffixes such as
 			// TabBtn1 and Liang1.
-			mPageIndex = mCurTabIndex - (int)CangKuName.PAGE1 + 1;
+			mPageIndex = mCurTabIndex - CangKuName.PAGE1 + 1;
 			
 			SetUnlockImageVislibity(mPageIndex, true);
 			

@@ -34,7 +34,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public void RefreshPanel()
         {
-            ProduceModule logic = ModuleManager.Instance.GetUILogic<ProduceModule>() as ProduceModule;
+            ProduceModule logic = ModuleManager.Instance.GetUILogic<ProduceModule>();
             if (logic != null)
             {
                 var records = logic.GetProduceRecord();

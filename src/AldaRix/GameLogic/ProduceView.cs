@@ -1001,7 +1001,7 @@ namespace AldaRix.GameLogic
             // The cooldown is set before the mode and empty checks, so even a shake that does
             // nothing still waits out the cooldown.
             m_bShakeCD = true;
-            if ((int)m_mode != (int)ProduceMode.None_Formula)
+            if (m_mode != (int)ProduceMode.None_Formula)
                 return;
             if (m_ownedMaterials.Count <= 0)
                 return;

@@ -196,7 +196,7 @@ namespace AldaRix.GameLogic
             int deltaT = timeEnd - timeStart;
             // Remaining-time fraction, going from 1 at timeStart to 0 at timeEnd and below 0 after
             // it; e.g. a 2000 ms window with 500 ms left gives 0.25.
-            float progress = (float)(timeEnd - ZalbeRia.Time.milliseconds) / (float)deltaT;
+            float progress = (timeEnd - ZalbeRia.Time.milliseconds) / (float)deltaT;
 
                 if (vo.Type == 1) // 点击
                 {

@@ -421,7 +421,7 @@ namespace AldaRix.GameLogic
                 // The goal is gain time plus NeedTimeToUse minutes. For example, gained at 10:00
                 // with NeedTimeToUse 90 gives a goal of 11:30. The emptiness check is made on
                 // GoodsDataObject.GainTime, but the value is parsed from mGoodsData.GainTime.
-                base.TimeCountDownGoal = DateTime.Parse(this.mGoodsData.GainTime).AddMinutes((double) data.NeedTimeToUse);
+                base.TimeCountDownGoal = DateTime.Parse(this.mGoodsData.GainTime).AddMinutes(data.NeedTimeToUse);
             }
             // TimeCountDownGoal is kept on the base class, so RefreshCountDownInfo can tick
             // against it later without recomputing it.
@@ -560,7 +560,7 @@ namespace AldaRix.GameLogic
             int index = this.SetEquipStarsDetail() ? 1 : 0;
             if (this.mZhanLiImage != null)
             {
-                this.mZhanLiImage.slotPosition = new Vector2(this.mZhanLiImage.slotPosition.x, (float) RightBotPos[index]);
+                this.mZhanLiImage.slotPosition = new Vector2(this.mZhanLiImage.slotPosition.x, RightBotPos[index]);
             }
         }
 

@@ -144,7 +144,7 @@ namespace AldaRix.GameLogic
 	        float yaw = -180f + npc.TargetYAngle;
             mNPCTalkCamController.Set(yaw, -10, focusArr[0], root);
 	        // The switch time is configured in milliseconds; 500 becomes 0.5 seconds.
-	        CameraManager.Instance.SwitchController(mNPCTalkCamController, (float)(UnifiedConfig.SpecialPara.GetIntData(SpecialParamsID.NPCTalkSwitchTime)) * 0.001f);
+	        CameraManager.Instance.SwitchController(mNPCTalkCamController, UnifiedConfig.SpecialPara.GetIntData(SpecialParamsID.NPCTalkSwitchTime) * 0.001f);
         }
 
         private AldaRix.GameCore.NPCTalkCameraController mNPCTalkCamController = new AldaRix.GameCore.NPCTalkCameraController();
@@ -161,11 +161,11 @@ namespace AldaRix.GameLogic
             if (AldaRix.GameCore.CameraManager.Instance.CurrentController == mNPCTalkCamController)
             {
                 TargetCameraController controller = AldaRix.GameCore.CameraManager.Instance.Use3DCamera ?
-                    (TargetCameraController)AldaRix.GameCore.CameraManager.Instance.DefaultFreeRotateController :
+                    AldaRix.GameCore.CameraManager.Instance.DefaultFreeRotateController :
                     AldaRix.GameCore.CameraManager.Instance.DefaultTopDownController;
                 controller.Set(lastYawAngle, lastPitchAngle, controller.Distance, controller.Target, controller.YOffset);
-                AldaRix.GameCore.CameraManager.Instance.SwitchController(controller, 
-                    (float)(UnifiedConfig.SpecialPara.GetIntData(SpecialParamsID.NPCTalkSwitchTime)) * 0.001f);
+                AldaRix.GameCore.CameraManager.Instance.SwitchController(controller,
+                    UnifiedConfig.SpecialPara.GetIntData(SpecialParamsID.NPCTalkSwitchTime) * 0.001f);
             }
             Super.SetHUDActive(true);
             GameInstance.Game.GameScene.IsLeaderVisible = true;

@@ -1239,10 +1239,10 @@ namespace AldaRix.GameLogic
                     {
                         // A negative staged value draws the bar from the base attribute alone, so
                         // the bar never shrinks below the current value.
-                        addItem.SetProcess((int)Global.GetCurrentRolePropOutGuoShi((int)PropsPage.JingShang, type) * 1f / (int)Global.Data.CurrentPropData.PointsByLevelUp);
+                        addItem.SetProcess((int)Global.GetCurrentRolePropOutGuoShi((int)PropsPage.JingShang, type) * 1f / Global.Data.CurrentPropData.PointsByLevelUp);
                     }
                     else
-                        addItem.SetProcess((readyJiadianArr[type] + (int)Global.GetCurrentRolePropOutGuoShi((int)PropsPage.JingShang, type)) * 1f / (int)Global.Data.CurrentPropData.PointsByLevelUp);
+                        addItem.SetProcess((readyJiadianArr[type] + (int)Global.GetCurrentRolePropOutGuoShi((int)PropsPage.JingShang, type)) * 1f / Global.Data.CurrentPropData.PointsByLevelUp);
                 }
                 else
                     addItem.SetProVal(readyJiadianArr[type], true, type, type1);

@@ -19,7 +19,7 @@ public class SchoolconditionVO : IFlatbufferObject
     /// absent field reads as 0.
     /// </summary>
     public int ID { get { if(mID == int.MinValue)   {
-				int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mID;} }
+				int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mID;} }
 
     /// <summary>
     /// A null cache means "not read yet", so an absent string is looked up again on each call and
@@ -29,7 +29,7 @@ public class SchoolconditionVO : IFlatbufferObject
 				int o = __p.__offset(6); mTips= o != 0 ? __p.__string(o + __p.bb_pos) : null; }  return mTips;} }
 
     public int Getcondition { get { if(mGetcondition == int.MinValue)   {
-				int o = __p.__offset(8); mGetcondition = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mGetcondition;} }
+				int o = __p.__offset(8); mGetcondition = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mGetcondition;} }
 
     public string Conditionpara { get { if(mConditionpara == null)   {
 				int o = __p.__offset(10); mConditionpara= o != 0 ? __p.__string(o + __p.bb_pos) : null; }  return mConditionpara;} }
@@ -41,10 +41,10 @@ public class SchoolconditionVO : IFlatbufferObject
 				int o = __p.__offset(14); mOpenview= o != 0 ? __p.__string(o + __p.bb_pos) : null; }  return mOpenview;} }
 
     public int IfOpenPath { get { if(mIfOpenPath == int.MinValue)   {
-				int o = __p.__offset(16); mIfOpenPath = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mIfOpenPath;} }
+				int o = __p.__offset(16); mIfOpenPath = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mIfOpenPath;} }
 
     public int Awardmoney { get { if(mAwardmoney == int.MinValue)   {
-				int o = __p.__offset(18); mAwardmoney = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mAwardmoney;} }
+				int o = __p.__offset(18); mAwardmoney = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mAwardmoney;} }
     public int GetID()
     {
         return ID;

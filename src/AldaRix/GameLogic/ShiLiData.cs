@@ -120,7 +120,7 @@ namespace AldaRix.GameLogic
                         for (int i = 0; i < compIDArray.Length; i++)
                         {
                             ThroneComponentData compData = new ThroneComponentData();
-                            ShengQiComponentItemData sqci = shengQiData.GetShengQiComponentItemData((int)compIDArray[i]);
+                            ShengQiComponentItemData sqci = shengQiData.GetShengQiComponentItemData(compIDArray[i]);
 
                             if (sqci != null)
                             {
@@ -150,7 +150,7 @@ namespace AldaRix.GameLogic
                             }
                             else
                             {
-                                compData.id = (int)compIDArray[i];
+                                compData.id = compIDArray[i];
                                 compData.level = 0;
                                 compData.star = 0;
                                 compData.zhuiJia = 0;

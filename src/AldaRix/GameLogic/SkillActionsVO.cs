@@ -43,7 +43,7 @@ namespace AldaRix.GameLogic
                     // Field offset 0 means the field is absent from this row, and the getter then
                     // caches 0 as the default.
                     int o = __p.__offset(4);
-                    mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mID;
             }
@@ -57,7 +57,7 @@ namespace AldaRix.GameLogic
                 if (mSkillID == int.MinValue)
                 {
                     int o = __p.__offset(6);
-                    mSkillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mSkillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mSkillID;
             }
@@ -70,7 +70,7 @@ namespace AldaRix.GameLogic
                 if (mPartID == int.MinValue)
                 {
                     int o = __p.__offset(8);
-                    mPartID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mPartID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mPartID;
             }
@@ -102,7 +102,7 @@ namespace AldaRix.GameLogic
                 if (mEndTime == long.MinValue)
                 {
                     int o = __p.__offset(12);
-                    mEndTime = o != 0 ? __p.bb.GetLong(o + __p.bb_pos) : (long)0;
+                    mEndTime = o != 0 ? __p.bb.GetLong(o + __p.bb_pos) : 0;
                 }
                 return mEndTime;
             }
@@ -115,7 +115,7 @@ namespace AldaRix.GameLogic
                 if (mDisplayStartTime == int.MinValue)
                 {
                     int o = __p.__offset(14);
-                    mDisplayStartTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mDisplayStartTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mDisplayStartTime;
             }
@@ -129,7 +129,7 @@ namespace AldaRix.GameLogic
                 if (mLockTargetPosTime == int.MinValue)
                 {
                     int o = __p.__offset(16);
-                    mLockTargetPosTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mLockTargetPosTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mLockTargetPosTime;
             }
@@ -143,7 +143,7 @@ namespace AldaRix.GameLogic
                 if (mTargetFilter == int.MinValue)
                 {
                     int o = __p.__offset(18);
-                    mTargetFilter = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mTargetFilter = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetFilter;
             }
@@ -157,7 +157,7 @@ namespace AldaRix.GameLogic
                 if (mTargetPos == int.MinValue)
                 {
                     int o = __p.__offset(20);
-                    mTargetPos = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mTargetPos = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetPos;
             }
@@ -201,7 +201,7 @@ namespace AldaRix.GameLogic
                 if (mScanRot == float.MinValue)
                 {
                     int o = __p.__offset(26);
-                    mScanRot = o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0;
+                    mScanRot = o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : 0;
                 }
                 return mScanRot;
             }
@@ -215,7 +215,7 @@ namespace AldaRix.GameLogic
                 if (mTargetType == int.MinValue)
                 {
                     int o = __p.__offset(28);
-                    mTargetType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mTargetType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetType;
             }
@@ -229,7 +229,7 @@ namespace AldaRix.GameLogic
                 if (mMaxNum == int.MinValue)
                 {
                     int o = __p.__offset(30);
-                    mMaxNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mMaxNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMaxNum;
             }
@@ -243,7 +243,7 @@ namespace AldaRix.GameLogic
                 if (mAttackType == int.MinValue)
                 {
                     int o = __p.__offset(32);
-                    mAttackType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mAttackType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mAttackType;
             }
@@ -313,7 +313,7 @@ namespace AldaRix.GameLogic
                 if (mTargetSelection == int.MinValue)
                 {
                     int o = __p.__offset(42);
-                    mTargetSelection = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mTargetSelection = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetSelection;
             }
@@ -355,7 +355,7 @@ namespace AldaRix.GameLogic
                 if (mHitEffect == int.MinValue)
                 {
                     int o = __p.__offset(48);
-                    mHitEffect = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    mHitEffect = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mHitEffect;
             }

@@ -444,7 +444,7 @@ namespace AldaRix.GameLogic
                                 // The mask shows the remaining cooldown fraction, (end - now) /
                                 // (end - start). For example, end 8000, start 5000 and now 6500
                                 // give 0.5.
-                                this.mFlySkill1CDMask[j].SetMaterialProperty("Alpha", ((float) (sKillCDEndTime - Time.milliseconds)) / ((float) (sKillCDEndTime - SkillManager.GetSkillCDStartTime(this.flyGameSkillsList[j].SkillId))));
+                                this.mFlySkill1CDMask[j].SetMaterialProperty("Alpha", (sKillCDEndTime - Time.milliseconds) / ((float) (sKillCDEndTime - SkillManager.GetSkillCDStartTime(this.flyGameSkillsList[j].SkillId))));
                             }
                             else if (this.mIsFlySkill1InCD[j])
                             {
@@ -487,7 +487,7 @@ namespace AldaRix.GameLogic
                             // (EndAssaultMillisecs - now) / GetCastCountCD. For example, 600 ms
                             // left of a 3000 ms recharge gives 0.2. Values outside ±1.3 fall
                             // through to the ordinary cooldown mask below.
-                            float castAlpha = ((float) (cdMask.EndAssaultMillisecs - Global.GetCorrectLocalTime())) / ((float) cdMask.CurMagicInfoVO.GetCastCountCD);
+                            float castAlpha = (cdMask.EndAssaultMillisecs - Global.GetCorrectLocalTime()) / ((float) cdMask.CurMagicInfoVO.GetCastCountCD);
                             // The ±1.3 window absorbs the extra 200 ms that InitSkillItem adds to
                             // the end time and small clock drift. Anything farther out is treated
                             // as stale.
@@ -529,7 +529,7 @@ namespace AldaRix.GameLogic
                                 // This is cooldown progress from 0 to 1. For example, with start
                                 // 1000, end 5000 and now 2000, (2000-1000)/4000 gives 0.25, so the
                                 // mask alpha is 0.75.
-                                cdMask.MaskAlpha = ((float) (Time.milliseconds - sKillCDStartTime)) / ((float) (sKillCDEndTime - sKillCDStartTime));
+                                cdMask.MaskAlpha = (Time.milliseconds - sKillCDStartTime) / ((float) (sKillCDEndTime - sKillCDStartTime));
                             }
                             cdMask.Image_Mask.SetMaterialProperty("Alpha", 1f - cdMask.MaskAlpha);
                             // IsShowActive makes the ready animation start once per cooldown. It
@@ -553,7 +553,7 @@ namespace AldaRix.GameLogic
                 }
                 else if (cdMask.prefabWidget.isVisibility && (cdMask.MaskAlpha <= 1f))
                 {
-                    cdMask.MaskAlpha = ((float) (Time.milliseconds - cdMask.LianJiStartTime)) / ((float) cdMask.CurMagicInfoVO.LianJiOverTime);
+                    cdMask.MaskAlpha = (Time.milliseconds - cdMask.LianJiStartTime) / ((float) cdMask.CurMagicInfoVO.LianJiOverTime);
                     cdMask.Image_MaskOut.SetMaterialProperty("Alpha", 1f - cdMask.MaskAlpha);
                     if (cdMask.MaskAlpha >= 1f)
                     {
@@ -1757,7 +1757,7 @@ namespace AldaRix.GameLogic
                         int sKillCDStartTime = SkillManager.GetSkillCDStartTime(skillItem.SkillID);
                         // This gives the same 0–1 cooldown progress as CheckCDMaskCD. There is no
                         // guard here for equal start and end times.
-                        skillItem.MaskAlpha = ((float) (Time.milliseconds - sKillCDStartTime)) / ((float) (sKillCDEndTime - sKillCDStartTime));
+                        skillItem.MaskAlpha = (Time.milliseconds - sKillCDStartTime) / ((float) (sKillCDEndTime - sKillCDStartTime));
                         skillItem.Image_Mask.SetMaterialProperty("Alpha", 1f - skillItem.MaskAlpha);
                         if (skillItem.MaskAlpha >= 1f)
                         {

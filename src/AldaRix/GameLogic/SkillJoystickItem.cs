@@ -720,7 +720,7 @@ namespace AldaRix.GameLogic
                 var monter = sp as MonsterSprite;
                 // Other skills reject monsters that cannot be attacked or have the hit immunity
                 // status set.
-                if (monter != null && (!monter.monsterVo.CanBeAttack(monter) || ((long)(BuffStatusMask.ImmunityHit) & monter.MData.BuffStatus) != 0))
+                if (monter != null && (!monter.monsterVo.CanBeAttack(monter) || (BuffStatusMask.ImmunityHit & monter.MData.BuffStatus) != 0))
                 {
                     return false;
                 }

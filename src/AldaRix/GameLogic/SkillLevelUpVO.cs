@@ -22,19 +22,19 @@ namespace AldaRix.GameLogic
         public void __init(int _i, ByteArrayFileStream _bb) { __p.bb_pos = _i; __p.bb = _bb; }
 
         public int ID { get { if(mID == int.MinValue)   {
-				int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mID;} }
+				int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mID;} }
 
         public int SKillID { get { if(mSKillID == int.MinValue)   {
-				int o = __p.__offset(6); mSKillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mSKillID;} }
+				int o = __p.__offset(6); mSKillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mSKillID;} }
 
         public int Level { get { if(mLevel == int.MinValue)   {
-				int o = __p.__offset(8); mLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mLevel;} }
+				int o = __p.__offset(8); mLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mLevel;} }
 
         public int Score { get { if(mScore == int.MinValue)   {
-				int o = __p.__offset(10); mScore = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mScore;} }
+				int o = __p.__offset(10); mScore = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mScore;} }
 
         public int ElementType { get { if(mElementType == int.MinValue)   {
-				int o = __p.__offset(12); mElementType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mElementType;} }
+				int o = __p.__offset(12); mElementType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mElementType;} }
 	/// <summary>
 	/// Reads the int vector in vtable slot 14 and caches it in mActionTags.
 	/// </summary>
@@ -56,16 +56,16 @@ namespace AldaRix.GameLogic
 				int o = __p.__offset(24); mValue2= o != 0 ? __p.__string(o + __p.bb_pos) : null; }  return mValue2;} }
 
         public int NeedRoleLv { get { if(mNeedRoleLv == int.MinValue)   {
-				int o = __p.__offset(26); mNeedRoleLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mNeedRoleLv;} }
+				int o = __p.__offset(26); mNeedRoleLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mNeedRoleLv;} }
 
         public int NeedMoney { get { if(mNeedMoney == int.MinValue)   {
-				int o = __p.__offset(28); mNeedMoney = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mNeedMoney;} }
+				int o = __p.__offset(28); mNeedMoney = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mNeedMoney;} }
 
         public int NeedQianNeng { get { if(mNeedQianNeng == int.MinValue)   {
-				int o = __p.__offset(30); mNeedQianNeng = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mNeedQianNeng;} }
+				int o = __p.__offset(30); mNeedQianNeng = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mNeedQianNeng;} }
 
         public int NeedMainSkillLv { get { if(mNeedMainSkillLv == int.MinValue)   {
-				int o = __p.__offset(32); mNeedMainSkillLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; }  return mNeedMainSkillLv;} }
+				int o = __p.__offset(32); mNeedMainSkillLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; }  return mNeedMainSkillLv;} }
 
         public string NeedItem { get { if(mNeedItem == null)   {
 				int o = __p.__offset(34); mNeedItem= o != 0 ? __p.__string(o + __p.bb_pos) : null; }  return mNeedItem;} }

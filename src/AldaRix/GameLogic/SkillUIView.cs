@@ -156,7 +156,7 @@ namespace AldaRix.GameLogic
             VerticalBox_Advanve = mMainWindow.GetWidgetByName("VerticalBox_Adv") as VerticalBox;
             TMButton_ChongZhi = mMainWindow.GetWidgetByName("TMButton_ChongZhi") as PELLAREX.TMButton;
             Text_ChongZhi = mMainWindow.GetWidgetByName("Text_ChongZhi") as PELLAREX.TextBlock;
-            CanvasPanel_WeiJiHuo = mMainWindow.GetWidgetByName("CanvasPanel_WeiJiHuo") as PELLAREX.Widget;
+            CanvasPanel_WeiJiHuo = mMainWindow.GetWidgetByName("CanvasPanel_WeiJiHuo");
             CanvasPanel_ZhuDong = mMainWindow.GetWidgetByName("CanvasPanel_ZhuDong") as PELLAREX.CanvasPanel;
             CanvasPanel_BeiDong = mMainWindow.GetWidgetByName("CanvasPanel_BeiDong") as PELLAREX.CanvasPanel;
             Text_XiaoHao = mMainWindow.GetWidgetByName("Text_XiaoHao") as PELLAREX.TextBlock;
@@ -165,8 +165,8 @@ namespace AldaRix.GameLogic
             TMButton_NorAttackBtn = basePrefab.GetWidgetByName("NorAttackBtn") as PELLAREX.TMButton;
             TMImage_SelectNor = basePrefab.GetWidgetByName("TMImage_SelectNor") as PELLAREX.TMImage;
             TMImage_HongDianNor = basePrefab.GetWidgetByName("TMImage_HongDianNor") as PELLAREX.TMImage;
-            CommonAnNiu_Hong = mMainWindow.GetWidgetByName("CommonAnNiu_Hong") as PELLAREX.Widget;
-            ShengJiZuDang = mMainWindow.GetWidgetByName("ShengJiZuDang") as PELLAREX.Widget;
+            CommonAnNiu_Hong = mMainWindow.GetWidgetByName("CommonAnNiu_Hong");
+            ShengJiZuDang = mMainWindow.GetWidgetByName("ShengJiZuDang");
             // Eleven slots: the first seven come from the occupation's SkillList, the last four
             // from the branch special list picked by GetOccupationBranchType.
             for (int i = 0; i < 11; i++)
@@ -184,9 +184,9 @@ namespace AldaRix.GameLogic
             RichText_OpenLimit = mMainWindow.GetWidgetByName("RichText_OpenLimit") as RichTextBlock;
 
             Text_OpenCostTitle = mMainWindow.GetWidgetByName("Text_XiaoHao_1") as TextBlock;
-            Widget_OpenCostQN = mMainWindow.GetWidgetByName("Widget_OpenCostQN") as Widget;
+            Widget_OpenCostQN = mMainWindow.GetWidgetByName("Widget_OpenCostQN");
             Text_OpenCostQN = mMainWindow.GetWidgetByName("Text_OpenCostQN") as TextBlock;
-            Widget_OpenCostJinBi = mMainWindow.GetWidgetByName("Widget_OpenCostJinBi") as Widget;
+            Widget_OpenCostJinBi = mMainWindow.GetWidgetByName("Widget_OpenCostJinBi");
             Text_OpenCostJinBi = mMainWindow.GetWidgetByName("Text_OpenCostJinBi") as TextBlock;
             TMImage_OpenCostJinBi = mMainWindow.GetWidgetByName("TMImage_OpenCostJinBi") as TMImage;
             Prefab_IconJiHuo = mMainWindow.GetWidgetByName("Prefab_IconJiHuo") as PrefabWidget;

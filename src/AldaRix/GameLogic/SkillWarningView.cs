@@ -80,7 +80,7 @@ namespace AldaRix.GameLogic
                 {
                     // Progress is the elapsed fraction, e.g. 500 ms into a 2000 ms read gives
                     // 0.25.
-                    mProgressBar_1.value = (float)(Time.milliseconds - StartTime) / (float)skillUiWarningVO.ReadTime;
+                    mProgressBar_1.value = (Time.milliseconds - StartTime) / (float)skillUiWarningVO.ReadTime;
                 }
             }
         }

@@ -72,7 +72,7 @@ namespace AldaRix.GameLogic
             m_panleVisibilityArea = mMainWindow.GetWidgetByName("Panel_VisiblityArea") as CanvasPanel;
             m_PoisonRangeImg = mMainWindow.GetWidgetByName("Image_Poison") as TMImage;
             
-            changeParallelObj = HotfixManager.Instance.Instantiate("AldaRix.GameLogic.ParallelSceneShowWidget", mMainWindow) as HotfixObject;
+            changeParallelObj = HotfixManager.Instance.Instantiate("AldaRix.GameLogic.ParallelSceneShowWidget", mMainWindow);
 
             // A tap opens the area map only when the current map's settings allow it; a map code
             // missing from the config does nothing.

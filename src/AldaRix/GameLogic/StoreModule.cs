@@ -375,7 +375,7 @@ namespace AldaRix.GameLogic
             else if (inTryBuyItemData.moneyType == MoneyTypes.BindJinBi)
             {
                 // A long is used so that a large coin price times the quantity does not overflow.
-                long requiredMoney = (long)inTryBuyItemData.discountPrice * (long)mStoreData.selectedItemCount;
+                long requiredMoney = inTryBuyItemData.discountPrice * (long)mStoreData.selectedItemCount;
                 // The balance is taken from DoubleJinBi, while the way-to-get view opens for
                 // BindJinBi. Buy type 1 is sent for this currency.
                 if (Global.GetMoneyByType(MoneyTypes.DoubleJinBi) < requiredMoney)
@@ -399,7 +399,7 @@ namespace AldaRix.GameLogic
             }
             else if (inTryBuyItemData.moneyType == MoneyTypes.JinBi)
             {
-                long requiredMoney = (long)inTryBuyItemData.discountPrice * (long)mStoreData.selectedItemCount;
+                long requiredMoney = inTryBuyItemData.discountPrice * (long)mStoreData.selectedItemCount;
                 if (Global.GetMoneyByType(MoneyTypes.JinBi) < requiredMoney)
                 {
                     MoneyObtainHotfixGameInterface.ShowTip(inTryBuyItemData.moneyType, requiredCount - Global.GetMoneyByType(MoneyTypes.JinBi));

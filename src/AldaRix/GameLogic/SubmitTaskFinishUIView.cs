@@ -120,7 +120,7 @@ namespace AldaRix.GameLogic
             long spriteID = 2130706432L + taskNpc;
             GameInstance.Game.PlayZone.CurDongingTask = taskVO.ID;
 
-            GameInstance.Game.SpriteClickOnNPC(Global.Data.roleData.MapCode, spriteID, (int)taskNpc,taskVO.ID);
+            GameInstance.Game.SpriteClickOnNPC(Global.Data.roleData.MapCode, spriteID, taskNpc, taskVO.ID);
 
             this.mRenWuMingCheng.text = taskVO.GetTitle_Language();
             string rccText = string.Empty;

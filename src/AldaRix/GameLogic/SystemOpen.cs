@@ -477,7 +477,7 @@ namespace AldaRix.GameLogic
             RoleData roleData = null;
             if (isOther)
             {
-                roleData = GameInstance.LocalData.OtherRoleData as RoleData;
+                roleData = GameInstance.LocalData.OtherRoleData;
             }
             else
             {
@@ -586,7 +586,7 @@ namespace AldaRix.GameLogic
             RoleData roleData = null;
             if (inIsOther)
             {
-                roleData = GameInstance.LocalData.OtherRoleData as RoleData;
+                roleData = GameInstance.LocalData.OtherRoleData;
             }
             else
             {

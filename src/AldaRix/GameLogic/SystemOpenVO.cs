@@ -26,7 +26,7 @@ namespace AldaRix.GameLogic
             // Only the lowest bit decides, so ID 7 uses TriggerCondition and ID 8 uses
             // TriggerCondition2. This also holds for negative IDs, since two's complement keeps
             // the low bit.
-            int[] numArray = ((num & ((long)1L)) != 1L) ? this.TriggerCondition2 : this.TriggerCondition;
+            int[] numArray = ((num & 1L) != 1L) ? this.TriggerCondition2 : this.TriggerCondition;
             return numArray;
         }
 
@@ -40,7 +40,7 @@ namespace AldaRix.GameLogic
             {
                 num = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int[] numArray = ((num & ((long)1L)) != 1L) ? this.TimeParameters2 : this.TimeParameters;
+            int[] numArray = ((num & 1L) != 1L) ? this.TimeParameters2 : this.TimeParameters;
             return numArray;
         }
 
@@ -55,7 +55,7 @@ namespace AldaRix.GameLogic
             {
                 num = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int num2 = ((num & ((long)1L)) != 1L) ? this.ShowLevel2 : this.ShowLevel;
+            int num2 = ((num & 1L) != 1L) ? this.ShowLevel2 : this.ShowLevel;
             return num2;
         }
 
@@ -66,7 +66,7 @@ namespace AldaRix.GameLogic
             {
                 num = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int num2 = ((num & ((long)1L)) != 1L) ? this.TaskUnlockLevel2 : this.TaskUnlockLevel;
+            int num2 = ((num & 1L) != 1L) ? this.TaskUnlockLevel2 : this.TaskUnlockLevel;
             return num2;
         }
 
@@ -77,7 +77,7 @@ namespace AldaRix.GameLogic
             {
                 num = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int num2 = ((num & ((long)1L)) != 1L) ? this.TaskUnlockDay2 : this.TaskUnlockDay;
+            int num2 = ((num & 1L) != 1L) ? this.TaskUnlockDay2 : this.TaskUnlockDay;
             return num2;
         }
 
@@ -92,7 +92,7 @@ namespace AldaRix.GameLogic
             {
                 num = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int num2 = ((num & ((long)1L)) != 1L) ? this.OpenLevel2 : this.OpenLevel;
+            int num2 = ((num & 1L) != 1L) ? this.OpenLevel2 : this.OpenLevel;
             return num2;
         }
 

@@ -568,7 +568,7 @@ namespace AldaRix.GameLogic
             {
                 // Only the item of the view that is currently shown changes its pressed look,
                 // whatever index was pressed.
-                if (mCurUIViewId == (int)ItemList[i].tag)
+                if (mCurUIViewId == ItemList[i].tag)
                 {
                     PELLAREX.TMImage Image_Background = ItemList[i].GetWidgetByName("Image_SelectBG") as PELLAREX.TMImage;
                     PELLAREX.TMImage TMImage_Flag1 = ItemList[i].GetWidgetByName("TMImage_Flag1") as PELLAREX.TMImage;

@@ -475,7 +475,7 @@ namespace AldaRix.GameLogic
                 RoleSpriteBase roleSprite = eventObj.Param[0] as RoleSpriteBase;
                 // Only the local leader's side change relabels the "me" and "opponent" names.
                 // Events for other roles are ignored.
-                if (null != roleSprite && (object)roleSprite == (object)GameInstance.Game.GameScene.Leader)
+                if (null != roleSprite && roleSprite == GameInstance.Game.GameScene.Leader)
                 {
                     // Side 1 is red; any other value is treated as blue.
                     Boolean bRed = Global.Data.roleData.BattleWhichSide == 1;

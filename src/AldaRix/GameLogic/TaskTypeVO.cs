@@ -16,10 +16,10 @@ public class TaskTypeVO : IFlatbufferObject
   /// Each getter caches its first read. int.MinValue and null mark "not yet read", so a stored
   /// int.MinValue, or a string field that is absent, is re-read on every call.
   /// </summary>
-  public int ID { get { if(mID != int.MinValue) { return mID; } int o = __p.__offset(4); return mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Type { get { if(mType != int.MinValue) { return mType; } int o = __p.__offset(6); return mType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int ID { get { if(mID != int.MinValue) { return mID; } int o = __p.__offset(4); return mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } }
+  public int Type { get { if(mType != int.MinValue) { return mType; } int o = __p.__offset(6); return mType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } }
   public string ServiceName { get { if((object)mServiceName != null) { return mServiceName; } int o = __p.__offset(8); return mServiceName = o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
-  public int TargetType1 { get { if(mTargetType1 != int.MinValue) { return mTargetType1; } int o = __p.__offset(10); return mTargetType1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int TargetType1 { get { if(mTargetType1 != int.MinValue) { return mTargetType1; } int o = __p.__offset(10); return mTargetType1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } }
   public string Effect { get { if((object)mEffect != null) { return mEffect; } int o = __p.__offset(12); return mEffect = o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
   public string TypeIcon { get { if((object)mTypeIcon != null) { return mTypeIcon; } int o = __p.__offset(14); return mTypeIcon = o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
   public string AcceptIcon { get { if((object)mAcceptIcon != null) { return mAcceptIcon; } int o = __p.__offset(16); return mAcceptIcon = o != 0 ? __p.__string(o + __p.bb_pos) : null; } }

@@ -49,7 +49,7 @@ namespace AldaRix.GameLogic
                 // getter caches 0, so an absent field and an explicit 0 look the same to callers.
                 if (mID == int.MinValue)
                 {
-                    int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mID;
             }
@@ -62,7 +62,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTaskClass == int.MinValue)
                 {
-                    int o = __p.__offset(6); mTaskClass = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(6); mTaskClass = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTaskClass;
             }
@@ -92,7 +92,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTargetType1 == int.MinValue)
                 {
-                    int o = __p.__offset(10); mTargetType1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(10); mTargetType1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetType1;
             }
@@ -105,7 +105,7 @@ namespace AldaRix.GameLogic
             {
                 if (mPrevTask == int.MinValue)
                 {
-                    int o = __p.__offset(12); mPrevTask = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(12); mPrevTask = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mPrevTask;
             }
@@ -118,7 +118,7 @@ namespace AldaRix.GameLogic
             {
                 if (mNextTask == int.MinValue)
                 {
-                    int o = __p.__offset(14); mNextTask = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(14); mNextTask = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mNextTask;
             }
@@ -131,7 +131,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMinOpenDay == int.MinValue)
                 {
-                    int o = __p.__offset(16); mMinOpenDay = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(16); mMinOpenDay = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMinOpenDay;
             }
@@ -144,7 +144,7 @@ namespace AldaRix.GameLogic
             {
                 if (mIsReceive == int.MinValue)
                 {
-                    int o = __p.__offset(18); mIsReceive = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(18); mIsReceive = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mIsReceive;
             }
@@ -157,7 +157,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMinLevel == int.MinValue)
                 {
-                    int o = __p.__offset(20); mMinLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(20); mMinLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMinLevel;
             }
@@ -170,7 +170,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMaxLevel == int.MinValue)
                 {
-                    int o = __p.__offset(22); mMaxLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(22); mMaxLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMaxLevel;
             }
@@ -196,7 +196,7 @@ namespace AldaRix.GameLogic
             {
                 if (mLimitLevel == int.MinValue)
                 {
-                    int o = __p.__offset(26); mLimitLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(26); mLimitLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mLimitLevel;
             }
@@ -222,7 +222,7 @@ namespace AldaRix.GameLogic
             {
                 if (mAcceptTalk == int.MinValue)
                 {
-                    int o = __p.__offset(30); mAcceptTalk = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(30); mAcceptTalk = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mAcceptTalk;
             }
@@ -248,7 +248,7 @@ namespace AldaRix.GameLogic
             {
                 if (mCompleteTalk == int.MinValue)
                 {
-                    int o = __p.__offset(34); mCompleteTalk = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(34); mCompleteTalk = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mCompleteTalk;
             }
@@ -261,7 +261,7 @@ namespace AldaRix.GameLogic
             {
                 if (mSourceNPC == int.MinValue)
                 {
-                    int o = __p.__offset(36); mSourceNPC = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(36); mSourceNPC = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mSourceNPC;
             }
@@ -274,7 +274,7 @@ namespace AldaRix.GameLogic
             {
                 if (mDestNPC == int.MinValue)
                 {
-                    int o = __p.__offset(38); mDestNPC = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(38); mDestNPC = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mDestNPC;
             }
@@ -287,7 +287,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTargetNPC1 == int.MinValue)
                 {
-                    int o = __p.__offset(40); mTargetNPC1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(40); mTargetNPC1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetNPC1;
             }
@@ -333,7 +333,7 @@ namespace AldaRix.GameLogic
             {
                 if (mInteract2D == int.MinValue)
                 {
-                    int o = __p.__offset(48); mInteract2D = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(48); mInteract2D = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mInteract2D;
             }
@@ -346,7 +346,7 @@ namespace AldaRix.GameLogic
             {
                 if (mParentTaskId == int.MinValue)
                 {
-                    int o = __p.__offset(50); mParentTaskId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(50); mParentTaskId = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mParentTaskId;
             }
@@ -385,7 +385,7 @@ namespace AldaRix.GameLogic
             {
                 if (mClickInteract == int.MinValue)
                 {
-                    int o = __p.__offset(56); mClickInteract = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(56); mClickInteract = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mClickInteract;
             }
@@ -398,7 +398,7 @@ namespace AldaRix.GameLogic
             {
                 if (mFallPercent1 == int.MinValue)
                 {
-                    int o = __p.__offset(58); mFallPercent1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(58); mFallPercent1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFallPercent1;
             }
@@ -411,7 +411,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTargetNum1 == int.MinValue)
                 {
-                    int o = __p.__offset(60); mTargetNum1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(60); mTargetNum1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetNum1;
             }
@@ -424,7 +424,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTargetMapCode1 == int.MinValue)
                 {
-                    int o = __p.__offset(62); mTargetMapCode1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(62); mTargetMapCode1 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetMapCode1;
             }
@@ -463,7 +463,7 @@ namespace AldaRix.GameLogic
             {
                 if (mIsShowLine == int.MinValue)
                 {
-                    int o = __p.__offset(68); mIsShowLine = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(68); mIsShowLine = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mIsShowLine;
             }
@@ -492,7 +492,7 @@ namespace AldaRix.GameLogic
             {
                 if (mFindPathTeleportIsUseLoopMode == int.MinValue)
                 {
-                    int o = __p.__offset(74); mFindPathTeleportIsUseLoopMode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(74); mFindPathTeleportIsUseLoopMode = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFindPathTeleportIsUseLoopMode;
             }
@@ -505,7 +505,7 @@ namespace AldaRix.GameLogic
             {
                 if (mAwardShow == int.MinValue)
                 {
-                    int o = __p.__offset(76); mAwardShow = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(76); mAwardShow = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mAwardShow;
             }
@@ -518,7 +518,7 @@ namespace AldaRix.GameLogic
             {
                 if (mExperienceaward == int.MinValue)
                 {
-                    int o = __p.__offset(78); mExperienceaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(78); mExperienceaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mExperienceaward;
             }
@@ -531,7 +531,7 @@ namespace AldaRix.GameLogic
             {
                 if (mBindMoneyaward == int.MinValue)
                 {
-                    int o = __p.__offset(80); mBindMoneyaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(80); mBindMoneyaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mBindMoneyaward;
             }
@@ -544,7 +544,7 @@ namespace AldaRix.GameLogic
             {
                 if (mAward == int.MinValue)
                 {
-                    int o = __p.__offset(82); mAward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(82); mAward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mAward;
             }
@@ -557,7 +557,7 @@ namespace AldaRix.GameLogic
             {
                 if (mShowMojing == int.MinValue)
                 {
-                    int o = __p.__offset(84); mShowMojing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(84); mShowMojing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mShowMojing;
             }
@@ -596,7 +596,7 @@ namespace AldaRix.GameLogic
             {
                 if (mFinishCG == int.MinValue)
                 {
-                    int o = __p.__offset(90); mFinishCG = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(90); mFinishCG = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFinishCG;
             }
@@ -609,7 +609,7 @@ namespace AldaRix.GameLogic
             {
                 if (mIsComplete == int.MinValue)
                 {
-                    int o = __p.__offset(92); mIsComplete = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(92); mIsComplete = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mIsComplete;
             }
@@ -622,7 +622,7 @@ namespace AldaRix.GameLogic
             {
                 if (mCDTime == int.MinValue)
                 {
-                    int o = __p.__offset(94); mCDTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(94); mCDTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mCDTime;
             }
@@ -648,7 +648,7 @@ namespace AldaRix.GameLogic
             {
                 if (mIsSpeed == int.MinValue)
                 {
-                    int o = __p.__offset(98); mIsSpeed = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(98); mIsSpeed = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mIsSpeed;
             }
@@ -661,7 +661,7 @@ namespace AldaRix.GameLogic
             {
                 if (mIsAuto == int.MinValue)
                 {
-                    int o = __p.__offset(100); mIsAuto = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(100); mIsAuto = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mIsAuto;
             }
@@ -687,7 +687,7 @@ namespace AldaRix.GameLogic
             {
                 if (mIsButtonComplete == int.MinValue)
                 {
-                    int o = __p.__offset(104); mIsButtonComplete = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(104); mIsButtonComplete = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mIsButtonComplete;
             }
@@ -700,7 +700,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTaskTrack == int.MinValue)
                 {
-                    int o = __p.__offset(106); mTaskTrack = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(106); mTaskTrack = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTaskTrack;
             }
@@ -716,7 +716,7 @@ namespace AldaRix.GameLogic
             {
                 if (mChangeCam == int.MinValue)
                 {
-                    int o = __p.__offset(110); mChangeCam = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(110); mChangeCam = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mChangeCam;
             }
@@ -729,7 +729,7 @@ namespace AldaRix.GameLogic
             {
                 if (mFubenTaskClickType == int.MinValue)
                 {
-                    int o = __p.__offset(112); mFubenTaskClickType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(112); mFubenTaskClickType = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFubenTaskClickType;
             }
@@ -742,7 +742,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTaskTime == int.MinValue)
                 {
-                    int o = __p.__offset(114); mTaskTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(114); mTaskTime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTaskTime;
             }
@@ -755,7 +755,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTaketime == int.MinValue)
                 {
-                    int o = __p.__offset(116); mTaketime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(116); mTaketime = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTaketime;
             }
@@ -768,7 +768,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMinZhuanSheng == int.MinValue)
                 {
-                    int o = __p.__offset(118); mMinZhuanSheng = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(118); mMinZhuanSheng = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMinZhuanSheng;
             }
@@ -781,7 +781,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMaxZhuanSheng == int.MinValue)
                 {
-                    int o = __p.__offset(120); mMaxZhuanSheng = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(120); mMaxZhuanSheng = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMaxZhuanSheng;
             }
@@ -794,7 +794,7 @@ namespace AldaRix.GameLogic
             {
                 if (mSexCondition == int.MinValue)
                 {
-                    int o = __p.__offset(122); mSexCondition = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(122); mSexCondition = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mSexCondition;
             }
@@ -807,7 +807,7 @@ namespace AldaRix.GameLogic
             {
                 if (mOccupCondition == int.MinValue)
                 {
-                    int o = __p.__offset(124); mOccupCondition = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(124); mOccupCondition = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mOccupCondition;
             }
@@ -820,7 +820,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMaxRedoing == int.MinValue)
                 {
-                    int o = __p.__offset(126); mMaxRedoing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(126); mMaxRedoing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMaxRedoing;
             }
@@ -833,7 +833,7 @@ namespace AldaRix.GameLogic
             {
                 if (mLimitZhuanSheng == int.MinValue)
                 {
-                    int o = __p.__offset(128); mLimitZhuanSheng = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(128); mLimitZhuanSheng = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mLimitZhuanSheng;
             }
@@ -846,7 +846,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTargetType2 == int.MinValue)
                 {
-                    int o = __p.__offset(130); mTargetType2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(130); mTargetType2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetType2;
             }
@@ -859,7 +859,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTargetNPC2 == int.MinValue)
                 {
-                    int o = __p.__offset(132); mTargetNPC2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(132); mTargetNPC2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetNPC2;
             }
@@ -872,7 +872,7 @@ namespace AldaRix.GameLogic
             {
                 if (mFallPercent2 == int.MinValue)
                 {
-                    int o = __p.__offset(134); mFallPercent2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(134); mFallPercent2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mFallPercent2;
             }
@@ -885,7 +885,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTargetNum2 == int.MinValue)
                 {
-                    int o = __p.__offset(136); mTargetNum2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(136); mTargetNum2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetNum2;
             }
@@ -898,7 +898,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTargetMapCode2 == int.MinValue)
                 {
-                    int o = __p.__offset(138); mTargetMapCode2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(138); mTargetMapCode2 = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTargetMapCode2;
             }
@@ -924,7 +924,7 @@ namespace AldaRix.GameLogic
             {
                 if (mBuffID == int.MinValue)
                 {
-                    int o = __p.__offset(142); mBuffID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(142); mBuffID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mBuffID;
             }
@@ -950,7 +950,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMoneyaward == int.MinValue)
                 {
-                    int o = __p.__offset(146); mMoneyaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(146); mMoneyaward = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMoneyaward;
             }
@@ -963,7 +963,7 @@ namespace AldaRix.GameLogic
             {
                 if (mBindYuanBao == int.MinValue)
                 {
-                    int o = __p.__offset(148); mBindYuanBao = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(148); mBindYuanBao = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mBindYuanBao;
             }
@@ -989,7 +989,7 @@ namespace AldaRix.GameLogic
             {
                 if (mZhenQi == int.MinValue)
                 {
-                    int o = __p.__offset(152); mZhenQi = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(152); mZhenQi = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mZhenQi;
             }
@@ -1015,7 +1015,7 @@ namespace AldaRix.GameLogic
             {
                 if (mLieSha == int.MinValue)
                 {
-                    int o = __p.__offset(156); mLieSha = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(156); mLieSha = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mLieSha;
             }
@@ -1041,7 +1041,7 @@ namespace AldaRix.GameLogic
             {
                 if (mWuXing == int.MinValue)
                 {
-                    int o = __p.__offset(160); mWuXing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(160); mWuXing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mWuXing;
             }
@@ -1067,7 +1067,7 @@ namespace AldaRix.GameLogic
             {
                 if (mJunGong == int.MinValue)
                 {
-                    int o = __p.__offset(164); mJunGong = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(164); mJunGong = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mJunGong;
             }
@@ -1080,7 +1080,7 @@ namespace AldaRix.GameLogic
             {
                 if (mMoJing == int.MinValue)
                 {
-                    int o = __p.__offset(166); mMoJing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(166); mMoJing = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mMoJing;
             }
@@ -1093,7 +1093,7 @@ namespace AldaRix.GameLogic
             {
                 if (mXinghun == int.MinValue)
                 {
-                    int o = __p.__offset(168); mXinghun = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(168); mXinghun = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mXinghun;
             }
@@ -1158,7 +1158,7 @@ namespace AldaRix.GameLogic
             {
                 if (mJingMaiID == int.MinValue)
                 {
-                    int o = __p.__offset(178); mJingMaiID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(178); mJingMaiID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mJingMaiID;
             }
@@ -1171,7 +1171,7 @@ namespace AldaRix.GameLogic
             {
                 if (mWuXueID == int.MinValue)
                 {
-                    int o = __p.__offset(180); mWuXueID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(180); mWuXueID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mWuXueID;
             }
@@ -1184,7 +1184,7 @@ namespace AldaRix.GameLogic
             {
                 if (mTeleports == int.MinValue)
                 {
-                    int o = __p.__offset(182); mTeleports = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(182); mTeleports = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mTeleports;
             }
@@ -1197,7 +1197,7 @@ namespace AldaRix.GameLogic
             {
                 if (mYuanBaoComplete == int.MinValue)
                 {
-                    int o = __p.__offset(184); mYuanBaoComplete = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(184); mYuanBaoComplete = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mYuanBaoComplete;
             }
@@ -1223,7 +1223,7 @@ namespace AldaRix.GameLogic
             {
                 if (mNeedTargetNum == int.MinValue)
                 {
-                    int o = __p.__offset(188); mNeedTargetNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(188); mNeedTargetNum = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mNeedTargetNum;
             }
@@ -1327,7 +1327,7 @@ namespace AldaRix.GameLogic
             {
                 if (mToppingTask == int.MinValue)
                 {
-                    int o = __p.__offset(204); mToppingTask = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+                    int o = __p.__offset(204); mToppingTask = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
                 }
                 return mToppingTask;
             }

@@ -129,7 +129,7 @@ namespace AldaRix.GameLogic
 			// Grayscale 0 keeps earned titles (ID below the next title's ID) in colour. The next
 			// title and every later one get 1, so this relies on title IDs rising in earning
 			// order.
-			this.mTMImage_TouXiaBiaoJi.SetMaterialProperty("GrayScale", (float)((fightTitleVO.ID < nextTitleID) ? 0 : 1));
+			this.mTMImage_TouXiaBiaoJi.SetMaterialProperty("GrayScale", (fightTitleVO.ID < nextTitleID) ? 0 : 1);
 			this.mTMImage_Liang.SetVisibility(fightTitleVO.ID < nextTitleID, false, false);
 		}
 

@@ -112,11 +112,11 @@ namespace AldaRix.GameLogic
             // decides the buttons below.
             mTMTextBlock_1.SetColor(Global.Data.roleData.CombatForce >= fightTitleVO.TitleFight ? "6bc587ff" : "FF1110FF");
             
-            mTMTextBlock_1.text = Global.ToString_Region((int)(Global.Data.roleData.CombatForce));
-            mTMTextBlock_2.text = "/" + Global.ToString_Region((int)(fightTitleVO.TitleFight));
+            mTMTextBlock_1.text = Global.ToString_Region(Global.Data.roleData.CombatForce);
+            mTMTextBlock_2.text = "/" + Global.ToString_Region(fightTitleVO.TitleFight);
             // Not clamped, and a TitleFight of 0 divides by zero; with 15000 of 10000 the value is
             // 1.5.
-            mProgressBar_Monster.value = (float)Global.Data.roleData.CombatForce / (float)fightTitleVO.TitleFight;
+            mProgressBar_Monster.value = Global.Data.roleData.CombatForce / (float)fightTitleVO.TitleFight;
 
             //称号名字
             mTMImage_TXName.spriteName = fightTitleVO.TitleName;

@@ -499,7 +499,7 @@ namespace AldaRix.GameLogic
                             BuffCooling cooling = enumerator2.Current.Value;
                             // The time elapsed since StartTick is subtracted, and StartTick is then
                             // moved forward to the current frame.
-                            cooling.RemainTime -= ((float) (milliseconds - cooling.StartTick)) / 1000f;
+                            cooling.RemainTime -= (milliseconds - cooling.StartTick) / 1000f;
                             cooling.StartTick = milliseconds;
                             if (cooling.RemainTime <= 0f)
                             {

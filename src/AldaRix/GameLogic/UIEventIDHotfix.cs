@@ -6,7 +6,7 @@ namespace AldaRix.GameLogic
     /// </summary>
     public enum UIEventIDHotfix
     {
-        SAVE_WORD = (int)ModuleEventID.AutomaticPurchaseResult + 1,
+        SAVE_WORD = ModuleEventID.AutomaticPurchaseResult + 1,
         ChatMessageRefresh,
         ChatPrivateNewMessage,
         ChatGroupNewMessage,

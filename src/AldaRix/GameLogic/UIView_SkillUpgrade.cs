@@ -522,10 +522,10 @@ namespace AldaRix.GameLogic
 
                     // The tag must already hold an int. Cell 0 gets it here, and the other cells
                     // get it in InitSkillInfo.
-                    UpdateAoYiDisplay((int)btn.tag);
+                    UpdateAoYiDisplay(btn.tag);
                     SkillSelectPanel.SetVisibility(false);
                     if (OnChangeEvent != null)
-                        OnChangeEvent(CurSkillId, (int)btn.tag);
+                        OnChangeEvent(CurSkillId, btn.tag);
                 };
             }
 

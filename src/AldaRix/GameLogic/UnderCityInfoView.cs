@@ -1424,7 +1424,7 @@ namespace AldaRix.GameLogic
                         {
                             // Bars are relative to the top entry. With a first-place damage of
                             // 2000, a damage of 500 fills 0.25.
-                            persent = (float)data.pre4Item[i].damage / (float)baseValue;
+                            persent = data.pre4Item[i].damage / (float)baseValue;
                             DamageItems[i].ProgressBar_Blue.value = persent;
                             DamageItems[i].ProgressBar_Green.value = persent;
                         }
@@ -1519,7 +1519,7 @@ namespace AldaRix.GameLogic
                 // Linear shrink from FromRadius to ToRadius over StartTime..EndTime. For example,
                 // From 1000, To 500, a 10000 ms window and 4000 ms elapsed gives 1000 - 0.4 * 500
                 // = 800. EndTime > StartTime holds here because the end case is handled above.
-                float radius = FromRadius - ((float)(Time.milliseconds - StartTime) / (float)(EndTime - StartTime)) * (FromRadius - ToRadius);
+                float radius = FromRadius - ((Time.milliseconds - StartTime) / (float)(EndTime - StartTime)) * (FromRadius - ToRadius);
                 ObjPoison.cachedTransform.localScale = new Vector3(radius * PoisonFactor, radius * PoisonFactor, PoisonHeight);
                 CurrentRadius = radius;
                 CheckPoisonDamage(radius);

@@ -895,7 +895,7 @@ namespace AldaRix.GameLogic
                 msg = new CSCommonAwardTakeRet();
             }
 
-            if (msg.error == (int)ErrorCode.LimitActivity_Success)
+            if (msg.error == ErrorCode.LimitActivity_Success)
             {
                 UIEventCenter.Instance.Execute(EventType.UnderCityGetAwardRespond, msg);
                 // After a successful claim, the icon's claimable flag is cleared.

@@ -182,7 +182,7 @@ namespace AldaRix.GameLogic
                 string localVersionStr =
                     ZalbeRia.AssetManager.LoadTextFromFile(ZalbeRia.Application.streamingAssetsPath +
                                                            "/GameRes_HK/localversion.xml");
-                XElement versionXml = (XElement) XElement.Parse(localVersionStr);
+                XElement versionXml = XElement.Parse(localVersionStr);
                 Global.NetVersionData.Parse(versionXml);
 
                 //跨国准备

@@ -48,7 +48,7 @@ namespace AldaRix.GameLogic
                     VoiceOverVO vo = list[i];
                     // ShowTime is stored in milliseconds and converted to seconds, e.g. 2500
                     // becomes 2.5f.
-                    VoiceoverView.AddItem(vo.SpeakPhoto, vo.Details, (float)vo.ShowTime / 1000f, vo.Voice, vo.VoiceMute, false, null);
+                    VoiceoverView.AddItem(vo.SpeakPhoto, vo.Details, vo.ShowTime / 1000f, vo.Voice, vo.VoiceMute, false, null);
                 }
             }
 		}

@@ -222,7 +222,7 @@ namespace AldaRix.GameLogic
             {
                 // Compares by reference, so an equal but separate GoodsData instance counts as not
                 // stored.
-                if ((object)gds == (object)gd)
+                if (gds == gd)
                     return true;
             }
             return false;
@@ -326,7 +326,7 @@ namespace AldaRix.GameLogic
             if (poslist.Count <= 1)
                 return null;
 
-            if ((object)ddata[poslist[1]] == (object)compare)
+            if (ddata[poslist[1]] == compare)
             {
                 return ddata[poslist[0]];
             }
@@ -892,7 +892,7 @@ namespace AldaRix.GameLogic
 
             if (data.errorCode != 0)
             {
-                Global.ShowErrorCodeHint(TCPGameServerCmds.CMD_WARDROBE_EQUIP_OPERATE, (int)data.errorCode, new string[] { });
+                Global.ShowErrorCodeHint(TCPGameServerCmds.CMD_WARDROBE_EQUIP_OPERATE, data.errorCode, new string[] { });
             }
             else
             {
@@ -1007,7 +1007,7 @@ namespace AldaRix.GameLogic
 
             if (data.errorCode != 0) //套装操作错误用通用文字
             {
-                Global.ShowErrorCodeHint(TCPGameServerCmds.CMD_WARDROBE_SUIT_OPERATE, (int)data.errorCode, new string[] { });
+                Global.ShowErrorCodeHint(TCPGameServerCmds.CMD_WARDROBE_SUIT_OPERATE, data.errorCode, new string[] { });
             }
             else
             {

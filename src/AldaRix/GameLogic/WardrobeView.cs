@@ -885,7 +885,7 @@ namespace AldaRix.GameLogic
 				imgOverlays[i].OnClick = delegate (PELLAREX.Widget s)
 				{
 					TMImage img = s as TMImage;
-					int index = (int)s.tag;
+					int index = s.tag;
 
 					var configs = FlatBufferVO<EquipSuitAddConfigVO>.Instance.GetDataList(true);
 					foreach (EquipSuitAddConfigVO c in configs)
@@ -1377,7 +1377,7 @@ namespace AldaRix.GameLogic
 					block.toggle.tag = i + 1;
 					block.toggle.OnClick = delegate()
 					{
-						currGroupType = (int)block.toggle.tag;
+						currGroupType = block.toggle.tag;
 
 						// A level above zero means another suit of this type is active somewhere;
 						// -1 or 0 means none.

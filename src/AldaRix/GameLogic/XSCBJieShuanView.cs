@@ -515,7 +515,7 @@ namespace AldaRix.GameLogic
                 mMainWindow = PrefabWidget.LoadUI("/Game/UI/CommonUI/AwardItem", false, true);
 
             PrefabWidget item1 = mMainWindow.GetWidgetByName("Icon") as PrefabWidget;
-            mGoodsIcon = new QuadGoodsIcon(item1, (GoodsData)null);
+            mGoodsIcon = new QuadGoodsIcon(item1, null);
             mEffect = mMainWindow.GetWidgetByName("IconAppear_Effect") as PrefabWidget;
         }
 

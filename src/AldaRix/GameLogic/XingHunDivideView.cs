@@ -138,7 +138,7 @@ namespace AldaRix.GameLogic
                     GoodVO goodsVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
                     // This uses the same rule as RefreshDivideList, so the icon marks match the
                     // list that will be sent.
-                    if (goodsVO != null && mModule.SelectColorList.Contains((int)goodsVO.GoodsQuality) && !mCanelDivideList.Contains(data.Id))
+                    if (goodsVO != null && mModule.SelectColorList.Contains(goodsVO.GoodsQuality) && !mCanelDivideList.Contains(data.Id))
                     {
                         gicon.SetSelect(true);
                     }
@@ -195,7 +195,7 @@ namespace AldaRix.GameLogic
                 {
                     GoodsData goodsData = mDataList[i];
                     GoodVO goodsVO = FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);
-                    if (goodsVO != null && mModule.SelectColorList.Contains((int)goodsVO.GoodsQuality) && !mCanelDivideList.Contains(goodsData.Id))
+                    if (goodsVO != null && mModule.SelectColorList.Contains(goodsVO.GoodsQuality) && !mCanelDivideList.Contains(goodsData.Id))
                     {
                         mModule.DivideList.Add(goodsData.Id);
                     }

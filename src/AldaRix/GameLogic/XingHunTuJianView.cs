@@ -147,14 +147,14 @@ namespace AldaRix.GameLogic
 
         public void AddTuJianIconClick(QuadGoodsIcon icon)
         {
-            icon.OnClick = (Action)delegate
+            icon.OnClick = delegate
             {
                 // Depends on mLastSelIcon having been set when a row rendered with the selected
                 // index.
                 mLastSelIcon.SetSelectBorder(false);
-                icon.SetSelectBorder(true); 
+                icon.SetSelectBorder(true);
                 mSelectIndex = icon.Index;
-                RefreshXingHunInfo(icon.GoodsDataObject); 
+                RefreshXingHunInfo(icon.GoodsDataObject);
                 mLastSelIcon = icon;
             };
         }

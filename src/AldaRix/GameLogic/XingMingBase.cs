@@ -54,7 +54,7 @@ namespace AldaRix.GameLogic
 
 		public void InitData()
 		{
-			this.mTimeLimit = (long)UnifiedConfig.SpecialPara.GetIntData("StarLockCD");
+			this.mTimeLimit = UnifiedConfig.SpecialPara.GetIntData("StarLockCD");
 			// Starting the last-lock time at open means the first lock click is also held back
 			// until one full cooldown has passed.
 			this.mLastLockTick = Global.GetCorrectLocalTime();

@@ -839,7 +839,7 @@ namespace AldaRix.GameLogic
                 {
                     // For example, a current level of 3 against a total of 12 gives a bar at 0.25
                     // and the text "3/12".
-                    float percent = (float)minMonsterLevel / (float)maxMonsterLevel;
+                    float percent = minMonsterLevel / (float)maxMonsterLevel;
                     SetMonsterProgressValueText(minMonsterLevel, maxMonsterLevel);
                     SetMonsterProgress(percent);
                     SetOneKeyCommitButtonActive(Global.Data.roleData.Level >= this.m_ShowCommit);
@@ -862,7 +862,7 @@ namespace AldaRix.GameLogic
             // "0/0".
             if (totalCharacterNumber != 0)
             {
-                float percent = (float)unlockedCharacterKnowledge / (float)totalCharacterNumber;
+                float percent = unlockedCharacterKnowledge / (float)totalCharacterNumber;
                 SetCharacterProgressValueText(unlockedCharacterKnowledge, totalCharacterNumber);
                 SetCharacterProgress(percent);
             }
@@ -877,7 +877,7 @@ namespace AldaRix.GameLogic
             int totalDiscoveryNumber = mEntryData.GetTotalDiscoveryEntryCount(mEntryData.currentKnowledgeLabelId);
             if (totalDiscoveryNumber != 0)
             {
-                float percent = (float)unlockedDiscoveryKnowledge / (float)totalDiscoveryNumber;
+                float percent = unlockedDiscoveryKnowledge / (float)totalDiscoveryNumber;
                 SetDiscoveryProgressValueText(unlockedDiscoveryKnowledge, totalDiscoveryNumber);
                 SetDiscoveryProgress(percent);
             }

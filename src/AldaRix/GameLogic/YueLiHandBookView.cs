@@ -636,7 +636,7 @@ namespace AldaRix.GameLogic
                         // element 0; negative levels are clamped to 0. For example, 3 committed
                         // with 10 required gives a progress of 0.3. A required count of zero
                         // yields infinity or NaN.
-                        float progressValue = (float)commitTotalCount / (float)data.levelRequiredItemCountArray[levelxx];
+                        float progressValue = commitTotalCount / (float)data.levelRequiredItemCountArray[levelxx];
 
                         yueLiHandBookItemView.SetMonsterProgress(progressValue);
                     }
@@ -1246,7 +1246,7 @@ namespace AldaRix.GameLogic
                     // per level.
                     SetMonsterItemCount(monster.Item, commitTotalCount, monster.levelRequiredItemCountArray[levely]);
 
-                    float progressValue = (float)commitTotalCount / (float)monster.levelRequiredItemCountArray[levely];
+                    float progressValue = commitTotalCount / (float)monster.levelRequiredItemCountArray[levely];
                     SetMonsterItemProgress(progressValue);
 
                     SetCommitButtonActive(true);
@@ -1421,7 +1421,7 @@ namespace AldaRix.GameLogic
 
                     SetMonsterItemCount(monster.Item, commitTotalCount, monster.levelRequiredItemCountArray[levely]);
 
-                    float progressValue = (float)commitTotalCount / (float)monster.levelRequiredItemCountArray[levely];
+                    float progressValue = commitTotalCount / (float)monster.levelRequiredItemCountArray[levely];
                     SetMonsterItemProgress(progressValue);
 
                     SetCommitButtonActive(true);

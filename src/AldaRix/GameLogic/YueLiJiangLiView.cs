@@ -467,7 +467,7 @@ namespace AldaRix.GameLogic
                         int pointValueMax = jiangLiData.pointValue - minValue;
                         // This division assumes the point thresholds strictly increase. Equal
                         // consecutive thresholds would make pointValueMax zero.
-                        jiangLiData.progress = (float)pointValueProgress / (float)pointValueMax;
+                        jiangLiData.progress = pointValueProgress / (float)pointValueMax;
                         find = true;
                         curProgressIndex = i;
                     }

@@ -54,7 +54,7 @@ namespace AldaRix.GameLogic
                 for (int i = 0; i < attrList.Count; i++)
                 {
                     YueLiAttributeData attr = attrList[i];
-                    AddToDict(attributeDict, (int)attr.id, (float)attr.value);
+                    AddToDict(attributeDict, attr.id, (float)attr.value);
                 }
             }
 

@@ -39,7 +39,7 @@ namespace AldaRix.GameLogic
 			{
 				if (mID == int.MinValue)
 				{
-					int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					int o = __p.__offset(4); mID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mID;
 			}
@@ -51,7 +51,7 @@ namespace AldaRix.GameLogic
 			{
 				if (mSKillID == int.MinValue)
 				{
-					int o = __p.__offset(6); mSKillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					int o = __p.__offset(6); mSKillID = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mSKillID;
 			}
@@ -63,7 +63,7 @@ namespace AldaRix.GameLogic
 			{
 				if (mLevel == int.MinValue)
 				{
-					int o = __p.__offset(8); mLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					int o = __p.__offset(8); mLevel = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mLevel;
 			}
@@ -127,7 +127,7 @@ namespace AldaRix.GameLogic
 			{
 				if (mScore == int.MinValue)
 				{
-					int o = __p.__offset(18); mScore = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					int o = __p.__offset(18); mScore = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mScore;
 			}
@@ -140,7 +140,7 @@ namespace AldaRix.GameLogic
 			{
 				if (mNeedRoleLv == int.MinValue)
 				{
-					int o = __p.__offset(20); mNeedRoleLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					int o = __p.__offset(20); mNeedRoleLv = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mNeedRoleLv;
 			}
@@ -153,7 +153,7 @@ namespace AldaRix.GameLogic
 			{
 				if (mLevelUpMoney == int.MinValue)
 				{
-					int o = __p.__offset(22); mLevelUpMoney = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0;
+					int o = __p.__offset(22); mLevelUpMoney = o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0;
 				}
 				return mLevelUpMoney;
 			}

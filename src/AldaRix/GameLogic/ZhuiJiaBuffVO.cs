@@ -310,7 +310,7 @@ namespace AldaRix.GameLogic
                 {
                     result = UnifiedConfig.SpecialPara.GetStringData("ExcellentAttrColor1");
                 }
-                else if (value < (double)vo.WhiteAttrMin)
+                else if (value < vo.WhiteAttrMin)
                 {
                     result = UnifiedConfig.SpecialPara.GetStringData("ExcellentAttrColor1");
                 }

@@ -2251,7 +2251,7 @@ namespace AldaRix.GameLogic
                 {
                     int newExpandStar = m_SelectedStarMaterialIcon[0].GoodsDataObject.Forge_Star;
                     // Computed but not used below in this method.
-                    beforeStar = Mathf.Min((int)mMaxStarCount, (int)vGoodsData.Forge_Star + newExpandStar + 1);
+                    beforeStar = Mathf.Min(mMaxStarCount, vGoodsData.Forge_Star + newExpandStar + 1);
                 }
             }
             for (int i = 1; i <= mMaxStarCount; i++)
@@ -2917,7 +2917,7 @@ namespace AldaRix.GameLogic
                                     // Example: item 4 stars + material 2 + 1 = 7, capped at the
                                     // maximum for the reminder.
                                     mcurrentaddStarCount = mSelectedEquipItemData.Forge_Star + newExpandStar + 1;
-                                    mafterExpandStarCount = Mathf.Min((int)mMaxepStarCount, (int)mcurrentaddStarCount);
+                                    mafterExpandStarCount = Mathf.Min(mMaxepStarCount, mcurrentaddStarCount);
                                 }
                             }
                         }

@@ -51,7 +51,7 @@ namespace AldaRix.Network
             {
                 mPackBuffer = new byte[total];
             }
-            BitConverter.GetBytes((int)(count + 2)).CopyTo(mPackBuffer, 0);
+            BitConverter.GetBytes(count + 2).CopyTo(mPackBuffer, 0);
             BitConverter.GetBytes((ushort)PacketCmdID).CopyTo(mPackBuffer, 4);
             mSendData = new byte[count];
             if (count > 0)

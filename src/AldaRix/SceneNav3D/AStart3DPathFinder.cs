@@ -228,7 +228,7 @@ namespace AldaRix.SceneNav3D
 				node.Low = low;
 				node.High = high;
 				node.MH = (ushort)(dd1 * 10);
-				node.F = (ushort)node.MH;
+				node.F = node.MH;
 
 				// The start layer is the first one whose ceiling is at or above the start height,
 				// or else the last existing layer. The start height is then clamped into that

@@ -27,7 +27,7 @@ namespace AldaRix.SceneNav3D
         {
             int dx = toNode.coordX - this.coordX;
             int dy = toNode.coordY - this.coordY;
-            return ((toNode.height - this.height) / ((float) Math.Sqrt((double) ((dx * dx) + (dy * dy)))));
+            return ((toNode.height - this.height) / ((float) Math.Sqrt((dx * dx) + (dy * dy))));
         }
 
         public override string ToString()

@@ -486,7 +486,7 @@ namespace AldaRix.SceneNav3D
 
             short height = mHeightBuffer[mGridHeightIndexBuffer[y * mXTileCount + x]];
             // short.MinValue marks a tile with no ground and is read as clampHeight.
-            return height == short.MinValue ? clampHeight : (float)height;
+            return height == short.MinValue ? clampHeight : height;
         }
 
         public bool IsAirWall(int xIndex, int yIndex)

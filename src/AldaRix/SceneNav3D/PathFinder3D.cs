@@ -63,7 +63,7 @@ namespace AldaRix.SceneNav3D
                 originY = endCm.y - ((int) ((endCm.x - originX) * slope));
                 stepX = (deltaX <= 0f) ? -100 : 100;
                 stepY = stepX * slope;
-                stepCount = Mathf.Abs((int) (endGrid.X - startGrid.X));
+                stepCount = Mathf.Abs(endGrid.X - startGrid.X);
                 alongX = true;
             }
             else
@@ -73,7 +73,7 @@ namespace AldaRix.SceneNav3D
                 originX = endCm.x - ((int) ((endCm.y - originY) * slope));
                 stepY = (deltaY <= 0f) ? -100 : 100;
                 stepX = stepY * slope;
-                stepCount = Mathf.Abs((int) (endGrid.Y - startGrid.Y));
+                stepCount = Mathf.Abs(endGrid.Y - startGrid.Y);
             }
             int prevGridX = startGrid.X;
             int prevGridY = startGrid.Y;
@@ -128,13 +128,13 @@ namespace AldaRix.SceneNav3D
                 prevGridX = gridX;
                 prevGridY = gridY;
             }
-            this.mRoughPath.Add(new FlyPathNode(endCm.x, endCm.y, (int) endGrid.X, (int) endGrid.Y, endCm.z));
+            this.mRoughPath.Add(new FlyPathNode(endCm.x, endCm.y, endGrid.X, endGrid.Y, endCm.z));
             // With fewer than four rough nodes the path is returned unsmoothed.
             if (this.mRoughPath.Count < 4)
             {
                 for (int j = 0; j < this.mRoughPath.Count; j++)
                 {
-                    this.mFlyPathNodes.Add(new Vector3((float) -this.mRoughPath[j].coordX, (float) this.mRoughPath[j].coordY, this.mRoughPath[j].height));
+                    this.mFlyPathNodes.Add(new Vector3(-this.mRoughPath[j].coordX, mRoughPath[j].coordY, this.mRoughPath[j].height));
                 }
                 return this.mFlyPathNodes;
             }
@@ -160,7 +160,7 @@ namespace AldaRix.SceneNav3D
                 this.AdjustmentPath(out isFailed, startGrid, endGrid);
                 return this.mFlyPathNodes;
             }
-            this.mFlyPathNodes.Add(new Vector3((float) -this.mRoughPath[0].coordX, (float) this.mRoughPath[0].coordY, this.mRoughPath[0].height));
+            this.mFlyPathNodes.Add(new Vector3(-this.mRoughPath[0].coordX, mRoughPath[0].coordY, this.mRoughPath[0].height));
             int lastIndex = 0;
             int targetIndex = peakIndex;
             // Climb toward the highest node: from the current node, advance while each nearer
@@ -180,12 +180,12 @@ namespace AldaRix.SceneNav3D
                     next++;
                 }
                 lastIndex = next;
-                this.mFlyPathNodes.Add(new Vector3((float) -this.mRoughPath[next].coordX, (float) this.mRoughPath[next].coordY, this.mRoughPath[next].height));
+                this.mFlyPathNodes.Add(new Vector3(-this.mRoughPath[next].coordX, mRoughPath[next].coordY, this.mRoughPath[next].height));
             }
             this.mTempReverseNodes.Clear();
             lastIndex = this.mRoughPath.Count - 1;
             targetIndex = peakIndex;
-            this.mTempReverseNodes.Add(new Vector3((float) -this.mRoughPath[lastIndex].coordX, (float) this.mRoughPath[lastIndex].coordY, this.mRoughPath[lastIndex].height));
+            this.mTempReverseNodes.Add(new Vector3(-this.mRoughPath[lastIndex].coordX, mRoughPath[lastIndex].coordY, this.mRoughPath[lastIndex].height));
             // Same walk run backward from the end toward the peak; its nodes are reversed and
             // appended afterward, skipping the end node itself.
             while (lastIndex > targetIndex)
@@ -202,7 +202,7 @@ namespace AldaRix.SceneNav3D
                     prev--;
                 }
                 lastIndex = prev;
-                this.mTempReverseNodes.Add(new Vector3((float) -this.mRoughPath[prev].coordX, (float) this.mRoughPath[prev].coordY, this.mRoughPath[prev].height));
+                this.mTempReverseNodes.Add(new Vector3(-this.mRoughPath[prev].coordX, mRoughPath[prev].coordY, this.mRoughPath[prev].height));
             }
             for (int m = this.mTempReverseNodes.Count - 2; m >= 0; m--)
             {
@@ -232,7 +232,7 @@ namespace AldaRix.SceneNav3D
             int maxFlyHeight = currentMapData.AirSpaceMap.MaxFlyHeight;
             // At most one node per grid crossed on each axis, plus the start node, the blocking
             // node, and one sentinel that holds the end offset of the last node's regions.
-            ContinueRegionNode[] nodes = new ContinueRegionNode[(Mathf.Abs((int) (startGrid.X - endGrid.X)) + Mathf.Abs((int) (startGrid.Y - endGrid.Y))) + 3];
+            ContinueRegionNode[] nodes = new ContinueRegionNode[(Mathf.Abs(startGrid.X - endGrid.X) + Mathf.Abs(startGrid.Y - endGrid.Y)) + 3];
             nodes[0].coordX = startCm.x;
             nodes[0].coordY = startCm.y;
             // gridHash is the row-major cell index, y * xTitleCount + x; AdjustmentPath later
@@ -255,7 +255,7 @@ namespace AldaRix.SceneNav3D
                 originY = endCm.y - ((int) ((endCm.x - originX) * slope));
                 stepX = (deltaX <= 0f) ? -100 : 100;
                 stepY = stepX * slope;
-                stepCount = Mathf.Abs((int) (endGrid.X - startGrid.X));
+                stepCount = Mathf.Abs(endGrid.X - startGrid.X);
                 alongX = true;
             }
             else
@@ -265,7 +265,7 @@ namespace AldaRix.SceneNav3D
                 originX = endCm.x - ((int) ((endCm.y - originY) * slope));
                 stepY = (deltaY <= 0f) ? -100 : 100;
                 stepX = stepY * slope;
-                stepCount = Mathf.Abs((int) (endGrid.Y - startGrid.Y));
+                stepCount = Mathf.Abs(endGrid.Y - startGrid.Y);
             }
             int prevGridX = startGrid.X;
             int prevGridY = startGrid.Y;
@@ -512,11 +512,11 @@ namespace AldaRix.SceneNav3D
                             int backX = nodes[back].coordX;
                             int backY = nodes[back].coordY;
                             int backClamped = (backHeight > backMax) ? backMax : backMin;
-                            this.mFlyPathNodes.Insert(insertIndex, new Vector3((float) -backX, (float) backY, (float) backClamped));
+                            this.mFlyPathNodes.Insert(insertIndex, new Vector3(-backX, backY, backClamped));
                             backSlope = ((float) backClamped - anchor.z) / ((alongX ? (backX - anchor.x) : (backY - anchor.y)));
                         }
                     }
-                    this.mFlyPathNodes.Add(new Vector3((float) -coordX, (float) coordY, (float) clampedHeight));
+                    this.mFlyPathNodes.Add(new Vector3(-coordX, coordY, clampedHeight));
                     anchorIndex = k;
                     anchor.x = coordX;
                     anchor.y = coordY;
@@ -524,7 +524,7 @@ namespace AldaRix.SceneNav3D
                     heightSlope = ((float) endCm.z - anchor.z) / ((alongX ? (endCm.x - anchor.x) : (endCm.y - anchor.y)));
                 }
             }
-            this.mFlyPathNodes.Add(new Vector3((float) -endCm.x, (float) endCm.y, (float) endCm.z));
+            this.mFlyPathNodes.Add(new Vector3(-endCm.x, endCm.y, endCm.z));
             // The search stopped before the last node, so the straight line was blocked. Grid
             // search continues from the last reached cell.
             if (depth < nodeCount)
@@ -569,7 +569,7 @@ namespace AldaRix.SceneNav3D
                         EnablePunish = false
                     };
                 }
-                int distance = Mathf.Abs((int) (to.X - from.X)) + Mathf.Abs((int) (to.Y - from.Y));
+                int distance = Mathf.Abs(to.X - from.X) + Mathf.Abs(to.Y - from.Y);
                 // Search effort scales with Manhattan distance, 1300 per cell (0x514), capped at
                 // 80000 (0x13880) once the distance exceeds 30.
                 this.adjustPathFinder.SearchLimit = (distance > 30) ? 0x13880 : (distance * 0x514);
@@ -583,8 +583,8 @@ namespace AldaRix.SceneNav3D
                     {
                         if ((i + 1) < list.Count)
                         {
-                            Vector2 a = new Vector2((float) list[i].X, (float) list[i].Y);
-                            Vector2 b = new Vector2((float) list[i + 1].X, (float) list[i + 1].Y);
+                            Vector2 a = new Vector2(list[i].X, list[i].Y);
+                            Vector2 b = new Vector2(list[i + 1].X, list[i + 1].Y);
                             // Drops a node within 2 cells of its successor to thin the route.
                             // After RemoveAt, index i refers to the next node, so that node is the
                             // one emitted.
@@ -593,7 +593,7 @@ namespace AldaRix.SceneNav3D
                                 list.RemoveAt(i);
                             }
                         }
-                        Vector3 item = new Vector3((float) -list[i].X * 100f, (float) list[i].Y * 100f, z);
+                        Vector3 item = new Vector3(-list[i].X * 100f, list[i].Y * 100f, z);
                         this.mFlyPathNodes.Add(item);
                     }
                 }

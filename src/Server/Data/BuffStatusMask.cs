@@ -111,7 +111,7 @@ namespace Server.Data
         /// <summary>
         /// 怪物单元沉睡（不和主角产生任何战斗相关内容，也不受主角的检测）
         /// </summary>
-        public static readonly long MonsterSleep = 1L << (int)15;
+        public static readonly long MonsterSleep = 1L << 15;
 
         /// <summary>
         /// 不稳定技能的变身状态标记
@@ -121,12 +121,12 @@ namespace Server.Data
         /// <summary>
         /// 新增怪物皇城PK模式，变成紫名
         /// </summary>
-        public static readonly long PurpleName = 1L << (int)60;
+        public static readonly long PurpleName = 1L << 60;
 
         /// <summary>
         /// 进入安全区的BUFF
         /// </summary>
-        public static readonly long SafeRegion = 1L << (int)8;
+        public static readonly long SafeRegion = 1L << 8;
 
         /// <summary>
         /// 战斗状态
@@ -136,7 +136,7 @@ namespace Server.Data
         /// <summary>
         /// 守护状态：星象盘BUFF
         /// </summary>
-        public static readonly long Guarding = unchecked((long)(1L << 63));
+        public static readonly long Guarding = unchecked(1L << 63);
 
         /// <summary>
         /// 免击状态

@@ -106,31 +106,31 @@ namespace Server.Data
                 switch (field)
                 {
                     case 1:
-                        this.roleID = (long)ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        this.roleID = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 2:
-                        this.mapCode = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.mapCode = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 3:
-                        this.action = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.action = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 4:
-                        this.toX = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.toX = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 5:
-                        this.toY = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.toY = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 6:
-                        this.extAction = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.extAction = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 7:
-                        this.fromX = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.fromX = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 8:
-                        this.fromY = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.fromY = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 9:
-                        this.startMoveTicks = (long)ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        this.startMoveTicks = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 10:
                         // The field is passed by ref so the helper can set it while it is still

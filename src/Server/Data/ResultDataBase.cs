@@ -1160,52 +1160,52 @@ namespace Server.Data
                 switch (idx)
                 {
                     case 1:
-                        this.TargetID = (long)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.TargetID = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 2:
                         // This replaces the whole bitmask, including any bits set through the
                         // properties before parsing. It is the only shown way a flag gets cleared.
-                        this.Flags = (long)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.Flags = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 3:
-                        this.EffectLifeV = (long)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.EffectLifeV = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 4:
-                        this.EffectManaV = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.EffectManaV = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 5:
-                        this.AbsorbLifeV = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.AbsorbLifeV = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 6:
-                        this.ThronLifeV = (long)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.ThronLifeV = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 7:
-                        this.RootRoleID = (long)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.RootRoleID = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 8:
-                        this.ActorID = (long)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.ActorID = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 9:
-                        this.HolyShieldAbsorption = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.HolyShieldAbsorption = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 10:
-                        this.ThronHolyShieldAbsorption = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.ThronHolyShieldAbsorption = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 11:
-                        this.ElementEffectLifeV = (long)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.ElementEffectLifeV = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 12:
                         // Element bits travel separately from Flags, as int field 12.
-                        this.FlagsElement = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.FlagsElement = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 13:
-                        this.SkillID = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.SkillID = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 14:
-                        this.pursuitLifeV = (long)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.pursuitLifeV = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 15:
-                        this.PartID = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.PartID = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     default:
                         // Any field number outside 1 to 15 stops parsing with an exception, and
@@ -1404,31 +1404,31 @@ namespace Server.Data
                 switch (idx)
                 {
                     case 1:
-                        this.roleID = (Int64)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.roleID = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 2:
-                        this.mapCode = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.mapCode = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 3:
-                        this.posX = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.posX = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 4:
-                        this.posY = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.posY = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 5:
-                        this.posZ = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.posZ = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 6:
-                        this.velocityX = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.velocityX = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 7:
-                        this.velocityY = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.velocityY = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 8:
-                        this.velocityZ = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.velocityZ = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 9:
-                        this.extraPara = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.extraPara = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     default:
                         // Only field numbers 1 to 9 are accepted. Any other number throws, and the
@@ -1543,25 +1543,25 @@ namespace Server.Data
                 switch (idx)
                 {
                     case 1:
-                        this.roleID = (Int64)ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.roleID = ProtoBuf.ProtoUtil.LongMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 2:
-                        this.mapCode = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.mapCode = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 3:
-                        this.posX = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.posX = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 4:
-                        this.posY = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.posY = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 5:
-                        this.posZ = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.posZ = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 6:
-                        this.flyState = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.flyState = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     case 7:
-                        this.realFly = (int)ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
+                        this.realFly = ProtoBuf.ProtoUtil.IntMemberFromBytes(data, type, ref totalReadCount, ref totalCount);
                         break;
                     default:
                         // Only field numbers 1 to 7 are accepted. Anything else throws, leaving

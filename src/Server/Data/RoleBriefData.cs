@@ -12,7 +12,7 @@ namespace Server.Data
     public class RoleDataMini
     {
         [ProtoMember(1)]
-        public Int64 RoleID = (Int64)0;
+        public Int64 RoleID = 0;
 
         [ProtoMember(2)]
         public string RoleName = "";
@@ -27,7 +27,7 @@ namespace Server.Data
         public Int32 Level = 1;
 
         [ProtoMember(6)]
-        public Int64 BHID = (Int64)0;
+        public Int64 BHID = 0;
 
         [ProtoMember(7)]
         public Int32 PKMode = 0;
@@ -48,10 +48,10 @@ namespace Server.Data
         public Int32 RoleDirection = 0;
 
         [ProtoMember(13)]
-        public Int64 LifeV = (Int64)0;
+        public Int64 LifeV = 0;
 
         [ProtoMember(14)]
-        public Int64 MaxLifeV = (Int64)0;
+        public Int64 MaxLifeV = 0;
 
         [ProtoMember(15)]
         public Int32 MagicV = 0;
@@ -72,7 +72,7 @@ namespace Server.Data
         public string BHName = "";
 
         [ProtoMember(21)]
-        public Int32 BHZhiWu = (Int32)0;
+        public Int32 BHZhiWu = 0;
 
         /// <summary>
         /// IsRequired makes protobuf-net write this even when it is 0. Otherwise a 0 would be left
@@ -85,7 +85,7 @@ namespace Server.Data
         /// Starts empty rather than null. An empty map writes nothing on the wire.
         /// </summary>
         [ProtoMember(23)]
-        public Dictionary<Int32, Int32> RoleOtherCommonUseIntPamams = (Dictionary<Int32, Int32>)(new Dictionary<Int32, Int32>());
+        public Dictionary<Int32, Int32> RoleOtherCommonUseIntPamams = new Dictionary<Int32, Int32>();
 
         /// <summary>
         /// Has no initialiser, so it stays null when the sender sent no entries. Readers must check
@@ -123,29 +123,29 @@ namespace Server.Data
         public string headIconURL = "";
 
         [ProtoMember(33)]
-        public Int32 PosZ = (Int32)0;
+        public Int32 PosZ = 0;
         [ProtoMember(34)]
-        public Int32 VelocityX = (Int32)0;
+        public Int32 VelocityX = 0;
         [ProtoMember(35)]
-        public Int32 VelocityY = (Int32)0;
+        public Int32 VelocityY = 0;
         [ProtoMember(36)]
-        public Int32 VelocityZ = (Int32)0;
+        public Int32 VelocityZ = 0;
         [ProtoMember(37)]
-        public byte FlyState = (byte)0;
+        public byte FlyState = 0;
         [ProtoMember(38)]
         public string PinchData = "";
 
         [ProtoMember(39)]
-        public Int32 SchoolID = (Int32)0;
+        public Int32 SchoolID = 0;
         [ProtoMember(40)]
-        public Int32 CurNormalShield = (Int32)0;
+        public Int32 CurNormalShield = 0;
         [ProtoMember(41)]
-        public Int64 BindNpcID = (Int64)0;
+        public Int64 BindNpcID = 0;
         /// <summary>
         /// 安全状态默认0，1安全，2不安全
         /// </summary>
         [ProtoMember(42)]
-        public Int32 SafeRunState = (Int32)0;
+        public Int32 SafeRunState = 0;
         /// <summary>
         /// 百花职位
         /// </summary>

@@ -827,7 +827,7 @@ namespace Server.Data
     {
         /// <summary> 仇恨最高的角色ID </summary>
         [ProtoMember(1)]
-        public Int64 RoleID = (Int64)0;
+        public Int64 RoleID = 0;
 
         /// <summary> 世界Boss的目标角色ID </summary>
         [ProtoMember(2)]

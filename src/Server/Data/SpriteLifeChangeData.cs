@@ -46,13 +46,13 @@ namespace Server.Data
                 switch (field)
                 {
                     case 1:
-                        this.roleID = (long)ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        this.roleID = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 2:
-                        this.lifeV = (long)ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        this.lifeV = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 3:
-                        this.currentLifeV = (long)ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        this.currentLifeV = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     // Only fields 1 to 3 are accepted, so a payload carrying fields 4 or 5, as the
                     // delta message can, throws here.

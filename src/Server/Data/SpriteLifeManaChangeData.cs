@@ -58,19 +58,19 @@ namespace Server.Data
                 switch (field)
                 {
                     case 1:
-                        this.roleID = (long)ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        this.roleID = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 2:
-                        this.lifeV = (long)ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        this.lifeV = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 3:
-                        this.magicV = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.magicV = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 4:
-                        this.currentLifeV = (long)ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
+                        this.currentLifeV = ProtoUtil.LongMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     case 5:
-                        this.currentMagicV = (int)ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
+                        this.currentMagicV = ProtoUtil.IntMemberFromBytes(data, wireType, ref back, ref n);
                         break;
                     default:
                         throw new Exception(field + "error!!! 请更新服务器!!");

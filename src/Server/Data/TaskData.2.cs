@@ -112,7 +112,7 @@ namespace Server.Data
         /// 操作类型
         /// </summary>
         [ProtoMember(13)]
-        public byte operate = (byte)0;
+        public byte operate = 0;
     }
     
     /// <summary>

@@ -52,7 +52,7 @@ namespace Game.AldaRix.Common
             int num3 = ~this.crc;
             while (--num2 >= 0)
             {
-                num3 = (CRCGetName.crcTable[(num3 ^ (int)buf[(int)num++]) & 255] ^ num3 >> 8);
+                num3 = (CRCGetName.crcTable[(num3 ^ buf[(int)num++]) & 255] ^ num3 >> 8);
             }
             this.crc = ~num3;
         }
@@ -65,7 +65,7 @@ namespace Game.AldaRix.Common
             int num = ~this.crc;
             while (--len >= 0)
             {
-                num = (CRCGetName.crcTable[(num ^ (int)buf[off++]) & 255] ^ num >> 8);
+                num = (CRCGetName.crcTable[(num ^ buf[off++]) & 255] ^ num >> 8);
             }
             this.crc = ~num;
         }

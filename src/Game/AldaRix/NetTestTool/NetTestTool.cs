@@ -81,7 +81,7 @@ namespace Game.AldaRix.NetTestTool
                     object obj = JsonMessageHelper.GetMessageFromJson(data.SendStructPararValue, data.SendStructPararType, "");
                     byte[] val = DataHelper.ObjectToBytes(obj);
 
-                    GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, val, 0, val.Length, (int)data.Cmd));
+                    GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, val, 0, val.Length, data.Cmd));
                 }
                 else
                 {
@@ -90,7 +90,7 @@ namespace Game.AldaRix.NetTestTool
                     if (data.SendStructPararValue == "NULL")
                     {
                         byte[] val = new byte[0];
-                        GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, val, 0, val.Length, (int)data.Cmd));
+                        GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, val, 0, val.Length, data.Cmd));
                     }
                     else
                     {
@@ -116,7 +116,7 @@ namespace Game.AldaRix.NetTestTool
                             }
 
                         Debug.Log(" bData.Length | " + val2.Length);
-                            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, val2, 0, val2.Length, (int)data.Cmd));
+                            GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, val2, 0, val2.Length, data.Cmd));
                         }
                     }
                 }
@@ -138,7 +138,7 @@ namespace Game.AldaRix.NetTestTool
                     paraArr = paraArr.Substring(0, paraArr.Length - 1);
                 }
 
-                GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, paraArr, (int)data.Cmd));
+                GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, paraArr, data.Cmd));
             }
 
 
