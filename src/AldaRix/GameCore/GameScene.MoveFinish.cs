@@ -37,12 +37,12 @@ namespace AldaRix.GameCore
 				this.Leader.ToggleFlyState(false, delegate()
 				{
 					TaskModule.StopFlyTaskGuide();
-					FlyShowVO data = ConfigVO<FlyShowVO>.Instance.GetData(taskId);
-					if (data == null)
+					FlyShowVO flyShow = ConfigVO<FlyShowVO>.Instance.GetData(taskId);
+					if (flyShow == null)
 					{
 						return;
 					}
-					if (data.AutoGo > 0)
+					if (flyShow.AutoGo > 0)
 					{
 						Super.ProccessAutoTaskFindRoad(taskId, false, true);
 					}
@@ -85,8 +85,8 @@ namespace AldaRix.GameCore
 				GTeleport teleport = null;
 				// Start far above the 320 cutoff below, so with no teleport in the scene the
 				// ground path afterwards is never started.
-				float num = 10000f;
-				Point point = Point.zero;
+				float nearestDistance = 10000f;
+				Point nearestTeleportPos = Point.zero;
 				// X is negated when built from the world position, so world-space x runs opposite
 				// to map-coordinate x.
 				Point p = new Point(-(int)this.Leader.Motor3D.FWorldPos.x, (int)this.Leader.Motor3D.FWorldPos.y);
@@ -99,18 +99,18 @@ namespace AldaRix.GameCore
 						teleport = (current.Value as GTeleport);
 						if (teleport != null)
 						{
-							float num2 = Point.Distance(teleport.Coordinate, p);
-							if (num2 < num)
+							float distance = Point.Distance(teleport.Coordinate, p);
+							if (distance < nearestDistance)
 							{
-								num = num2;
-								point = teleport.Coordinate;
+								nearestDistance = distance;
+								nearestTeleportPos = teleport.Coordinate;
 							}
 						}
 					}
 				}
 				// Only a teleport nearer than 320 starts a ground path after landing; otherwise
 				// the leader just stays airborne after the air sub-state is set.
-				if (num < 320f)
+				if (nearestDistance < 320f)
 				{
 					int mapId = 0;
 					Point to = Point.zero;
@@ -119,10 +119,10 @@ namespace AldaRix.GameCore
 						mapId = GameInstance.LocalData.AutoRoadMapItems[0].MapID;
 						to = GameInstance.LocalData.AutoRoadMapItems[0].ToPos;
 					}
-					else if (num > 0f)
+					else if (nearestDistance > 0f)
 					{
 						mapId = Global.Data.roleData.MapCode;
-						to = point;
+						to = nearestTeleportPos;
 					}
 					// Copied into a local so the landing callback uses the value captured now, not
 					// whatever mFlyExtAction holds when the callback runs.
@@ -234,24 +234,24 @@ namespace AldaRix.GameCore
 			{
 				// NPC role ids are the config id plus this fixed offset; the same sum builds the
 				// click event below.
-				long num = (2130706432L + GameInstance.LocalData.TargetExtensionID);
-				GSprite gSprite = ObjectsManager.FindSprite(num);
-				NPCInfoVO data = FlatBufferVO<NPCInfoVO>.Instance.GetData(GameInstance.LocalData.TargetExtensionID);
-				Point point = new Point(0, 0);
-				int num2 = 600;
-				if (gSprite != null)
+				long npcRoleID = (2130706432L + GameInstance.LocalData.TargetExtensionID);
+				GSprite targetNpc = ObjectsManager.FindSprite(npcRoleID);
+				NPCInfoVO npcInfo = FlatBufferVO<NPCInfoVO>.Instance.GetData(GameInstance.LocalData.TargetExtensionID);
+				Point targetNpcPos = new Point(0, 0);
+				int dialogRange = 600;
+				if (targetNpc != null)
 				{
-					point = gSprite.Coordinate;
+					targetNpcPos = targetNpc.Coordinate;
 				}
 				else
 				{
 					// When the NPC is not spawned yet, its position comes from map config, so the
 					// range check still works.
-					point = ConfigMap.GetNPCPointByID(Global.Data.roleData.MapCode, GameInstance.LocalData.TargetExtensionID);
+					targetNpcPos = ConfigMap.GetNPCPointByID(Global.Data.roleData.MapCode, GameInstance.LocalData.TargetExtensionID);
 				}
 				// The dialog opens only within 600 of the NPC, and only if it is visible, not
 				// spawned, or the transfer target.
-				if (MovingUtils.InCircle(this.Leader.Coordinate, point, num2) && (gSprite == null || gSprite.Visible || GameInstance.LocalData.TargetExtensionID == GameInstance.LocalData.TransferTargetNpcID) && this.LeftButtonClickOnSprite != null)
+				if (MovingUtils.InCircle(this.Leader.Coordinate, targetNpcPos, dialogRange) && (targetNpc == null || targetNpc.Visible || GameInstance.LocalData.TargetExtensionID == GameInstance.LocalData.TransferTargetNpcID) && this.LeftButtonClickOnSprite != null)
 				{
 					this.Leader.StopMove2D();
 					this.LeftButtonClickOnSprite(this, new SpriteNotifyEventArgs
@@ -269,18 +269,18 @@ namespace AldaRix.GameCore
 				// target ids are reset to -1.
 				if (this.Leader.LockedSpriteID == 0L)
 				{
-					GSprite gSprite2 = this.Private_SeekMonsterToLock(false, GameInstance.LocalData.TargetExtensionID);
-					if (gSprite2 != null)
+					GSprite monster = this.Private_SeekMonsterToLock(false, GameInstance.LocalData.TargetExtensionID);
+					if (monster != null)
 					{
-						this.Leader.LockedSpriteID = gSprite2.RoleID;
+						this.Leader.LockedSpriteID = monster.RoleID;
 						if (this.LeftButtonClickOnSprite != null)
 						{
 							this.LeftButtonClickOnSprite(this, new SpriteNotifyEventArgs
 							{
-								RoleID = gSprite2.RoleID,
-								SpriteType = gSprite2.SpriteType,
+								RoleID = monster.RoleID,
+								SpriteType = monster.SpriteType,
 								ShowDlg = false,
-								ExtensionID = gSprite2.ExtensionID
+								ExtensionID = monster.ExtensionID
 							});
 						}
 					}
@@ -338,15 +338,15 @@ namespace AldaRix.GameCore
 			{
 				TaskVO taskVO = TaskVOLogic.FindNextTask(TaskClasses.Main);
 				// PropsName1 must parse as an integer item id; int.Parse throws on anything else.
-				int num3 = int.Parse(taskVO.PropsName1);
-				GoodsData goodsDataByID = GoodsManager.GetGoodsDataByID(num3);
+				int itemID = int.Parse(taskVO.PropsName1);
+				GoodsData goodsDataByID = GoodsManager.GetGoodsDataByID(itemID);
 				if (goodsDataByID == null)
 				{
-					Debug.LogError(string.Format("@{0}不足，无法完成任务", FlatBufferVO<GoodVO>.Instance.GetData(num3).Title_Language), false, false);
+					Debug.LogError(string.Format("@{0}不足，无法完成任务", FlatBufferVO<GoodVO>.Instance.GetData(itemID).Title_Language), false, false);
 				}
 				else
 				{
-					GameInstance.Game.SpriteUseGoods(goodsDataByID.Id, num3, 1);
+					GameInstance.Game.SpriteUseGoods(goodsDataByID.Id, itemID, 1);
 				}
 				break;
 			}
@@ -384,10 +384,10 @@ namespace AldaRix.GameCore
 				break;
 			case ExtActionTypes.EXTACTION_ENTER_GEREN_FUBEN_LOGIC:
 			{
-				TaskVO data2 = FlatBufferVO<TaskVO>.Instance.GetData(BaseTask.TrackingTaskId);
-				if (data2 != null)
+				TaskVO trackingTask = FlatBufferVO<TaskVO>.Instance.GetData(BaseTask.TrackingTaskId);
+				if (trackingTask != null)
 				{
-					PersonalFuBenHotfixGameInterface.OpenPersonalFuBen(data2.TargetNPC1);
+					PersonalFuBenHotfixGameInterface.OpenPersonalFuBen(trackingTask.TargetNPC1);
 				}
 				break;
 			}
@@ -398,10 +398,10 @@ namespace AldaRix.GameCore
 				break;
 			case ExtActionTypes.EXTACTION_HOURSE:
 			{
-				NpcSprite npcSprite2 = ObjectsManager.FindNpcSprite(TrainHorseModule.NpcID) as NpcSprite;
-				if (npcSprite2 != null)
+				NpcSprite trainHorseNpc = ObjectsManager.FindNpcSprite(TrainHorseModule.NpcID) as NpcSprite;
+				if (trainHorseNpc != null)
 				{
-					this.Leader.BeginOnHorse(1, npcSprite2.BodyObject, null);
+					this.Leader.BeginOnHorse(1, trainHorseNpc.BodyObject, null);
 				}
 				break;
 			}
@@ -453,15 +453,15 @@ namespace AldaRix.GameCore
 			{
 				// The pending activity id is read, then reset to -1 before entering, so it runs
 				// only once even if entry fails.
-				int num4 = (int)HotfixManager.Instance.InvokeStatic("HotfixGame.GameFramework.HotfixGlobal", "GetKuafuData_AfterTravelDoActID");
-				ActivityVO data3 = ConfigVO<ActivityVO>.Instance.GetData(num4);
+				int activityID = (int)HotfixManager.Instance.InvokeStatic("HotfixGame.GameFramework.HotfixGlobal", "GetKuafuData_AfterTravelDoActID");
+				ActivityVO activity = ConfigVO<ActivityVO>.Instance.GetData(activityID);
 				HotfixManager.Instance.InvokeStatic("HotfixGame.GameFramework.HotfixGlobal", "SetKuafuData_AfterTravelDoActID", new object[]
 				{
 					-1
 				});
-				if (data3 != null)
+				if (activity != null)
 				{
-					data3.RunEnterLogic();
+					activity.RunEnterLogic();
 				}
 				break;
 			}
@@ -494,7 +494,7 @@ namespace AldaRix.GameCore
 			}
 			// Grids are stored row-major: a cell (3, 2) on a 100-wide map sits at index 3 + 2*100
 			// = 203.
-			ushort num = this.CurrentMapData.MapGrids[node.X + node.Y * this.CurrentMapData.GridSizeXNum];
+			ushort gridFlags = this.CurrentMapData.MapGrids[node.X + node.Y * this.CurrentMapData.GridSizeXNum];
 			LeaderSprite leaderSprite = moveSprite as LeaderSprite;
 			// A shape that can only swim, while in water, may stand only on water cells: for layer
 			// 0, bit 1 set and bits 28 equal to 4.
@@ -504,9 +504,9 @@ namespace AldaRix.GameCore
 				// swim-only and no-water movers.
 				if (moveSprite.StandLayer == 0)
 				{
-					return (num & 1) > 0 && (num & 28) == 4;
+					return (gridFlags & 1) > 0 && (gridFlags & 28) == 4;
 				}
-				return (num & 512) > 0 && (num & 2048) == 0;
+				return (gridFlags & 512) > 0 && (gridFlags & 2048) == 0;
 			}
 			else
 			{
@@ -525,18 +525,18 @@ namespace AldaRix.GameCore
 				{
 					if (moveSprite.StandLayer == 0)
 					{
-						return (num & 1) > 0;
+						return (gridFlags & 1) > 0;
 					}
-					return (num & 512) > 0;
+					return (gridFlags & 512) > 0;
 				}
 				else
 				{
 					if (moveSprite.StandLayer == 0)
 					{
-						// Movers barred from water reject water cells, marked by (num & 28) == 4.
-						return (num & 1) > 0 && (num & 28) != 4;
+						// Movers barred from water reject water cells, marked by (gridFlags & 28) == 4.
+						return (gridFlags & 1) > 0 && (gridFlags & 28) != 4;
 					}
-					return (num & 512) > 0 && (num & 2048) == 0;
+					return (gridFlags & 512) > 0 && (gridFlags & 2048) == 0;
 				}
 			}
 		}
@@ -547,8 +547,8 @@ namespace AldaRix.GameCore
 			// returns true.
 			if (moveSprite.SpriteType == GSpriteTypes.HERO && moveSprite.IsBianShen && node.X >= 0 && node.X < this.CurrentMapData.GridSizeXNum && node.Y >= 0 && node.Y < this.CurrentMapData.GridSizeYNum)
 			{
-				ushort num = this.CurrentMapData.MapGrids[node.X + node.Y * this.CurrentMapData.GridSizeXNum];
-				if (!moveSprite.BianShenCanInWater && moveSprite.StandLayer == 0 && (num & 28) == 4)
+				ushort gridFlags = this.CurrentMapData.MapGrids[node.X + node.Y * this.CurrentMapData.GridSizeXNum];
+				if (!moveSprite.BianShenCanInWater && moveSprite.StandLayer == 0 && (gridFlags & 28) == 4)
 				{
 					if (isHint)
 					{
@@ -583,8 +583,8 @@ namespace AldaRix.GameCore
 				this.OnLeaderMove2DFinish(this.Leader);
 				return false;
 			}
-			List<ANode> list = this.Find2DPath(this.Leader, targetCoord, pathModifier, null, isCanFlyWithoutDistance);
-			if (list == null || list.Count <= 0)
+			List<ANode> path = this.Find2DPath(this.Leader, targetCoord, pathModifier, null, isCanFlyWithoutDistance);
+			if (path == null || path.Count <= 0)
 			{
 				if (this.Leader == null)
 				{
@@ -621,25 +621,25 @@ namespace AldaRix.GameCore
 					}
 					else if (GameInstance.LocalData.AutoRoadMapItems != null && GameInstance.LocalData.AutoRoadMapItems.Count > 0)
 					{
-						// flag is set when the map is open world and even its birth point cannot
+						// isStuck is set when the map is open world and even its birth point cannot
 						// be reached, meaning the leader is stuck; the player is then offered a
 						// map travel.
-						bool flag = false;
-						SettingMapVO data = FlatBufferVO<SettingMapVO>.Instance.GetData(Global.Data.roleData.MapCode);
-						if (data != null && !data.IsFuben)
+						bool isStuck = false;
+						SettingMapVO mapSetting = FlatBufferVO<SettingMapVO>.Instance.GetData(Global.Data.roleData.MapCode);
+						if (mapSetting != null && !mapSetting.IsFuben)
 						{
-							Map_ConfigVO data2 = ConfigVO<Map_ConfigVO>.Instance.GetData(Global.Data.roleData.MapCode);
-							if (data2 != null)
+							Map_ConfigVO mapConfig = ConfigVO<Map_ConfigVO>.Instance.GetData(Global.Data.roleData.MapCode);
+							if (mapConfig != null)
 							{
-								Point targetCoord2 = new Point(data2.BirthPosX, data2.BirthPosY);
-								List<ANode> list2 = this.Find2DPath(this.Leader, targetCoord2, null, null, false);
-								if (list2 == null || list2.Count == 0)
+								Point birthPos = new Point(mapConfig.BirthPosX, mapConfig.BirthPosY);
+								List<ANode> birthPath = this.Find2DPath(this.Leader, birthPos, null, null, false);
+								if (birthPath == null || birthPath.Count == 0)
 								{
-									flag = true;
+									isStuck = true;
 								}
 							}
 						}
-						if (flag)
+						if (isStuck)
 						{
 							MessageBoxView.ShowMessageBox(Global.GetLang("STR_101338"), Global.GetLang("STR_101243"), delegate(MessageBoxView messageBoxView)
 							{
@@ -647,13 +647,13 @@ namespace AldaRix.GameCore
 							}, Global.GetLang("STR_101244"), delegate(MessageBoxView messageBoxView)
 							{
 								messageBoxView.CloseWindow();
-								bool flag2;
-								if (GameInstance.Game.GameScene.StartAnimateMapTravel(Global.Data.roleData.MapCode, true, out flag2, 0))
+								bool isContinueAutoFindRoad;
+								if (GameInstance.Game.GameScene.StartAnimateMapTravel(Global.Data.roleData.MapCode, true, out isContinueAutoFindRoad, 0))
 								{
-									LoadingBarLogic uILogic = ModuleManager.Instance.GetUILogic<LoadingBarLogic>();
-									if (uILogic != null)
+									LoadingBarLogic loadingBar = ModuleManager.Instance.GetUILogic<LoadingBarLogic>();
+									if (loadingBar != null)
 									{
-										uILogic.OpenLoadingBar(delegate
+										loadingBar.OpenLoadingBar(delegate
 										{
 											this.Leader.Motor3D.SetFlyType(EFlyType.None, false, false);
 											// Packet 1114 is sent with an empty body once the
@@ -682,7 +682,7 @@ namespace AldaRix.GameCore
 			}
 			// A one-node path means the leader is already at the goal; it is treated as arrival
 			// and returns false.
-			if (list.Count <= 1)
+			if (path.Count <= 1)
 			{
 				GameInstance.LocalData.AutoRoadExtAction = (ExtActionTypes)extAction;
 				this.OnLeaderMove2DFinish(this.Leader);
@@ -695,16 +695,16 @@ namespace AldaRix.GameCore
 			// Any current movement is stopped first, so the new path replaces it instead of
 			// running beside it.
 			this.Leader.StopMove2D();
-			this.Leader.StartMove2DPath(list, new Action<GSprite>(this.OnLeaderMove2DFinish), true);
+			this.Leader.StartMove2DPath(path, new Action<GSprite>(this.OnLeaderMove2DFinish), true);
 			UIEventCenter.Instance.Execute(1000717, new object[0]);
 			if (!GameInstance.LocalData.AutoFightData.Fighting)
 			{
 				CameraManager.Instance.SetAutoMovingState(true);
 			}
-			this.TransPathToList(list, GameInstance.LocalData.RolePathCoordList, true);
+			this.TransPathToList(path, GameInstance.LocalData.RolePathCoordList, true);
 			// The server gets the leader's start position, the path's last node as the goal, and
 			// the full coordinate list filled in just above.
-			GameInstance.Game.SpriteMoveTo(this.Leader.Coordinate, new Point(list[list.Count - 1].x, list[list.Count - 1].y), action, extAction, GameInstance.LocalData.RolePathCoordList);
+			GameInstance.Game.SpriteMoveTo(this.Leader.Coordinate, new Point(path[path.Count - 1].x, path[path.Count - 1].y), action, extAction, GameInstance.LocalData.RolePathCoordList);
 			return true;
 		}
 	}
