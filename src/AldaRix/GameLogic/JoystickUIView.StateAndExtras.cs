@@ -219,18 +219,18 @@ ZalbeRia.Debug.LogError("PC快捷键   PCKeyCodeDownEvent      keyEnum:  "+keyEn
         {
             DefaultEventObject evt = obj as DefaultEventObject;
             if (evt == null || evt.Param.Length < 2 ) return;
-            int num1 = (int)evt.Param[0];
-            int num2 = (int)evt.Param[1];
-            SetKaoHuoPanelVisibility(num1 + num2 > 0);
-            Pw_KaohuoPurepleBox.SetVisibility(num1 > 0, false);
-            Pw_KaohuoOrangeBox.SetVisibility(num2 > 0, false);
+            int purpleBoxCount = (int)evt.Param[0];
+            int orangeBoxCount = (int)evt.Param[1];
+            SetKaoHuoPanelVisibility(purpleBoxCount + orangeBoxCount > 0);
+            Pw_KaohuoPurepleBox.SetVisibility(purpleBoxCount > 0, false);
+            Pw_KaohuoOrangeBox.SetVisibility(orangeBoxCount > 0, false);
             if (Tb_KaoHuoPurepleBoxNum!=null)
             {
-                Tb_KaoHuoPurepleBoxNum.text = num1.ToString_Region();
+                Tb_KaoHuoPurepleBoxNum.text = purpleBoxCount.ToString_Region();
             }
             if (Tb_KaoHuoOrangeBoxNum != null)
             {
-                Tb_KaoHuoOrangeBoxNum.text = num2.ToString_Region();
+                Tb_KaoHuoOrangeBoxNum.text = orangeBoxCount.ToString_Region();
             }
         }
         public void OnClickPurepleBox()
