@@ -1,7 +1,0 @@
-using ZalbeRia;
-using AldaRix.GameFramework;
-using Server.Data;
-
-namespace AldaRix.GameLogic
-{
-}
