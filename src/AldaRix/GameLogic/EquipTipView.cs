@@ -123,15 +123,15 @@ namespace AldaRix.GameLogic
         {
             this.mLogic = ModuleManager.Instance.GetUILogic<BagLogic>();
             this.mExtend = new EquipTipExtend();
-            bool flag = false;
+            bool isSmall = false;
             if ((parameters != null) && (parameters.Length > 0))
             {
                 // A first open parameter of 1 selects the small layout; anything else, or no
                 // parameter, gives the normal one. The attribute scroll box below is sized from
                 // this same flag.
-                flag = ((int) parameters[0]) == 1;
+                isSmall = ((int) parameters[0]) == 1;
             }
-            this.Small = flag;
+            this.Small = isSmall;
             if (this.mMainWindow == null)
             {
                 this.mMainWindow = this.LoadUI(this.GetUIPath(), false, false);
@@ -215,8 +215,8 @@ namespace AldaRix.GameLogic
             // them.
             this.TMButton_JianDing.OnClick = delegate {
                 GoodVO vo = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
-                bool flag = GoodsManager.IsCurrentOccupationEquip(vo);
-                if (!flag)
+                bool fitsOccupation = GoodsManager.IsCurrentOccupationEquip(vo);
+                if (!fitsOccupation)
                 {
                     Super.HintMainText("JianDing_occupationIsError", false, false);
                 }
@@ -276,7 +276,7 @@ namespace AldaRix.GameLogic
             this.ScrollBoxAttribute = this.mMainWindow.GetWidgetByName("ScrollBoxAttribute") as ScrollBox;
             // The small layout gets a 300-high attribute area and the normal one 400, both 370
             // wide.
-            if (flag)
+            if (isSmall)
             {
                 this.ScrollBoxAttribute.slotSize = new ZalbeRia.Vector2(370f, 300f);
             }
@@ -389,10 +389,10 @@ namespace AldaRix.GameLogic
                 {
                     // Archangel gear is not equipped from here. It opens the archangel develop UI
                     // for its suit attribute instead.
-                    AngelDevelopVO obj2 = AngelDevelopVO.GetVoByWeaponID(this.mGoodsData.GoodsID);
-                    if (obj2 != null)
+                    AngelDevelopVO archangelVO = AngelDevelopVO.GetVoByWeaponID(this.mGoodsData.GoodsID);
+                    if (archangelVO != null)
                     {
-                        ArchangelHotfixGameInterface.OpenArchangelDevelopUI(obj2.SuitAttribute);
+                        ArchangelHotfixGameInterface.OpenArchangelDevelopUI(archangelVO.SuitAttribute);
                     }
                 }
                 UIViewManager.Instance.CloseWindow(UIViewID.EquipTip);
@@ -454,7 +454,7 @@ namespace AldaRix.GameLogic
 
         public void Init(GoodsIcon goodsIcon, GoodsOwnerTypes types = GoodsOwnerTypes.None, UIViewID uiViewId = UIViewID.None, TipBtnTypes[] hideBtns = null)
         {
-            bool flag = false;
+            bool contrastOpened = false;
             TestGUIData.GoodsID = goodsIcon.GoodsDataObject.GoodsID.ToString();
             Global.JoystickModule.LastTipsShowGoodsId = goodsIcon.GoodsDataObject.GoodsID;
             this.mGoodsIcon = goodsIcon;
@@ -489,17 +489,17 @@ namespace AldaRix.GameLogic
                         // maps to 0.
                         if (_compareGoodsVO.GetActionType(Global.OccId) != 2)
                         {
-                            int num3 = (handType == 0) ? 1 : 0;
+                            int otherHandIndex = (handType == 0) ? 1 : 0;
                             if (((categoriy >= 11) && (categoriy <= 24)) || (categoriy == 6))
                             {
-                                this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3);
+                                this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, otherHandIndex);
                             }
                         }
                     }
                     if (this.m_ComparegoodsData != null)
                     {
                         this.AddContrastTips(this.m_ComparegoodsData, this.m_OtherComparegoodsData);
-                        flag = true;
+                        contrastOpened = true;
                     }
                 }
             }
@@ -507,7 +507,7 @@ namespace AldaRix.GameLogic
             // The 3D preview only appears when no comparison tip was opened, this view is not
             // ViewID 0x578, the item has a tips model, and the caller is the auction or trade
             // bank. This overload also needs TipPreviewItem.ShowTipPreviewItem to be set.
-            if ((data.TipsModel > 0) && !flag && (this.ViewID != 0x578) && TipPreviewItem.ShowTipPreviewItem)
+            if ((data.TipsModel > 0) && !contrastOpened && (this.ViewID != 0x578) && TipPreviewItem.ShowTipPreviewItem)
             {
                 showPreview = (types == GoodsOwnerTypes.PaiMaiHang) || (types == GoodsOwnerTypes.TradeBankCompareGood) || (uiViewId == UIViewID.TradeBankMainUI);
             }
@@ -525,7 +525,7 @@ namespace AldaRix.GameLogic
 
         public void Init(GoodsData goodsdata, GoodsOwnerTypes types = GoodsOwnerTypes.None, UIViewID uiViewId = UIViewID.None, List<int> hideBtns = null, EquipShowItem EquipShowItemVO = null)
         {
-            bool flag = false;
+            bool contrastOpened = false;
             TestGUIData.GoodsID = goodsdata.GoodsID.ToString();
             Global.JoystickModule.LastTipsShowGoodsId = goodsdata.GoodsID;
             this.mGoodsData = goodsdata;
@@ -552,8 +552,8 @@ namespace AldaRix.GameLogic
                 {
                     if (EquipManager.IsMountEquip(this.mGoodsData))
                     {
-                        object[] objArray2 = new object[] { data.Categoriy };
-                        this.m_ComparegoodsData = (GoodsData) HotfixGameInterface.InvokeModuleStatic("AldaRix.GameLogic.HotfixEquipManager", "FindUsingHorseEquip", objArray2);
+                        object[] findArgs = new object[] { data.Categoriy };
+                        this.m_ComparegoodsData = (GoodsData) HotfixGameInterface.InvokeModuleStatic("AldaRix.GameLogic.HotfixEquipManager", "FindUsingHorseEquip", findArgs);
                     }
                     else
                     {
@@ -570,8 +570,8 @@ namespace AldaRix.GameLogic
                         this.m_ComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, index);
                         if (this.m_ComparegoodsData == null)
                         {
-                            object[] objArray3 = new object[] { data.Categoriy };
-                            this.m_ComparegoodsData = (GoodsData) HotfixGameInterface.InvokeModuleStatic("AldaRix.GameLogic.HotfixEquipManager", "FindUsingHorseEquip", objArray3);
+                            object[] findArgs = new object[] { data.Categoriy };
+                            this.m_ComparegoodsData = (GoodsData) HotfixGameInterface.InvokeModuleStatic("AldaRix.GameLogic.HotfixEquipManager", "FindUsingHorseEquip", findArgs);
                         }
                     }
                     else
@@ -588,8 +588,8 @@ namespace AldaRix.GameLogic
                     this.m_ComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, index);
                     if (this.m_ComparegoodsData == null)
                     {
-                        object[] objArray4 = new object[] { data.Categoriy };
-                        this.m_ComparegoodsData = (GoodsData) HotfixGameInterface.InvokeModuleStatic("AldaRix.GameLogic.HotfixEquipManager", "FindUsingHorseEquip", objArray4);
+                        object[] findArgs = new object[] { data.Categoriy };
+                        this.m_ComparegoodsData = (GoodsData) HotfixGameInterface.InvokeModuleStatic("AldaRix.GameLogic.HotfixEquipManager", "FindUsingHorseEquip", findArgs);
                     }
                 }
                 if (this.m_ComparegoodsData != null)
@@ -602,26 +602,26 @@ namespace AldaRix.GameLogic
                     }
                     else if (_compareGoodsVO.GetActionType(this.m_ComparegoodsData.OccId) != 2)
                     {
-                        int num3 = (index == 0) ? 1 : 0;
+                        int otherHandIndex = (index == 0) ? 1 : 0;
                         // For weapons (11 to 24), the second comparison only happens when the new
                         // item's hand type is 2. Category 6 always compares the second slot.
                         if ((categoriy >= 11) && (categoriy <= 24))
                         {
                             if (data.GetHandType(this.mGoodsData.OccId) == 2)
                             {
-                                this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3);
+                                this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, otherHandIndex);
                             }
                         }
                         else if (categoriy == 6)
                         {
-                            this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, num3);
+                            this.m_OtherComparegoodsData = BagUtil.FindUsingEuip(data.Categoriy, otherHandIndex);
                         }
                     }
                 }
                 if (this.m_ComparegoodsData != null)
                 {
                     this.AddContrastTips(this.m_ComparegoodsData, this.m_OtherComparegoodsData);
-                    flag = true;
+                    contrastOpened = true;
                 }
                 else if (((this.mGoodsOwnerTypes == GoodsOwnerTypes.TradeBankCompareGood) || (this.mGoodsOwnerTypes == GoodsOwnerTypes.PaiMaiHang)) && data.OccupationIdIsContain(Global.Data.roleData.OccupationID, false))
                 {
@@ -633,12 +633,12 @@ namespace AldaRix.GameLogic
                 // Inside a goods tip, the two windows are pushed apart, 230 to each side, and this
                 // one loses its close button. The goods tip owns closing both.
                 this.TMButton_Close.SetVisibility(false, false, true);
-                GoodTipView view2 = UIViewManager.Instance.GetView(UIViewID.GoodTip) as GoodTipView;
-                view2.MainWindow.transformPosition = new ZalbeRia.Vector2(-230f, 0f);
+                GoodTipView goodTipView = UIViewManager.Instance.GetView(UIViewID.GoodTip) as GoodTipView;
+                goodTipView.MainWindow.transformPosition = new ZalbeRia.Vector2(-230f, 0f);
                 this.mMainWindow.transformPosition = new ZalbeRia.Vector2(230f, 0f);
             }
             bool showPreview = false;
-            if ((data.TipsModel > 0) && !flag && (this.ViewID != 0x578))
+            if ((data.TipsModel > 0) && !contrastOpened && (this.ViewID != 0x578))
             {
                 showPreview = (types == GoodsOwnerTypes.PaiMaiHang) || (types == GoodsOwnerTypes.TradeBankCompareGood) || (uiViewId == UIViewID.TradeBankMainUI);
             }
@@ -646,7 +646,7 @@ namespace AldaRix.GameLogic
             {
                 this.CanvasPanel_160.Visibility = PELLAREX.UIVisibility.Visible;
                 this.ZuoQiYuLan_Tips1.SetVisibility(true, false, false);
-                TipPreviewItem item2 = new TipPreviewItem(this.ZuoQiYuLan_Tips1, this.Image3DInstance, this.mGoodsData.GoodsID);
+                TipPreviewItem previewItem = new TipPreviewItem(this.ZuoQiYuLan_Tips1, this.Image3DInstance, this.mGoodsData.GoodsID);
             }
             else
             {
@@ -688,24 +688,24 @@ namespace AldaRix.GameLogic
             }
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
             int categoriy = data.Categoriy;
-            string str = "FFF1d4";
+            string nameColor = "FFF1d4";
             this.icon.textureName = string.Format("/Game/UI/Icon/{0}.{0}", data.GetIconCodeNew(goodsdata.OccId, goodsdata.Sex));
-            string str2 = "";
+            string goodsName = "";
             this.mEquipTipEffect.SetEffectQuality((GoodsQuality) data.GoodsQuality);
             DropColorVO colorVo = ConfigVO<DropColorVO>.Instance.GetData(data.GoodsQuality);
             if (colorVo != null)
             {
                 this.backImage.spriteName = colorVo.TipsImahe;
                 this.TMImage_HuaEwn.spriteName = colorVo.TipsTopImage;
-                str = colorVo.FontColor;
+                nameColor = colorVo.FontColor;
             }
-            str2 = str2 + GoodsManager.GetGoodsNameByGoodsData(this.mGoodsData);
+            goodsName = goodsName + GoodsManager.GetGoodsNameByGoodsData(this.mGoodsData);
             // Categories 9 and 10 take their name colour from the item's own GoodsColor,
             // overriding the quality colour table.
             if ((9 == data.Categoriy) || (10 == data.Categoriy))
             {
-                str = data.GoodsColor;
-                str2 = GoodsManager.GetGoodsNameByGoodsData(this.mGoodsData);
+                nameColor = data.GoodsColor;
+                goodsName = GoodsManager.GetGoodsNameByGoodsData(this.mGoodsData);
             }
             this.txtZhandouli.text = Global.ToString_Region((int) GoodsManager.GetEquipZhanLi(this.mGoodsData, true));
             this.jieShuLab.text = data.SuitText(this.mGoodsData.SchoolUpId);
@@ -716,10 +716,10 @@ namespace AldaRix.GameLogic
             this.equipType.text = data.FunctionText_Language;
             if (EquipShowItemVO != null)
             {
-                GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(EquipShowItemVO.ID);
+                GoodVO showItemVO = FlatBufferVO<GoodVO>.Instance.GetData(EquipShowItemVO.ID);
                 // Only a display item of category 0x192 replaces the combat power text with its
                 // own ZhanLi value.
-                if ((data2 != null) && (data2.Categoriy == 0x192))
+                if ((showItemVO != null) && (showItemVO.Categoriy == 0x192))
                 {
                     this.txtZhandouli.text = EquipShowItemVO.ZhanLi;
                     this.mTMGridCanvasPanel_Star.Visibility = PELLAREX.UIVisibility.Visible;
@@ -731,44 +731,44 @@ namespace AldaRix.GameLogic
             {
                 this.txtZhandouli.text = Global.GetLang("JianDing_ZhanLiWenHao");
             }
-            this.title.text = str2;
+            this.title.text = goodsName;
             // The excellent prefix is added either for unidentified items that can identify as
             // excellent, or for display items that carry suit group attributes.
             if (GoodsManager.IsNeedJianDing(this.mGoodsData, false, false) || this.mGoodsData.isAward)
             {
                 if (data.IsIdentifyExcellent > 0)
                 {
-                    this.title.text = Global.GetLang("STR_101840") + str2;
+                    this.title.text = Global.GetLang("STR_101840") + goodsName;
                 }
             }
             else if ((EquipShowItemVO != null) && (EquipShowItemVO.SuitGroupAttr != ""))
             {
-                this.title.text = Global.GetLang("STR_101840") + str2;
+                this.title.text = Global.GetLang("STR_101840") + goodsName;
             }
             string goodsColor = GoodsManager.GetGoodsColor(this.mGoodsData.GoodsID);
             this.title.SetColor(goodsColor);
             string str4 = data.UnedrText_Language;
             this.TextStory.text = str4;
-            int num2 = 0;
+            int zhuiJiaLevel = 0;
             // Another role's upgrade level is read from the item itself. Your own is read by equip
             // position, so a bag item shows the level of the slot it would go into.
             if (this.mGoodsOwnerTypes == GoodsOwnerTypes.OtherRole)
             {
-                num2 = EquipManager.GetZhuiJiaLevel(this.mGoodsData);
+                zhuiJiaLevel = EquipManager.GetZhuiJiaLevel(this.mGoodsData);
             }
             else
             {
-                num2 = EquipManager.GetZhuiJiaLevel((int) GoodsManager.GetEquipPositionMySelf(this.mGoodsData));
+                zhuiJiaLevel = EquipManager.GetZhuiJiaLevel((int) GoodsManager.GetEquipPositionMySelf(this.mGoodsData));
             }
             // The upgrade label is hidden for level 0, for unworn items and for archangel gear.
-            if ((num2 == 0) || (this.mGoodsData.Using <= 0) || GoodsManager.IsArchangelEquipments(data))
+            if ((zhuiJiaLevel == 0) || (this.mGoodsData.Using <= 0) || GoodsManager.IsArchangelEquipments(data))
             {
                 this.txtNum1.text = "";
                 this.TMImage_105.SetVisibility(false, false, false);
             }
             else
             {
-                this.txtNum1.text = Global.GetLang("STR_101815") + Global.ToString_Region(num2);
+                this.txtNum1.text = Global.GetLang("STR_101815") + Global.ToString_Region(zhuiJiaLevel);
                 this.TMImage_105.SetVisibility(true, false, false);
             }
             this.bangding.SetVisibility(this.mGoodsData.Binding > 0, false, false);
