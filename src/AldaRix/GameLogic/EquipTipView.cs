@@ -1005,7 +1005,7 @@ namespace AldaRix.GameLogic
         public void InitAllAttribute(GoodsOwnerTypes types, EquipShowItem EquipShowItemVO = null)
         {
             int handType;
-            int num2;
+            int strengthNeed;
             int num3;
             int num4;
             // When the extension takes over the attributes, this method does nothing else. It does
@@ -1016,45 +1016,45 @@ namespace AldaRix.GameLogic
                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
                 if (data != null)
                 {
-                    double[] numArray = GoodVOLogic.GetGoodsEquipPropsDoubleList(this.mGoodsData);
-                    Debug.LogError("装备基础属性字符串长度" + numArray.Length, false, false);
+                    double[] equipProps = GoodVOLogic.GetGoodsEquipPropsDoubleList(this.mGoodsData);
+                    Debug.LogError("装备基础属性字符串长度" + equipProps.Length, false, false);
                     int categoriy = data.Categoriy;
                     if (!GoodsManager.IsArchangelEquipments(data))
                     {
                         handType = Global.Data.roleData.OccupationID;
-                        num2 = data.GetStrength(handType);
+                        strengthNeed = data.GetStrength(handType);
                         num3 = data.GetIntelligence(handType);
                         num4 = data.GetDexterity(handType);
-                        int num5 = data.GetConstitution(handType);
+                        int constitutionNeed = data.GetConstitution(handType);
                         int toLevel = data.ToLevel;
                         // The requirement header is added once if any strength, intelligence,
                         // dexterity, constitution or level requirement is positive.
-                        if (((num2 > 0) || (num3 > 0)) || ((num4 > 0) || ((num5 > 0) || (toLevel > 0))))
+                        if (((strengthNeed > 0) || (num3 > 0)) || ((num4 > 0) || ((constitutionNeed > 0) || (toLevel > 0))))
                         {
                             PrefabWidget item = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTips_title.EquipTips_title", false, false);
                             this.ScrollBoxAttribute.AddChild(item);
                         }
-                        if (num2 > 0)
+                        if (strengthNeed > 0)
                         {
                             // A shortfall line is only shown when the role's current value is
                             // below the requirement and the item fits the role's occupation.
                             // Example: requirement 120 against current 100 adds the shortfall text
                             // with 20.
                             long currentRoleProp = (long) Global.GetCurrentRoleProp(6, 0);
-                            if ((currentRoleProp < num2) && GoodsManager.IsCurrentOccupationEquip(data))
+                            if ((currentRoleProp < strengthNeed) && GoodsManager.IsCurrentOccupationEquip(data))
                             {
-                                StringBuilder builder2 = new StringBuilder();
-                                builder2.Append("<AttName>").Append(Global.GetLang("STR_101828")).Append("</>").Append(" ");
-                                builder2.Append("<Default>").Append(num2.ToString()).Append("</>").Append("  ");
-                                builder2.Append("<AttNum>").Append(Global.GetLang("STR_101829") + (num2 - currentRoleProp).ToString() + "）").Append("</>").Append(" ");
-                                this.AddBaseStyleLine(builder2.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("STR_101828")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(strengthNeed.ToString()).Append("</>").Append("  ");
+                                requirementLine.Append("<AttNum>").Append(Global.GetLang("STR_101829") + (strengthNeed - currentRoleProp).ToString() + "）").Append("</>").Append(" ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                             else
                             {
-                                StringBuilder builder3 = new StringBuilder();
-                                builder3.Append("<AttName>").Append(Global.GetLang("STR_101828")).Append("</>").Append(" ");
-                                builder3.Append("<Default>").Append(num2.ToString()).Append("</>").Append("  ");
-                                this.AddBaseStyleLine(builder3.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("STR_101828")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(strengthNeed.ToString()).Append("</>").Append("  ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                         }
                         if (num3 > 0)
@@ -1062,18 +1062,18 @@ namespace AldaRix.GameLogic
                             long introspectiveness = (long) Global.GetCurrentRoleProp(6, 1);
                             if ((introspectiveness < num3) && GoodsManager.IsCurrentOccupationEquip(data))
                             {
-                                StringBuilder builder4 = new StringBuilder();
-                                builder4.Append("<AttName>").Append(Global.GetLang("STR_101830")).Append("</>").Append(" ");
-                                builder4.Append("<Default>").Append(num3.ToString()).Append("</>").Append("  ");
-                                builder4.Append("<AttNum>").Append(Global.GetLang("STR_101829") + (num3 - introspectiveness).ToString() + "）").Append("</>").Append(" ");
-                                this.AddBaseStyleLine(builder4.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("STR_101830")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(num3.ToString()).Append("</>").Append("  ");
+                                requirementLine.Append("<AttNum>").Append(Global.GetLang("STR_101829") + (num3 - introspectiveness).ToString() + "）").Append("</>").Append(" ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                             else
                             {
-                                StringBuilder builder5 = new StringBuilder();
-                                builder5.Append("<AttName>").Append(Global.GetLang("STR_101830")).Append("</>").Append(" ");
-                                builder5.Append("<Default>").Append(num3.ToString()).Append("</>").Append("  ");
-                                this.AddBaseStyleLine(builder5.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("STR_101830")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(num3.ToString()).Append("</>").Append("  ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                         }
                         if (num4 > 0)
@@ -1081,37 +1081,37 @@ namespace AldaRix.GameLogic
                             long roleInitiative = (long) Global.GetCurrentRoleProp(6, 2);
                             if ((roleInitiative < num4) && GoodsManager.IsCurrentOccupationEquip(data))
                             {
-                                StringBuilder builder6 = new StringBuilder();
-                                builder6.Append("<AttName>").Append(Global.GetLang("STR_101831")).Append("</>").Append(" ");
-                                builder6.Append("<Default>").Append(num4.ToString()).Append("</>").Append("  ");
-                                builder6.Append("<AttNum>").Append(Global.GetLang("STR_101829") + (num4 - roleInitiative).ToString() + "）").Append("</>").Append(" ");
-                                this.AddBaseStyleLine(builder6.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("STR_101831")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(num4.ToString()).Append("</>").Append("  ");
+                                requirementLine.Append("<AttNum>").Append(Global.GetLang("STR_101829") + (num4 - roleInitiative).ToString() + "）").Append("</>").Append(" ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                             else
                             {
-                                StringBuilder builder7 = new StringBuilder();
-                                builder7.Append("<AttName>").Append(Global.GetLang("STR_101831")).Append("</>").Append(" ");
-                                builder7.Append("<Default>").Append(num4.ToString()).Append("</>").Append("  ");
-                                this.AddBaseStyleLine(builder7.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("STR_101831")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(num4.ToString()).Append("</>").Append("  ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                         }
-                        if (num5 > 0)
+                        if (constitutionNeed > 0)
                         {
                             long stamina = (long) Global.GetCurrentRoleProp(6, 3);
-                            if ((stamina < num5) && GoodsManager.IsCurrentOccupationEquip(data))
+                            if ((stamina < constitutionNeed) && GoodsManager.IsCurrentOccupationEquip(data))
                             {
-                                StringBuilder builder8 = new StringBuilder();
-                                builder8.Append("<AttName>").Append(Global.GetLang("STR_101832")).Append("</>").Append(" ");
-                                builder8.Append("<Default>").Append(num5.ToString()).Append("</>").Append("  ");
-                                builder8.Append("<AttNum>").Append(Global.GetLang("STR_101829") + (num5 - stamina).ToString() + "）").Append("</>").Append(" ");
-                                this.AddBaseStyleLine(builder8.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("STR_101832")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(constitutionNeed.ToString()).Append("</>").Append("  ");
+                                requirementLine.Append("<AttNum>").Append(Global.GetLang("STR_101829") + (constitutionNeed - stamina).ToString() + "）").Append("</>").Append(" ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                             else
                             {
-                                StringBuilder builder9 = new StringBuilder();
-                                builder9.Append("<AttName>").Append(Global.GetLang("STR_101832")).Append("</>").Append(" ");
-                                builder9.Append("<Default>").Append(num5.ToString()).Append("</>").Append("  ");
-                                this.AddBaseStyleLine(builder9.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("STR_101832")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(constitutionNeed.ToString()).Append("</>").Append("  ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                         }
                         if (toLevel > 0)
@@ -1119,18 +1119,18 @@ namespace AldaRix.GameLogic
                             int level = Global.Data.roleData.Level;
                             if ((level < toLevel) && GoodsManager.IsCurrentOccupationEquip(data))
                             {
-                                StringBuilder builder10 = new StringBuilder();
-                                builder10.Append("<AttName>").Append(Global.GetLang("Equip_UseTxet1")).Append("</>").Append(" ");
-                                builder10.Append("<Default>").Append(Global.GetShowLevel(toLevel, false, false).ToString()).Append("</>").Append("  ");
-                                builder10.Append("<AttNum>").Append(Global.GetLang("Equip_UseTxet2")).Append("</>").Append(" ");
-                                this.AddBaseStyleLine(builder10.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("Equip_UseTxet1")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(Global.GetShowLevel(toLevel, false, false).ToString()).Append("</>").Append("  ");
+                                requirementLine.Append("<AttNum>").Append(Global.GetLang("Equip_UseTxet2")).Append("</>").Append(" ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                             else
                             {
-                                StringBuilder builder11 = new StringBuilder();
-                                builder11.Append("<AttName>").Append(Global.GetLang("Equip_UseTxet1")).Append("</>").Append(" ");
-                                builder11.Append("<Default>").Append(Global.GetShowLevel(toLevel, false, false).ToString()).Append("</>").Append("  ");
-                                this.AddBaseStyleLine(builder11.ToString());
+                                StringBuilder requirementLine = new StringBuilder();
+                                requirementLine.Append("<AttName>").Append(Global.GetLang("Equip_UseTxet1")).Append("</>").Append(" ");
+                                requirementLine.Append("<Default>").Append(Global.GetShowLevel(toLevel, false, false).ToString()).Append("</>").Append("  ");
+                                this.AddBaseStyleLine(requirementLine.ToString());
                             }
                         }
                     }
@@ -1172,43 +1172,43 @@ namespace AldaRix.GameLogic
                     AngelDevelopVO vo = AngelDevelopVO.GetVoByWeaponID(this.mGoodsData.GoodsID);
                     if (vo != null)
                     {
-                        PrefabWidget widget2 = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTips_title2", false, false);
-                        this.ScrollBoxAttribute.AddChild(widget2);
+                        PrefabWidget archangelTitle = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTips_title2", false, false);
+                        this.ScrollBoxAttribute.AddChild(archangelTitle);
                         // Archangel attributes are stored as "id,value" pairs separated by '|'.
                         // Entries with fewer than two parts are skipped, and values that fail to
                         // parse become 0.
-                        string[] strArray = vo.GetAttributes().Split(new char[] { '|' });
-                        for (int i = 0; i < strArray.Length; i++)
+                        string[] attrEntries = vo.GetAttributes().Split(new char[] { '|' });
+                        for (int i = 0; i < attrEntries.Length; i++)
                         {
-                            string[] strArray2 = strArray[i].Split(new char[] { ',' });
-                            if (strArray2.Length >= 2)
+                            string[] attrParts = attrEntries[i].Split(new char[] { ',' });
+                            if (attrParts.Length >= 2)
                             {
-                                int result = 0;
-                                float num9 = 0f;
-                                int.TryParse(strArray2[0], out result);
-                                float.TryParse(strArray2[1], out num9);
-                                RoleTipVO rtvo = ConfigVO<RoleTipVO>.Instance.GetData(result);
-                                string str = "";
+                                int attrId = 0;
+                                float attrValue = 0f;
+                                int.TryParse(attrParts[0], out attrId);
+                                float.TryParse(attrParts[1], out attrValue);
+                                RoleTipVO rtvo = ConfigVO<RoleTipVO>.Instance.GetData(attrId);
+                                string slotName = "";
                                 // When the archangel fits more than one slot, the generic slot 0
                                 // name is used in the attribute label. A single slot uses its own
                                 // name.
-                                List<int> list = vo.UseSlotList(roleData.Occupation);
-                                if (!UtilityFunctions.IsNullOrEmpty<int>(list))
+                                List<int> useSlots = vo.UseSlotList(roleData.Occupation);
+                                if (!UtilityFunctions.IsNullOrEmpty<int>(useSlots))
                                 {
-                                    if (list.Count > 1)
+                                    if (useSlots.Count > 1)
                                     {
-                                        str = ArchangelHotfixGameInterface.GetSlotName(0);
+                                        slotName = ArchangelHotfixGameInterface.GetSlotName(0);
                                     }
                                     else
                                     {
-                                        str = ArchangelHotfixGameInterface.GetSlotName(list[0]);
+                                        slotName = ArchangelHotfixGameInterface.GetSlotName(useSlots[0]);
                                     }
                                 }
                                 // The RoleTipVO name is a format string that receives the slot
                                 // name.
-                                string str3 = string.Format(rtvo.Name, str);
-                                string showValue = RoleTipVO.GetShowValue(result, num9, 1, 2, false);
-                                this.AddBaseStyleLine(string.Format("<{0}>{1}：</> <{2}>{3}</>", new object[] { vo.AngelsAttrNameColour, str3, vo.AngelsAttrNumColour, showValue }));
+                                string attrName = string.Format(rtvo.Name, slotName);
+                                string showValue = RoleTipVO.GetShowValue(attrId, attrValue, 1, 2, false);
+                                this.AddBaseStyleLine(string.Format("<{0}>{1}：</> <{2}>{3}</>", new object[] { vo.AngelsAttrNameColour, attrName, vo.AngelsAttrNumColour, showValue }));
                             }
                         }
                     }
@@ -1241,40 +1241,40 @@ namespace AldaRix.GameLogic
                         // GetBaseAttributeStr sets the m_Show* flags and m_ArchangelWeapon as it
                         // runs. The bonus-source suffix below therefore has to be built after this
                         // call.
-                        string str7 = this.GetBaseAttributeStr(this.mGoodsData, numArray, categoriy, roleData);
-                        string str8 = string.Empty;
+                        string baseAttributeText = this.GetBaseAttributeStr(this.mGoodsData, equipProps, categoriy, roleData);
+                        string bonusSources = string.Empty;
                         if (this.m_ShowQHTitle)
                         {
-                            str8 = str8 + "+";
-                            str8 = str8 + Global.GetLang("EquipTipsText_QiangHua");
+                            bonusSources = bonusSources + "+";
+                            bonusSources = bonusSources + Global.GetLang("EquipTipsText_QiangHua");
                         }
                         if (this.m_ShowRefineTitle)
                         {
-                            str8 = str8 + "+";
-                            str8 = str8 + Global.GetLang("EquipJinJieTiHuan_Text11");
+                            bonusSources = bonusSources + "+";
+                            bonusSources = bonusSources + Global.GetLang("EquipJinJieTiHuan_Text11");
                         }
                         if (this.m_ShowTZTitle)
                         {
-                            str8 = str8 + "+";
-                            str8 = str8 + Global.GetLang("STR_101837");
+                            bonusSources = bonusSources + "+";
+                            bonusSources = bonusSources + Global.GetLang("STR_101837");
                         }
                         if (this.m_ShowBaoShiTitle)
                         {
-                            str8 = str8 + "+";
-                            str8 = str8 + Global.GetLang("YinShiAddBase");
+                            bonusSources = bonusSources + "+";
+                            bonusSources = bonusSources + Global.GetLang("YinShiAddBase");
                         }
                         if (!UtilityFunctions.IsNullOrEmpty<GoodsData>(this.m_ArchangelWeapon))
                         {
-                            str8 = str8 + "+";
-                            str8 = str8 + Global.GetLang("ArchangelTitle");
+                            bonusSources = bonusSources + "+";
+                            bonusSources = bonusSources + Global.GetLang("ArchangelTitle");
                         }
                         // The suffix lists every active bonus source, each with a leading '+',
                         // inside green brackets. Example: forge plus gems gives "(+forge+gem)".
-                        if (!string.IsNullOrEmpty(str8) && (titleItem != null))
+                        if (!string.IsNullOrEmpty(bonusSources) && (titleItem != null))
                         {
                             RichTextBlock block = titleItem.GetWidgetByName("RichTextDetial") as RichTextBlock;
                             block.SetVisibility(true, false, false);
-                            block.text = string.Format("  <Green>({0})</>", str8);
+                            block.text = string.Format("  <Green>({0})</>", bonusSources);
                         }
                         if (GoodsManager.IsEquip(data))
                         {
@@ -1285,7 +1285,7 @@ namespace AldaRix.GameLogic
                     {
                         this.mTMGridCanvasPanel_Star.Visibility = PELLAREX.UIVisibility.Hidden;
                     }
-                    string str9 = "";
+                    string excellentText = "";
                     if (!GoodsManager.IsArchangelEquipments(data))
                     {
                         // Unidentified or award items list their possible drop attributes from
@@ -1302,54 +1302,54 @@ namespace AldaRix.GameLogic
                                 }
                                 else
                                 {
-                                    string[] strArray3 = data.EquipeDrop.Split(new char[] { '|' });
-                                    for (handType = 0; handType < strArray3.Length; handType++)
+                                    string[] dropLines = data.EquipeDrop.Split(new char[] { '|' });
+                                    for (handType = 0; handType < dropLines.Length; handType++)
                                     {
-                                        str9 = strArray3[handType];
-                                        str9 = str9 + "\n";
-                                        this.AddBaseStyleLine(str9);
+                                        excellentText = dropLines[handType];
+                                        excellentText = excellentText + "\n";
+                                        this.AddBaseStyleLine(excellentText);
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            str9 = this.GetZhuoyueAttributeStr(this.mGoodsData);
+                            excellentText = this.GetZhuoyueAttributeStr(this.mGoodsData);
                             // A display item's ExcellentAttr replaces the rolled properties as the
                             // string, but the rolled lines were already added by
                             // GetZhuoyueAttributeStr above.
                             if ((EquipShowItemVO != null) && (EquipShowItemVO.ExcellentAttr != ""))
                             {
-                                str9 = EquipShowItemVO.ExcellentAttr;
-                                if (!string.IsNullOrEmpty(str9))
+                                excellentText = EquipShowItemVO.ExcellentAttr;
+                                if (!string.IsNullOrEmpty(excellentText))
                                 {
-                                    if (str9.Contains("|"))
+                                    if (excellentText.Contains("|"))
                                     {
-                                        string[] strArray4 = str9.Split(new char[] { '|' });
+                                        string[] excellentLines = excellentText.Split(new char[] { '|' });
                                         this.AddTitleLine(Global.GetLang("STR_101839"), "");
-                                        for (int h = 0; h < strArray4.Length; h++)
+                                        for (int h = 0; h < excellentLines.Length; h++)
                                         {
-                                            str9 = strArray4[h];
-                                            str9 = str9 + "\n";
-                                            this.AddBaseStyleLine(str9);
+                                            excellentText = excellentLines[h];
+                                            excellentText = excellentText + "\n";
+                                            this.AddBaseStyleLine(excellentText);
                                         }
                                     }
                                     else
                                     {
                                         this.AddTitleLine(Global.GetLang("STR_101839"), "");
-                                        str9 = str9 + "\n";
-                                        this.AddBaseStyleLine(str9);
+                                        excellentText = excellentText + "\n";
+                                        this.AddBaseStyleLine(excellentText);
                                     }
                                 }
                             }
                             if ((EquipShowItemVO != null) && (EquipShowItemVO.SuitGroupAttr != ""))
                             {
-                                string str10 = EquipShowItemVO.SuitGroupAttr;
-                                if (!string.IsNullOrEmpty(str10))
+                                string suitGroupAttr = EquipShowItemVO.SuitGroupAttr;
+                                if (!string.IsNullOrEmpty(suitGroupAttr))
                                 {
                                     this.AddTitleLine(Global.GetLang("STR_101839"), "");
-                                    str10 = str10 + "\n";
-                                    this.AddBaseStyleLine(str10);
+                                    suitGroupAttr = suitGroupAttr + "\n";
+                                    this.AddBaseStyleLine(suitGroupAttr);
                                 }
                             }
                         }
@@ -1357,39 +1357,39 @@ namespace AldaRix.GameLogic
                     this.mExtend.InitAttributesJueXing(this.mMainWindow, this.mGoodsData);
                     if (!GoodsManager.IsArchangelEquipments(data))
                     {
-                        int num7 = 0;
+                        int zhuiJiaLevel = 0;
                         if (types == GoodsOwnerTypes.OtherRole)
                         {
-                            num7 = EquipManager.GetZhuiJiaLevel(this.mGoodsData);
+                            zhuiJiaLevel = EquipManager.GetZhuiJiaLevel(this.mGoodsData);
                         }
                         else
                         {
                             handType = (int) GoodsManager.GetEquipPositionMySelf(this.mGoodsData);
-                            num7 = EquipManager.GetZhuiJiaLevel(handType);
+                            zhuiJiaLevel = EquipManager.GetZhuiJiaLevel(handType);
                         }
                         // The upgrade section needs a positive level, a category other than 9, and
                         // a worn item. The cap comes from the role level of the evaluated role
                         // data.
-                        if (((num7 > 0) && (data.Categoriy != 9)) && (this.mGoodsData.Using > 0))
+                        if (((zhuiJiaLevel > 0) && (data.Categoriy != 9)) && (this.mGoodsData.Using > 0))
                         {
                             float maxZhuiJiaLevelByRoleLevel = EquipZhuiJiaVO.GetMaxZhuiJiaLevelByRoleLevel(roleData.Level);
-                            this.AddTitleLine(Global.GetLang("STR_101834"), Global.GetLang("STR_101835") + num7.ToString() + "/" + maxZhuiJiaLevelByRoleLevel.ToString());
-                            float num11 = 0f;
+                            this.AddTitleLine(Global.GetLang("STR_101834"), Global.GetLang("STR_101835") + zhuiJiaLevel.ToString() + "/" + maxZhuiJiaLevelByRoleLevel.ToString());
+                            float forgeIncrease = 0f;
                             int key = EquipManager.GetQiangHuaLevel(this.mGoodsData);
                             if (key > 0)
                             {
                                 CQQiangHuaVO cqqiangHuaVO = ConfigVO<CQQiangHuaVO>.Instance.GetData(key);
                                 if (cqqiangHuaVO.ZhuiJiaIncrease > 0f)
                                 {
-                                    num11 = cqqiangHuaVO.ZhuiJiaIncrease;
+                                    forgeIncrease = cqqiangHuaVO.ZhuiJiaIncrease;
                                 }
                             }
                             CQQiangHuaBuffVO currentBuffVO = CQQiangHuaBuffVO.GetCurrentBuffVO(roleData);
                             ZhuiJiaBuffVO buffVO = ZhuiJiaBuffVO.GetCurrentBuffVO(roleData);
-                            Dictionary<int, AttributeDataForUIShow> dictionary = EquipForgeHotfixGameInterface.GetSuperadditionAttribute(this.mGoodsData, num7);
-                            if ((dictionary != null) && (dictionary.Count > 0))
+                            Dictionary<int, AttributeDataForUIShow> superadditionAttrs = EquipForgeHotfixGameInterface.GetSuperadditionAttribute(this.mGoodsData, zhuiJiaLevel);
+                            if ((superadditionAttrs != null) && (superadditionAttrs.Count > 0))
                             {
-                                foreach (KeyValuePair<int, AttributeDataForUIShow> pair in dictionary)
+                                foreach (KeyValuePair<int, AttributeDataForUIShow> pair in superadditionAttrs)
                                 {
                                     // For life (13), defense (0x2e) and attack (0x2d), the bonus
                                     // ratio is the forge buff plus the upgrade buff plus the forge
@@ -1407,7 +1407,7 @@ namespace AldaRix.GameLogic
                                         {
                                             @add += buffVO.ZhuiJiaLife;
                                         }
-                                        this.AddZhuiJiaItem(13, pair.Value.SingleValue, @add + num11);
+                                        this.AddZhuiJiaItem(13, pair.Value.SingleValue, @add + forgeIncrease);
                                     }
                                     else if (pair.Key == 0x2e)
                                     {
@@ -1419,7 +1419,7 @@ namespace AldaRix.GameLogic
                                         {
                                             @add += buffVO.ZhuiJiaDefense;
                                         }
-                                        this.AddZhuiJiaItem(0x2e, pair.Value.SingleValue, @add + num11);
+                                        this.AddZhuiJiaItem(0x2e, pair.Value.SingleValue, @add + forgeIncrease);
                                     }
                                     else if (pair.Key == 0x2d)
                                     {
@@ -1431,7 +1431,7 @@ namespace AldaRix.GameLogic
                                         {
                                             @add += buffVO.ZhuiJiaAttack;
                                         }
-                                        this.AddZhuiJiaItem(0x2d, pair.Value.SingleValue, @add + num11);
+                                        this.AddZhuiJiaItem(0x2d, pair.Value.SingleValue, @add + forgeIncrease);
                                     }
                                     else if (pair.Key == 0x5f)
                                     {
@@ -1443,7 +1443,7 @@ namespace AldaRix.GameLogic
                                         {
                                             @add += buffVO.ZhuiJiaAttack;
                                         }
-                                        this.AddZhuiJiaItem(0x5f, pair.Value.SingleValue, @add + num11);
+                                        this.AddZhuiJiaItem(0x5f, pair.Value.SingleValue, @add + forgeIncrease);
                                     }
                                     else if (pair.Key == 0x60)
                                     {
@@ -1455,19 +1455,19 @@ namespace AldaRix.GameLogic
                                         {
                                             @add += buffVO.ZhuiJiaAttack;
                                         }
-                                        this.AddZhuiJiaItem(0x60, pair.Value.SingleValue, num11);
+                                        this.AddZhuiJiaItem(0x60, pair.Value.SingleValue, forgeIncrease);
                                     }
                                     else
                                     {
-                                        this.AddZhuiJiaItem(pair.Key, pair.Value.SingleValue, num11);
+                                        this.AddZhuiJiaItem(pair.Key, pair.Value.SingleValue, forgeIncrease);
                                     }
                                 }
                             }
                         }
                     }
-                    JingTongModule uILogic = ModuleManager.Instance.GetUILogic<JingTongModule>();
+                    JingTongModule jingTongModule = ModuleManager.Instance.GetUILogic<JingTongModule>();
                     bool isPlayer = (this.mGoodsOwnerTypes == GoodsOwnerTypes.OtherRole) ? false : true;
-                    EquipDevelopInfo jingTongInfo = uILogic.GetJingTongInfo(this.mGoodsData, isPlayer);
+                    EquipDevelopInfo jingTongInfo = jingTongModule.GetJingTongInfo(this.mGoodsData, isPlayer);
                     // The mastery section is only shown when Using is exactly 1.
                     if (((jingTongInfo != null) && (jingTongInfo.effectProps != null)) && ((jingTongInfo.effectProps.Count > 0) && (this.mGoodsData.Using == 1)))
                     {
@@ -1536,16 +1536,16 @@ namespace AldaRix.GameLogic
                                 List<EquipSuitConfigVO> noActivityList = null;
                                 // The return value is the count of suit pieces worn and goes into
                                 // the "(n/total)" title. Example: 3 of 5 pieces shows "(3/5)".
-                                int num12 = GoodsManager.GetAllSuitList(this.mGoodsData, usingList, roleData.Occupation, out activityList, out noActivityList);
+                                int wornSuitCount = GoodsManager.GetAllSuitList(this.mGoodsData, usingList, roleData.Occupation, out activityList, out noActivityList);
                                 List<EquipSuitConfigVO> oneSuitVOList = GoodsManager.GetOneSuitVOList(this.mGoodsData.EquipSuitGroupID, roleData.Occupation);
                                 if ((oneSuitVOList != null) && (oneSuitVOList.Count > 0))
                                 {
-                                    EquipSuitConfigVO fluri4 = oneSuitVOList[0];
-                                    this.AddTitleLine(fluri4.GetSuitGroupName_Language() + Global.GetLang("STR_101837") + "  (" + num12 + "/" + fluri4.EquipNum + ")", "");
+                                    EquipSuitConfigVO firstSuitVO = oneSuitVOList[0];
+                                    this.AddTitleLine(firstSuitVO.GetSuitGroupName_Language() + Global.GetLang("STR_101837") + "  (" + wornSuitCount + "/" + firstSuitVO.EquipNum + ")", "");
                                 }
                                 PrefabWidget item = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/TaoZhuangInfo", false, false);
                                 this.ScrollBoxAttribute.AddChild(item);
-                                VerticalBox widgetByName = item.GetWidgetByName("InfoBox") as VerticalBox;
+                                VerticalBox suitInfoBox = item.GetWidgetByName("InfoBox") as VerticalBox;
                                 // One line is added per suit slot of this suit group type. A slot
                                 // counts as active only when the equipped piece there belongs to
                                 // the same suit group.
@@ -1569,7 +1569,7 @@ namespace AldaRix.GameLogic
                                         {
                                             tZVO = null;
                                         }
-                                        this.AddTaoZhuanInfoLine(widgetByName, ((selfEquip != null) && (tZVO != null) ? tZVO.GetSuitGroupName_Language() : oneSuitVOList[0].GetSuitGroupName_Language()) + cvo.GetEquipPoisonName_Language() + ((selfEquip != null) && (tZVO != null) ? tZVO.SuitID : "") + ((selfEquip != null) && (tZVO != null) ? tZVO.StarName : ""), (selfEquip != null) && (selfEquip.EquipSuitGroupID == basicSuitVO.SuitGroupID), 1);
+                                        this.AddTaoZhuanInfoLine(suitInfoBox, ((selfEquip != null) && (tZVO != null) ? tZVO.GetSuitGroupName_Language() : oneSuitVOList[0].GetSuitGroupName_Language()) + cvo.GetEquipPoisonName_Language() + ((selfEquip != null) && (tZVO != null) ? tZVO.SuitID : "") + ((selfEquip != null) && (tZVO != null) ? tZVO.StarName : ""), (selfEquip != null) && (selfEquip.EquipSuitGroupID == basicSuitVO.SuitGroupID), 1);
                                     }
                                 }
                                 // The suit icon is taken from the first active suit step, or from
@@ -1581,7 +1581,7 @@ namespace AldaRix.GameLogic
                                     {
                                         icon = activityList[num3];
                                     }
-                                    this.AddTaoZhuanInfoLine(widgetByName, string.Format(Global.GetLang("STR_101542"), new object[] { "EquipSuitAttrActivity", activityList[num3].EquipNum, activityList[num3].GetSuitGroupName_Language() + activityList[num3].SuitID + activityList[num3].StarName, activityList[num3].GetSuitEffectDescribe_Language() }), true, 0);
+                                    this.AddTaoZhuanInfoLine(suitInfoBox, string.Format(Global.GetLang("STR_101542"), new object[] { "EquipSuitAttrActivity", activityList[num3].EquipNum, activityList[num3].GetSuitGroupName_Language() + activityList[num3].SuitID + activityList[num3].StarName, activityList[num3].GetSuitEffectDescribe_Language() }), true, 0);
                                 }
                                 for (num4 = 0; num4 < noActivityList.Count; num4++)
                                 {
@@ -1589,7 +1589,7 @@ namespace AldaRix.GameLogic
                                     {
                                         icon = noActivityList[num4];
                                     }
-                                    this.AddTaoZhuanInfoLine(widgetByName, string.Format(Global.GetLang("STR_101542"), new object[] { "EquipSuitNoActivity", noActivityList[num4].EquipNum, noActivityList[num4].GetSuitGroupName_Language() + noActivityList[num4].SuitID + noActivityList[num4].StarName, noActivityList[num4].GetSuitEffectDescribe_Language() }), false, 0);
+                                    this.AddTaoZhuanInfoLine(suitInfoBox, string.Format(Global.GetLang("STR_101542"), new object[] { "EquipSuitNoActivity", noActivityList[num4].EquipNum, noActivityList[num4].GetSuitGroupName_Language() + noActivityList[num4].SuitID + noActivityList[num4].StarName, noActivityList[num4].GetSuitEffectDescribe_Language() }), false, 0);
                                 }
                                 if (icon != null)
                                 {
@@ -1625,12 +1625,12 @@ namespace AldaRix.GameLogic
         public void AddZhuiJiaItem(int id, double val, float add)
         {
             RoleTipVO rtvo = ConfigVO<RoleTipVO>.Instance.GetData(id);
-            float num = ((float) val) * add;
-            if (num >= UnifiedConfig.SpecialPara.GetIntData("ZhuiJiaExtraTextLimit"))
+            float bonus = ((float) val) * add;
+            if (bonus >= UnifiedConfig.SpecialPara.GetIntData("ZhuiJiaExtraTextLimit"))
             {
-                this.AddBaseStyleLine(string.Format("<green>{0} +{1} (+{2})</>", rtvo.Name, Convert.ToInt32(val), Mathf.CeilToInt(num)));
+                this.AddBaseStyleLine(string.Format("<green>{0} +{1} (+{2})</>", rtvo.Name, Convert.ToInt32(val), Mathf.CeilToInt(bonus)));
             }
-            else if (num > float.Epsilon)
+            else if (bonus > float.Epsilon)
             {
                 this.AddBaseStyleLine(string.Format("<green>{0} +{1} (+{2}%)</>", rtvo.Name, Convert.ToInt32(val), add * 100f));
             }
