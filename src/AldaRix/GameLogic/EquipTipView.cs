@@ -1645,9 +1645,9 @@ namespace AldaRix.GameLogic
         /// property index. It also sets the bonus-source flags that InitAllAttribute reads
         /// afterwards. The returned plain-text string uses the older colour markup.
         /// </summary>
-        public string GetBaseAttributeStr(GoodsData gd, double[] equipFields_1, int categoriy, RoleData roleData)
+        public string GetBaseAttributeStr(GoodsData gd, double[] equipProps, int categoriy, RoleData roleData)
         {
-            bool flag = true;
+            bool isMySelf = true;
             RoleEquipData byDressEquipData = null;
             if (this.baseDir != null)
             {
@@ -1656,10 +1656,10 @@ namespace AldaRix.GameLogic
                 this.baseDir.Clear();
             }
             this.baseDir = new Dictionary<int, int>();
-            string str = "";
-            string str2 = "";
-            int num = 0;
-            double num4 = 1.0;
+            string plainText = "";
+            string attrName = "";
+            int propIndex = 0;
+            double valueScale = 1.0;
             if (gd == null)
             {
                 return "";
@@ -1691,102 +1691,102 @@ namespace AldaRix.GameLogic
             this.m_ShowRefineTitle = gd.JieShu > 1;
             CQQiangHuaBuffVO currentBuffVO = CQQiangHuaBuffVO.GetCurrentBuffVO(roleData);
             ZhuiJiaBuffVO buffVO = ZhuiJiaBuffVO.GetCurrentBuffVO(roleData);
-            bool flag2 = data.OccupationIdIsContain(Global.Data.roleData.OccupationID, false);
+            bool fitsOccupation = data.OccupationIdIsContain(Global.Data.roleData.OccupationID, false);
             int occShowIndex = OccupationVO.GetOccShowExtPropIndexById(Global.Data.roleData.OccupationID);
             // The indices visited are 1, 3, 5, 7 and 9. Index 1 is a single percentage value; the
-            // others are min/max pairs (3,4), (5,6), (7,8) and (9,10). Example: equipFields_1[1] =
+            // others are min/max pairs (3,4), (5,6), (7,8) and (9,10). Example: equipProps[1] =
             // 0.25 shows 25%.
-            for (num = 1; num <= 10; num += 2)
+            for (propIndex = 1; propIndex <= 10; propIndex += 2)
             {
-                str2 = ExtPropIndexes.ExtPropIndexChineseNames[num];
-                if (num == 1)
+                attrName = ExtPropIndexes.ExtPropIndexChineseNames[propIndex];
+                if (propIndex == 1)
                 {
-                    if (equipFields_1[num] != 0.0)
+                    if (equipProps[propIndex] != 0.0)
                     {
-                        str = str + string.Format("{0}|[ffffff]{1}%[-]", str2, (int) (equipFields_1[num] * 100.0 * num4));
-                        this.baseDir.Add(num, (int) (equipFields_1[num] * 100.0 * num4));
-                        str = str + "\n";
-                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}%", str2, (int) (equipFields_1[num] * 100.0 * num4)));
+                        plainText = plainText + string.Format("{0}|[ffffff]{1}%[-]", attrName, (int) (equipProps[propIndex] * 100.0 * valueScale));
+                        this.baseDir.Add(propIndex, (int) (equipProps[propIndex] * 100.0 * valueScale));
+                        plainText = plainText + "\n";
+                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}%", attrName, (int) (equipProps[propIndex] * 100.0 * valueScale)));
                     }
                 }
                 else
                 {
-                    int attrKey = num;
-                    int num8 = num + 1;
-                    bool flag4 = true;
+                    int attrKey = propIndex;
+                    int maxAttrKey = propIndex + 1;
+                    bool showPair = true;
                     // For a role whose occupation fits the item, only one of the two attack pairs
                     // (7 or 9) is shown: the one matching the occupation's display index.
-                    if (flag2 && ((attrKey == 7) || (attrKey == 9)))
+                    if (fitsOccupation && ((attrKey == 7) || (attrKey == 9)))
                     {
-                        flag4 = occShowIndex == attrKey;
+                        showPair = occShowIndex == attrKey;
                     }
-                    if (flag4)
+                    if (showPair)
                     {
-                        if ((equipFields_1[attrKey] != 0.0) || (equipFields_1[num8] != 0.0))
+                        if ((equipProps[attrKey] != 0.0) || (equipProps[maxAttrKey] != 0.0))
                         {
-                            double AttackNumber = equipFields_1[attrKey] * num4;
-                            double num10 = equipFields_1[num8] * num4;
-                            double equipForgeAddBaseValue = EquipManager.GetEquipForgeAddBaseValue(gd, num8, flag, (byDressEquipData != null) ? byDressEquipData.byForge_lv : 0x3e8);
-                            double num14 = 0.0;
-                            double num15 = 0.0;
+                            double AttackNumber = equipProps[attrKey] * valueScale;
+                            double maxBaseValue = equipProps[maxAttrKey] * valueScale;
+                            double equipForgeAddBaseValue = EquipManager.GetEquipForgeAddBaseValue(gd, maxAttrKey, isMySelf, (byDressEquipData != null) ? byDressEquipData.byForge_lv : 0x3e8);
+                            double minBonus = 0.0;
+                            double maxBonus = 0.0;
                             if (cqqiangHuaVO != null)
                             {
-                                if ((num == 7) || (num == 9))
+                                if ((propIndex == 7) || (propIndex == 9))
                                 {
                                     // The forge bonus is base times the forge factor plus a flat
                                     // minimum from the forge level table. Example: base 100,
                                     // factor 0.2 and MinAttack 15 give +35.
-                                    num14 = (AttackNumber * equipForgeAddBaseValue) + cqqiangHuaVO.MinAttack;
-                                    num15 = (num10 * equipForgeAddBaseValue) + cqqiangHuaVO.MinAttack;
+                                    minBonus = (AttackNumber * equipForgeAddBaseValue) + cqqiangHuaVO.MinAttack;
+                                    maxBonus = (maxBaseValue * equipForgeAddBaseValue) + cqqiangHuaVO.MinAttack;
                                 }
-                                else if ((num == 3) || (num == 5))
+                                else if ((propIndex == 3) || (propIndex == 5))
                                 {
-                                    num14 = (AttackNumber * equipForgeAddBaseValue) + cqqiangHuaVO.MinDefense;
-                                    num15 = (num10 * equipForgeAddBaseValue) + cqqiangHuaVO.MinDefense;
+                                    minBonus = (AttackNumber * equipForgeAddBaseValue) + cqqiangHuaVO.MinDefense;
+                                    maxBonus = (maxBaseValue * equipForgeAddBaseValue) + cqqiangHuaVO.MinDefense;
                                 }
                             }
                             // The forge and upgrade set buffs only apply while the item is worn.
                             // Either one turns on the set bonus flag.
                             if ((currentBuffVO != null) && (this.mGoodsData.Using > 0))
                             {
-                                if ((num == 7) || (num == 9))
+                                if ((propIndex == 7) || (propIndex == 9))
                                 {
-                                    num14 += AttackNumber * currentBuffVO.EquipBaseAttack;
-                                    num15 += num10 * currentBuffVO.EquipBaseAttack;
+                                    minBonus += AttackNumber * currentBuffVO.EquipBaseAttack;
+                                    maxBonus += maxBaseValue * currentBuffVO.EquipBaseAttack;
                                 }
-                                else if ((num == 3) || (num == 5))
+                                else if ((propIndex == 3) || (propIndex == 5))
                                 {
-                                    num14 += AttackNumber * currentBuffVO.EquipBaseDefense;
-                                    num15 += num10 * currentBuffVO.EquipBaseDefense;
+                                    minBonus += AttackNumber * currentBuffVO.EquipBaseDefense;
+                                    maxBonus += maxBaseValue * currentBuffVO.EquipBaseDefense;
                                 }
                                 this.m_ShowTZTitle = true;
                             }
                             if ((buffVO != null) && (this.mGoodsData.Using > 0))
                             {
-                                if ((num == 7) || (num == 9))
+                                if ((propIndex == 7) || (propIndex == 9))
                                 {
-                                    num14 += AttackNumber * buffVO.EquipBaseAttack;
-                                    num15 += num10 * buffVO.EquipBaseAttack;
+                                    minBonus += AttackNumber * buffVO.EquipBaseAttack;
+                                    maxBonus += maxBaseValue * buffVO.EquipBaseAttack;
                                 }
-                                else if ((num == 3) || (num == 5))
+                                else if ((propIndex == 3) || (propIndex == 5))
                                 {
-                                    num14 += AttackNumber * buffVO.EquipBaseDefense;
-                                    num15 += num10 * buffVO.EquipBaseDefense;
+                                    minBonus += AttackNumber * buffVO.EquipBaseDefense;
+                                    maxBonus += maxBaseValue * buffVO.EquipBaseDefense;
                                 }
                                 this.m_ShowTZTitle = true;
                             }
                             if (voByJieShu != null)
                             {
                                 float atoadd = voByJieShu.BaseAttrIncrease(data.NewSuitID);
-                                if ((num == 7) || (num == 9))
+                                if ((propIndex == 7) || (propIndex == 9))
                                 {
-                                    num14 += AttackNumber * atoadd;
-                                    num15 += num10 * atoadd;
+                                    minBonus += AttackNumber * atoadd;
+                                    maxBonus += maxBaseValue * atoadd;
                                 }
-                                else if ((num == 3) || (num == 5))
+                                else if ((propIndex == 3) || (propIndex == 5))
                                 {
-                                    num14 += AttackNumber * atoadd;
-                                    num15 += num10 * atoadd;
+                                    minBonus += AttackNumber * atoadd;
+                                    maxBonus += maxBaseValue * atoadd;
                                 }
                             }
                             // Every worn archangel weapon in the matching hand adds its
@@ -1802,16 +1802,16 @@ namespace AldaRix.GameLogic
                                     }
                                     if (avo != null)
                                     {
-                                        float num18 = avo.BaseAttrIncrease;
-                                        if ((num == 7) || (num == 9))
+                                        float archangelIncrease = avo.BaseAttrIncrease;
+                                        if ((propIndex == 7) || (propIndex == 9))
                                         {
-                                            num14 += AttackNumber * num18;
-                                            num15 += num10 * num18;
+                                            minBonus += AttackNumber * archangelIncrease;
+                                            maxBonus += maxBaseValue * archangelIncrease;
                                         }
-                                        else if ((num == 3) || (num == 5))
+                                        else if ((propIndex == 3) || (propIndex == 5))
                                         {
-                                            num14 += AttackNumber * num18;
-                                            num15 += num10 * num18;
+                                            minBonus += AttackNumber * archangelIncrease;
+                                            maxBonus += maxBaseValue * archangelIncrease;
                                         }
                                     }
                                 }
@@ -1823,7 +1823,7 @@ namespace AldaRix.GameLogic
                                 if ((baoShiInfo != null) && (baoShiInfo.Count > 0))
                                 {
                                     Dictionary<int, long>.Enumerator enumerator = baoShiInfo.GetEnumerator();
-                                    int num19 = 0;
+                                    int slotIndex = 0;
                                     while (enumerator.MoveNext())
                                     {
                                         KeyValuePair<int, long> pair = enumerator.Current;
@@ -1831,33 +1831,33 @@ namespace AldaRix.GameLogic
                                         {
                                             KeyValuePair<int, long> pair2 = enumerator.Current;
                                             // Gem slot values of 99 or less mark empty slots;
-                                            // larger values are gem ids. The slot counter num19
+                                            // larger values are gem ids. The slot counter slotIndex
                                             // advances for every slot, empty ones included.
                                             if (pair2.Value > 99L)
                                             {
-                                                bool flag5 = (GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null);
-                                                GoodsData data3 = GoodsManager.GetBaoShiDataByID(enumerator.Current.Value, flag5, this.mGoodsData.JewellistGoodsId, num19, false);
-                                                if (data3 != null)
+                                                bool inBagOrWarehouse = (GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null);
+                                                GoodsData gemData = GoodsManager.GetBaoShiDataByID(enumerator.Current.Value, inBagOrWarehouse, this.mGoodsData.JewellistGoodsId, slotIndex, false);
+                                                if (gemData != null)
                                                 {
-                                                    BaoShiVO bvo = ConfigVO<BaoShiVO>.Instance.GetData(data3.GoodsID);
+                                                    BaoShiVO bvo = ConfigVO<BaoShiVO>.Instance.GetData(gemData.GoodsID);
                                                     if ((bvo != null) && (bvo.Enlarge != "-1"))
                                                     {
-                                                        string[] strArray3 = bvo.Enlarge.Split(new char[] { '|' });
-                                                        if (strArray3 != null)
+                                                        string[] enlargeEntries = bvo.Enlarge.Split(new char[] { '|' });
+                                                        if (enlargeEntries != null)
                                                         {
-                                                            for (int j = 0; j < strArray3.Length; j++)
+                                                            for (int j = 0; j < enlargeEntries.Length; j++)
                                                             {
-                                                                if (!string.IsNullOrEmpty(strArray3[j]))
+                                                                if (!string.IsNullOrEmpty(enlargeEntries[j]))
                                                                 {
-                                                                    string[] strArray4 = strArray3[j].Split(new char[] { ',' });
-                                                                    if ((strArray4 != null) && (strArray4.Length >= 2))
+                                                                    string[] enlargeParts = enlargeEntries[j].Split(new char[] { ',' });
+                                                                    if ((enlargeParts != null) && (enlargeParts.Length >= 2))
                                                                     {
                                                                         // Each gem enlarge entry is "id,factor", separated
                                                                         // by '|'. "-1" means the gem has none. float.Parse
                                                                         // throws on a malformed factor.
-                                                                        float enlarge = float.Parse(strArray4[1]);
-                                                                        num14 += AttackNumber * enlarge;
-                                                                        num15 += num10 * enlarge;
+                                                                        float enlarge = float.Parse(enlargeParts[1]);
+                                                                        minBonus += AttackNumber * enlarge;
+                                                                        maxBonus += maxBaseValue * enlarge;
                                                                         this.m_ShowBaoShiTitle = true;
                                                                     }
                                                                 }
@@ -1866,7 +1866,7 @@ namespace AldaRix.GameLogic
                                                     }
                                                 }
                                             }
-                                            num19++;
+                                            slotIndex++;
                                         }
                                     }
                                 }
@@ -1874,20 +1874,20 @@ namespace AldaRix.GameLogic
                             // When any bonus exists, the line shows the base range followed by the
                             // added range in green. Both are truncated to int, so a bonus below 1
                             // still prints "+0".
-                            if ((num14 > double.Epsilon) || (num15 > double.Epsilon))
+                            if ((minBonus > double.Epsilon) || (maxBonus > double.Epsilon))
                             {
                                 this.baseDir.Add(attrKey, (int) AttackNumber);
-                                this.baseDir.Add(num8, (int) num10);
-                                this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}-{2}  <Green>(+{3}-{4})</>", new object[] { str2, (int) AttackNumber, (int) num10, (int) num14, (int) num15 }));
+                                this.baseDir.Add(maxAttrKey, (int) maxBaseValue);
+                                this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}-{2}  <Green>(+{3}-{4})</>", new object[] { attrName, (int) AttackNumber, (int) maxBaseValue, (int) minBonus, (int) maxBonus }));
                             }
                             else
                             {
-                                str = str + string.Format("{0}|[ffffff]{1} ~ {2}[-]", str2, (int) AttackNumber, (int) num10);
-                                this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}-{2}", str2, (int) AttackNumber, (int) num10));
+                                plainText = plainText + string.Format("{0}|[ffffff]{1} ~ {2}[-]", attrName, (int) AttackNumber, (int) maxBaseValue);
+                                this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}-{2}", attrName, (int) AttackNumber, (int) maxBaseValue));
                                 this.baseDir.Add(attrKey, (int) AttackNumber);
-                                this.baseDir.Add(num8, (int) num10);
+                                this.baseDir.Add(maxAttrKey, (int) maxBaseValue);
                             }
-                            str = str + "\n";
+                            plainText = plainText + "\n";
                             this.myBaseAttribute = this.myBaseAttribute + "\n";
                         }
                     }
@@ -1896,131 +1896,131 @@ namespace AldaRix.GameLogic
             // Pair 0x2f/0x30 (47/48) is handled here with a flat 3 per forge level. The generic
             // loop below skips it. Example: base 40, factor 0.5 and forge level 4 give 20 + 12 =
             // 32.
-            if ((equipFields_1[0x2f] != 0.0) || (equipFields_1[0x30] != 0.0))
+            if ((equipProps[0x2f] != 0.0) || (equipProps[0x30] != 0.0))
             {
-                num = 0x2f;
-                str2 = Global.GetLang(ExtPropIndexes.ExtPropIndexChineseNames[num]);
-                int index = num;
-                int num21 = num + 1;
-                if ((equipFields_1[index] != 0.0) || (equipFields_1[num21] != 0.0))
+                propIndex = 0x2f;
+                attrName = Global.GetLang(ExtPropIndexes.ExtPropIndexChineseNames[propIndex]);
+                int index = propIndex;
+                int maxIndex = propIndex + 1;
+                if ((equipProps[index] != 0.0) || (equipProps[maxIndex] != 0.0))
                 {
-                    double num22 = equipFields_1[index] * num4;
-                    double num23 = equipFields_1[num21] * num4;
-                    double num24 = EquipManager.GetEquipForgeAddBaseValue(gd, num21, flag, (byDressEquipData != null) ? byDressEquipData.byForge_lv : 0x3e8);
-                    double num25 = (num22 * num24) + (3 * gd.Forge_level);
-                    double num26 = (num23 * num24) + (3 * gd.Forge_level);
-                    if (num24 > 0.0)
+                    double minBase = equipProps[index] * valueScale;
+                    double maxBase = equipProps[maxIndex] * valueScale;
+                    double forgeFactor = EquipManager.GetEquipForgeAddBaseValue(gd, maxIndex, isMySelf, (byDressEquipData != null) ? byDressEquipData.byForge_lv : 0x3e8);
+                    double minForgeBonus = (minBase * forgeFactor) + (3 * gd.Forge_level);
+                    double maxForgeBonus = (maxBase * forgeFactor) + (3 * gd.Forge_level);
+                    if (forgeFactor > 0.0)
                     {
-                        string str5 = ((int) num25).ToString();
-                        string str12 = ((int) num26).ToString();
-                        str = str + string.Format("{0}|[ffffff]{1} ~ {3}[-][cea76b](+{2}~{4})[-]", new object[] { str2, (int) num22, str5, (int) num23, str12 });
-                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}-{2}", str2, (int) num22, (int) num23));
-                        this.baseDir.Add(index, (int) num22);
-                        this.baseDir.Add(num21, (int) num23);
+                        string minBonusText = ((int) minForgeBonus).ToString();
+                        string maxBonusText = ((int) maxForgeBonus).ToString();
+                        plainText = plainText + string.Format("{0}|[ffffff]{1} ~ {3}[-][cea76b](+{2}~{4})[-]", new object[] { attrName, (int) minBase, minBonusText, (int) maxBase, maxBonusText });
+                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}-{2}", attrName, (int) minBase, (int) maxBase));
+                        this.baseDir.Add(index, (int) minBase);
+                        this.baseDir.Add(maxIndex, (int) maxBase);
                     }
                     else
                     {
-                        str = str + string.Format("{0}|[ffffff]{1} ~ {2}[-]", str2, (int) num22, (int) num23);
-                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}-{2}", str2, (int) num22, (int) num23));
+                        plainText = plainText + string.Format("{0}|[ffffff]{1} ~ {2}[-]", attrName, (int) minBase, (int) maxBase);
+                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}-{2}", attrName, (int) minBase, (int) maxBase));
                     }
-                    str = str + "\n";
+                    plainText = plainText + "\n";
                     this.myBaseAttribute = this.myBaseAttribute + "\n";
                 }
             }
-            string str6 = "";
+            string bonusText = "";
             // Generic properties cover indices 11 to 236. Names come from the index table when it
             // is long enough, else from RoleTipVO.
-            for (num = 11; num < 0xed; num++)
+            for (propIndex = 11; propIndex < 0xed; propIndex++)
             {
-                if (((num == 0x2f) || (num == 0x30)) || (equipFields_1[num] == 0.0))
+                if (((propIndex == 0x2f) || (propIndex == 0x30)) || (equipProps[propIndex] == 0.0))
                 {
                     continue;
                 }
-                if (num < ExtPropIndexes.ExtPropIndexChineseNames.Length)
+                if (propIndex < ExtPropIndexes.ExtPropIndexChineseNames.Length)
                 {
-                    str2 = Global.GetLang(ExtPropIndexes.ExtPropIndexChineseNames[num]);
+                    attrName = Global.GetLang(ExtPropIndexes.ExtPropIndexChineseNames[propIndex]);
                 }
                 else
                 {
-                    str2 = RoleTipVO.GetNameByID(num, false);
+                    attrName = RoleTipVO.GetNameByID(propIndex, false);
                 }
-                double num27 = equipFields_1[num] * num4;
-                double num28 = EquipManager.GetEquipForgeAddBaseValue(gd, num, flag, (byDressEquipData != null) ? byDressEquipData.byForge_lv : 0x3e8);
+                double baseValue = equipProps[propIndex] * valueScale;
+                double forgeFactor = EquipManager.GetEquipForgeAddBaseValue(gd, propIndex, isMySelf, (byDressEquipData != null) ? byDressEquipData.byForge_lv : 0x3e8);
                 // The percent table decides the display when it covers the index; beyond it,
                 // non-integer RoleTipVO types are shown as percentages.
-                bool hasPercentEntry = num < ExtPropIndexes.ExtPropIndexPercents.Length;
-                if ((hasPercentEntry && (ExtPropIndexes.ExtPropIndexPercents[num] == 1)) || (!hasPercentEntry && !RoleTipVO.IsInt(num)))
+                bool hasPercentEntry = propIndex < ExtPropIndexes.ExtPropIndexPercents.Length;
+                if ((hasPercentEntry && (ExtPropIndexes.ExtPropIndexPercents[propIndex] == 1)) || (!hasPercentEntry && !RoleTipVO.IsInt(propIndex)))
                 {
-                    if (num28 > 0.0)
+                    if (forgeFactor > 0.0)
                     {
-                        str6 = (((int) num28) * 100) + "%";
-                        str = str + string.Format("{0}|[ffffff]{1}%[83f198](+{2})[-][-]", str2, (int) (num27 * 100.0), str6);
-                        this.myBaseAttribute = this.myBaseAttribute + string.Format("<AttName>{0}：</> {1}%", str2, (int) (num27 * 100.0));
-                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}%", str2, (int) (num27 * 100.0)));
-                        this.baseDir.Add(num, (int) (num27 * 100.0));
+                        bonusText = (((int) forgeFactor) * 100) + "%";
+                        plainText = plainText + string.Format("{0}|[ffffff]{1}%[83f198](+{2})[-][-]", attrName, (int) (baseValue * 100.0), bonusText);
+                        this.myBaseAttribute = this.myBaseAttribute + string.Format("<AttName>{0}：</> {1}%", attrName, (int) (baseValue * 100.0));
+                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}%", attrName, (int) (baseValue * 100.0)));
+                        this.baseDir.Add(propIndex, (int) (baseValue * 100.0));
                     }
                     else
                     {
-                        str = str + string.Format("<AttName>{0}：</>|[ffffff]{1}%[-]", str2, (int) (num27 * 100.0));
-                        this.myBaseAttribute = this.myBaseAttribute + string.Format("<AttName>{0}：</> {1}%", str2, (int) (num27 * 100.0));
-                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}%", str2, (int) (num27 * 100.0)));
-                        this.baseDir.Add(num, (int) (num27 * 100.0));
+                        plainText = plainText + string.Format("<AttName>{0}：</>|[ffffff]{1}%[-]", attrName, (int) (baseValue * 100.0));
+                        this.myBaseAttribute = this.myBaseAttribute + string.Format("<AttName>{0}：</> {1}%", attrName, (int) (baseValue * 100.0));
+                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}%", attrName, (int) (baseValue * 100.0)));
+                        this.baseDir.Add(propIndex, (int) (baseValue * 100.0));
                     }
                 }
-                else if ((hasPercentEntry && (ExtPropIndexes.ExtPropIndexPercents[num] == 0)) || (!hasPercentEntry && RoleTipVO.IsInt(num)))
+                else if ((hasPercentEntry && (ExtPropIndexes.ExtPropIndexPercents[propIndex] == 0)) || (!hasPercentEntry && RoleTipVO.IsInt(propIndex)))
                 {
-                    double num29 = 0.0;
+                    double bonus = 0.0;
                     // Life (13) adds the flat MaxLifeV from the forge table, the worn-only set
                     // buffs and the advance-stage increase. Other integer properties only get base
                     // times the forge factor.
-                    if (num == 13)
+                    if (propIndex == 13)
                     {
-                        int num30 = 0;
+                        int forgeLife = 0;
                         if (cqqiangHuaVO != null)
                         {
-                            num30 = cqqiangHuaVO.MaxLifeV;
+                            forgeLife = cqqiangHuaVO.MaxLifeV;
                         }
-                        num29 = (num27 * num28) + num30;
+                        bonus = (baseValue * forgeFactor) + forgeLife;
                         if ((currentBuffVO != null) && (this.mGoodsData.Using > 0))
                         {
-                            num29 += num27 * currentBuffVO.EquipBaseLife;
+                            bonus += baseValue * currentBuffVO.EquipBaseLife;
                         }
                         if ((buffVO != null) && (this.mGoodsData.Using > 0))
                         {
-                            num29 += num27 * buffVO.EquipBaseLife;
+                            bonus += baseValue * buffVO.EquipBaseLife;
                         }
                         if (voByJieShu != null)
                         {
-                            float num32 = voByJieShu.BaseAttrIncrease(data.NewSuitID);
-                            num29 += num27 * num32;
+                            float stageIncrease = voByJieShu.BaseAttrIncrease(data.NewSuitID);
+                            bonus += baseValue * stageIncrease;
                         }
                     }
                     else
                     {
-                        num29 = num27 * num28;
+                        bonus = baseValue * forgeFactor;
                     }
-                    if (num29 > float.Epsilon)
+                    if (bonus > float.Epsilon)
                     {
                         // The bonus is rounded up. Example: 12.1 is shown as +13.
-                        str6 = Mathf.CeilToInt((float) num29).ToString();
-                        str = str + string.Format("{0}|[ffffff]{1}[83f198](+{2})[-][-]", str2, (int) num27, str6);
-                        this.myBaseAttribute = this.myBaseAttribute + string.Format("<AttName>{0}：</> {1}", str2, (int) num27);
-                        string str13 = string.Format("{0} <Green>(+{1})</>", (int) num27, str6);
-                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}", str2, str13));
-                        this.baseDir.Add(num, (int) num27);
+                        bonusText = Mathf.CeilToInt((float) bonus).ToString();
+                        plainText = plainText + string.Format("{0}|[ffffff]{1}[83f198](+{2})[-][-]", attrName, (int) baseValue, bonusText);
+                        this.myBaseAttribute = this.myBaseAttribute + string.Format("<AttName>{0}：</> {1}", attrName, (int) baseValue);
+                        string valueText = string.Format("{0} <Green>(+{1})</>", (int) baseValue, bonusText);
+                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</> {1}", attrName, valueText));
+                        this.baseDir.Add(propIndex, (int) baseValue);
                     }
                     else
                     {
-                        str = str + string.Format("{0}|[ffffff]{1}[-]", str2, (int) num27);
-                        this.myBaseAttribute = this.myBaseAttribute + string.Format("<AttName>{0}：</>{1}", str2, (int) num27);
-                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</>{1}", str2, (int) num27));
-                        this.baseDir.Add(num, (int) num27);
+                        plainText = plainText + string.Format("{0}|[ffffff]{1}[-]", attrName, (int) baseValue);
+                        this.myBaseAttribute = this.myBaseAttribute + string.Format("<AttName>{0}：</>{1}", attrName, (int) baseValue);
+                        this.AddBaseStyleLine(string.Format("<AttName>{0}：</>{1}", attrName, (int) baseValue));
+                        this.baseDir.Add(propIndex, (int) baseValue);
                     }
                 }
-                str = str + "\n";
+                plainText = plainText + "\n";
                 this.myBaseAttribute = this.myBaseAttribute + "\n";
             }
-            return this.ProcessStr(str);
+            return this.ProcessStr(plainText);
         }
 
         /// <summary>
