@@ -2031,9 +2031,9 @@ namespace AldaRix.GameLogic
         /// </summary>
         public string GetZhuoyueAttributeStr(GoodsData gd)
         {
-            bool flag = false;
-            string str = "";
-            string c = "";
+            bool titleAdded = false;
+            string attrText = "";
+            string propLine = "";
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(gd.GoodsID);
             if (!UtilityFunctions.IsNullOrEmpty<long, double>(gd.ExcellenceDic))
             {
@@ -2044,34 +2044,34 @@ namespace AldaRix.GameLogic
                     foreach (KeyValuePair<long, double> pair in gd.ExcellenceDic)
                     {
                         int idx = (int) pair.Key;
-                        double num3 = pair.Value;
+                        double shownValue = pair.Value;
                         // Integer-type properties are rounded for display. The level hint still
                         // uses the raw value.
                         if (RoleTipVO.IsInt(idx))
                         {
-                            num3 = Mathf.RoundToInt((float)num3);
+                            shownValue = Mathf.RoundToInt((float)shownValue);
                         }
                         ExcellentPropVO excellentPropVO = ExcellentPropTable.GetExcellentPropVO(data.NewSuitID, GoodsManager.GetIDByStoreKey(pair.Key), gd.ExcellenceInfo);
                         if (excellentPropVO != null)
                         {
                             string attributeTypeAndKey = ExcellentAttrLvVO.GetLvHintByAttributeTypeAndKey(excellentPropVO.ExcellentPropKey, excellentPropVO.AttrType, pair.Value);
-                            c = GoodsManager.GetZhuoyuePropStrWithColor(excellentPropVO, GoodsManager.GetIDByStoreKey(pair.Key), num3, excellentPropVO.ID, false);
-                            c = attributeTypeAndKey + c;
-                            if (!string.IsNullOrEmpty(c))
+                            propLine = GoodsManager.GetZhuoyuePropStrWithColor(excellentPropVO, GoodsManager.GetIDByStoreKey(pair.Key), shownValue, excellentPropVO.ID, false);
+                            propLine = attributeTypeAndKey + propLine;
+                            if (!string.IsNullOrEmpty(propLine))
                             {
-                                str = str + c;
-                                str = str + "\n";
-                                if (!flag)
+                                attrText = attrText + propLine;
+                                attrText = attrText + "\n";
+                                if (!titleAdded)
                                 {
                                     this.AddTitleLine(Global.GetLang("STR_101839"), "");
-                                    flag = true;
+                                    titleAdded = true;
                                     if ((data.GoodsQuality == 5) || (data.GoodsQuality == 6))
                                     {
                                         string txt = this.title.text;
                                         this.title.text = Global.GetLang("QuickUseEquipName") + txt;
                                     }
                                 }
-                                this.AddBaseStyleLine(c);
+                                this.AddBaseStyleLine(propLine);
                             }
                         }
                     }
@@ -2080,27 +2080,27 @@ namespace AldaRix.GameLogic
                     {
                         for (int i = gd.ExcellenceDic.Count; i < voBySuitId.MaxExcellentAttrNum; i++)
                         {
-                            str = str + Global.GetLang("EquipJingLian_Text101");
-                            str = str + "\n";
+                            attrText = attrText + Global.GetLang("EquipJingLian_Text101");
+                            attrText = attrText + "\n";
                             this.AddBaseStyleLine(Global.GetLang("EquipJingLian_Text101"));
                         }
                     }
                 }
-                return this.ProcessStr(str);
+                return this.ProcessStr(attrText);
             }
             // With no excellence properties, unsaved category 9 items return a fixed text, and
             // award items show their drop list. In every other case the result is empty.
             if (((data != null) && (data.Categoriy == 9)) && (gd.Id <= 0L))
             {
-                str = Global.GetLang("STR_101838");
+                attrText = Global.GetLang("STR_101838");
             }
             else if (((data != null) && !string.IsNullOrEmpty(data.EquipeDrop)) && gd.isAward)
             {
-                str = data.EquipeDrop;
+                attrText = data.EquipeDrop;
                 this.AddTitleLine(Global.GetLang("STR_101839"), "");
-                this.AddBaseStyleLine(str);
+                this.AddBaseStyleLine(attrText);
             }
-            return str;
+            return attrText;
         }
 
         /// <summary>
@@ -2117,7 +2117,7 @@ namespace AldaRix.GameLogic
                 if ((baoShiInfo != null) && (baoShiInfo.Count > 0))
                 {
                     Dictionary<int, long>.Enumerator enumerator = baoShiInfo.GetEnumerator();
-                    bool flag = false;
+                    bool titleAdded = false;
                     int hitPoint = 0;
                     while (enumerator.MoveNext())
                     {
@@ -2128,11 +2128,11 @@ namespace AldaRix.GameLogic
                             if (pair2.Value <= 99L)
                             {
                                 string gemCaoWeiBgName = GoodsManager.GetGemCaoWeiBgName((int) enumerator.Current.Value);
-                                if (!flag)
+                                if (!titleAdded)
                                 {
                                     PrefabWidget item = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/YiYingShiTitleNameItem", false, false);
                                     this.ScrollBoxAttribute.AddChild(item);
-                                    flag = true;
+                                    titleAdded = true;
                                 }
                                 this.AddBaoShiLine(Global.GetLang("STR_101842"), gemCaoWeiBgName, "", null, null, -1, -1, null, null);
                             }
@@ -2141,31 +2141,31 @@ namespace AldaRix.GameLogic
                                 // The gem is looked up as an owned item when the equipment is in
                                 // the bag or warehouse. hitPoint is the slot position and counts
                                 // empty slots too.
-                                bool flag2 = (GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null);
-                                GoodsData data3 = GoodsManager.GetBaoShiDataByID(enumerator.Current.Value, flag2, this.mGoodsData.JewellistGoodsId, hitPoint, false);
-                                if (data3 != null)
+                                bool inBagOrWarehouse = (GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null);
+                                GoodsData gemData = GoodsManager.GetBaoShiDataByID(enumerator.Current.Value, inBagOrWarehouse, this.mGoodsData.JewellistGoodsId, hitPoint, false);
+                                if (gemData != null)
                                 {
-                                    GoodVO goodsvo = FlatBufferVO<GoodVO>.Instance.GetData(data3.GoodsID);
-                                    string goodsColor = GoodsManager.GetGoodsColor(data3.GoodsID);
-                                    BaoShiVO bvo = ConfigVO<BaoShiVO>.Instance.GetData(data3.GoodsID);
+                                    GoodVO goodsvo = FlatBufferVO<GoodVO>.Instance.GetData(gemData.GoodsID);
+                                    string goodsColor = GoodsManager.GetGoodsColor(gemData.GoodsID);
+                                    BaoShiVO bvo = ConfigVO<BaoShiVO>.Instance.GetData(gemData.GoodsID);
                                     if (bvo != null)
                                     {
-                                        string image = string.Format("/Game/UI/Icon/{0}", goodsvo.GetIconCodeNew(data3.OccId, data3.Sex).ToString());
-                                        if (!flag)
+                                        string image = string.Format("/Game/UI/Icon/{0}", goodsvo.GetIconCodeNew(gemData.OccId, gemData.Sex).ToString());
+                                        if (!titleAdded)
                                         {
-                                            PrefabWidget widget2 = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/YiYingShiTitleNameItem", false, false);
-                                            this.ScrollBoxAttribute.AddChild(widget2);
-                                            flag = true;
+                                            PrefabWidget titleItem = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/YiYingShiTitleNameItem", false, false);
+                                            this.ScrollBoxAttribute.AddChild(titleItem);
+                                            titleAdded = true;
                                         }
                                         string goodsName = goodsvo.Title_Language;
-                                        Dictionary<int, float> dictionary = null;
-                                        int gemStar = GemStarHotfixGameInterface.GetGemStar(data3);
+                                        Dictionary<int, float> starAttrs = null;
+                                        int gemStar = GemStarHotfixGameInterface.GetGemStar(gemData);
                                         if (gemStar > 0)
                                         {
                                             goodsName = string.Format("{0} {1}", goodsName, GemStarHotfixGameInterface.GetStarStr(gemStar));
                                         }
-                                        dictionary = GemStarHotfixGameInterface.GetListExtraProp(data3.GoodsID, gemStar);
-                                        this.AddBaoShiLine(goodsName, image, goodsColor, TableUtil.ParseAttribute(bvo.GetAdditionAttributeStr()), TableUtil.ParseAttribute(bvo.BaseProp), bvo.Type, goodsvo.GoodsQuality, bvo.AddProTextColor, dictionary);
+                                        starAttrs = GemStarHotfixGameInterface.GetListExtraProp(gemData.GoodsID, gemStar);
+                                        this.AddBaoShiLine(goodsName, image, goodsColor, TableUtil.ParseAttribute(bvo.GetAdditionAttributeStr()), TableUtil.ParseAttribute(bvo.BaseProp), bvo.Type, goodsvo.GoodsQuality, bvo.AddProTextColor, starAttrs);
                                     }
                                 }
                             }
@@ -2189,7 +2189,7 @@ namespace AldaRix.GameLogic
                 if (!UtilityFunctions.IsNullOrEmpty<int, long>(elementBaoShiInfo))
                 {
                     Dictionary<int, long>.Enumerator enumerator = elementBaoShiInfo.GetEnumerator();
-                    bool flag = false;
+                    bool titleAdded = false;
                     int hitPoint = 0;
                     while (enumerator.MoveNext())
                     {
@@ -2200,47 +2200,47 @@ namespace AldaRix.GameLogic
                             if (pair2.Value <= 99L)
                             {
                                 string gemCaoWeiBgName = GoodsManager.GetGemCaoWeiBgName((int) enumerator.Current.Value);
-                                if (!flag)
+                                if (!titleAdded)
                                 {
                                     PrefabWidget item = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/YiYingShiTitleNameItem", false, false);
                                     if (item != null)
                                     {
-                                        TMTextBlock widgetByName = item.GetWidgetByName("TMTextBlock_126") as TMTextBlock;
-                                        if (widgetByName != null)
+                                        TMTextBlock titleText = item.GetWidgetByName("TMTextBlock_126") as TMTextBlock;
+                                        if (titleText != null)
                                         {
-                                            widgetByName.text = Global.GetLang("ElementGemSys_TipsTitle");
+                                            titleText.text = Global.GetLang("ElementGemSys_TipsTitle");
                                         }
                                     }
                                     this.ScrollBoxAttribute.AddChild(item);
-                                    flag = true;
+                                    titleAdded = true;
                                 }
                                 this.AddBaoShiLine(Global.GetLang("STR_101842"), gemCaoWeiBgName, "", null, null, -1, -1, null, null);
                             }
                             else
                             {
-                                bool flag2 = (GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null);
-                                GoodsData data3 = GoodsManager.GetBaoShiDataByID(enumerator.Current.Value, flag2, this.mGoodsData.JewellistGoodsId, hitPoint, true);
-                                if (data3 != null)
+                                bool inBagOrWarehouse = (GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null);
+                                GoodsData gemData = GoodsManager.GetBaoShiDataByID(enumerator.Current.Value, inBagOrWarehouse, this.mGoodsData.JewellistGoodsId, hitPoint, true);
+                                if (gemData != null)
                                 {
-                                    GoodVO goodsvo = FlatBufferVO<GoodVO>.Instance.GetData(data3.GoodsID);
-                                    string goodsColor = GoodsManager.GetGoodsColor(data3.GoodsID);
-                                    BaoShiVO bvo = ConfigVO<BaoShiVO>.Instance.GetData(data3.GoodsID);
+                                    GoodVO goodsvo = FlatBufferVO<GoodVO>.Instance.GetData(gemData.GoodsID);
+                                    string goodsColor = GoodsManager.GetGoodsColor(gemData.GoodsID);
+                                    BaoShiVO bvo = ConfigVO<BaoShiVO>.Instance.GetData(gemData.GoodsID);
                                     if (bvo != null)
                                     {
-                                        string image = string.Format("/Game/UI/Icon/{0}", goodsvo.GetIconCodeNew(data3.OccId, data3.Sex).ToString());
-                                        if (!flag)
+                                        string image = string.Format("/Game/UI/Icon/{0}", goodsvo.GetIconCodeNew(gemData.OccId, gemData.Sex).ToString());
+                                        if (!titleAdded)
                                         {
                                             PrefabWidget item = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/YiYingShiTitleNameItem", false, false);
                                             if (item != null)
                                             {
-                                                TMTextBlock widgetByName = item.GetWidgetByName("TMTextBlock_126") as TMTextBlock;
-                                                if (widgetByName != null)
+                                                TMTextBlock titleText = item.GetWidgetByName("TMTextBlock_126") as TMTextBlock;
+                                                if (titleText != null)
                                                 {
-                                                    widgetByName.text = Global.GetLang("ElementGemSys_TipsTitle");
+                                                    titleText.text = Global.GetLang("ElementGemSys_TipsTitle");
                                                 }
                                             }
                                             this.ScrollBoxAttribute.AddChild(item);
-                                            flag = true;
+                                            titleAdded = true;
                                         }
                                         this.AddBaoShiLine(goodsvo.Title_Language, image, goodsColor, TableUtil.ParseAttribute(bvo.GetAdditionAttributeStr()), TableUtil.ParseAttribute(bvo.BaseProp), bvo.Type, goodsvo.GoodsQuality, bvo.AddProTextColor, null);
                                     }
@@ -2309,13 +2309,13 @@ namespace AldaRix.GameLogic
         {
             PrefabWidget item = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/XianQianItem", false, false);
             this.ScrollBoxAttribute.AddChild(item);
-            int num = 0;
+            int colorIndex = 0;
             TMImage baoshi_image = item.GetWidgetByName("BaoShiImage") as TMImage;
             TextBlock baoshi_name = item.GetWidgetByName("BaoShiName") as TextBlock;
-            TMImage widgetByName = item.GetWidgetByName("TMImage_235") as TMImage;
+            TMImage qualityBgImage = item.GetWidgetByName("TMImage_235") as TMImage;
             TMImage baoshittpye_image = item.GetWidgetByName("WeiYi_YingShi") as TMImage;
             TMGridCanvasPanel grid = item.GetWidgetByName("TMGridCanvasPanel_37") as TMGridCanvasPanel;
-            widgetByName.SetVisibility(false, false, false);
+            qualityBgImage.SetVisibility(false, false, false);
             baoshi_name.text = sBaoShiName;
             if (!string.IsNullOrEmpty(color))
             {
@@ -2333,49 +2333,49 @@ namespace AldaRix.GameLogic
                     int key = jewelAttributeList[i].Key;
                     RoleTipVO rtvo = ConfigVO<RoleTipVO>.Instance.GetData(key);
                     string showValue = RoleTipVO.GetShowValue(key, jewelAttributeList[i].Value, 1, 2, false);
-                    PrefabWidget widget2 = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/XianQianItem_2", false, false);
-                    TMTextBlock block2 = widget2.GetWidgetByName("TMTextBlock_170") as TMTextBlock;
-                    float result = 0f;
-                    if ((dictStarAttribute != null) && dictStarAttribute.TryGetValue(key, out result))
+                    PrefabWidget attrItem = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/XianQianItem_2", false, false);
+                    TMTextBlock attrText = attrItem.GetWidgetByName("TMTextBlock_170") as TMTextBlock;
+                    float starValue = 0f;
+                    if ((dictStarAttribute != null) && dictStarAttribute.TryGetValue(key, out starValue))
                     {
-                        block2.text = string.Format("{0} +{1} (+{2})", rtvo.Name, showValue, RoleTipVO.GetShowValue(key, result, 1, 2, false));
+                        attrText.text = string.Format("{0} +{1} (+{2})", rtvo.Name, showValue, RoleTipVO.GetShowValue(key, starValue, 1, 2, false));
                     }
                     else
                     {
-                        block2.text = rtvo.Name + " +" + showValue;
+                        attrText.text = rtvo.Name + " +" + showValue;
                     }
-                    if ((vFontColor != null) && (vFontColor.Count > num))
+                    if ((vFontColor != null) && (vFontColor.Count > colorIndex))
                     {
-                        block2.SetColor(vFontColor[num]);
+                        attrText.SetColor(vFontColor[colorIndex]);
                     }
-                    grid.AddChildToReposition(widget2, true);
-                    num++;
+                    grid.AddChildToReposition(attrItem, true);
+                    colorIndex++;
                 }
             }
             if ((jewelAttributeListAdd != null) && (jewelAttributeListAdd.Count > 0))
             {
                 for (int j = 0; j < jewelAttributeListAdd.Count; j++)
                 {
-                    int num5 = jewelAttributeListAdd[j].Key;
-                    RoleTipVO rtvo2 = ConfigVO<RoleTipVO>.Instance.GetData(num5);
-                    string str5 = RoleTipVO.GetShowValue(num5, jewelAttributeListAdd[j].Value, 1, 2, false);
-                    PrefabWidget widget3 = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/XianQianItem_2", false, false);
-                    TMTextBlock block3 = widget3.GetWidgetByName("TMTextBlock_170") as TMTextBlock;
-                    float num6 = 0f;
-                    if ((dictStarAttribute != null) && dictStarAttribute.TryGetValue(num5, out num6))
+                    int key = jewelAttributeListAdd[j].Key;
+                    RoleTipVO rtvo = ConfigVO<RoleTipVO>.Instance.GetData(key);
+                    string showValue = RoleTipVO.GetShowValue(key, jewelAttributeListAdd[j].Value, 1, 2, false);
+                    PrefabWidget attrItem = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/XianQianItem_2", false, false);
+                    TMTextBlock attrText = attrItem.GetWidgetByName("TMTextBlock_170") as TMTextBlock;
+                    float starValue = 0f;
+                    if ((dictStarAttribute != null) && dictStarAttribute.TryGetValue(key, out starValue))
                     {
-                        block3.text = string.Format("{0} +{1} (+{2})", rtvo2.Name, str5, RoleTipVO.GetShowValue(num5, num6, 1, 2, false));
+                        attrText.text = string.Format("{0} +{1} (+{2})", rtvo.Name, showValue, RoleTipVO.GetShowValue(key, starValue, 1, 2, false));
                     }
                     else
                     {
-                        block3.text = rtvo2.Name + " +" + str5;
+                        attrText.text = rtvo.Name + " +" + showValue;
                     }
-                    if ((vFontColor != null) && (vFontColor.Count > num))
+                    if ((vFontColor != null) && (vFontColor.Count > colorIndex))
                     {
-                        block3.SetColor(vFontColor[num]);
+                        attrText.SetColor(vFontColor[colorIndex]);
                     }
-                    grid.AddChildToReposition(widget3, true);
-                    num++;
+                    grid.AddChildToReposition(attrItem, true);
+                    colorIndex++;
                 }
             }
             string image = null;
@@ -2398,12 +2398,12 @@ namespace AldaRix.GameLogic
             }
             if (string.IsNullOrEmpty(path))
             {
-                widgetByName.SetVisibility(false, false, false);
+                qualityBgImage.SetVisibility(false, false, false);
             }
             else
             {
-                widgetByName.SetVisibility(true, false, false);
-                widgetByName.SetSprite(path, true, false, 1f);
+                qualityBgImage.SetVisibility(true, false, false);
+                qualityBgImage.SetSprite(path, true, false, 1f);
             }
         }
 
@@ -2468,15 +2468,15 @@ namespace AldaRix.GameLogic
         {
             PrefabWidget item = PELLAREX.PrefabWidget.LoadUI("/Game/UI/BagUI/EquipTipsItems/TaoZhuanInfoLine", false, false);
             box.AddChild(item);
-            RichTextBlock widgetByName = item.GetWidgetByName("RichTextBlockLine") as RichTextBlock;
+            RichTextBlock lineText = item.GetWidgetByName("RichTextBlockLine") as RichTextBlock;
             if (Type == 0)
             {
-                string str = IsActivity ? "EquipSuitAttrActivity" : "EquipSuitNoActivity";
-                widgetByName.text = string.Format(Left, str);
+                string styleName = IsActivity ? "EquipSuitAttrActivity" : "EquipSuitNoActivity";
+                lineText.text = string.Format(Left, styleName);
             }
             else
             {
-                widgetByName.text = (IsActivity ? "<EquipSuitActivity>" : "<EquipSuitNoActivity>") + Left + "</>";
+                lineText.text = (IsActivity ? "<EquipSuitActivity>" : "<EquipSuitNoActivity>") + Left + "</>";
             }
         }
 
