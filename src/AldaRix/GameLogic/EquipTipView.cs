@@ -2517,7 +2517,7 @@ namespace AldaRix.GameLogic
             Debug.LogWarning("SetMenus : " + this.mGoodsOwnerTypes, false);
             if (goodsData != null)
             {
-                int num;
+                int categoriy;
                 // The first and last children of the button list are kept. All others are
                 // collapsed first and re-shown only by the rules below.
                 for (int i = 0; i < this.ButtonList.GetChildCount(); i++)
@@ -2555,12 +2555,12 @@ namespace AldaRix.GameLogic
                         this.TextBlock_JianDingLevel.SetVisibility(false, false, false);
                         this.TextBlock_JianDing.SetVisibility(false, false, false);
                     }
-                    num = goodVO.Categoriy;
+                    categoriy = goodVO.Categoriy;
                     if (this.ChaiFen != null)
                     {
                         // Splitting needs a melting level of at least ten times the suit id (suit
                         // 3 needs 30), an item not worn and a category other than 9 or 500.
-                        this.ChaiFen.SetVisibility(((goodsData.RongLianLevel >= (goodVO.NewSuitID * 10)) && (goodsData.Using != 1)) && ((num != 9) && (num != 500)), false, true);
+                        this.ChaiFen.SetVisibility(((goodsData.RongLianLevel >= (goodVO.NewSuitID * 10)) && (goodsData.Using != 1)) && ((categoriy != 9) && (categoriy != 500)), false, true);
                     }
                     if (this.zhanshi != null)
                     {
@@ -2621,10 +2621,10 @@ namespace AldaRix.GameLogic
                             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);
                             if (data != null)
                             {
-                                GoodsData data2 = BagUtil.FindUsingEuip(data.Categoriy, hitPoint);
-                                if (data2 != null)
+                                GoodsData wornData = BagUtil.FindUsingEuip(data.Categoriy, hitPoint);
+                                if (wornData != null)
                                 {
-                                    Global.ShowUI(UIViewID.Advance, false, null, new object[] { 1, data2 });
+                                    Global.ShowUI(UIViewID.Advance, false, null, new object[] { 1, wornData });
                                 }
                             }
                         });
@@ -2648,10 +2648,10 @@ namespace AldaRix.GameLogic
                                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);
                                 if (data != null)
                                 {
-                                    GoodsData data2 = BagUtil.FindUsingEuip(data.Categoriy, bagIndex);
-                                    if (data2 != null)
+                                    GoodsData wornData = BagUtil.FindUsingEuip(data.Categoriy, bagIndex);
+                                    if (wornData != null)
                                     {
-                                        Global.ShowUI(UIViewID.Advance, false, null, new object[] { 1, data2 });
+                                        Global.ShowUI(UIViewID.Advance, false, null, new object[] { 1, wornData });
                                     }
                                 }
                             }
@@ -2659,9 +2659,9 @@ namespace AldaRix.GameLogic
                     }
                     if (this.mGradeUp_Btn != null)
                     {
-                        bool flag = AdvanceModule.GetEquipGradeUpBtnVisibility(goodVO, goodsData);
-                        this.mGradeUp_Btn.SetVisibility(flag, false, true);
-                        this.mGradeUp_CanvasPanel.SetVisibility(flag, false, false);
+                        bool showGradeUp = AdvanceModule.GetEquipGradeUpBtnVisibility(goodVO, goodsData);
+                        this.mGradeUp_Btn.SetVisibility(showGradeUp, false, true);
+                        this.mGradeUp_CanvasPanel.SetVisibility(showGradeUp, false, false);
                         this.mGradeUp_Btn.OnClick = new Action(() => {
                             this.CloseWindow();
                             UIViewManager.Instance.CloseWindow(UIViewID.EquipTipContrast);
@@ -2675,13 +2675,13 @@ namespace AldaRix.GameLogic
                             else
                             {
                                 int hitPoint = BagUtil.FindOtherEquipIndex(goodsData);
-                                GoodsData data2 = BagUtil.FindUsingEuip(goodVO.Categoriy, hitPoint);
-                                if (data2 != null)
+                                GoodsData wornData = BagUtil.FindUsingEuip(goodVO.Categoriy, hitPoint);
+                                if (wornData != null)
                                 {
-                                    GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(data2.GoodsID);
-                                    if (((data2 != null) && (data != null)) && (data.JinJieType == 1))
+                                    GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(wornData.GoodsID);
+                                    if (((wornData != null) && (data != null)) && (data.JinJieType == 1))
                                     {
-                                        Global.ShowUI(UIViewID.EquipGradeUp, false, null, new object[] { data2, 1 });
+                                        Global.ShowUI(UIViewID.EquipGradeUp, false, null, new object[] { wornData, 1 });
                                     }
                                     else
                                     {
@@ -2771,7 +2771,7 @@ namespace AldaRix.GameLogic
                     {
                         PELLAREX.TMButton button = this.mUseBtn;
                         bool visibility = false;
-                        switch (num)
+                        switch (categoriy)
                         {
                             case 9:
                             case 10:
@@ -2831,9 +2831,9 @@ namespace AldaRix.GameLogic
                 }
                 if (this.mGoodsOwnerTypes == GoodsOwnerTypes.Wardrobe)
                 {
-                    bool flag2 = WardrobeModule.IsUsingInCurrentLevel(goodsData);
+                    bool usingInCurrentLevel = WardrobeModule.IsUsingInCurrentLevel(goodsData);
                     this.CanvasPanelButton.Visibility = PELLAREX.UIVisibility.Visible;
-                    if (flag2)
+                    if (usingInCurrentLevel)
                     {
                         this.mWardrobeBtn.Visibility = PELLAREX.UIVisibility.Collapsed;
                         this.mXieXiaBtn.Visibility = PELLAREX.UIVisibility.Visible;
@@ -2870,7 +2870,7 @@ namespace AldaRix.GameLogic
                         {
                             this.mRefineButton.Visibility = PELLAREX.UIVisibility.Collapsed;
                         }
-                        if (!flag2)
+                        if (!usingInCurrentLevel)
                         {
                             this.mRefineButton.Visibility = PELLAREX.UIVisibility.Collapsed;
                         }
@@ -2884,7 +2884,7 @@ namespace AldaRix.GameLogic
                     this.TMButton_ShouCang.OnClick = new Action(() => {
                         GoodVO goodsvo = FlatBufferVO<GoodVO>.Instance.GetData(this.mGoodsData.GoodsID);
                         WardrobeVO wardrobeVO = WardrobeModule.GetVObyLevel(WardrobeModule.CurrLevel);
-                        bool flag = false;
+                        bool storeRefused = false;
                         Dictionary<int, long> baoShiInfo = GoodsManager.GetBaoShiInfo(this.mGoodsData);
                         if (baoShiInfo != null)
                         {
@@ -2894,11 +2894,11 @@ namespace AldaRix.GameLogic
                                 // a key or value above 10.
                                 if ((pair.Key > 10) || (pair.Value > 10L))
                                 {
-                                    flag = true;
+                                    storeRefused = true;
                                 }
                             }
                         }
-                        if (flag)
+                        if (storeRefused)
                         {
                             Action<MessageBoxView> tempaction = delegate (MessageBoxView box) {
                                 box.CloseWindow();
@@ -2936,11 +2936,11 @@ namespace AldaRix.GameLogic
                         UIViewManager.Instance.CloseWindow(UIViewID.EquipTip);
                     });
                 }
-                NormalBagView view2 = UIViewManager.Instance.GetView(UIViewID.Bag) as NormalBagView;
-                bool flag3 = false;
-                flag3 = (view2 != null) && view2.IsOpend;
+                NormalBagView bagView = UIViewManager.Instance.GetView(UIViewID.Bag) as NormalBagView;
+                bool bagViewOpen = false;
+                bagViewOpen = (bagView != null) && bagView.IsOpend;
                 EquipSuitConfigVO basicSuitVO = GoodsManager.GetBasicSuitVO(this.mGoodsData, Global.Data.roleData.Occupation);
-                if (((basicSuitVO != null) && !GoodsManager.IsArchangelEquipments(goodVO)) && flag3)
+                if (((basicSuitVO != null) && !GoodsManager.IsArchangelEquipments(goodVO)) && bagViewOpen)
                 {
                     this.mCuiLianBtn.SetVisibility(true, false, true);
                     this.mCuiLianBtn.OnClick = new Action(() => {
@@ -2956,7 +2956,7 @@ namespace AldaRix.GameLogic
                 this.mExtend.InitMenu(this.mMainWindow, this.mGoodsData);
                 this.HideBtns();
                 TMButton btn = null;
-                int num2 = 0;
+                int visibleCount = 0;
                 (this.mMainWindow.GetWidgetByName("CanvasPanel_Btn") as CanvasPanel).Visibility = PELLAREX.UIVisibility.Hidden;
                 // Visible buttons are counted. One button turns "more" into that button; two or
                 // more make "more" open the menu; none hides it.
@@ -2965,19 +2965,19 @@ namespace AldaRix.GameLogic
                     if ((this.ButtonList.GetChildAt(j).Visibility != PELLAREX.UIVisibility.Hidden) && (this.ButtonList.GetChildAt(j).Visibility != PELLAREX.UIVisibility.Collapsed))
                     {
                         btn = this.ButtonList.GetChildAt(j) as TMButton;
-                        num2++;
+                        visibleCount++;
                     }
                 }
                 if (this.ViewID == 0x578)
                 {
                     this.mXieXiaBtn.Visibility = PELLAREX.UIVisibility.Hidden;
                 }
-                if ((num2 == 0) || (this.ViewID == 0x578))
+                if ((visibleCount == 0) || (this.ViewID == 0x578))
                 {
                     this.mButton_More.Visibility = PELLAREX.UIVisibility.Hidden;
                     this.CanvasPanelButton.slotPosition = new ZalbeRia.Vector2(0f, 15f);
                 }
-                else if (num2 == 1)
+                else if (visibleCount == 1)
                 {
                     this.mButton_More.Visibility = PELLAREX.UIVisibility.Visible;
                     this.TMImage_167More.Visibility = PELLAREX.UIVisibility.Collapsed;
@@ -3163,8 +3163,8 @@ namespace AldaRix.GameLogic
                 if (GoodsManager.IsEquip(_goodsData.GoodsID) && !GoodsManager.IsArchangelEquipments(_goodsData.GoodsID))
                 {
                     double equipZhanLiCompareState = GoodsManager.GetEquipZhanLiCompareState(_goodsData, true);
-                    bool flag2 = WardrobeModule.IsCombatForceHigher(_goodsData, false);
-                    if ((equipZhanLiCompareState <= 0.0) && !flag2)
+                    bool higherInWardrobe = WardrobeModule.IsCombatForceHigher(_goodsData, false);
+                    if ((equipZhanLiCompareState <= 0.0) && !higherInWardrobe)
                     {
                         int hitPoint = BagUtil.FindEquipBagIndex(_goodsData.Id);
                         GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(_goodsData.GoodsID);
@@ -3174,8 +3174,8 @@ namespace AldaRix.GameLogic
                             {
                                 return false;
                             }
-                            GoodsData data3 = BagUtil.FindUsingEuip(data.Categoriy, hitPoint);
-                            if ((data3 != null) && AdvanceModule.IsShowRefineIcon(data3, _goodsData))
+                            GoodsData wornData = BagUtil.FindUsingEuip(data.Categoriy, hitPoint);
+                            if ((wornData != null) && AdvanceModule.IsShowRefineIcon(wornData, _goodsData))
                             {
                                 return true;
                             }
@@ -3268,27 +3268,27 @@ namespace AldaRix.GameLogic
 
         public bool UnWearArchangel_Evt(long vGoodsDbId, int vGoodsId)
         {
-            bool flag = GoodsManager.IsArchangelEquipments(vGoodsId);
-            if (flag)
+            bool isArchangel = GoodsManager.IsArchangelEquipments(vGoodsId);
+            if (isArchangel)
             {
                 ArchangelHotfixGameInterface.UnWearArchangel_Evt(vGoodsDbId);
             }
-            return flag;
+            return isArchangel;
         }
 
         public void ShowArchangelTitle(RoleData roleData, GoodsData vGoodsData)
         {
             // The matching archangel hand is 1 for the main weapon, 2 for the off-hand and 0 for
             // any other position.
-            int num = 0;
+            int archangelHand = 0;
             EquipGridIndex equipPosition = GoodsManager.GetEquipPosition(roleData, vGoodsData);
             if (equipPosition == EquipGridIndex.WuQi)
             {
-                num = 1;
+                archangelHand = 1;
             }
             else if (equipPosition == EquipGridIndex.FuWuQi)
             {
-                num = 2;
+                archangelHand = 2;
             }
             this.m_ArchangelWeapon.Clear();
             Dictionary<long, GoodsData> usingGoodsDataList = GoodsManager.GetUsingGoodsDataList();
@@ -3299,10 +3299,10 @@ namespace AldaRix.GameLogic
                     GoodsData data = pair.Value;
                     if (data != null)
                     {
-                        GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
-                        if ((data2 != null) && (data2.Categoriy == 0x5b))
+                        GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
+                        if ((goodVO != null) && (goodVO.Categoriy == 0x5b))
                         {
-                            if (data.BagIndex == num)
+                            if (data.BagIndex == archangelHand)
                             {
                                 this.m_ArchangelWeapon.Add(data);
                             }
@@ -3323,13 +3323,13 @@ namespace AldaRix.GameLogic
                 return true;
             }
             Dictionary<long, GoodsData> usingGoodsDataList = GoodsManager.GetUsingGoodsDataList();
-            int num = 0;
+            int suitAttribute = 0;
             AngelDevelopVO voByWeaponID = AngelDevelopVO.GetVoByWeaponID(vGoodVo.ID);
             if (voByWeaponID != null)
             {
-                num = voByWeaponID.SuitAttribute;
+                suitAttribute = voByWeaponID.SuitAttribute;
             }
-            int num2 = 0;
+            int sameSuitWornCount = 0;
             if (!UtilityFunctions.IsNullOrEmpty<long, GoodsData>(usingGoodsDataList))
             {
                 foreach (KeyValuePair<long, GoodsData> pair in usingGoodsDataList)
@@ -3337,20 +3337,20 @@ namespace AldaRix.GameLogic
                     GoodsData data = pair.Value;
                     if ((data != null) && (data.Using > 0))
                     {
-                        AngelDevelopVO voByWeaponID2 = AngelDevelopVO.GetVoByWeaponID(data.GoodsID);
-                        if ((voByWeaponID2 != null) && (voByWeaponID2.SuitAttribute != num))
+                        AngelDevelopVO wornAngelVO = AngelDevelopVO.GetVoByWeaponID(data.GoodsID);
+                        if ((wornAngelVO != null) && (wornAngelVO.SuitAttribute != suitAttribute))
                         {
                             continue;
                         }
-                        GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
-                        if ((data2 != null) && (data2.Categoriy == 0x5b))
+                        GoodVO wornGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
+                        if ((wornGoodVO != null) && (wornGoodVO.Categoriy == 0x5b))
                         {
-                            num2++;
+                            sameSuitWornCount++;
                         }
                     }
                 }
             }
-            return (num2 < 2);
+            return (sameSuitWornCount < 2);
         }
 
         public void SetArchangelReplaceBtn(GoodVO vGoodVo)
@@ -3395,17 +3395,17 @@ namespace AldaRix.GameLogic
 
         public void ShowSuitInfo()
         {
-            ZalbeRia.Vector2 vector = this.mShowSuitBtn.GetWidgetScreenPostion(ZalbeRia.Vector2.zero);
+            ZalbeRia.Vector2 tipPosition = this.mShowSuitBtn.GetWidgetScreenPostion(ZalbeRia.Vector2.zero);
             if (this.ViewID == 0x4b0)
             {
-                vector.x += 141f;
+                tipPosition.x += 141f;
             }
             else
             {
-                vector.x += 246f;
+                tipPosition.x += 246f;
             }
             this.mSuitPrefab.SetVisibility(false, false, false);
-            UIViewManager.Instance.OpenWindow(UIViewID.EquipTipSuit, true, new object[] { this.mGoodsData, vector });
+            UIViewManager.Instance.OpenWindow(UIViewID.EquipTipSuit, true, new object[] { this.mGoodsData, tipPosition });
         }
 
         /// <summary>
@@ -3425,13 +3425,13 @@ namespace AldaRix.GameLogic
             {
                 foreach (KeyValuePair<long, GoodsData> pair in usingGoodsDataList)
                 {
-                    GoodsData data2 = pair.Value;
-                    if ((data2 != null) && GoodsManager.IsArchangelEquipments(data2.GoodsID))
+                    GoodsData wornData = pair.Value;
+                    if ((wornData != null) && GoodsManager.IsArchangelEquipments(wornData.GoodsID))
                     {
-                        AngelDevelopVO vo2 = ConfigVO<AngelDevelopVO>.Instance.GetData(data2.GoodsID);
-                        if (((vo2 != null) && (vo2.SuitAttribute == voByWeaponID.SuitAttribute)) && (voByWeaponID.UnlockSlot == vo2.UnlockSlot))
+                        AngelDevelopVO wornAngelVO = ConfigVO<AngelDevelopVO>.Instance.GetData(wornData.GoodsID);
+                        if (((wornAngelVO != null) && (wornAngelVO.SuitAttribute == voByWeaponID.SuitAttribute)) && (voByWeaponID.UnlockSlot == wornAngelVO.UnlockSlot))
                         {
-                            data = data2;
+                            data = wornData;
                             break;
                         }
                     }
