@@ -1524,11 +1524,11 @@ namespace AldaRix.GameLogic
                                 else if ((types == GoodsOwnerTypes.SelfBag) || ((GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null)))
                                 {
                                     GoodsManager.GetUsingGoodsDataList();
-                                    foreach (KeyValuePair<long, GoodsData> pair2 in GameInstance.LocalData.RoleUsingGoodsDataList)
+                                    foreach (KeyValuePair<long, GoodsData> usingEntry in GameInstance.LocalData.RoleUsingGoodsDataList)
                                     {
-                                        if ((GoodsManager.IsEquip(pair2.Value.GoodsID) || GoodsManager.IsArchangelEquipments(data)) && (pair2.Value.Using > 0))
+                                        if ((GoodsManager.IsEquip(usingEntry.Value.GoodsID) || GoodsManager.IsArchangelEquipments(data)) && (usingEntry.Value.Using > 0))
                                         {
-                                            usingList.Add(pair2.Value);
+                                            usingList.Add(usingEntry.Value);
                                         }
                                     }
                                 }
