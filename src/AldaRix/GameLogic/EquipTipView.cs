@@ -747,8 +747,7 @@ namespace AldaRix.GameLogic
             }
             string goodsColor = GoodsManager.GetGoodsColor(this.mGoodsData.GoodsID);
             this.title.SetColor(goodsColor);
-            string str4 = data.UnedrText_Language;
-            this.TextStory.text = str4;
+            this.TextStory.text = data.UnedrText_Language;
             int zhuiJiaLevel = 0;
             // Another role's upgrade level is read from the item itself. Your own is read by equip
             // position, so a bag item shows the level of the slot it would go into.
@@ -1829,11 +1828,10 @@ namespace AldaRix.GameLogic
                                         KeyValuePair<int, long> pair = enumerator.Current;
                                         if (pair.Value > 0L)
                                         {
-                                            KeyValuePair<int, long> pair2 = enumerator.Current;
                                             // Gem slot values of 99 or less mark empty slots;
                                             // larger values are gem ids. The slot counter slotIndex
                                             // advances for every slot, empty ones included.
-                                            if (pair2.Value > 99L)
+                                            if (enumerator.Current.Value > 99L)
                                             {
                                                 bool inBagOrWarehouse = (GoodsManager.GetGoodsDataByDbID(this.mGoodsData.Id, 0) != null) || (BagCangKuManager.GetGoodsDataInCangKuByDBID(this.mGoodsData.Id) != null);
                                                 GoodsData gemData = GoodsManager.GetBaoShiDataByID(enumerator.Current.Value, inBagOrWarehouse, this.mGoodsData.JewellistGoodsId, slotIndex, false);
@@ -2124,8 +2122,7 @@ namespace AldaRix.GameLogic
                         KeyValuePair<int, long> pair = enumerator.Current;
                         if (pair.Value > 0L)
                         {
-                            KeyValuePair<int, long> pair2 = enumerator.Current;
-                            if (pair2.Value <= 99L)
+                            if (enumerator.Current.Value <= 99L)
                             {
                                 string gemCaoWeiBgName = GoodsManager.GetGemCaoWeiBgName((int) enumerator.Current.Value);
                                 if (!titleAdded)
@@ -2196,8 +2193,7 @@ namespace AldaRix.GameLogic
                         KeyValuePair<int, long> pair = enumerator.Current;
                         if (pair.Value > 0L)
                         {
-                            KeyValuePair<int, long> pair2 = enumerator.Current;
-                            if (pair2.Value <= 99L)
+                            if (enumerator.Current.Value <= 99L)
                             {
                                 string gemCaoWeiBgName = GoodsManager.GetGemCaoWeiBgName((int) enumerator.Current.Value);
                                 if (!titleAdded)
