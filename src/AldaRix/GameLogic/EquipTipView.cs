@@ -505,9 +505,9 @@ namespace AldaRix.GameLogic
             }
             bool showPreview = false;
             // The 3D preview only appears when no comparison tip was opened, this view is not
-            // ViewID 0x578, the item has a tips model, and the caller is the auction or trade
+            // EquipTipContrast, the item has a tips model, and the caller is the auction or trade
             // bank. This overload also needs TipPreviewItem.ShowTipPreviewItem to be set.
-            if ((data.TipsModel > 0) && !contrastOpened && (this.ViewID != 0x578) && TipPreviewItem.ShowTipPreviewItem)
+            if ((data.TipsModel > 0) && !contrastOpened && (this.ViewID != (int) UIViewID.EquipTipContrast) && TipPreviewItem.ShowTipPreviewItem)
             {
                 showPreview = (types == GoodsOwnerTypes.PaiMaiHang) || (types == GoodsOwnerTypes.TradeBankCompareGood) || (uiViewId == UIViewID.TradeBankMainUI);
             }
@@ -638,7 +638,7 @@ namespace AldaRix.GameLogic
                 this.mMainWindow.transformPosition = new ZalbeRia.Vector2(230f, 0f);
             }
             bool showPreview = false;
-            if ((data.TipsModel > 0) && !contrastOpened && (this.ViewID != 0x578))
+            if ((data.TipsModel > 0) && !contrastOpened && (this.ViewID != (int) UIViewID.EquipTipContrast))
             {
                 showPreview = (types == GoodsOwnerTypes.PaiMaiHang) || (types == GoodsOwnerTypes.TradeBankCompareGood) || (uiViewId == UIViewID.TradeBankMainUI);
             }
@@ -2601,9 +2601,9 @@ namespace AldaRix.GameLogic
                         bool visibility = false;
                         this.zhaichu.SetVisibility((((goodVO.Categoriy >= 0) && ((goodVO.Categoriy <= 0x20) || EquipManager.IsMountEquip(goodsData))) && ((goodVO.Categoriy != 9) && (goodVO.Categoriy != 10))) && visibility, false, true);
                     }
-                    // In view 0x578 the refine action opens the worn counterpart. In view 0x4b0 it
+                    // In EquipTipContrast the refine action opens the worn counterpart. In EquipTip it
                     // opens the item itself when worn, else its worn counterpart.
-                    if ((this.mRefineButton != null) && (this.ViewID == 0x578))
+                    if ((this.mRefineButton != null) && (this.ViewID == (int) UIViewID.EquipTipContrast))
                     {
                         if (!SystemOpen.IsGongNengOpend(SystemOpenID.EquipJinJie, false, false, false) || GoodsManager.IsNeedJianDing(goodsData, false, false))
                         {
@@ -2625,7 +2625,7 @@ namespace AldaRix.GameLogic
                             }
                         });
                     }
-                    else if ((this.mRefineButton != null) && (this.ViewID == 0x4b0))
+                    else if ((this.mRefineButton != null) && (this.ViewID == (int) UIViewID.EquipTip))
                     {
                         if (((goodsData.Using > 0) && ((goodVO.JinJieType == 2) || (goodVO.JinJieType == 1))) && SystemOpen.IsGongNengOpend(SystemOpenID.EquipJinJie, false, false, false))
                         {
@@ -2964,11 +2964,11 @@ namespace AldaRix.GameLogic
                         visibleCount++;
                     }
                 }
-                if (this.ViewID == 0x578)
+                if (this.ViewID == (int) UIViewID.EquipTipContrast)
                 {
                     this.mXieXiaBtn.Visibility = PELLAREX.UIVisibility.Hidden;
                 }
-                if ((visibleCount == 0) || (this.ViewID == 0x578))
+                if ((visibleCount == 0) || (this.ViewID == (int) UIViewID.EquipTipContrast))
                 {
                     this.mButton_More.Visibility = PELLAREX.UIVisibility.Hidden;
                     this.CanvasPanelButton.slotPosition = new ZalbeRia.Vector2(0f, 15f);
@@ -3296,7 +3296,7 @@ namespace AldaRix.GameLogic
                     if (data != null)
                     {
                         GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
-                        if ((goodVO != null) && (goodVO.Categoriy == 0x5b))
+                        if ((goodVO != null) && (goodVO.Categoriy == (int) ItemCategories.Archangel))
                         {
                             if (data.BagIndex == archangelHand)
                             {
@@ -3310,7 +3310,7 @@ namespace AldaRix.GameLogic
 
         /// <summary>
         /// Non-archangel gear always passes. Archangel gear passes while fewer than two worn
-        /// category 0x5b items share its suit attribute.
+        /// ItemCategories.Archangel items share its suit attribute.
         /// </summary>
         public bool ShowArchangelUseBtn(GoodVO vGoodVo)
         {
@@ -3339,7 +3339,7 @@ namespace AldaRix.GameLogic
                             continue;
                         }
                         GoodVO wornGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
-                        if ((wornGoodVO != null) && (wornGoodVO.Categoriy == 0x5b))
+                        if ((wornGoodVO != null) && (wornGoodVO.Categoriy == (int) ItemCategories.Archangel))
                         {
                             sameSuitWornCount++;
                         }
@@ -3392,7 +3392,7 @@ namespace AldaRix.GameLogic
         public void ShowSuitInfo()
         {
             ZalbeRia.Vector2 tipPosition = this.mShowSuitBtn.GetWidgetScreenPostion(ZalbeRia.Vector2.zero);
-            if (this.ViewID == 0x4b0)
+            if (this.ViewID == (int) UIViewID.EquipTip)
             {
                 tipPosition.x += 141f;
             }
