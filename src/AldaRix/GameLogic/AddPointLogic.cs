@@ -515,11 +515,11 @@ namespace AldaRix.GameLogic {
             int nRemainPoint = CalcPoint();
             if (Global.Data.roleData.AutoAssignPropertyPoint != 0)
             {
-                string str1;
-                string str2;
-                string str3;
-                string str4;
-                EncodingRecommendPointString(nRemainPoint, out str1, out str2, out str3, out str4, true);
+                string strength;
+                string intelligence;
+                string dexterity;
+                string constitution;
+                EncodingRecommendPointString(nRemainPoint, out strength, out intelligence, out dexterity, out constitution, true);
                 mSendAutoAddTimer = Time.milliseconds + 500;
             }
         }

@@ -25,46 +25,46 @@ namespace AldaRix.GameLogic
 				HandDir = new Dictionary<int, Dictionary<string, string[]>>();
 				foreach (KeyValuePair<int, WeaponAdornVO> current in ConfigVO<WeaponAdornVO>.Instance.GetData())
 				{
-					int num = current.Value.OccupationId;
-					Dictionary<string, string[]> dictionary;
-					if (!HandDir.TryGetValue(num, out dictionary))
+					int occId = current.Value.OccupationId;
+					Dictionary<string, string[]> coexistByType;
+					if (!HandDir.TryGetValue(occId, out coexistByType))
 					{
-						dictionary = new Dictionary<string, string[]>();
-						HandDir[num] = dictionary;
+						coexistByType = new Dictionary<string, string[]>();
+						HandDir[occId] = coexistByType;
 					}
 					string type = current.Value.Type;
 					string coexistType = current.Value.CoexistType;
 					// Each '|'-separated entry is one "hand,action" pair that may be held
 					// alongside this Type. A later config row with the same occupation and Type
 					// overwrites the earlier one.
-					string[] array = coexistType.Split(new char[] {
+					string[] coexistEntries = coexistType.Split(new char[] {
 								'|'
 						});
-					dictionary[type] = array;
+					coexistByType[type] = coexistEntries;
 				}
 			}
 			// Key format is "handType,actionType", matching the entries of the CoexistType lists.
 			// For example, handType 1 and actionType 0 give "1,0".
-			string text = handType.ToString() + "," + actionType.ToString();
+			string heldKey = handType.ToString() + "," + actionType.ToString();
 			if (goodData != null)
 			{
 				GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodData.GoodsID);
-				string text2 = data.HandType.ToString() + "," + data.ActionType.ToString();
+				string itemKey = data.HandType.ToString() + "," + data.ActionType.ToString();
 				for (int i = 0; i < data.ListToOccupationIds.Count; i++)
 				{
-					int num2 = data.ListToOccupationIds[i];
+					int itemOccId = data.ListToOccupationIds[i];
 					// An occupation id of -1 stands for the local player's own occupation, so the
 					// lookup uses the current role's table.
-					if (num2 == -1)
+					if (itemOccId == -1)
 					{
-						num2 = Global.Data.roleData.OccupationID;
+						itemOccId = Global.Data.roleData.OccupationID;
 					}
-					string[] array2;
-					if (HandDir.ContainsKey(num2) && HandDir[num2].TryGetValue(text, out array2))
+					string[] coexistKeys;
+					if (HandDir.ContainsKey(itemOccId) && HandDir[itemOccId].TryGetValue(heldKey, out coexistKeys))
 					{
-						for (int j = 0; j < array2.Length; j++)
+						for (int j = 0; j < coexistKeys.Length; j++)
 						{
-							if (array2[j] == text2)
+							if (coexistKeys[j] == itemKey)
 							{
 								return true;
 							}

@@ -18,16 +18,16 @@ namespace AldaRix.GameLogic
         /// </summary>
         public int[] FixedTriggerCondition(bool isOther = false)
         {
-            long num = Global.Data.roleData.RoleID;
+            long roleId = Global.Data.roleData.RoleID;
             if (isOther && (GameInstance.LocalData.OtherRoleData != null))
             {
-                num = GameInstance.LocalData.OtherRoleData.RoleID;
+                roleId = GameInstance.LocalData.OtherRoleData.RoleID;
             }
             // Only the lowest bit decides, so ID 7 uses TriggerCondition and ID 8 uses
             // TriggerCondition2. This also holds for negative IDs, since two's complement keeps
             // the low bit.
-            int[] numArray = ((num & 1L) != 1L) ? this.TriggerCondition2 : this.TriggerCondition;
-            return numArray;
+            int[] conditions = ((roleId & 1L) != 1L) ? this.TriggerCondition2 : this.TriggerCondition;
+            return conditions;
         }
 
         /// <summary>
@@ -35,13 +35,13 @@ namespace AldaRix.GameLogic
         /// </summary>
         public int[] FixedTimeParameters(bool isOther = false)
         {
-            long num = Global.Data.roleData.RoleID;
+            long roleId = Global.Data.roleData.RoleID;
             if (isOther && (GameInstance.LocalData.OtherRoleData != null))
             {
-                num = GameInstance.LocalData.OtherRoleData.RoleID;
+                roleId = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int[] numArray = ((num & 1L) != 1L) ? this.TimeParameters2 : this.TimeParameters;
-            return numArray;
+            int[] timeParameters = ((roleId & 1L) != 1L) ? this.TimeParameters2 : this.TimeParameters;
+            return timeParameters;
         }
 
         /// <summary>
@@ -50,35 +50,35 @@ namespace AldaRix.GameLogic
         /// </summary>
         public int FixedShowLevel(bool isOther = false)
         {
-            long num = Global.Data.roleData.RoleID;
+            long roleId = Global.Data.roleData.RoleID;
             if (isOther && (GameInstance.LocalData.OtherRoleData != null))
             {
-                num = GameInstance.LocalData.OtherRoleData.RoleID;
+                roleId = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int num2 = ((num & 1L) != 1L) ? this.ShowLevel2 : this.ShowLevel;
-            return num2;
+            int showLevel = ((roleId & 1L) != 1L) ? this.ShowLevel2 : this.ShowLevel;
+            return showLevel;
         }
 
         public int FixedTaskUnlockLevel(bool isOther = false)
         {
-            long num = Global.Data.roleData.RoleID;
+            long roleId = Global.Data.roleData.RoleID;
             if (isOther && (GameInstance.LocalData.OtherRoleData != null))
             {
-                num = GameInstance.LocalData.OtherRoleData.RoleID;
+                roleId = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int num2 = ((num & 1L) != 1L) ? this.TaskUnlockLevel2 : this.TaskUnlockLevel;
-            return num2;
+            int taskUnlockLevel = ((roleId & 1L) != 1L) ? this.TaskUnlockLevel2 : this.TaskUnlockLevel;
+            return taskUnlockLevel;
         }
 
         public int FixedTaskUnlockDay(bool isOther = false)
         {
-            long num = Global.Data.roleData.RoleID;
+            long roleId = Global.Data.roleData.RoleID;
             if (isOther && (GameInstance.LocalData.OtherRoleData != null))
             {
-                num = GameInstance.LocalData.OtherRoleData.RoleID;
+                roleId = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int num2 = ((num & 1L) != 1L) ? this.TaskUnlockDay2 : this.TaskUnlockDay;
-            return num2;
+            int taskUnlockDay = ((roleId & 1L) != 1L) ? this.TaskUnlockDay2 : this.TaskUnlockDay;
+            return taskUnlockDay;
         }
 
         /// <summary>
@@ -87,13 +87,13 @@ namespace AldaRix.GameLogic
         /// </summary>
         public int FixedOpenLevel(bool isOther = false)
         {
-            long num = Global.Data.roleData.RoleID;
+            long roleId = Global.Data.roleData.RoleID;
             if (isOther && (GameInstance.LocalData.OtherRoleData != null))
             {
-                num = GameInstance.LocalData.OtherRoleData.RoleID;
+                roleId = GameInstance.LocalData.OtherRoleData.RoleID;
             }
-            int num2 = ((num & 1L) != 1L) ? this.OpenLevel2 : this.OpenLevel;
-            return num2;
+            int openLevel = ((roleId & 1L) != 1L) ? this.OpenLevel2 : this.OpenLevel;
+            return openLevel;
         }
 
         public override void CopyFrom(XElement xml)
@@ -102,41 +102,41 @@ namespace AldaRix.GameLogic
             this.ID = xml.GetAttributeInt("ID", -1);
             this._Name = xml.GetAttributeStr("Name");
             this.occupationId = xml.GetAttributeInt("occupation", -1);
-            string attributeStr = xml.GetAttributeStr("TriggerCondition");
-            string str2 = xml.GetAttributeStr("TriggerCondition2");
-            string str3 = xml.GetAttributeStr("TimeParameters");
-            string str4 = xml.GetAttributeStr("TimeParameters2");
+            string triggerConditionStr = xml.GetAttributeStr("TriggerCondition");
+            string triggerCondition2Str = xml.GetAttributeStr("TriggerCondition2");
+            string timeParametersStr = xml.GetAttributeStr("TimeParameters");
+            string timeParameters2Str = xml.GetAttributeStr("TimeParameters2");
             // Under SDKInterface.IOS_CHECK, these two IDs have their parsed strings replaced
             // before conversion. Both variants get the same value, so the parity choice makes no
             // difference for them.
             if ((this.ID == 0x2f58) && SDKInterface.IOS_CHECK)
             {
-                str4 = str3 = "36500";
+                timeParameters2Str = timeParametersStr = "36500";
             }
             else if ((this.ID == 0x2f56) && SDKInterface.IOS_CHECK)
             {
-                str2 = attributeStr = "1";
+                triggerCondition2Str = triggerConditionStr = "1";
             }
-            this.TriggerCondition = XElement.String2IntArray(attributeStr, '|');
-            this.TriggerCondition2 = XElement.String2IntArray(str2, '|');
+            this.TriggerCondition = XElement.String2IntArray(triggerConditionStr, '|');
+            this.TriggerCondition2 = XElement.String2IntArray(triggerCondition2Str, '|');
             // An empty segment stays 0 rather than failing. For example, "3||5" yields [3,0,5], so
             // indexes keep their positions.
-            string[] strArray = str3.Split(new char[] { '|' });
-            this.TimeParameters = new int[strArray.Length];
-            for (int i = 0; i < strArray.Length; i++)
+            string[] parts = timeParametersStr.Split(new char[] { '|' });
+            this.TimeParameters = new int[parts.Length];
+            for (int i = 0; i < parts.Length; i++)
             {
-                if (!string.IsNullOrEmpty(strArray[i]))
+                if (!string.IsNullOrEmpty(parts[i]))
                 {
-                    this.TimeParameters[i] = ConvertExt.SafeConvertToInt32(strArray[i]);
+                    this.TimeParameters[i] = ConvertExt.SafeConvertToInt32(parts[i]);
                 }
             }
-            strArray = str4.Split(new char[] { '|' });
-            this.TimeParameters2 = new int[strArray.Length];
-            for (int j = 0; j < strArray.Length; j++)
+            parts = timeParameters2Str.Split(new char[] { '|' });
+            this.TimeParameters2 = new int[parts.Length];
+            for (int j = 0; j < parts.Length; j++)
             {
-                if (!string.IsNullOrEmpty(strArray[j]))
+                if (!string.IsNullOrEmpty(parts[j]))
                 {
-                    this.TimeParameters2[j] = ConvertExt.SafeConvertToInt32(strArray[j]);
+                    this.TimeParameters2[j] = ConvertExt.SafeConvertToInt32(parts[j]);
                 }
             }
             xml.ParseInt("ShowLevel", ref this.ShowLevel);

@@ -311,35 +311,35 @@ namespace AldaRix.GameLogic
 			if (m_OccGoodsNum == null)
 			{
 				m_OccGoodsNum = new Dictionary<int, List<string>>();
-				string[] array = (GoodsNum ?? string.Empty).Split(new char[]
+				string[] entries = (GoodsNum ?? string.Empty).Split(new char[]
 				{
 					'|'
 				});
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < entries.Length; i++)
 				{
-					string[] array2 = array[i].Split(new char[]
+					string[] parts = entries[i].Split(new char[]
 					{
 						','
 					});
-					if (array2.Length != 3)
+					if (parts.Length != 3)
 					{
 						continue;
 					}
-					int value = 0;
-					if (int.TryParse(array2[0], out value))
+					int entryOcc = 0;
+					if (int.TryParse(parts[0], out entryOcc))
 					{
-						if (!m_OccGoodsNum.ContainsKey(value))
+						if (!m_OccGoodsNum.ContainsKey(entryOcc))
 						{
-							m_OccGoodsNum.Add(value, new List<string>());
+							m_OccGoodsNum.Add(entryOcc, new List<string>());
 						}
-						m_OccGoodsNum[value].Add(array2[1] + "," + array2[2]);
+						m_OccGoodsNum[entryOcc].Add(parts[1] + "," + parts[2]);
 						// GoodsNum1 is an extra cost shared by all occupations. It is appended
 						// after every parsed entry, so an occupation listed twice receives it
 						// twice.
 						if (!string.IsNullOrEmpty(GoodsNum1))
 						{
-							m_OccGoodsNum[value].Add(GoodsNum1);
-							array2 = GoodsNum1.Split(new char[]
+							m_OccGoodsNum[entryOcc].Add(GoodsNum1);
+							parts = GoodsNum1.Split(new char[]
 							{
 								','
 							});
@@ -373,27 +373,27 @@ namespace AldaRix.GameLogic
 					{
 						continue;
 					}
-					string[] array = (dataList[i].GoodsNum ?? string.Empty).Split(new char[]
+					string[] entries = (dataList[i].GoodsNum ?? string.Empty).Split(new char[]
 					{
 						'|'
 					});
-					for (int j = 0; j < array.Length; j++)
+					for (int j = 0; j < entries.Length; j++)
 					{
-						string[] array2 = array[j].Split(new char[]
+						string[] parts = entries[j].Split(new char[]
 						{
 							','
 						});
-						if (array2.Length != 3)
+						if (parts.Length != 3)
 						{
 							continue;
 						}
-						int num = Global.SafeConvertToInt32(array2[0]);
-						int num2 = Global.SafeConvertToInt32(array2[1]);
-						if (!m_CompontActivityGoods.ContainsKey(num2))
+						int entryOcc = Global.SafeConvertToInt32(parts[0]);
+						int entryGoodsID = Global.SafeConvertToInt32(parts[1]);
+						if (!m_CompontActivityGoods.ContainsKey(entryGoodsID))
 						{
-							m_CompontActivityGoods.Add(num2, new Dictionary<int, int>());
+							m_CompontActivityGoods.Add(entryGoodsID, new Dictionary<int, int>());
 						}
-						m_CompontActivityGoods[num2][num] = dataList[i].ID;
+						m_CompontActivityGoods[entryGoodsID][entryOcc] = dataList[i].ID;
 					}
 				}
 			}
