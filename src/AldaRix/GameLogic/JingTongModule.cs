@@ -33,13 +33,13 @@ namespace AldaRix.GameLogic
             {
                 // Number of locked slots; each lock raises the cost, so this picks the row of the
                 // lock cost lists.
-                int num = 0;
+                int lockCount = 0;
                 EquipDevelopInfo jingTongInfo = ModuleManager.Instance.GetUILogic<JingTongModule>().GetJingTongInfo(goodsData, true);
                 if (((jingTongInfo != null) && (jingTongInfo.lockStates != null)) && (jingTongInfo.lockStates.Count > 0))
                 {
                     for (int i = 0; i < jingTongInfo.lockStates.Count; i++)
                     {
-                        num += (jingTongInfo.lockStates[i] == 1) ? 1 : 0;
+                        lockCount += (jingTongInfo.lockStates[i] == 1) ? 1 : 0;
                     }
                 }
                 // The cost row is keyed per item and per rebirth level. For example, re-roll id 12
@@ -48,51 +48,51 @@ namespace AldaRix.GameLogic
                 JingTongCostVO data = ConfigVO<JingTongCostVO>.Instance.GetData(dataID);
                 if (data != null)
                 {
-                    List<NeedGood> list = new List<NeedGood>();
-                    int num3 = 0;
-                    num3 = data.CostMoney;
+                    List<NeedGood> needGoods = new List<NeedGood>();
+                    int costMoney = 0;
+                    costMoney = data.CostMoney;
                     // Lock count 2 adds LockCostMoney[1]. The bound comes from
                     // LockCostNeedGoodList, so LockCostMoney must be at least as long.
-                    if ((num > 0) && (num <= data.LockCostNeedGoodList.Count))
+                    if ((lockCount > 0) && (lockCount <= data.LockCostNeedGoodList.Count))
                     {
-                        num3 += data.LockCostMoney[num - 1];
+                        costMoney += data.LockCostMoney[lockCount - 1];
                     }
-                    List<NeedGood> list2 = new List<NeedGood>();
-                    if ((num > 0) && (num <= data.LockCostNeedGoodList.Count))
+                    List<NeedGood> costGoods = new List<NeedGood>();
+                    if ((lockCount > 0) && (lockCount <= data.LockCostNeedGoodList.Count))
                     {
-                        list2.AddRange(data.LockCostNeedGoodList[num - 1]);
+                        costGoods.AddRange(data.LockCostNeedGoodList[lockCount - 1]);
                     }
                     // Lock goods go in first and base goods after; the merge below sums counts of
                     // equal ids, so an id listed in both is checked once against the combined
                     // count.
-                    list2.AddRange(data.NeedGoodList);
-                    for (int j = 0; j < list2.Count; j++)
+                    costGoods.AddRange(data.NeedGoodList);
+                    for (int j = 0; j < costGoods.Count; j++)
                     {
-                        bool flag = true;
-                        for (int m = 0; m < list.Count; m++)
+                        bool isNew = true;
+                        for (int m = 0; m < needGoods.Count; m++)
                         {
-                            if (list[m].ID == list2[j].ID)
+                            if (needGoods[m].ID == costGoods[j].ID)
                             {
-                                list[m].Count += list2[j].Count;
-                                flag = false;
+                                needGoods[m].Count += costGoods[j].Count;
+                                isNew = false;
                             }
                         }
-                        if (flag)
+                        if (isNew)
                         {
-                            list.Add(new NeedGood(list2[j].ID, list2[j].Count));
+                            needGoods.Add(new NeedGood(costGoods[j].ID, costGoods[j].Count));
                         }
                     }
                     // Any lock on a row marked IsAllJinMang charges silver; otherwise resource
                     // money is charged.
-                    MoneyTypes moneyTypes = (num > 0) && data.IsAllJinMang ? MoneyTypes.MTYPE_SILVER : MoneyTypes.MTYPE_RESOURCE;
-                    for (int k = 0; k < list.Count; k++)
+                    MoneyTypes moneyTypes = (lockCount > 0) && data.IsAllJinMang ? MoneyTypes.MTYPE_SILVER : MoneyTypes.MTYPE_RESOURCE;
+                    for (int k = 0; k < needGoods.Count; k++)
                     {
-                        if (GoodsManager.GetTotalBagGoodsCountById(list[k].ID) < list[k].Count)
+                        if (GoodsManager.GetTotalBagGoodsCountById(needGoods[k].ID) < needGoods[k].Count)
                         {
                             return false;
                         }
                     }
-                    if (Global.GetMoneyByType(moneyTypes) < num3)
+                    if (Global.GetMoneyByType(moneyTypes) < costMoney)
                     {
                         return false;
                     }

@@ -37,21 +37,21 @@ namespace AldaRix.GameLogic
             JingTongAttrVO realVO = JingTongAttrVO.GetRealVoByRoleZhuan(vo, roleZhuan);
             if (realVO == null)
                 return;
-            // num1 is a percentage on a 0 to 100 scale. For example, 45.0 gives a bar value of
+            // percentage is on a 0 to 100 scale. For example, 45.0 gives a bar value of
             // 0.45 and picks the colour band for 45.
-            double num1 = JingTongAttrVO.GetRealPercentage(vo, realVO, extPropData.PropValue);
-            int num2 = JingTongModule.GetAddAttrColor(realVO, (int) num1);
-            string text1 = string.Format(JingTongModule.GetRichTextStr(num2),
+            double percentage = JingTongAttrVO.GetRealPercentage(vo, realVO, extPropData.PropValue);
+            int quality = JingTongModule.GetAddAttrColor(realVO, (int) percentage);
+            string titleText = string.Format(JingTongModule.GetRichTextStr(quality),
                 JingTongModule.GetAttrNameByType(realVO.Attrid));
             // The current value is formatted against vo, while the maximum is formatted as 100
             // against realVO.
-            string text2 = string.Format(JingTongModule.GetRichTextStr(num2),
+            string percentText = string.Format(JingTongModule.GetRichTextStr(quality),
                 JingTongModule.GetShowAddValue(extPropData.PropValue, vo) + "/" +
                 JingTongModule.GetShowAddValue(100d, realVO));
-            mProgressBar_Lucky.value = (float) num1/100f;
-            mProgressBar_Lucky.SetColor(JingTongModule.GetTextStr(vo, num2));
-            mTMText_Title.text = text1;
-            mTMTextBlock_Percent.text = text2;
+            mProgressBar_Lucky.value = (float) percentage/100f;
+            mProgressBar_Lucky.SetColor(JingTongModule.GetTextStr(vo, quality));
+            mTMText_Title.text = titleText;
+            mTMTextBlock_Percent.text = percentText;
         }
 
         /// <summary>

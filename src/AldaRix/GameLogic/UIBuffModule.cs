@@ -42,15 +42,15 @@ namespace AldaRix.GameLogic
             }
             else
             {
-                BuffCooling cooling2 = null;
-                if (!dictionary.TryGetValue(bData.BuffID, out cooling2))
+                BuffCooling cooling = null;
+                if (!dictionary.TryGetValue(bData.BuffID, out cooling))
                 {
-                    cooling2 = new BuffCooling();
-                    cooling2.Data = bData;
-                    cooling2.RemainTime = bData.RemainTime;
-                    cooling2.StartTick = Time.milliseconds;
-                    cooling2.TimeOutAction = timeOut;
-                    dictionary.Add(bData.BuffID, cooling2);
+                    cooling = new BuffCooling();
+                    cooling.Data = bData;
+                    cooling.RemainTime = bData.RemainTime;
+                    cooling.StartTick = Time.milliseconds;
+                    cooling.TimeOutAction = timeOut;
+                    dictionary.Add(bData.BuffID, cooling);
                 }
             }
         }
@@ -137,7 +137,7 @@ namespace AldaRix.GameLogic
             if (bgData != null)
             {
                 BuffInfoVO buffInfo = ConfigBuffInfo.GetBuffInfo(bgData.PriorityBuffData);
-                BuffInfoVO yvo2 = ConfigBuffInfo.GetBuffInfo(bgData.MinResTimeBuffData);
+                BuffInfoVO soonestBuffInfo = ConfigBuffInfo.GetBuffInfo(bgData.MinResTimeBuffData);
                 if (bgData.BuffList.Count == 1)
                 {
                     count = GetLayerCount(bgData.PriorityBuffData, buffInfo);
@@ -148,7 +148,7 @@ namespace AldaRix.GameLogic
                 else
                 {
                     endTime = bgData.MaxResTimeBuffData.EndMiliseconds;
-                    path = ICON_PATH + yvo2.GetBuffIcon();
+                    path = ICON_PATH + soonestBuffInfo.GetBuffIcon();
                     durType = GetBuffDurType(bgData.MaxResTimeBuffData);
                 }
             }
@@ -252,13 +252,13 @@ namespace AldaRix.GameLogic
             {
                 return srcData;
             }
-            BuffInfoVO yvo = ConfigBuffInfo.GetBuffInfo(tarData);
-            BuffInfoVO yvo2 = ConfigBuffInfo.GetBuffInfo(srcData);
-            if (yvo.ShowPriority > yvo2.ShowPriority)
+            BuffInfoVO tarInfo = ConfigBuffInfo.GetBuffInfo(tarData);
+            BuffInfoVO srcInfo = ConfigBuffInfo.GetBuffInfo(srcData);
+            if (tarInfo.ShowPriority > srcInfo.ShowPriority)
             {
                 return tarData;
             }
-            if (yvo.ShowPriority == yvo2.ShowPriority)
+            if (tarInfo.ShowPriority == srcInfo.ShowPriority)
             {
                 return ((tarData.StartTime >= srcData.StartTime) ? srcData : tarData);
             }
@@ -279,13 +279,13 @@ namespace AldaRix.GameLogic
             {
                 return srcData;
             }
-            BuffInfoVO yvo = ConfigBuffInfo.GetBuffInfo(srcData);
-            BuffInfoVO yvo2 = ConfigBuffInfo.GetBuffInfo(tarData);
-            if (!Contain(yvo.ClearType, 1))
+            BuffInfoVO srcInfo = ConfigBuffInfo.GetBuffInfo(srcData);
+            BuffInfoVO tarInfo = ConfigBuffInfo.GetBuffInfo(tarData);
+            if (!Contain(srcInfo.ClearType, 1))
             {
                 return srcData;
             }
-            if (!Contain(yvo2.ClearType, 1))
+            if (!Contain(tarInfo.ClearType, 1))
             {
                 return tarData;
             }
@@ -310,13 +310,13 @@ namespace AldaRix.GameLogic
             {
                 return srcData;
             }
-            BuffInfoVO yvo = ConfigBuffInfo.GetBuffInfo(srcData);
-            BuffInfoVO yvo2 = ConfigBuffInfo.GetBuffInfo(tarData);
-            if (!Contain(yvo.ClearType, 1))
+            BuffInfoVO srcInfo = ConfigBuffInfo.GetBuffInfo(srcData);
+            BuffInfoVO tarInfo = ConfigBuffInfo.GetBuffInfo(tarData);
+            if (!Contain(srcInfo.ClearType, 1))
             {
                 return srcData;
             }
-            if (!Contain(yvo2.ClearType, 1))
+            if (!Contain(tarInfo.ClearType, 1))
             {
                 return tarData;
             }
@@ -387,28 +387,28 @@ namespace AldaRix.GameLogic
             for (int i = 0; i < buffs.Count; i++)
             {
                 BuffData item = buffs[i];
-                BuffInfoVO yvo = ConfigBuffInfo.GetBuffInfo(item);
-                if (yvo != null)
+                BuffInfoVO buffInfo = ConfigBuffInfo.GetBuffInfo(item);
+                if (buffInfo != null)
                 {
-                    int num2 = Contains(buffGroups, yvo.ShowGroupID);
-                    if (num2 >= 0)
+                    int groupIndex = Contains(buffGroups, buffInfo.ShowGroupID);
+                    if (groupIndex >= 0)
                     {
-                        BuffGroupData data2 = buffGroups[num2];
-                        data2.PriorityBuffData = GetMaxPriorityData(data2.PriorityBuffData, item);
-                        data2.MaxResTimeBuffData = GetMaxResTimeData(data2.MaxResTimeBuffData, item);
-                        data2.MinResTimeBuffData = GetMinResTimeData(data2.MinResTimeBuffData, item);
-                        buffGroups[num2].BuffList.Add(item);
+                        BuffGroupData group = buffGroups[groupIndex];
+                        group.PriorityBuffData = GetMaxPriorityData(group.PriorityBuffData, item);
+                        group.MaxResTimeBuffData = GetMaxResTimeData(group.MaxResTimeBuffData, item);
+                        group.MinResTimeBuffData = GetMinResTimeData(group.MinResTimeBuffData, item);
+                        buffGroups[groupIndex].BuffList.Add(item);
                     }
                     else
                     {
-                        BuffGroupData data3 = new BuffGroupData();
-                        data3.GroupID = yvo.ShowGroupID;
-                        data3.PriorityBuffData = item;
-                        data3.MaxResTimeBuffData = item;
-                        data3.MinResTimeBuffData = item;
-                        data3.BuffList = new List<BuffData>();
-                        data3.BuffList.Add(item);
-                        buffGroups.Add(data3);
+                        BuffGroupData newGroup = new BuffGroupData();
+                        newGroup.GroupID = buffInfo.ShowGroupID;
+                        newGroup.PriorityBuffData = item;
+                        newGroup.MaxResTimeBuffData = item;
+                        newGroup.MinResTimeBuffData = item;
+                        newGroup.BuffList = new List<BuffData>();
+                        newGroup.BuffList.Add(item);
+                        buffGroups.Add(newGroup);
                     }
                 }
             }
@@ -442,11 +442,11 @@ namespace AldaRix.GameLogic
                 {
                     BuffData data1 = x1.PriorityBuffData;
                     BuffData data2 = x2.PriorityBuffData;
-                    BuffInfoVO yvo = ConfigBuffInfo.GetBuffInfo(data1);
-                    BuffInfoVO yvo2 = ConfigBuffInfo.GetBuffInfo(data2);
-                    if (yvo.ShowPriority != yvo2.ShowPriority)
+                    BuffInfoVO info1 = ConfigBuffInfo.GetBuffInfo(data1);
+                    BuffInfoVO info2 = ConfigBuffInfo.GetBuffInfo(data2);
+                    if (info1.ShowPriority != info2.ShowPriority)
                     {
-                        return yvo2.ShowPriority - yvo.ShowPriority;
+                        return info2.ShowPriority - info1.ShowPriority;
                     }
                     return (int) (data1.StartTime - data2.StartTime);
                 });
@@ -518,15 +518,15 @@ namespace AldaRix.GameLogic
             }
             for (int i = 0; i < mTimeOutManager.Count; i++)
             {
-                BuffTimeOut out3 = mTimeOutManager[i];
-                Dictionary<int, BuffCooling> dictionary2 = null;
-                if (mBuffManager.TryGetValue(out3.RoleID, out dictionary2))
+                BuffTimeOut timeOut = mTimeOutManager[i];
+                Dictionary<int, BuffCooling> roleBuffs = null;
+                if (mBuffManager.TryGetValue(timeOut.RoleID, out roleBuffs))
                 {
-                    dictionary2.Remove(out3.BuffID);
+                    roleBuffs.Remove(timeOut.BuffID);
                 }
-                if ((dictionary2 != null) && (dictionary2.Count == 0))
+                if ((roleBuffs != null) && (roleBuffs.Count == 0))
                 {
-                    mBuffManager.Remove(out3.RoleID);
+                    mBuffManager.Remove(timeOut.RoleID);
                 }
             }
             mTimeOutManager.Clear();
