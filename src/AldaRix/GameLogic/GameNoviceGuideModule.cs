@@ -2049,10 +2049,10 @@ namespace AldaRix.GameLogic
 
             if (nextAllGroupVo != null && nextAllGroupVo.Count > 0)
             {
-                Dictionary<int, List<GameNoviceGuideVO>>.Enumerator enumerator1 = nextAllGroupVo.GetEnumerator();
-                while (enumerator1.MoveNext())
+                Dictionary<int, List<GameNoviceGuideVO>>.Enumerator groupEnumerator = nextAllGroupVo.GetEnumerator();
+                while (groupEnumerator.MoveNext())
                 {
-                    List<GameNoviceGuideVO> voList = enumerator1.Current.Value;
+                    List<GameNoviceGuideVO> voList = groupEnumerator.Current.Value;
                     if (voList != null && voList.Count > 0)
                     {
                         GameNoviceGuideVO firstGuideVO = voList[0];
@@ -2370,10 +2370,10 @@ namespace AldaRix.GameLogic
                 for (int i = 0; i < setCount.Count; i++)
                 {
                     int id = setCount[i];
-                    List<GameNoviceGuideVO> list2;
-                    if (nextAllGroupVo.TryGetValue(id, out list2))
+                    List<GameNoviceGuideVO> groupVos;
+                    if (nextAllGroupVo.TryGetValue(id, out groupVos))
                     {
-                        newDic[id] = list2;
+                        newDic[id] = groupVos;
                     }
                 }
                 nextAllGroupVo = newDic;
@@ -3557,14 +3557,14 @@ namespace AldaRix.GameLogic
             {
                 return;
             }
-            Dictionary<int, List<GameNoviceGuideVO>>.Enumerator enumerator1 = nextAllGroupVo.GetEnumerator();
-            while (enumerator1.MoveNext())
+            Dictionary<int, List<GameNoviceGuideVO>>.Enumerator groupEnumerator = nextAllGroupVo.GetEnumerator();
+            while (groupEnumerator.MoveNext())
             {
-                int groupId = enumerator1.Current.Key;
+                int groupId = groupEnumerator.Current.Key;
                 bool IsHaveSkip = false;
-                if (enumerator1.Current.Value != null && enumerator1.Current.Value.Count > 0)
+                if (groupEnumerator.Current.Value != null && groupEnumerator.Current.Value.Count > 0)
                 {
-                    IsHaveSkip = enumerator1.Current.Value[0].IsHaveSkip;
+                    IsHaveSkip = groupEnumerator.Current.Value[0].IsHaveSkip;
                 }
                 module.SendGroupIdToServer(groupId, IsHaveSkip);
             }

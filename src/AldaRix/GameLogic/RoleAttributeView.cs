@@ -1845,32 +1845,32 @@ namespace AldaRix.GameLogic
                     {
                         var miniItem = id - 1;
                         var maxItem = id + 1;
-                        var item1 = id;
-                        var item2 = id;
+                        var minId = id;
+                        var maxId = id;
                         if (RoleTipVO.LIST_ELEMENT_MAX_MIN_ID.Contains(miniItem))
                         {
-                            item1 = miniItem;
-                            item2 = id;
+                            minId = miniItem;
+                            maxId = id;
                         }
                         else if (RoleTipVO.LIST_ELEMENT_MAX_MIN_ID.Contains(maxItem))
                         {
-                            item1 = id;
-                            item2 = maxItem;
+                            minId = id;
+                            maxId = maxItem;
                         }
 
                         name = RoleTipVO.GetNameByID(id, true);
                         bool isInt = RoleTipVO.IsInt(mVO);
                         if (isInt)
                         {
-                            num = string.Format("{0}-{1}", (int)Global.Data.CurrentPropData.GetProperty(item1), (int)Global.Data.CurrentPropData.GetProperty(item2));
+                            num = string.Format("{0}-{1}", (int)Global.Data.CurrentPropData.GetProperty(minId), (int)Global.Data.CurrentPropData.GetProperty(maxId));
                         }
                         else
                         {
                             // Non-integer ranges are ratios scaled to percent with one decimal, so
                             // 0.125 becomes "12.5%".
                             num = string.Format("{0}%-{1}%",
-                                Global.CalcuateDouble(Global.Data.CurrentPropData.GetProperty(item1) * 100, 1),
-                                Global.CalcuateDouble(Global.Data.CurrentPropData.GetProperty(item2) * 100, 1));
+                                Global.CalcuateDouble(Global.Data.CurrentPropData.GetProperty(minId) * 100, 1),
+                                Global.CalcuateDouble(Global.Data.CurrentPropData.GetProperty(maxId) * 100, 1));
                         }
 
                     }

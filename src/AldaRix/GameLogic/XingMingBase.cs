@@ -71,26 +71,26 @@ namespace AldaRix.GameLogic
 			if (this.mStartTimer)
 			{
 				long correctLocalTime = Global.GetCorrectLocalTime();
-				int num = (int)(correctLocalTime / 1000L % 86400L);
-				int num2 = 86400 - num;
-				if (!(num2 > 0))
+				int secondsOfDay = (int)(correctLocalTime / 1000L % 86400L);
+				int secondsLeft = 86400 - secondsOfDay;
+				if (!(secondsLeft > 0))
 				{
-					num2 = 0;
+					secondsLeft = 0;
 				}
-				if (num2 / 3600 == 0)
+				if (secondsLeft / 3600 == 0)
 				{
-					if (num2 / 60 == 0)
+					if (secondsLeft / 60 == 0)
 					{
-						timeText.text = string.Format(Global.GetLang("{0}"), num2 % 3600 % 60);
+						timeText.text = string.Format(Global.GetLang("{0}"), secondsLeft % 3600 % 60);
 					}
 					else
 					{
-						timeText.text = string.Format(Global.GetLang("{0}:{1}"), num2 % 3600 / 60, num2 % 3600 % 60);
+						timeText.text = string.Format(Global.GetLang("{0}:{1}"), secondsLeft % 3600 / 60, secondsLeft % 3600 % 60);
 					}
 				}
 				else
 				{
-					timeText.text = string.Format(Global.GetLang("{0}:{1}:{2}"), num2 % 86400 / 3600, num2 % 3600 / 60, num2 % 3600 % 60);
+					timeText.text = string.Format(Global.GetLang("{0}:{1}:{2}"), secondsLeft % 86400 / 3600, secondsLeft % 3600 / 60, secondsLeft % 3600 % 60);
 				}
 			}
 		}
@@ -128,33 +128,33 @@ namespace AldaRix.GameLogic
 			{
 				// mAddAttrWidgetList must have at least as many entries as LockedIndexList. Both
 				// are filled together in the ShowAll case.
-				TMButton tMButton = this.mAddAttrWidgetList[i].GetWidgetByName("LockBtn") as TMButton;
-				TMButton tMButton2 = this.mAddAttrWidgetList[i].GetWidgetByName("UnlockBtn") as TMButton;
+				TMButton lockBtn = this.mAddAttrWidgetList[i].GetWidgetByName("LockBtn") as TMButton;
+				TMButton unlockBtn = this.mAddAttrWidgetList[i].GetWidgetByName("UnlockBtn") as TMButton;
 				if (!this.mModule.LockedIndexList[i])
 				{
 					if (count < activeAttrNum - 1)
 					{
-						this.SetLockBtnStyle(tMButton, tMButton2, UIVisibility.Hidden, UIVisibility.Visible);
+						this.SetLockBtnStyle(lockBtn, unlockBtn, UIVisibility.Hidden, UIVisibility.Visible);
 					}
 					else
 					{
-						this.SetLockBtnStyle(tMButton, tMButton2, UIVisibility.Hidden, UIVisibility.Hidden);
+						this.SetLockBtnStyle(lockBtn, unlockBtn, UIVisibility.Hidden, UIVisibility.Hidden);
 					}
 				}
 				else if (this.mModule.LockedIndexList[i])
 				{
-					this.SetLockBtnStyle(tMButton, tMButton2, UIVisibility.Visible, UIVisibility.Hidden);
+					this.SetLockBtnStyle(lockBtn, unlockBtn, UIVisibility.Visible, UIVisibility.Hidden);
 				}
 			}
 		}
 
 		public void RefreshBasicInfoPanel(GoodsData data)
 		{
-			GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
-			XingHunBasicVO data3 = ConfigVO<XingHunBasicVO>.Instance.GetData(data.GoodsID);
-			this.mNameText.text = data2.Title_Language;
+			GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
+			XingHunBasicVO basicVO = ConfigVO<XingHunBasicVO>.Instance.GetData(data.GoodsID);
+			this.mNameText.text = goodVO.Title_Language;
 			this.mNameText.SetColor(GoodsManager.GetGoodsColor(data.GoodsID));
-			this.mLevelText.text = string.Format("Lv.{0}/{1}", Global.ToString_Region(data.Forge_level), Global.ToString_Region(data3.MaxLevel));
+			this.mLevelText.text = string.Format("Lv.{0}/{1}", Global.ToString_Region(data.Forge_level), Global.ToString_Region(basicVO.MaxLevel));
 			this.mZhanLiText.text = Global.ToString_Region((int)GoodsManager.GetEquipZhanLi(data, true));
 			QuadGoodsIcon quadGoodsIcon = new QuadGoodsIcon(this.mIcon, null);
 			quadGoodsIcon.GoodsDataObject = data;
@@ -162,13 +162,13 @@ namespace AldaRix.GameLogic
 
 		public void RefreshBasicAttrPanel(GoodsData data)
 		{
-			XingHunBasicVO data2 = ConfigVO<XingHunBasicVO>.Instance.GetData(data.GoodsID);
+			XingHunBasicVO basicVO = ConfigVO<XingHunBasicVO>.Instance.GetData(data.GoodsID);
 			this.mBasicGrid.ClearChildren();
-			for (int i = 0; i < data2.BasicInfoList.Count; i++)
+			for (int i = 0; i < basicVO.BasicInfoList.Count; i++)
 			{
 				PrefabWidget prefabWidget = PrefabWidget.LoadUI("/Game/UI/XingMing/BasicAtributeItem", false, false);
-				(prefabWidget.GetWidgetByName("Name") as TextBlock).text = XingMingManager.GetAttrNameByType(data2.BasicInfoList[i].AttrType);
-				(prefabWidget.GetWidgetByName("Value") as TextBlock).text = XingMingManager.GetShowBasicValue(data, data2.BasicInfoList[i], data2.LvUpAddProValList[i], false).ToString();
+				(prefabWidget.GetWidgetByName("Name") as TextBlock).text = XingMingManager.GetAttrNameByType(basicVO.BasicInfoList[i].AttrType);
+				(prefabWidget.GetWidgetByName("Value") as TextBlock).text = XingMingManager.GetShowBasicValue(data, basicVO.BasicInfoList[i], basicVO.LvUpAddProValList[i], false).ToString();
 				this.mBasicGrid.AddChildToReposition(prefabWidget, true);
 			}
 		}
@@ -186,18 +186,18 @@ namespace AldaRix.GameLogic
 			// Cleared here and refilled only in the ShowAll case, so the other modes leave the
 			// lock state empty.
 			this.mModule.LockedIndexList.Clear();
-			string text = (!isQuickXL) ? "/Game/UI/XingMing/AddtionAtributeItem" : "/Game/UI/XingMing/Xilian_Item";
+			string itemPath = (!isQuickXL) ? "/Game/UI/XingMing/AddtionAtributeItem" : "/Game/UI/XingMing/Xilian_Item";
 			for (int i = 0; i < list.Count; i++)
 			{
 				int activedAttrNum = XingMingManager.GetActivedAttrNum(data.Forge_level);
-				PrefabWidget prefabWidget = PrefabWidget.LoadUI(text, false, false);
-				XingHunAddPropertyVO data2 = ConfigVO<XingHunAddPropertyVO>.Instance.GetData(list[i].PropID);
-				int addAttrColor = XingMingManager.GetAddAttrColor(data2, (int)list[i].PropValue);
-				(prefabWidget.GetWidgetByName("Name") as RichTextBlock).text = string.Format(XingMingManager.GetRichTextStr(addAttrColor), XingMingManager.GetAttrNameByType(data2.AttrID));
+				PrefabWidget prefabWidget = PrefabWidget.LoadUI(itemPath, false, false);
+				XingHunAddPropertyVO propertyVO = ConfigVO<XingHunAddPropertyVO>.Instance.GetData(list[i].PropID);
+				int addAttrColor = XingMingManager.GetAddAttrColor(propertyVO, (int)list[i].PropValue);
+				(prefabWidget.GetWidgetByName("Name") as RichTextBlock).text = string.Format(XingMingManager.GetRichTextStr(addAttrColor), XingMingManager.GetAttrNameByType(propertyVO.AttrID));
 				(prefabWidget.GetWidgetByName("Bar") as ProgressBar).SetValue((float)(list[i].PropValue / 100.0));
-				(prefabWidget.GetWidgetByName("ProgressValueText") as RichTextBlock).text = string.Format(XingMingManager.GetRichTextStr(addAttrColor), XingMingManager.GetShowAddValue(list[i].PropValue, data2) + "/" + XingMingManager.GetShowAddValue(100.0, data2));
-				TMButton tMButton = null;
-				TMButton tMButton2 = null;
+				(prefabWidget.GetWidgetByName("ProgressValueText") as RichTextBlock).text = string.Format(XingMingManager.GetRichTextStr(addAttrColor), XingMingManager.GetShowAddValue(list[i].PropValue, propertyVO) + "/" + XingMingManager.GetShowAddValue(100.0, propertyVO));
+				TMButton lockBtn = null;
+				TMButton unlockBtn = null;
 				switch (type)
 				{
 				case ShowType.None:
@@ -211,17 +211,17 @@ namespace AldaRix.GameLogic
 				case ShowType.ShowLocked:
 					if (i < activedAttrNum)
 					{
-						tMButton = (prefabWidget.GetWidgetByName("LockBtn") as TMButton);
-						tMButton2 = (prefabWidget.GetWidgetByName("UnlockBtn") as TMButton);
+						lockBtn = (prefabWidget.GetWidgetByName("LockBtn") as TMButton);
+						unlockBtn = (prefabWidget.GetWidgetByName("UnlockBtn") as TMButton);
 						// Reads lock state from the saved stats even when the rows come from the
 						// unsaved list, so the two lists are expected to line up by index.
 						if (data.Star_WashProps[i].isLock)
 						{
-							this.SetLockBtnStyle(tMButton, tMButton2, UIVisibility.Visible, UIVisibility.Hidden);
+							this.SetLockBtnStyle(lockBtn, unlockBtn, UIVisibility.Visible, UIVisibility.Hidden);
 						}
 						else
 						{
-							this.SetLockBtnStyle(tMButton, tMButton2, UIVisibility.Hidden, UIVisibility.Hidden);
+							this.SetLockBtnStyle(lockBtn, unlockBtn, UIVisibility.Hidden, UIVisibility.Hidden);
 						}
 						grid.AddChildToReposition(prefabWidget, true);
 					}
@@ -235,19 +235,19 @@ namespace AldaRix.GameLogic
 				case ShowType.ShowAll:
 					if (i < activedAttrNum)
 					{
-						tMButton = (prefabWidget.GetWidgetByName("LockBtn") as TMButton);
-						tMButton2 = (prefabWidget.GetWidgetByName("UnlockBtn") as TMButton);
-						this.LockBtnClick(i, tMButton);
-						this.LockBtnClick(i, tMButton2);
+						lockBtn = (prefabWidget.GetWidgetByName("LockBtn") as TMButton);
+						unlockBtn = (prefabWidget.GetWidgetByName("UnlockBtn") as TMButton);
+						this.LockBtnClick(i, lockBtn);
+						this.LockBtnClick(i, unlockBtn);
 						this.mModule.LockedIndexList.Add(list[i].isLock);
 						int count = list.FindAll((ExtPropData x) => x.isLock).Count;
 						if (list[i].isLock)
 						{
-							this.SetLockBtnStyle(tMButton, tMButton2, UIVisibility.Visible, UIVisibility.Hidden);
+							this.SetLockBtnStyle(lockBtn, unlockBtn, UIVisibility.Visible, UIVisibility.Hidden);
 						}
 						else if (count < XingMingManager.GetActivedAttrNum(data.Forge_level) - 1)
 						{
-							this.SetLockBtnStyle(tMButton, tMButton2, UIVisibility.Hidden, UIVisibility.Visible);
+							this.SetLockBtnStyle(lockBtn, unlockBtn, UIVisibility.Hidden, UIVisibility.Visible);
 						}
 						this.mAddAttrWidgetList.Add(prefabWidget);
 						grid.AddChildToReposition(prefabWidget, true);
