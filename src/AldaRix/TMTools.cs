@@ -597,14 +597,14 @@ namespace AldaRix
             if (inMoneyNum <= 100000)
                 return inMoneyNum.ToString();
 
-            long num = inMoneyNum / 10000;
-            int num2 = (int)(inMoneyNum - num * 10000) / 1000;
-            if (num2 == 0)
+            long tenThousands = inMoneyNum / 10000;
+            int tenthDigit = (int)(inMoneyNum - tenThousands * 10000) / 1000;
+            if (tenthDigit == 0)
             {
-                return string.Format("{0} {1}", num, Global.GetLang("STR_102041"));
+                return string.Format("{0} {1}", tenThousands, Global.GetLang("STR_102041"));
             }
             else
-                return string.Format("{0}.{1} {2}", num, num2, Global.GetLang("STR_102041"));
+                return string.Format("{0}.{1} {2}", tenThousands, tenthDigit, Global.GetLang("STR_102041"));
         }
     }
 }

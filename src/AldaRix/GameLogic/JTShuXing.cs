@@ -85,16 +85,16 @@ namespace AldaRix.GameLogic
                 Global.Data.roleData.Zhuan);
             if (realVO == null)
                 return;
-            double num1 = JingTongAttrVO.GetRealPercentage(vo, realVO, extPropData.PropValue);
-            int num2 = JingTongModule.GetAddAttrColor(realVO, (int) num1);
-            string text1 = string.Format(JingTongModule.GetRichTextStr(num2),
+            double percentage = JingTongAttrVO.GetRealPercentage(vo, realVO, extPropData.PropValue);
+            int quality = JingTongModule.GetAddAttrColor(realVO, (int) percentage);
+            string titleText = string.Format(JingTongModule.GetRichTextStr(quality),
                 JingTongModule.GetAttrNameByType(realVO.Attrid));
-            string text2 = string.Format(JingTongModule.GetRichTextStr(num2),
+            string percentText = string.Format(JingTongModule.GetRichTextStr(quality),
                 JingTongModule.GetShowAddValue(extPropData.PropValue, vo) + "/" +
                 JingTongModule.GetShowAddValue(100d, realVO));
-            mProgressBar_Lucky.value = (float) num1/100f;
-            mTMText_Title.text = text1;
-            mTMTextBlock_Percent.text = text2;
+            mProgressBar_Lucky.value = (float) percentage/100f;
+            mTMText_Title.text = titleText;
+            mTMTextBlock_Percent.text = percentText;
             // By default the lock panel's visibility follows whether the lock feature is open.
             mCanvasPanel_Lock.SetVisibility(SystemOpen.IsGongNengOpend(JingTongModule.LockSysOpen), false);
             mSuo.SetVisibility(false);

@@ -464,17 +464,17 @@ namespace AldaRix.GameLogic
             this.TMGrid_TSStars.ClearChildren();
             // Archangel equipment uses its own grid and shows only the stars it has earned. Other
             // equipment shows every possible slot, with the earned ones filled in.
-            bool flag = (this.GoodsDataObject != null) && GoodsManager.IsArchangelEquipments(this.GoodsDataObject.GoodsID);
-            if (!((this.GoodsDataObject != null) && (GoodsManager.IsEquip(this.GoodsDataObject.GoodsID) || flag)) || GoodsManager.IsNeedJianDing(this.GoodsDataObject, false, false))
+            bool isArchangel = (this.GoodsDataObject != null) && GoodsManager.IsArchangelEquipments(this.GoodsDataObject.GoodsID);
+            if (!((this.GoodsDataObject != null) && (GoodsManager.IsEquip(this.GoodsDataObject.GoodsID) || isArchangel)) || GoodsManager.IsNeedJianDing(this.GoodsDataObject, false, false))
             {
                 return false;
             }
-            TMGridCanvasPanel panel = flag ? this.TMGrid_TSStars : this.TMGrid_Stars;
+            TMGridCanvasPanel panel = isArchangel ? this.TMGrid_TSStars : this.TMGrid_Stars;
             if (panel == null)
             {
                 return false;
             }
-            if (!flag)
+            if (!isArchangel)
             {
                 this.Canvas_Stars.SetVisibility(true, false, false);
             }
@@ -488,7 +488,7 @@ namespace AldaRix.GameLogic
                 }
                 this.Canvas_TSStars.SetVisibility(true, false, false);
             }
-            if (!flag)
+            if (!isArchangel)
             {
                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(this.GoodsDataObject.GoodsID);
                 // JinJieType 0 means the equipment has no star upgrades, so the panel that was
@@ -500,13 +500,13 @@ namespace AldaRix.GameLogic
                 }
                 // The slot count comes from the suit's maximum star level, not from the item
                 // itself.
-                int num = EquipUpgradeVO.GetMaxStarNumBySuitId(data.NewSuitID);
-                if (num <= 0)
+                int maxStarNum = EquipUpgradeVO.GetMaxStarNumBySuitId(data.NewSuitID);
+                if (maxStarNum <= 0)
                 {
                     this.Canvas_Stars.SetVisibility(false, false, false);
                     return false;
                 }
-                for (int num2 = 0; num2 < num; num2++)
+                for (int slot = 0; slot < maxStarNum; slot++)
                 {
                     PrefabWidget widget = PrefabWidget.LoadUI("/Game/UI/Advance/StarItem_3", false, false);
                     if (widget != null)
@@ -517,7 +517,7 @@ namespace AldaRix.GameLogic
                             // Filled marks are shown for the first Forge_Star slots only. For
                             // example, with 5 slots and Forge_Star 3, slots 0 to 2 are filled and
                             // 3 to 4 are empty.
-                            image.SetVisibility(num2 < this.GoodsDataObject.Forge_Star, false, false);
+                            image.SetVisibility(slot < this.GoodsDataObject.Forge_Star, false, false);
                         }
                     }
                     panel.AddChildToReposition(widget, true);
@@ -525,18 +525,18 @@ namespace AldaRix.GameLogic
             }
             else
             {
-                for (int num2 = 0; num2 < this.GoodsDataObject.Forge_Star; num2++)
+                for (int slot = 0; slot < this.GoodsDataObject.Forge_Star; slot++)
                 {
-                    PrefabWidget widget2 = PrefabWidget.LoadUI("/Game/UI/Advance/StarItem_4", false, false);
-                    if (widget2 != null)
+                    PrefabWidget widget = PrefabWidget.LoadUI("/Game/UI/Advance/StarItem_4", false, false);
+                    if (widget != null)
                     {
-                        TMImage image2 = widget2.GetWidgetByName("Tu") as TMImage;
-                        if (image2 != null)
+                        TMImage image = widget.GetWidgetByName("Tu") as TMImage;
+                        if (image != null)
                         {
-                            image2.SetVisibility(true, false, false);
+                            image.SetVisibility(true, false, false);
                         }
                     }
-                    panel.AddChildToReposition(widget2, true);
+                    panel.AddChildToReposition(widget, true);
                 }
             }
             return true;
@@ -655,10 +655,10 @@ namespace AldaRix.GameLogic
         /// </summary>
         public override void SetJianDingVisibility(bool NeedJianDing)
         {
-            UIVisibility visibility2 = NeedJianDing ? UIVisibility.HitTestInvisible : UIVisibility.Collapsed;
+            UIVisibility maskVisibility = NeedJianDing ? UIVisibility.HitTestInvisible : UIVisibility.Collapsed;
             if (this.mMaskImage != null)
             {
-                this.mMaskImage.Visibility = this.mCantUseSprite.isVisibility ? UIVisibility.Collapsed : visibility2;
+                this.mMaskImage.Visibility = this.mCantUseSprite.isVisibility ? UIVisibility.Collapsed : maskVisibility;
             }
             if (this.CanvasPanel_JianDing != null)
             {
@@ -672,10 +672,10 @@ namespace AldaRix.GameLogic
                     GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(base.GoodsDataObject.GoodsID);
                     // The quality from the goods config chooses the appraisal animation. Qualities
                     // with no JianDianAnim show the prefab without animating it.
-                    DropColorVO vo2 = ConfigVO<DropColorVO>.Instance.GetData(data.GoodsQuality);
-                    if ((vo2 != null) && !string.IsNullOrEmpty(vo2.JianDianAnim))
+                    DropColorVO dropColor = ConfigVO<DropColorVO>.Instance.GetData(data.GoodsQuality);
+                    if ((dropColor != null) && !string.IsNullOrEmpty(dropColor.JianDianAnim))
                     {
-                        widget.PlayUMGAnimationByName(vo2.JianDianAnim, 0f, 1, 0, 1f, false);
+                        widget.PlayUMGAnimationByName(dropColor.JianDianAnim, 0f, 1, 0, 1f, false);
                     }
                 }
             }
@@ -979,10 +979,10 @@ namespace AldaRix.GameLogic
         /// </summary>
         public override void SetWenHaoBGVisibility(bool isShowBackBG)
         {
-            UIVisibility visibility2 = isShowBackBG ? UIVisibility.HitTestInvisible : UIVisibility.Collapsed;
+            UIVisibility maskVisibility = isShowBackBG ? UIVisibility.HitTestInvisible : UIVisibility.Collapsed;
             if (this.mMaskImage != null)
             {
-                this.mMaskImage.Visibility = this.mCantUseSprite.isVisibility ? UIVisibility.Collapsed : visibility2;
+                this.mMaskImage.Visibility = this.mCantUseSprite.isVisibility ? UIVisibility.Collapsed : maskVisibility;
             }
             if (this.CanvasPanel_JianDing != null)
             {
@@ -1015,8 +1015,8 @@ namespace AldaRix.GameLogic
             {
                 return;
             }
-            int num2 = panel.GetChildCount();
-            if ((num2 > 0) && (num2 >= this.GoodsDataObject.Forge_Star))
+            int starCount = panel.GetChildCount();
+            if ((starCount > 0) && (starCount >= this.GoodsDataObject.Forge_Star))
             {
                 int index = ((this.GoodsDataObject.Forge_Star - 1) < 0) ? 0 : (this.GoodsDataObject.Forge_Star - 1);
                 PrefabWidget widget = panel.GetChildAt(index) as PrefabWidget;
@@ -1024,11 +1024,11 @@ namespace AldaRix.GameLogic
                 {
                     return;
                 }
-                PrefabWidget widget2 = widget.GetWidgetByName("Common_ShengXing") as PrefabWidget;
-                if (widget2 != null)
+                PrefabWidget starUpEffect = widget.GetWidgetByName("Common_ShengXing") as PrefabWidget;
+                if (starUpEffect != null)
                 {
-                    widget2.SetVisibility(true, false, false);
-                    widget2.PlayUMGAnimationByName("SXAnimation", 0f, 1, 0, 1f, false);
+                    starUpEffect.SetVisibility(true, false, false);
+                    starUpEffect.PlayUMGAnimationByName("SXAnimation", 0f, 1, 0, 1f, false);
                 }
             }
         }
