@@ -145,41 +145,41 @@ namespace AldaRix.GameLogic
 		{
 			if (!string.IsNullOrEmpty(Goods))
 			{
-				string[] array = Goods.Split(new char[]
+				string[] segments = Goods.Split(new char[]
 				{
 					'#'
 				});
-				int num = array.Length;
-				if (num == 1)
+				int segmentCount = segments.Length;
+				if (segmentCount == 1)
 				{
-					return array[0].Split(new char[]
+					return segments[0].Split(new char[]
 					{
 						';'
 					})[1];
 				}
 				int curEpochLevel = Global.Data.roleData.CurEpochLevel;
-				for (int i = 0; i < num; i++)
+				for (int i = 0; i < segmentCount; i++)
 				{
-					if (num <= i + 1)
+					if (segmentCount <= i + 1)
 					{
-						return array[i].Split(new char[]
+						return segments[i].Split(new char[]
 						{
 							';'
 						})[1];
 					}
-					string[] array2 = array[i].Split(new char[]
+					string[] segment = segments[i].Split(new char[]
 					{
 						';'
 					});
-					string[] array3 = array[i + 1].Split(new char[]
+					string[] nextSegment = segments[i + 1].Split(new char[]
 					{
 						';'
 					});
-					int num2 = LibExt.SafeToInt32(array2[0]);
-					int num3 = LibExt.SafeToInt32(array3[0]);
-					if (curEpochLevel < num3)
+					int minEra = LibExt.SafeToInt32(segment[0]);
+					int nextMinEra = LibExt.SafeToInt32(nextSegment[0]);
+					if (curEpochLevel < nextMinEra)
 					{
-						return array2[1];
+						return segment[1];
 					}
 				}
 			}

@@ -10,26 +10,26 @@ namespace Game.AldaRix.Common
 
         public static int[] makeCrcTable()
         {
-            int[] array = new int[256];
+            int[] table = new int[256];
             for (int i = 0; i < 256; i++)
             {
-                int num = i;
-                int num2 = 8;
+                int value = i;
+                int bitsLeft = 8;
                 // Processes the 8 bits of each table index.
-                while (--num2 >= 0)
+                while (--bitsLeft >= 0)
                 {
-                    if ((num & 1) != 0)
+                    if ((value & 1) != 0)
                     {
-                        num = (0x0ACE6588 ^ num >> 1);
+                        value = (0x0ACE6588 ^ value >> 1);
                     }
                     else
                     {
-                        num >>= 1;
+                        value >>= 1;
                     }
                 }
-                array[i] = num;
+                table[i] = value;
             }
-            return array;
+            return table;
         }
 
         public int getValue()
@@ -45,16 +45,16 @@ namespace Game.AldaRix.Common
 
         public void update(byte[] buf)
         {
-            uint num = 0u;
-            int num2 = buf.Length;
+            uint index = 0u;
+            int remaining = buf.Length;
             // The running value is kept inverted between calls, so update can be called again to
             // continue over more data.
-            int num3 = ~this.crc;
-            while (--num2 >= 0)
+            int value = ~this.crc;
+            while (--remaining >= 0)
             {
-                num3 = (CRCGetName.crcTable[(num3 ^ buf[(int)num++]) & 255] ^ num3 >> 8);
+                value = (CRCGetName.crcTable[(value ^ buf[(int)index++]) & 255] ^ value >> 8);
             }
-            this.crc = ~num3;
+            this.crc = ~value;
         }
 
         /// <summary>
@@ -62,12 +62,12 @@ namespace Game.AldaRix.Common
         /// </summary>
         public void update(byte[] buf, int off, int len)
         {
-            int num = ~this.crc;
+            int value = ~this.crc;
             while (--len >= 0)
             {
-                num = (CRCGetName.crcTable[(num ^ buf[off++]) & 255] ^ num >> 8);
+                value = (CRCGetName.crcTable[(value ^ buf[off++]) & 255] ^ value >> 8);
             }
-            this.crc = ~num;
+            this.crc = ~value;
         }
     }
 }
