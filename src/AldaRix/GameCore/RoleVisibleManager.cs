@@ -154,7 +154,7 @@ namespace AldaRix.GameCore
                 }
                 Vector3 position = GameInstance.Game.GameScene.Leader.RootTrans.position;
                 Vector3 forward = CameraManager.Instance.MainCamera.forward;
-                Vector3 vector3 = CameraManager.Instance.MainCamera.position;
+                Vector3 cameraPos = CameraManager.Instance.MainCamera.position;
                 // Only the bucket for this frame is processed, which spreads the scoring cost
                 // across UpdateThreadNum frames.
                 int frameCount = Time.frameCount % UpdateThreadNum;
@@ -194,27 +194,27 @@ namespace AldaRix.GameCore
                     }
                     else
                     {
-                        int num4;
-                        int num = 0;
+                        int rank;
+                        int score = 0;
                         // Teammates, and roles with a positive ChuanDaoOppoRoleId, get priority
                         // 100. This is above the >10 threshold, so they are always shown once past
                         // the startup frames.
                         if (AldaRix.GameData.LeaderDataHelper.IsTeamate(item.role.RoleID) || (item.role.CurRoleData.ChuanDaoOppoRoleId > 0L))
                         {
-                            num = 100;
+                            score = 100;
                         }
                         else
                         {
                             // Distance is the larger of |dx| and |dy|. For example, dx=-350 and
                             // dy=120 gives 350, which falls in the <500 band and scores 6.
-                            Vector3 vector4 = item.role.RootTrans.position;
-                            Vector3 vector5 = position - vector4;
-                            float x = vector5.x;
+                            Vector3 rolePos = item.role.RootTrans.position;
+                            Vector3 offset = position - rolePos;
+                            float x = offset.x;
                             if (x < 0f)
                             {
                                 x = -x;
                             };
-                            float y = vector5.y;
+                            float y = offset.y;
                             if (y < 0f)
                             {
                                 y = -y;
@@ -225,25 +225,25 @@ namespace AldaRix.GameCore
                             };
                             if (x < 300f)
                             {
-                                num = 8;
+                                score = 8;
                             }
                             else
                             {
                                 if (x < 500f)
                                 {
-                                    num = 6;
+                                    score = 6;
                                 }
                                 else if (x < 800f)
                                 {
-                                    num = 4;
+                                    score = 4;
                                 }
                                 else if (x < 1100f)
                                 {
-                                    num = 2;
+                                    score = 2;
                                 }
                                 else
                                 {
-                                    num = 0;
+                                    score = 0;
                                 }
                                 // The view-direction penalty applies only past 300 units and only
                                 // when forward.z > -0.8. A role more than 60 degrees off the
@@ -251,22 +251,22 @@ namespace AldaRix.GameCore
                                 // -5.
                                 if (forward.z > -0.8f)
                                 {
-                                    Vector3 normalized = (vector4 - vector3).normalized;
+                                    Vector3 normalized = (rolePos - cameraPos).normalized;
                                     if (Vector3.Dot(normalized, forward) < 0.5f)
                                     {
-                                        num -= 5;
+                                        score -= 5;
                                     }
                                 }
                             }
                         }
-                        // num4 ends up as the number of nodes ahead of this one in the priority
-                        // list. That is its rank, compared against maxVisiblePlayer.
-                        num4 = 0;
+                        // rank ends up as the number of nodes ahead of this one in the priority
+                        // list, and is compared against maxVisiblePlayer.
+                        rank = 0;
                         // The node is moved only when its score changes. Otherwise its rank is
                         // just counted by walking the prev links.
-                        if (num != item.priority)
+                        if (score != item.priority)
                         {
-                            item.priority = num;
+                            item.priority = score;
                             if (item.prev != null)
                             {
                                 item.prev.next = item.next;
@@ -295,21 +295,21 @@ namespace AldaRix.GameCore
                                 // Inserts before the first node with a strictly lower priority.
                                 // Equal priorities keep their arrival order, and the new node goes
                                 // after its peers.
-                                RoleLinkNode mPriorityLinkStart = this.mPriorityLinkStart;
-                                while (mPriorityLinkStart != null)
+                                RoleLinkNode cursor = this.mPriorityLinkStart;
+                                while (cursor != null)
                                 {
-                                    if (mPriorityLinkStart.priority < item.priority)
+                                    if (cursor.priority < item.priority)
                                     {
                                         break;
                                     };
-                                    mPriorityLinkStart = mPriorityLinkStart.next;
-                                    num4++;
+                                    cursor = cursor.next;
+                                    rank++;
                                 };
-                                if (mPriorityLinkStart != null)
+                                if (cursor != null)
                                 {
-                                    item.prev = mPriorityLinkStart.prev;
-                                    item.next = mPriorityLinkStart;
-                                    mPriorityLinkStart.prev = item;
+                                    item.prev = cursor.prev;
+                                    item.next = cursor;
+                                    cursor.prev = item;
                                     if (item.prev == null)
                                     {
                                         this.mPriorityLinkStart = item;
@@ -329,9 +329,9 @@ namespace AldaRix.GameCore
                         }
                         else
                         {
-                            for (RoleLinkNode node6 = item; node6.prev != null; node6 = node6.prev)
+                            for (RoleLinkNode node = item; node.prev != null; node = node.prev)
                             {
-                                num4++;
+                                rank++;
                             }
                         }
                         // Nodes younger than 11 frames keep the visibility they had.
@@ -339,7 +339,7 @@ namespace AldaRix.GameCore
                         {
                             // A priority above 10 always shows the role. Otherwise it is shown
                             // only if fewer than maxVisiblePlayer nodes rank ahead of it.
-                            if ((item.priority > 10) || (num4 < maxVisiblePlayer))
+                            if ((item.priority > 10) || (rank < maxVisiblePlayer))
                             {
                                 item.role.ShowObject();
                                 item.role.SetDecalShadowVisiblility(false);
@@ -350,7 +350,7 @@ namespace AldaRix.GameCore
                                 // A hidden role still gets a decal shadow when it is within 10
                                 // places beyond the visible cutoff and has a priority above 2,
                                 // meaning it is under 800 units away.
-                                item.role.SetDecalShadowVisiblility((num4 < (maxVisiblePlayer + 10)) && (item.priority > 2));
+                                item.role.SetDecalShadowVisiblility((rank < (maxVisiblePlayer + 10)) && (item.priority > 2));
                             }
                         }
                     }
