@@ -35,41 +35,41 @@ namespace AldaRix.GameLogic
             PrefabWidget btn = PrefabWidget.LoadUI("/Game/UI/MainUI/ChangeMapName");
             vertical.AddChildToVerticalBox(btn, ESlateSizeRule.Automatic, EHorizontalAlignment.HAlign_Fill, EVerticalAlignment.VAlign_Fill);
 
-            TextBlock text1 = btn.GetWidgetByName("TextBlock_1") as TextBlock;
+            TextBlock sideText = btn.GetWidgetByName("TextBlock_1") as TextBlock;
             TMImage midPNval = btn.GetWidgetByName("TMImage_Left") as TMImage;
             TMImage midNVal = btn.GetWidgetByName("TMImage_Right") as TMImage;
-            TextBlock text2 = btn.GetWidgetByName("Text_ChangeMapName") as TextBlock;
+            TextBlock mapNameText = btn.GetWidgetByName("Text_ChangeMapName") as TextBlock;
             TMImage mTMImage_MiddleP = btn.GetWidgetByName("_TMImage_MiddleP") as TMImage;
             if (Global.Data != null && Global.Data.roleData != null)
             {
-                var settingVO3 = FlatBufferVO<SettingMapVO>.Instance.GetData(Global.Data.roleData.MapCode);
+                var mapVO = FlatBufferVO<SettingMapVO>.Instance.GetData(Global.Data.roleData.MapCode);
                 LeaderSprite Leader = GameInstance.Game.GameScene.Leader;
                 // On a public map inside a safe region, the side text and images are hidden.
-                if (settingVO3 != null && settingVO3.MapType == (int)EM_LINE_MAP_TYPE.ELMT_PUBLIC && Leader.IsInSafeRegion == true)
+                if (mapVO != null && mapVO.MapType == (int)EM_LINE_MAP_TYPE.ELMT_PUBLIC && Leader.IsInSafeRegion == true)
                 {
-                    text1.SetVisibility(false,false);
+                    sideText.SetVisibility(false,false);
                     midPNval.SetVisibility(false, false);
                     midNVal.SetVisibility(false, false);
                 }
                 else
                 {
-                    text1.SetVisibility(true, false);
+                    sideText.SetVisibility(true, false);
                     midPNval.SetVisibility(true, false);
                     midNVal.SetVisibility(true, false);
                 }
 
-                if (settingVO3 != null)
+                if (mapVO != null)
                 {
                     if (string.IsNullOrEmpty(name))
                     {
-                        text2.text = settingVO3.GetName_Language();
+                        mapNameText.text = mapVO.GetName_Language();
                     }
                     else
                     {
-                        text2.text = name;
+                        mapNameText.text = name;
                     }
                     
-                    mTMImage_MiddleP.spriteName = settingVO3.Icon;
+                    mTMImage_MiddleP.spriteName = mapVO.Icon;
                 } 
             }
 

@@ -46,34 +46,34 @@ namespace AldaRix.GameLogic
             this.Speed = xml.GetAttributeFloat("Speed", -1f);
             this.FinishedState = xml.GetAttributeInt("NpcStat", -1);
             this.Interval = xml.GetAttributeInt("Last", -1);
-            string str = xml.GetAttributeStr("ActPara");
-            string str2 = xml.GetAttributeStr("Actress");
+            string actionParamStr = xml.GetAttributeStr("ActPara");
+            string actressStr = xml.GetAttributeStr("Actress");
             // A missing Actress attribute leaves the list null. int.Parse throws on a malformed
             // entry such as "3,,4".
-            if (str2 != "")
+            if (actressStr != "")
             {
-                string[] strArray = str2.Split(new char[] { ',' });
-                if (strArray.Length != 0)
+                string[] actressIds = actressStr.Split(new char[] { ',' });
+                if (actressIds.Length != 0)
                 {
-                    this.Actress = new List<int>(strArray.Length);
-                    for (int i = 0; i < strArray.Length; i++)
+                    this.Actress = new List<int>(actressIds.Length);
+                    for (int i = 0; i < actressIds.Length; i++)
                     {
-                        this.Actress.Add(int.Parse(strArray[i]));
+                        this.Actress.Add(int.Parse(actressIds[i]));
                     }
                 }
             }
             // Must come after ActionType is read, because ParseActionParam branches on it.
-            this.ParseActionParam(str);
-            string str4 = xml.GetAttributeStr("Round");
-            if (str4 != "")
+            this.ParseActionParam(actionParamStr);
+            string roundStr = xml.GetAttributeStr("Round");
+            if (roundStr != "")
             {
-                string[] strArray2 = str4.Split(new char[] { ',' });
+                string[] ranges = roundStr.Split(new char[] { ',' });
                 // Needs at least two values, for example "10,3" gives BigRange 10 and SmallRange
                 // 3. A shorter value leaves both at 0.
-                if (strArray2.Length >= 2)
+                if (ranges.Length >= 2)
                 {
-                    this.BigRange = float.Parse(strArray2[0], CultureInfo.InvariantCulture);
-                    this.SmallRange = float.Parse(strArray2[1], CultureInfo.InvariantCulture);
+                    this.BigRange = float.Parse(ranges[0], CultureInfo.InvariantCulture);
+                    this.SmallRange = float.Parse(ranges[1], CultureInfo.InvariantCulture);
                 }
             }
             this.ExAction = xml.GetAttributeInt("ExtraAct", -1);

@@ -101,8 +101,8 @@ namespace AldaRix.GameLogic
         /// </summary>
         public void SetName(WorldMapItemData worldMapItemData)
         {
-            string str = "";
-            string str2 = "";
+            string nameText = "";
+            string nameColor = "";
 
             SettingMapVO theMapVO = FlatBufferVO<SettingMapVO>.Instance.GetData(worldMapItemData.code);
             string nameStr = Global.GetLang("WorldMap_MapNameFormat");
@@ -111,31 +111,31 @@ namespace AldaRix.GameLogic
                 m_BossRobberEffect.SetVisibility(ZhanMengQiangDaoModule.Instance.IsBossRobberInvadeing());
                 if (!Global.IsHavingBangHui())
                 {
-                    str = string.Format(Global.GetLang("ZM_ZMLD"), worldMapItemData.mapName);
-                    str2 = Super.RED_COLOR;
+                    nameText = string.Format(Global.GetLang("ZM_ZMLD"), worldMapItemData.mapName);
+                    nameColor = Super.RED_COLOR;
                 }
                 else
                 {
                     // limitLevel is parsed back to an int here to format the level together with
                     // OccupationLevel.
-                    str = string.Format(nameStr, worldMapItemData.mapName,
+                    nameText = string.Format(nameStr, worldMapItemData.mapName,
                     Global.GetShowLevel(worldMapItemData.OccupationLevel, Global.SafeConvertToInt32(worldMapItemData.limitLevel)));
-                    str2 = worldMapItemData.textColor;
+                    nameColor = worldMapItemData.textColor;
                 }
             }
             else if (theMapVO != null && theMapVO.MapType == (int)eMapType.MAP_ARG_SRLD && worldMapItemData.isOpened)
             {
-                str = string.Format("{0}", worldMapItemData.mapName);
-                str2 = worldMapItemData.textColor;
+                nameText = string.Format("{0}", worldMapItemData.mapName);
+                nameColor = worldMapItemData.textColor;
             }
             else
             {
-                str = string.Format(nameStr, worldMapItemData.mapName,
+                nameText = string.Format(nameStr, worldMapItemData.mapName,
                     Global.GetShowLevel(worldMapItemData.OccupationLevel, Global.SafeConvertToInt32(worldMapItemData.limitLevel)));
-                str2 = worldMapItemData.textColor;
+                nameColor = worldMapItemData.textColor;
             }
-            mMapNameTextBlock.text = str;
-            mMapNameTextBlock.SetColor(str2);
+            mMapNameTextBlock.text = nameText;
+            mMapNameTextBlock.SetColor(nameColor);
         }
 
         public void OnClickEnterButton()
