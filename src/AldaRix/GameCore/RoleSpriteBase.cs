@@ -1403,15 +1403,15 @@ namespace AldaRix.GameCore
                 // (50, 0).
                 if (Mathf.Abs(localMoveDir.x) >= Mathf.Abs(localMoveDir.y))
                 {
-                    float flag1 = (localMoveDir.x > 0) ? 1 : -1;
-                    float value1 = localMoveDir.y * (flag1 / localMoveDir.x);
-                    Animation.PlayBlendSpaceLower(flag1 * 50 + 50, value1 * 50 + 50);
+                    float signX = (localMoveDir.x > 0) ? 1 : -1;
+                    float projectedY = localMoveDir.y * (signX / localMoveDir.x);
+                    Animation.PlayBlendSpaceLower(signX * 50 + 50, projectedY * 50 + 50);
                 }
                 else
                 {
-                    float flag2 = (localMoveDir.y > 0) ? 1 : -1;
-                    float value2 = localMoveDir.x * (flag2 / localMoveDir.y);
-                    Animation.PlayBlendSpaceLower(value2 * 50 + 50, flag2 * 50 + 50);
+                    float signY = (localMoveDir.y > 0) ? 1 : -1;
+                    float projectedX = localMoveDir.x * (signY / localMoveDir.y);
+                    Animation.PlayBlendSpaceLower(projectedX * 50 + 50, signY * 50 + 50);
                 }
             }
 

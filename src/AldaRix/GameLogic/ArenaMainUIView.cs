@@ -568,14 +568,14 @@ namespace AldaRix.GameLogic {
             string[] strArr = GuideWidgetName.Split(',');
 
             if (strArr.Length > 1) {
-                int num0 = Global.SafeConvertToInt32(strArr[0]);
-                if (num0 > 0) {
-                	 PrefabWidget vPerChallengedPlayerPrefab = mChallengeList_CanvasPanel.GetChildAt(num0 - 1) as PrefabWidget;
-                    int num1 = Global.SafeConvertToInt32(strArr[1]);
-                    if (num1 == 1) {
+                int row = Global.SafeConvertToInt32(strArr[0]);
+                if (row > 0) {
+                	 PrefabWidget vPerChallengedPlayerPrefab = mChallengeList_CanvasPanel.GetChildAt(row - 1) as PrefabWidget;
+                    int part = Global.SafeConvertToInt32(strArr[1]);
+                    if (part == 1) {
 
                         return vPerChallengedPlayerPrefab.GetWidgetByName("_WholeBg_Btn") as TMButton;
-                    } else if (num1 == 2) {
+                    } else if (part == 2) {
 
                         return vPerChallengedPlayerPrefab.GetWidgetByName("_Challenge_Btn") as TMButton;
                     }

@@ -105,11 +105,11 @@ namespace AldaRix.GameLogic
         /// </summary>
         public void BindItemData(SCTLSLSceneRankItem leftData , SCTLSLSceneRankItem rightData, PrefabWidget itemWidget,bool isThis = false)
         {
-            PrefabWidget item1 = itemWidget.GetWidgetByName("TalLaPaiHangItem_0") as PrefabWidget;
-            PrefabWidget item2 = itemWidget.GetWidgetByName("TalLaPaiHangItem_1") as PrefabWidget;
+            PrefabWidget leftItem = itemWidget.GetWidgetByName("TalLaPaiHangItem_0") as PrefabWidget;
+            PrefabWidget rightItem = itemWidget.GetWidgetByName("TalLaPaiHangItem_1") as PrefabWidget;
 
-            BindItemData(leftData ,item1);
-            BindItemData(rightData ,item2);
+            BindItemData(leftData ,leftItem);
+            BindItemData(rightData ,rightItem);
         }
         public void BindItemData(SCTLSLSceneRankItem data, PrefabWidget itemWidget)
         {
