@@ -643,11 +643,11 @@ namespace AldaRix.GameLogic
                     mMultiLangDic[vos[i].Key] = vos[i].Content;
                 }
 
-                List<LangConfigXMLVO> vos1 = TableUtil.ParseXMLToVOList<LangConfigXMLVO>(GetConfigLangXMLPath(), "LangConfig");
+                List<LangConfigXMLVO> configVos = TableUtil.ParseXMLToVOList<LangConfigXMLVO>(GetConfigLangXMLPath(), "LangConfig");
 
-                for (int i = 0; i < vos1.Count; ++i)
+                for (int i = 0; i < configVos.Count; ++i)
                 {
-                    mLangConfigDic[vos1[i].Key] = vos1[i].Content;
+                    mLangConfigDic[configVos[i].Key] = configVos[i].Content;
                 }
             }
             else
@@ -669,23 +669,23 @@ namespace AldaRix.GameLogic
             {
                 LangConfigDict.Clear();
             }
-            FlatBuffers.Table array = default(FlatBuffers.Table);
+            FlatBuffers.Table root = default(FlatBuffers.Table);
             StringBuilder stringBuilder = new StringBuilder(langConfigPath);
             ByteArrayFileStream byteArrayFileStream = ByteArrayFileStream.Open(stringBuilder.ToString());
             // FlatBuffers root: the int at the current position is the offset of the root table,
             // relative to that position.
-            array.bb_pos = byteArrayFileStream.GetInt(byteArrayFileStream.Position) + byteArrayFileStream.Position;
-            array.bb = byteArrayFileStream;
+            root.bb_pos = byteArrayFileStream.GetInt(byteArrayFileStream.Position) + byteArrayFileStream.Position;
+            root.bb = byteArrayFileStream;
             // Slot 4 is the vtable entry of the root's first field, the vector of entries. A value
             // of 0 means the field is absent, and the table loads empty.
-            int num = array.__offset(4);
-            int num2 = (num != 0) ? array.__vector_len(num) : 0;
-            for (int i = 0; i < num2; i++)
+            int vectorOffset = root.__offset(4);
+            int entryCount = (vectorOffset != 0) ? root.__vector_len(vectorOffset) : 0;
+            for (int i = 0; i < entryCount; i++)
             {
                 LangConfigFlatVO langConfigFlatVO = new LangConfigFlatVO();
                 // Vector elements are 4-byte offsets to tables, hence i * 4. A duplicate key keeps
                 // the later entry.
-                langConfigFlatVO.__init(array.__indirect(array.__vector(num) + i * 4), array.bb);
+                langConfigFlatVO.__init(root.__indirect(root.__vector(vectorOffset) + i * 4), root.bb);
                 LangConfigDict[langConfigFlatVO.Key] = langConfigFlatVO;
             }
             Debug.Log("[tkoval][LangConfigDict] " + LangConfigDict.Count);
@@ -700,17 +700,17 @@ namespace AldaRix.GameLogic
             {
                 LangDict.Clear();
             }
-            FlatBuffers.Table array = default(FlatBuffers.Table);
+            FlatBuffers.Table root = default(FlatBuffers.Table);
             StringBuilder stringBuilder = new StringBuilder(langPath);
             ByteArrayFileStream byteArrayFileStream = ByteArrayFileStream.Open(stringBuilder.ToString());
-            array.bb_pos = byteArrayFileStream.GetInt(byteArrayFileStream.Position) + byteArrayFileStream.Position;
-            array.bb = byteArrayFileStream;
-            int num = array.__offset(4);
-            int num2 = (num != 0) ? array.__vector_len(num) : 0;
-            for (int i = 0; i < num2; i++)
+            root.bb_pos = byteArrayFileStream.GetInt(byteArrayFileStream.Position) + byteArrayFileStream.Position;
+            root.bb = byteArrayFileStream;
+            int vectorOffset = root.__offset(4);
+            int entryCount = (vectorOffset != 0) ? root.__vector_len(vectorOffset) : 0;
+            for (int i = 0; i < entryCount; i++)
             {
                 MultiLangFlatVO multiLangFlatVO = new MultiLangFlatVO();
-                multiLangFlatVO.__init(array.__indirect(array.__vector(num) + i * 4), array.bb);
+                multiLangFlatVO.__init(root.__indirect(root.__vector(vectorOffset) + i * 4), root.bb);
                 LangDict[multiLangFlatVO.Key] = multiLangFlatVO;
             }
             Debug.Log("[tkoval][mMultiLangDic] " + LangDict.Count);
