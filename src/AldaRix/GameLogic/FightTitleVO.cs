@@ -61,17 +61,17 @@ namespace AldaRix.GameLogic
 			// non-numeric parts throw during load.
 			if (!string.IsNullOrEmpty(this.AwardShow))
 			{
-				string[] attributeStringArray = xml.GetAttributeStringArray("AwardShow", ',');
-				this.AwardShowID = int.Parse(attributeStringArray[0]);
-				this.AwardShowNum = int.Parse(attributeStringArray[1]);
+				string[] awardShowParts = xml.GetAttributeStringArray("AwardShow", ',');
+				this.AwardShowID = int.Parse(awardShowParts[0]);
+				this.AwardShowNum = int.Parse(awardShowParts[1]);
 			}
 			this.TitleFightColor = xml.GetAttributeStr("TitleFightColor");
 			this.AwardShowCfg = xml.GetAttributeStr("AwardShowCfg");
 			if (!string.IsNullOrEmpty(this.AwardShowCfg))
 			{
-				string[] attributeStringArray2 = xml.GetAttributeStringArray("AwardShowCfg", ',');
-				this.AwardShowCfgType = int.Parse(attributeStringArray2[0]);
-				this.AwardShowCfgID = int.Parse(attributeStringArray2[1]);
+				string[] awardShowCfgParts = xml.GetAttributeStringArray("AwardShowCfg", ',');
+				this.AwardShowCfgType = int.Parse(awardShowCfgParts[0]);
+				this.AwardShowCfgID = int.Parse(awardShowCfgParts[1]);
 			}
 			this.TitleAttributeOcc = xml.GetAttributeStringArray("TitleAttribute", '|');
 			this.BaseTitleAttributeOcc = xml.GetAttributeStringArray("TitleBaseAttribute", '|');
@@ -89,17 +89,17 @@ namespace AldaRix.GameLogic
 		/// </summary>
 		public Dictionary<int, float> GetAttributeDict()
 		{
-			Dictionary<int, float> dictionary = new Dictionary<int, float>();
+			Dictionary<int, float> attributes = new Dictionary<int, float>();
 			if (this.TitleAttributeOcc != null && Global.Data.roleData.Occupation < this.TitleAttributeOcc.Length)
 			{
-				string value = this.TitleAttributeOcc[Global.Data.roleData.Occupation];
-				string[] array = XElement.String2StringArray(value, ';');
-				for (int i = 0; i < array.Length; i++)
+				string titleAttrStr = this.TitleAttributeOcc[Global.Data.roleData.Occupation];
+				string[] titleEntries = XElement.String2StringArray(titleAttrStr, ';');
+				for (int i = 0; i < titleEntries.Length; i++)
 				{
-					dictionary[int.Parse(array[i].Split(new char[]
+					attributes[int.Parse(titleEntries[i].Split(new char[]
 					{
 						','
-					})[0])] = Convert.ToSingle(array[i].Split(new char[]
+					})[0])] = Convert.ToSingle(titleEntries[i].Split(new char[]
 					{
 						','
 					})[1]);
@@ -107,14 +107,14 @@ namespace AldaRix.GameLogic
 			}
 			if (this.BaseTitleAttributeOcc != null && Global.Data.roleData.Occupation < this.BaseTitleAttributeOcc.Length)
 			{
-				string value2 = this.BaseTitleAttributeOcc[Global.Data.roleData.Occupation];
-				string[] array2 = XElement.String2StringArray(value2, ';');
-				for (int j = 0; j < array2.Length; j++)
+				string baseAttrStr = this.BaseTitleAttributeOcc[Global.Data.roleData.Occupation];
+				string[] baseEntries = XElement.String2StringArray(baseAttrStr, ';');
+				for (int j = 0; j < baseEntries.Length; j++)
 				{
 					int key = 0;
 					// Base attribute indices 0 to 3 are remapped to keys 9995 to 9998. Any other
 					// index falls through to key 0. Duplicate keys keep the last value.
-					switch (int.Parse(array2[j].Split(new char[]
+					switch (int.Parse(baseEntries[j].Split(new char[]
 					{
 						','
 					})[0]))
@@ -132,13 +132,13 @@ namespace AldaRix.GameLogic
 						key = 9998;
 						break;
 					}
-					dictionary[key] = Convert.ToSingle(array2[j].Split(new char[]
+					attributes[key] = Convert.ToSingle(baseEntries[j].Split(new char[]
 					{
 						','
 					})[1]);
 				}
 			}
-			return dictionary;
+			return attributes;
 		}
 	}
 }

@@ -160,20 +160,20 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static int GetEquipItemCountByZhuiJiaLevel(int zhuiJiaLevel, Server.Data.RoleData roleData)
 		{
-			int num = 0;
+			int count = 0;
 			for (int i = 0; i < 11; i++)
 			{
-				int num2;
+				int slotLevel;
                     // The local player's levels come from EquipManager's own state. Any other role
                     // is read through the data passed in, so one method serves both the player's
                     // own view and inspecting others.
-                    num2 = ((roleData.RoleID != Global.Data.RoleID) ? EquipManager.GetOtherZhuiJiaLevel(roleData, i) : EquipManager.GetZhuiJiaLevel(i));
-				if (num2 >= zhuiJiaLevel)
+                    slotLevel = ((roleData.RoleID != Global.Data.RoleID) ? EquipManager.GetOtherZhuiJiaLevel(roleData, i) : EquipManager.GetZhuiJiaLevel(i));
+				if (slotLevel >= zhuiJiaLevel)
 				{
-					num++;
+					count++;
 				}
 			}
-			return num;
+			return count;
 		}
 
 		/// <summary>
@@ -331,57 +331,57 @@ namespace AldaRix.GameLogic
             xml.ParseStr("AttrName", ref this.AttrName);
             xml.ParseDouble("ZhanLi", ref this.ZhanLi);
             // input6 is declared and initialised but never read.
-            string input = string.Empty;
-            string input2 = string.Empty;
-            string input3 = string.Empty;
-            string input4 = string.Empty;
-            string input5 = string.Empty;
+            string whiteAttr = string.Empty;
+            string greenAttr = string.Empty;
+            string blueAttr = string.Empty;
+            string purpleAttr = string.Empty;
+            string orangeAttr = string.Empty;
             string input6 = string.Empty;
-            xml.ParseStr("WhiteAttr", ref input);
-            xml.ParseStr("GreenAttr", ref input2);
-            xml.ParseStr("BlueAttr", ref input3);
-            xml.ParseStr("PurpleAttr", ref input4);
-            xml.ParseStr("OrangeAttr", ref input5);
+            xml.ParseStr("WhiteAttr", ref whiteAttr);
+            xml.ParseStr("GreenAttr", ref greenAttr);
+            xml.ParseStr("BlueAttr", ref blueAttr);
+            xml.ParseStr("PurpleAttr", ref purpleAttr);
+            xml.ParseStr("OrangeAttr", ref orangeAttr);
             // Each tier column must be "min,max". A missing comma throws IndexOutOfRangeException,
             // and a non-numeric part throws FormatException, which stops the whole row from
             // loading. float.Parse uses the current culture.
-            this.WhiteAttrMin = float.Parse(input.Split(new char[]
+            this.WhiteAttrMin = float.Parse(whiteAttr.Split(new char[]
             {
                 ','
             })[0]);
-            this.WhiteAttrMax = float.Parse(input.Split(new char[]
+            this.WhiteAttrMax = float.Parse(whiteAttr.Split(new char[]
             {
                 ','
             })[1]);
-            this.GreenAttrMin = float.Parse(input2.Split(new char[]
+            this.GreenAttrMin = float.Parse(greenAttr.Split(new char[]
             {
                 ','
             })[0]);
-            this.GreenAttrMax = float.Parse(input2.Split(new char[]
+            this.GreenAttrMax = float.Parse(greenAttr.Split(new char[]
             {
                 ','
             })[1]);
-            this.BlueAttrMin = float.Parse(input3.Split(new char[]
+            this.BlueAttrMin = float.Parse(blueAttr.Split(new char[]
             {
                 ','
             })[0]);
-            this.BlueAttrMax = float.Parse(input3.Split(new char[]
+            this.BlueAttrMax = float.Parse(blueAttr.Split(new char[]
             {
                 ','
             })[1]);
-            this.PurpleAttrMin = float.Parse(input4.Split(new char[]
+            this.PurpleAttrMin = float.Parse(purpleAttr.Split(new char[]
             {
                 ','
             })[0]);
-            this.PurpleAttrMax = float.Parse(input4.Split(new char[]
+            this.PurpleAttrMax = float.Parse(purpleAttr.Split(new char[]
             {
                 ','
             })[1]);
-            this.OrangeAttrMin = float.Parse(input5.Split(new char[]
+            this.OrangeAttrMin = float.Parse(orangeAttr.Split(new char[]
             {
                 ','
             })[0]);
-            this.OrangeAttrMax = float.Parse(input5.Split(new char[]
+            this.OrangeAttrMax = float.Parse(orangeAttr.Split(new char[]
             {
                 ','
             })[1]);
