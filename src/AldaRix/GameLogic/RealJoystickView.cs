@@ -341,14 +341,14 @@ namespace AldaRix.GameLogic
 
                 Vector2 vector = Vector2.zero;
 
-                float axis = Input.GetAxis("Horizontal");
-                float num2 = Input.GetAxis("Vertical");
+                float horizontalAxis = Input.GetAxis("Horizontal");
+                float verticalAxis = Input.GetAxis("Vertical");
 
                 // Keyboard input sets a direction only when no touch is active. A touch drag
                 // overwrites vector further down in this frame.
-                if (axis != 0f || num2 != 0f)
+                if (horizontalAxis != 0f || verticalAxis != 0f)
                 {
-                    vector = new Vector2(axis, num2).normalized;
+                    vector = new Vector2(horizontalAxis, verticalAxis).normalized;
                     keyCodeIsDown = true;
                     mLogic.KeyCodeDown = true;
                     if (!keyCodeActionIsRun)
@@ -381,8 +381,8 @@ namespace AldaRix.GameLogic
                     // JoyArea can claim the stick.
                     for (int i = 0; i < 3; i++)
                     {
-                        Touch touch2 = Input.GetTouch(i);
-                        Vector2 touchPos = Input.WorldMousePosToScreen(touch2.position.x, touch2.position.y);
+                        Touch touch = Input.GetTouch(i);
+                        Vector2 touchPos = Input.WorldMousePosToScreen(touch.position.x, touch.position.y);
 
                         // JoyArea is in 1334x750 design units with Y measured from the top. On a
                         // 2668x1500 screen, a JoyArea of (600, 400) gives width 1200 and Yheight
@@ -390,11 +390,11 @@ namespace AldaRix.GameLogic
                         float width = GMUILogic.JoyArea.x * Screen.width / 1334;
                         float Yheight = (750 - GMUILogic.JoyArea.y) * Screen.height / 750f;
                        
-                        if (YuYinPanelOpen && touch2.phase == TouchPhase.Began)
+                        if (YuYinPanelOpen && touch.phase == TouchPhase.Began)
                         {
                             UIEventCenter.Instance.Execute(EventType.CloseMainYuYin);
                         }
-                        if (touch2.phase == TouchPhase.Began && touchPos.x < width && touchPos.y > Yheight)
+                        if (touch.phase == TouchPhase.Began && touchPos.x < width && touchPos.y > Yheight)
                         {
                             StopHeart();
                             mCanvasPanelOut.renderOpacity = 1f;
@@ -439,10 +439,10 @@ namespace AldaRix.GameLogic
 
                 if (mJoyStickTouchIndex >= 0)
                 {
-                    Touch touch4 = Input.GetTouch(mJoyStickTouchIndex);
-                    Vector2 position = Input.WorldMousePosToScreen(touch4.position.x, touch4.position.y);
+                    Touch stickTouch = Input.GetTouch(mJoyStickTouchIndex);
+                    Vector2 position = Input.WorldMousePosToScreen(stickTouch.position.x, stickTouch.position.y);
 
-                    if(touch4.phase == TouchPhase.Ended || touch4.phase == TouchPhase.Canceled)
+                    if(stickTouch.phase == TouchPhase.Ended || stickTouch.phase == TouchPhase.Canceled)
                     {
                         Log($"TouchPhase.Ended   {mJoyStickTouchIndex}");
                         if (!TouchEnd)
@@ -466,7 +466,7 @@ namespace AldaRix.GameLogic
                         // ThumbDir update and the snap-back at the end of the frame.
                         if(!MoveBegin)
                         {
-                            if (touch4.phase == TouchPhase.Moved)
+                            if (stickTouch.phase == TouchPhase.Moved)
                             {
                                 Log($"TouchPhase.Moved  111   {mJoyStickTouchIndex}");
                                 StopHeart();

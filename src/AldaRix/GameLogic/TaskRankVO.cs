@@ -33,8 +33,8 @@ namespace AldaRix.GameLogic
             }
             for (int i = 0; i < EnvironmentMap.Length; i++)
             {
-                int num2 = EnvironmentMap[i];
-                if ((num2 == -1) || (num2 == mapCode))
+                int envMapCode = EnvironmentMap[i];
+                if ((envMapCode == -1) || (envMapCode == mapCode))
                 {
                     return true;
                 }

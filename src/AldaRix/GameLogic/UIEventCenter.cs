@@ -26,20 +26,20 @@ namespace AldaRix.GameLogic
 
         public void RegisterObserver(int id, Action<EventObject> action)
 		{
-			List<Action<EventObject>> list;
-			if(this.observers.TryGetValue(id, out list))
+			List<Action<EventObject>> actions;
+			if(this.observers.TryGetValue(id, out actions))
 			{
 				// A duplicate delegate is ignored, so it runs once per event.
-				if(!list.Contains(action))
+				if(!actions.Contains(action))
 				{
-					list.Add(action);
+					actions.Add(action);
 				}
 			}
 			else
 			{
-				List<Action<EventObject>> list2 = new List<Action<EventObject>>(1);
-				list2.Add(action);
-				this.observers.Add(id, list2);
+				List<Action<EventObject>> newActions = new List<Action<EventObject>>(1);
+				newActions.Add(action);
+				this.observers.Add(id, newActions);
 			}
 		}
         public void UnRegisterObserver(int id, Action<EventObject> action) 
