@@ -38,23 +38,23 @@ namespace AldaRix.GameLogic
                     // Activity 2 is timed by its next double-reward window, not by its enter time.
                     if (yvo.ID == 2)
                     {
-                        bool flag = false;
-                        int num = 0;
-                        SJHJHotfixGameInterface.GetNextDoubleTime(yvo.ID, out flag, out num);
-                        if (flag && !this.mActivityDict.ContainsKey(yvo.ID))
+                        bool hasNextDouble = false;
+                        int secondsToDouble = 0;
+                        SJHJHotfixGameInterface.GetNextDoubleTime(yvo.ID, out hasNextDouble, out secondsToDouble);
+                        if (hasNextDouble && !this.mActivityDict.ContainsKey(yvo.ID))
                         {
-                            // num is in seconds, and 0x3e8 (1000) converts it to milliseconds.
-                            long item = curTime + (num * 0x3e8);
-                            this.mActivityDict.Add(yvo.ID, item);
-                            UIEventCenter.Instance.Execute(EventType.AddNewActivityTip, new object[] { yvo.ID, item });
+                            // secondsToDouble is in seconds; 0x3e8 (1000) makes it milliseconds.
+                            long doubleTime = curTime + (secondsToDouble * 0x3e8);
+                            this.mActivityDict.Add(yvo.ID, doubleTime);
+                            UIEventCenter.Instance.Execute(EventType.AddNewActivityTip, new object[] { yvo.ID, doubleTime });
                         }
                         continue;
                     }
                     if ((yvo.IsConditionReached(false) && yvo.IsInEnterTime()) && !this.mActivityDict.ContainsKey(yvo.ID))
                     {
-                        long num6 = curTime + (yvo.GetEnterRemainTime() * 0x3e8);
-                        this.mActivityDict.Add(yvo.ID, num6);
-                        UIEventCenter.Instance.Execute(EventType.AddNewActivityTip, new object[] { yvo.ID, num6 });
+                        long enterEndTime = curTime + (yvo.GetEnterRemainTime() * 0x3e8);
+                        this.mActivityDict.Add(yvo.ID, enterEndTime);
+                        UIEventCenter.Instance.Execute(EventType.AddNewActivityTip, new object[] { yvo.ID, enterEndTime });
                     }
                 }
             }

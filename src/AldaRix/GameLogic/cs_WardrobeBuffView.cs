@@ -78,8 +78,8 @@ namespace AldaRix.GameLogic
 					foreach (EquipSuitConfigVO evo in list)
 					{
 						if (!suits.ContainsKey (evo.SuitGroupID)){
-							List<EquipSuitConfigVO> list2 = new List<EquipSuitConfigVO>();
-							suits.Add(evo.SuitGroupID, list2);
+							List<EquipSuitConfigVO> groupSuits = new List<EquipSuitConfigVO>();
+							suits.Add(evo.SuitGroupID, groupSuits);
 						}
 						suits [evo.SuitGroupID].Add (evo);
 					}

@@ -154,8 +154,8 @@ namespace AldaRix.GameLogic
 				foreach (EquipSuitConfigVO evo in list)
 				{
 					if (!suits.ContainsKey (evo.SuitGroupID)){
-						List<EquipSuitConfigVO> list2 = new List<EquipSuitConfigVO>();
-						suits.Add(evo.SuitGroupID, list2);
+						List<EquipSuitConfigVO> groupSuits = new List<EquipSuitConfigVO>();
+						suits.Add(evo.SuitGroupID, groupSuits);
 					}
 					suits [evo.SuitGroupID].Add (evo);
 				}
@@ -274,8 +274,8 @@ namespace AldaRix.GameLogic
 					string[] s = vo.WardrobeAttr.Split (new char[]{ '|' });
 					for (int i = 0; i < s.Length; i++) {
 						if (!string.IsNullOrEmpty (s [i])) {
-							string[] s1 = s [i].Split (new char[]{ ',' });
-							dicDianji.Add (Global.SafeConvertToInt32 (s1 [0]), Global.SafeConvertToInt32 (s1 [1]));
+							string[] pair = s [i].Split (new char[]{ ',' });
+							dicDianji.Add (Global.SafeConvertToInt32 (pair [0]), Global.SafeConvertToInt32 (pair [1]));
 						}
 					}
 				}
@@ -303,51 +303,51 @@ namespace AldaRix.GameLogic
 				int[] index = {0, 4};
 				GoodsData gData = data.DicGoods [index[0]];
 				int lv = gData == null ? 0 : ConfigVO<AngelsWeaponVO>.Instance.GetData(gData.GoodsID).StarLv;
-				foreach(KeyValuePair<int, Dictionary<int, float>> kvp1 in vo.AttrAngelLeft)
+				foreach(KeyValuePair<int, Dictionary<int, float>> starTier in vo.AttrAngelLeft)
 				{
 					// Every star tier at or below the weapon's level adds its stats, so bonuses
 					// stack up to that level.
-					if(kvp1.Key <= lv)
+					if(starTier.Key <= lv)
 					{
-						foreach(KeyValuePair<int, float> kvp2 in kvp1.Value)
+						foreach(KeyValuePair<int, float> tierAttr in starTier.Value)
 						{
-							dic[kvp2.Key] += kvp2.Value;
+							dic[tierAttr.Key] += tierAttr.Value;
 						}
 					}
 				}
 				
 				gData = data.DicGoods [index[1]];
 				lv = gData == null ? 0 : ConfigVO<AngelsWeaponVO>.Instance.GetData(gData.GoodsID).StarLv;
-				foreach(KeyValuePair<int, Dictionary<int, float>> kvp1 in vo.AttrAngelRight)
+				foreach(KeyValuePair<int, Dictionary<int, float>> starTier in vo.AttrAngelRight)
 				{
-					if(kvp1.Key <= lv)
+					if(starTier.Key <= lv)
 					{
-						foreach(KeyValuePair<int, float> kvp2 in kvp1.Value)
+						foreach(KeyValuePair<int, float> tierAttr in starTier.Value)
 						{
-							dic[kvp2.Key] += kvp2.Value;
+							dic[tierAttr.Key] += tierAttr.Value;
 						}
 					}
 				}
 			}
 
 			string name = "";
-			int i1 = 0;
+			int propIndex = 0;
 			// Index 1 is shown as a percent alone; 3, 5, 7 and 9 pair with the next index into a
 			// min~max range.
-			for (i1=1; i1<=10; i1+=2) {
-				name = Global.GetLang(ExtPropIndexes.ExtPropIndexChineseNames [i1]);
-				if (i1 == 1) {
-					if (dic [i1] == 0)
+			for (propIndex=1; propIndex<=10; propIndex+=2) {
+				name = Global.GetLang(ExtPropIndexes.ExtPropIndexChineseNames [propIndex]);
+				if (propIndex == 1) {
+					if (dic [propIndex] == 0)
 						continue;
 					WardrobeTotalAttrLine line = new WardrobeTotalAttrLine ();
 					line.name.text = name;
 					// The stored fraction is shown times 100 with two decimals, e.g. 0.125 gives
 					// 12.50%.
-					line.attr.text = string.Format ("{0}%", ((float)dic [i1] * 100).ToString ("f2"));
+					line.attr.text = string.Format ("{0}%", ((float)dic [propIndex] * 100).ToString ("f2"));
 					boxAttr.AddChild (line.m_selfWidget);
 				} else {
-					int index = i1;
-					int indexmax = i1 + 1;
+					int index = propIndex;
+					int indexmax = propIndex + 1;
 					if (dic [index] == 0 && dic [indexmax] == 0)
 						continue;
 					double min = dic [index];
