@@ -70,13 +70,13 @@ namespace AldaRix.GameLogic
         public static bool CheckCanBuyAnyOne(GoodsData mGoodsData)
         {
             // The count covers every stack of this item ID, not just the one passed in.
-            int num1 = GoodsManager.GetTotalGoodsCountByID(mGoodsData.GoodsID);
+            int ownedCount = GoodsManager.GetTotalGoodsCountByID(mGoodsData.GoodsID);
             var exWeaponDic = ConfigVO<ExcellentExchangeVO>.Instance.GetData();
             foreach (ExcellentExchangeVO coodVo in exWeaponDic.Values)
             {
                 if (coodVo.NeedsItem == mGoodsData.GoodsID)
                 {
-                    if (num1 >= coodVo.NeedsItemNum && coodVo.RemindLv[0] <= Global.Data.roleData.Level && coodVo.RemindLv[1] >= Global.Data.roleData.Level && coodVo.BuyLv <= Global.Data.roleData.Level && coodVo.OccupationRight())
+                    if (ownedCount >= coodVo.NeedsItemNum && coodVo.RemindLv[0] <= Global.Data.roleData.Level && coodVo.RemindLv[1] >= Global.Data.roleData.Level && coodVo.BuyLv <= Global.Data.roleData.Level && coodVo.OccupationRight())
                     {
                         return true;
                     }

@@ -87,15 +87,15 @@ namespace AldaRix.GameLogic
             // shows two icons. Entries that are not two fields are skipped, and non-numeric fields
             // make int.Parse throw.
             string[] arr = UnifiedConfig.SpecialPara.GetStringData("PicturSharingAwardShow").Split('|');
-            foreach(string str1 in arr)
+            foreach(string entry in arr)
             {
-                string[] arr2 = str1.Split(',');
-                if (arr2.Length == 2)
+                string[] fields = entry.Split(',');
+                if (fields.Length == 2)
                 {
-                    int key = int.Parse(arr2[0]);
-                    int num = int.Parse(arr2[1]);
+                    int key = int.Parse(fields[0]);
+                    int count = int.Parse(fields[1]);
                     QuadGoodsIcon quadIcon = new QuadGoodsIcon((GoodsData)null);
-                    quadIcon.SetGoodsDataByID(key, num, false);
+                    quadIcon.SetGoodsDataByID(key, count, false);
                     quadIcon.AddGoodsTipEvent(false, UIViewID.None, false);
                     _TMGridCanvasPanel_goods.AddChildToReposition(quadIcon.MainWidget, true);
                 }

@@ -823,10 +823,10 @@ namespace AldaRix.GameLogic
 		public float GetAngelBasePercent(int archangelStarLevel)
 		{
 			float num = 0f;
-			int num2 = AngelBasePercentincrease.Length;
+			int levelCount = AngelBasePercentincrease.Length;
 			// archangelStarLevel is 1-based. Levels above the array length clamp to the last
 			// entry. A level of 0 or below indexes out of range, and so does an empty array.
-			if (archangelStarLevel <= num2)
+			if (archangelStarLevel <= levelCount)
 			{
 				return AngelBasePercentincrease[archangelStarLevel - 1];
 			}
@@ -855,17 +855,17 @@ namespace AldaRix.GameLogic
 			Dictionary<int, SchoolupVO>.Enumerator enumerator = FlatBufferVO<SchoolupVO>.Instance.GetData("").GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				SchoolupVO value = enumerator.Current.Value;
-				if (!dictAllConfigVo.TryGetValue(value.Occ, out var value2))
+				SchoolupVO stage = enumerator.Current.Value;
+				if (!dictAllConfigVo.TryGetValue(stage.Occ, out var occStages))
 				{
-					value2 = new List<SchoolupVO>();
-					dictAllConfigVo[value.Occ] = value2;
+					occStages = new List<SchoolupVO>();
+					dictAllConfigVo[stage.Occ] = occStages;
 				}
-				if (value.ParentSchoolId >= 0)
+				if (stage.ParentSchoolId >= 0)
 				{
-					value2.Add(value);
+					occStages.Add(stage);
 				}
-				SchoolupVO schoolupVO = value;
+				SchoolupVO schoolupVO = stage;
 				SchoolupVO schoolupVOById = GetSchoolupVOById(schoolupVO.ParentSchoolId);
 				if (schoolupVOById != null)
 				{

@@ -514,8 +514,8 @@ namespace AldaRix.GameLogic
             if (mMainWindow == null)
                 mMainWindow = PrefabWidget.LoadUI("/Game/UI/CommonUI/AwardItem", false, true);
 
-            PrefabWidget item1 = mMainWindow.GetWidgetByName("Icon") as PrefabWidget;
-            mGoodsIcon = new QuadGoodsIcon(item1, null);
+            PrefabWidget iconWidget = mMainWindow.GetWidgetByName("Icon") as PrefabWidget;
+            mGoodsIcon = new QuadGoodsIcon(iconWidget, null);
             mEffect = mMainWindow.GetWidgetByName("IconAppear_Effect") as PrefabWidget;
         }
 
