@@ -429,10 +429,10 @@ namespace AldaRix.GameCore {
             }
             ActiveDmgInfos.Clear();
 
-            Dictionary<string, List<DmgInfoObj>>.Enumerator itr1 = DmgInfoTypeCache.GetEnumerator();
-            while (itr1.MoveNext())
+            Dictionary<string, List<DmgInfoObj>>.Enumerator typeCacheItr = DmgInfoTypeCache.GetEnumerator();
+            while (typeCacheItr.MoveNext())
             {
-                List<DmgInfoObj> vDmgInfoObjs = itr1.Current.Value;
+                List<DmgInfoObj> vDmgInfoObjs = typeCacheItr.Current.Value;
 
                 for (int i = 0; i < vDmgInfoObjs.Count; i++)
                 {
@@ -445,10 +445,10 @@ namespace AldaRix.GameCore {
                 vDmgInfoObjs.Clear();
             }
 
-            Dictionary<string, List<ElementDmgInfoObj>>.Enumerator itr2 = ElementDmgInfoCache.GetEnumerator();
-            while (itr2.MoveNext())
+            Dictionary<string, List<ElementDmgInfoObj>>.Enumerator elementCacheItr = ElementDmgInfoCache.GetEnumerator();
+            while (elementCacheItr.MoveNext())
             {
-                List<ElementDmgInfoObj> vElementDmgInfoObjs = itr2.Current.Value;
+                List<ElementDmgInfoObj> vElementDmgInfoObjs = elementCacheItr.Current.Value;
 
                 for (int i = 0; i < vElementDmgInfoObjs.Count; i++)
                 {

@@ -335,11 +335,11 @@ namespace AldaRix.GameLogic
 					continue;
 				}
 
-				string[] temp2 = temp[1].Split(',');
+				string[] iconNames = temp[1].Split(',');
 				List<string> mStrSList = new List<string>();
-				for (int j = 0; j < temp2.Length; j++)
+				for (int j = 0; j < iconNames.Length; j++)
 				{
-					mStrSList.Add(temp2[j]);
+					mStrSList.Add(iconNames[j]);
 				}
 
 				OutPutIconDic.Add(temp[0].SafeToInt32(), mStrSList);
@@ -790,8 +790,8 @@ namespace AldaRix.GameLogic
 				return;
 			}
 
-			bool parseRet1 = TryParseOpenInfo();
-			if (parseRet1 == false)
+			bool parsed = TryParseOpenInfo();
+			if (parsed == false)
 			{
 				return;
 			}
@@ -1070,15 +1070,15 @@ namespace AldaRix.GameLogic
 
 				if (inSourceTimeList == null || inSourceTimeList.Count <= 0)
 				{
-					long dayZeroSec1 = dayZeroSec + i * 24 * 60 * 60;
-					if (IsInSpecialSlot(dayZeroSec1))
+					long dayStartSec = dayZeroSec + i * 24 * 60 * 60;
+					if (IsInSpecialSlot(dayStartSec))
 					{
 						continue;
 					}
 
-					long closeTime = dayZeroSec1 + 24 * 60 * 60;
+					long closeTime = dayStartSec + 24 * 60 * 60;
 					ActivityOpenInfo newOne =
-						ActivityOpenInfo.QuickBuildOne(dayZeroSec1, EnterTime, closeTime, this);
+						ActivityOpenInfo.QuickBuildOne(dayStartSec, EnterTime, closeTime, this);
 					CommonOpenCheckList.Add(newOne);
 				}
 				else
