@@ -84,8 +84,7 @@ namespace AldaRix.GameLogic
 		public void Tick(object sender, EventArgs e)
         {
 			
-			float num1 = Time.deltaTime;
-			m_TimeCount -= num1;
+			m_TimeCount -= Time.deltaTime;
 			if (m_TimeCount < 0)
             {
 				m_TimeCount = 0;
