@@ -75,38 +75,38 @@ namespace AldaRix.GameLogic
                 string title = this.m_TaskVO.GetTitle_Language();
                 int taskClass = this.m_TaskVO.TaskClass;
                 // Completion is judged on target 1 against DoingTaskVal1.
-                bool flag2 = (taskData != null) ? TaskVOLogic.JugeTaskTargetComplete(this.m_TaskVO, 1, taskData.DoingTaskVal1) : false;
+                bool isTargetDone = (taskData != null) ? TaskVOLogic.JugeTaskTargetComplete(this.m_TaskVO, 1, taskData.DoingTaskVal1) : false;
                 dataID = this.m_TaskVO.LimitLevel;
                 int zhuanLevelLimit = this.m_TaskVO.LimitZhuanSheng;
                 if (this.m_TaskVO.LimitLevel > Global.Data.roleData.Level)
                 {
                     this.levelIsEnough = false;
-                    StringBuilder builder2 = new StringBuilder();
-                    builder2.Append("<TaskTitle>").Append(empty).Append(this.m_TaskVO.GetTitle_Language()).Append("</>");
-                    builder2.Append("\n");
-                    builder2.Append(Global.GetLang("STR_101724"));
-                    builder2.Append("<TaskLevel>").Append(Global.GetShowLevel(this.m_TaskVO.LimitLevel, false, false)).Append("</>");
-                    builder2.Append(Global.GetLang("STR_101725"));
-                    this.mDescription = builder2.ToString();
+                    StringBuilder levelHintBuilder = new StringBuilder();
+                    levelHintBuilder.Append("<TaskTitle>").Append(empty).Append(this.m_TaskVO.GetTitle_Language()).Append("</>");
+                    levelHintBuilder.Append("\n");
+                    levelHintBuilder.Append(Global.GetLang("STR_101724"));
+                    levelHintBuilder.Append("<TaskLevel>").Append(Global.GetShowLevel(this.m_TaskVO.LimitLevel, false, false)).Append("</>");
+                    levelHintBuilder.Append(Global.GetLang("STR_101725"));
+                    this.mDescription = levelHintBuilder.ToString();
                 }
                 else
                 {
                     this.levelIsEnough = true;
                 }
-                bool flag3 = false;
-                if (!flag2)
+                bool isFailed = false;
+                if (!isTargetDone)
                 {
                     int taketime = this.m_TaskVO.Taketime;
-                    bool flag5 = (taskData != null) && (taketime > 0);
+                    bool hasTimeLimit = (taskData != null) && (taketime > 0);
                     // Taketime is in seconds; for example, 30 means the task fails once 30000 ms
                     // have passed since AddDateTime.
-                    if (flag5 && ((ZalbeRia.Time.milliseconds - taskData.AddDateTime) >= (taketime * 0x3e8L)))
+                    if (hasTimeLimit && ((ZalbeRia.Time.milliseconds - taskData.AddDateTime) >= (taketime * 0x3e8L)))
                     {
-                        flag3 = true;
-                        StringBuilder builder3 = new StringBuilder();
-                        builder3.Append(title);
-                        builder3.Append("<TaskFailed>").Append(Global.GetLang("STR_101726")).Append("</>");
-                        this.mDescription = builder3.ToString();
+                        isFailed = true;
+                        StringBuilder failedBuilder = new StringBuilder();
+                        failedBuilder.Append(title);
+                        failedBuilder.Append("<TaskFailed>").Append(Global.GetLang("STR_101726")).Append("</>");
+                        this.mDescription = failedBuilder.ToString();
                     }
                     string pubStartTime = this.m_TaskVO.PubStartTime;
                     string pubEndTime = this.m_TaskVO.PubEndTime;
@@ -115,67 +115,67 @@ namespace AldaRix.GameLogic
                     if (!(string.IsNullOrEmpty(pubStartTime) || string.IsNullOrEmpty(pubEndTime)))
                     {
                         long milliseconds = ZalbeRia.Time.milliseconds;
-                        long num6 = ConvertExt.SafeConvertToTicks(pubStartTime);
-                        long num7 = ConvertExt.SafeConvertToTicks(pubEndTime);
-                        if ((milliseconds < num6) || (milliseconds > num7))
+                        long pubStartTicks = ConvertExt.SafeConvertToTicks(pubStartTime);
+                        long pubEndTicks = ConvertExt.SafeConvertToTicks(pubEndTime);
+                        if ((milliseconds < pubStartTicks) || (milliseconds > pubEndTicks))
                         {
-                            flag3 = true;
-                            StringBuilder builder4 = new StringBuilder();
-                            builder4.Append(title);
-                            builder4.Append("<TaskFailed>").Append(Global.GetLang("STR_101726")).Append("</>");
-                            this.mDescription = builder4.ToString();
+                            isFailed = true;
+                            StringBuilder failedBuilder = new StringBuilder();
+                            failedBuilder.Append(title);
+                            failedBuilder.Append("<TaskFailed>").Append(Global.GetLang("STR_101726")).Append("</>");
+                            this.mDescription = failedBuilder.ToString();
                         }
                     }
                 }
                 // A failed task keeps the failure text and skips all progress fields.
-                if (!flag3)
+                if (!isFailed)
                 {
-                    string str4 = "";
-                    int num = 0;
-                    int num2 = 1;
-                    if (!flag2)
+                    string description = "";
+                    int currentNumber = 0;
+                    int targetNumber = 1;
+                    if (!isTargetDone)
                     {
                         if (this.m_TaskVO.LimitLevel > Global.Data.roleData.Level)
                         {
                             this.levelIsEnough = false;
-                            StringBuilder builder5 = new StringBuilder();
-                            builder5.Append("<TaskTitle>").Append(empty).Append(this.m_TaskVO.GetTitle_Language()).Append("</>");
-                            builder5.Append("\n");
-                            builder5.Append(Global.GetLang("STR_101724"));
-                            builder5.Append("<TaskLevel>").Append(Global.GetShowLevel(this.m_TaskVO.LimitLevel, false, false)).Append("</>");
-                            builder5.Append(Global.GetLang("STR_101725"));
-                            str4 = builder5.ToString();
+                            StringBuilder levelHintBuilder = new StringBuilder();
+                            levelHintBuilder.Append("<TaskTitle>").Append(empty).Append(this.m_TaskVO.GetTitle_Language()).Append("</>");
+                            levelHintBuilder.Append("\n");
+                            levelHintBuilder.Append(Global.GetLang("STR_101724"));
+                            levelHintBuilder.Append("<TaskLevel>").Append(Global.GetShowLevel(this.m_TaskVO.LimitLevel, false, false)).Append("</>");
+                            levelHintBuilder.Append(Global.GetLang("STR_101725"));
+                            description = levelHintBuilder.ToString();
                         }
                         else
                         {
                             this.levelIsEnough = true;
                             if (this.m_TaskVO.IsParentTask())
                             {
-                                StringBuilder builder6 = new StringBuilder();
-                                builder6.Append("<TaskTitle>").Append(this.m_TaskVO.GetTitle_Language()).Append("</>");
-                                str4 = builder6.ToString();
-                                builder6 = null;
+                                StringBuilder titleBuilder = new StringBuilder();
+                                titleBuilder.Append("<TaskTitle>").Append(this.m_TaskVO.GetTitle_Language()).Append("</>");
+                                description = titleBuilder.ToString();
+                                titleBuilder = null;
                                 // A parent task counts finished subtasks out of its subtask count.
-                                num = (taskData != null) ? taskData.DoingTaskVal1 : 0;
-                                num2 = this.m_TaskVO.GetSubTaskSize();
+                                currentNumber = (taskData != null) ? taskData.DoingTaskVal1 : 0;
+                                targetNumber = this.m_TaskVO.GetSubTaskSize();
                             }
                             else
                             {
-                                str4 = this.GetTaskTargetDescStr(taskData, 1, out num, out num2);
+                                description = this.GetTaskTargetDescStr(taskData, 1, out currentNumber, out targetNumber);
                             }
                         }
                     }
                     else
                     {
-                        // A completed task shows full progress (num equals num2) and points to the
+                        // A completed task shows full progress (currentNumber equals targetNumber) and points to the
                         // turn-in NPC.
-                        num = num2;
-                        str4 = this.GetTaskDestNPCDesc(true);
+                        currentNumber = targetNumber;
+                        description = this.GetTaskDestNPCDesc(true);
                     }
-                    this.mDescription = str4;
-                    base.IsCompleted = flag2;
-                    base.CurrentNumber = num;
-                    this.mTargetNumber = num2;
+                    this.mDescription = description;
+                    base.IsCompleted = isTargetDone;
+                    base.CurrentNumber = currentNumber;
+                    this.mTargetNumber = targetNumber;
                 }
             }
         }
