@@ -269,8 +269,8 @@ namespace AldaRix.GameLogic
         public static Dictionary<int, List<XingHunBasicVO>> GetXingHunBasicInfoDict()
         {
             Dictionary<int, List<XingHunBasicVO>> dictionary = new Dictionary<int, List<XingHunBasicVO>>();
-            Dictionary<int, XingHunBasicVO> dictionary2 = ConfigVO<XingHunBasicVO>.Instance.GetData();
-            foreach (KeyValuePair<int, XingHunBasicVO> pair in dictionary2)
+            Dictionary<int, XingHunBasicVO> basicConfigs = ConfigVO<XingHunBasicVO>.Instance.GetData();
+            foreach (KeyValuePair<int, XingHunBasicVO> pair in basicConfigs)
             {
                 if (dictionary.ContainsKey(pair.Value.StarType))
                 {
@@ -322,11 +322,11 @@ namespace AldaRix.GameLogic
         public static List<GoodsData> GetDivideGoodsDataList()
         {
             List<GoodsData> goodsDataList = Global.Data.roleData.GoodsDataList;
-            List<GoodsData> list2 = new List<GoodsData>();
+            List<GoodsData> divideList = new List<GoodsData>();
             if (goodsDataList == null)
             {
-                list2 = new List<GoodsData>();
-                return list2;
+                divideList = new List<GoodsData>();
+                return divideList;
             }
             // Spare pieces are filtered by the colour qualities currently ticked in the attribute
             // module, so the module must be loaded first. A piece whose goods config is missing
@@ -337,32 +337,32 @@ namespace AldaRix.GameLogic
                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsDataList[i].GoodsID);
                 if (((goodsDataList[i].Using < 1) && (data.Categoriy == 0x44c)) && selectColorList.Contains(goodsDataList[i].Quality))
                 {
-                    list2.Add(goodsDataList[i]);
+                    divideList.Add(goodsDataList[i]);
                 }
             }
-            return list2;
+            return divideList;
         }
 
         public static List<GoodsData> GetXingHunGoodsDataList()
         {
             List<GoodsData> goodsDataList = Global.Data.roleData.GoodsDataList;
-            List<GoodsData> list2 = new List<GoodsData>();
+            List<GoodsData> spareList = new List<GoodsData>();
             if (goodsDataList == null)
             {
-                list2 = new List<GoodsData>();
-                return list2;
+                spareList = new List<GoodsData>();
+                return spareList;
             }
             for (int i = 0; i < goodsDataList.Count; i++)
             {
                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsDataList[i].GoodsID);
                 if ((goodsDataList[i].Using < 1) && (data.Categoriy == 0x44c))
                 {
-                    list2.Add(goodsDataList[i]);
+                    spareList.Add(goodsDataList[i]);
                 }
             }
             // Sorted with the bag's own ordering so the spare list matches the bag view.
-            BagCangKuManager.SortGoodsData(list2);
-            return list2;
+            BagCangKuManager.SortGoodsData(spareList);
+            return spareList;
         }
 
         /// <summary>
@@ -501,19 +501,19 @@ namespace AldaRix.GameLogic
             }
             List<int> list = new List<int>();
             XingHunAtributeModule uILogic = ModuleManager.Instance.GetUILogic<XingHunAtributeModule>();
-            List<GoodsData> list2 = (uILogic.UsedGoodsDataList == null) ? GetUsedXHList() : uILogic.UsedGoodsDataList;
-            for (int i = 0; i < list2.Count; i++)
+            List<GoodsData> usedList = (uILogic.UsedGoodsDataList == null) ? GetUsedXHList() : uILogic.UsedGoodsDataList;
+            for (int i = 0; i < usedList.Count; i++)
             {
-                GoodsData data = list2[i];
+                GoodsData data = usedList[i];
                 int starType = ConfigVO<XingHunBasicVO>.Instance.GetData(data.GoodsID).StarType;
                 list.Add(starType);
             }
             List<GoodsData> xingHunGoodsDataList = GetXingHunGoodsDataList();
             for (int j = 0; j < xingHunGoodsDataList.Count; j++)
             {
-                GoodsData data2 = xingHunGoodsDataList[j];
-                int num4 = ConfigVO<XingHunBasicVO>.Instance.GetData(data2.GoodsID).StarType;
-                if (!list.Contains(num4))
+                GoodsData spareData = xingHunGoodsDataList[j];
+                int spareStarType = ConfigVO<XingHunBasicVO>.Instance.GetData(spareData.GoodsID).StarType;
+                if (!list.Contains(spareStarType))
                 {
                     return true;
                 }
@@ -576,11 +576,11 @@ namespace AldaRix.GameLogic
                     {
                         return true;
                     }
-                    long num2 = Global.GetMoneyByType(MoneyTypes.DoubleJinBi);
-                    int num3 = GoodsManager.GetTotalGoodsCountByID(uILogic.CostGoodID, false);
-                    int num4 = GetLvUpCostDustNum(data.Forge_level);
-                    int num5 = GetLvUpCostCoinNum(data.Forge_level);
-                    if (((data.Forge_level < GetXHMaxLevel(data.GoodsID)) && (num2 >= num5)) && (num3 >= num4))
+                    long moneyByType = Global.GetMoneyByType(MoneyTypes.DoubleJinBi);
+                    int totalGoodsCountByID = GoodsManager.GetTotalGoodsCountByID(uILogic.CostGoodID, false);
+                    int lvUpCostDustNum = GetLvUpCostDustNum(data.Forge_level);
+                    int lvUpCostCoinNum = GetLvUpCostCoinNum(data.Forge_level);
+                    if (((data.Forge_level < GetXHMaxLevel(data.GoodsID)) && (moneyByType >= lvUpCostCoinNum)) && (totalGoodsCountByID >= lvUpCostDustNum))
                     {
                         return true;
                     }
@@ -602,8 +602,8 @@ namespace AldaRix.GameLogic
             {
                 return false;
             }
-            double num2 = GoodsManager.GetEquipZhanLi(goodsData, true);
-            return (equipZhanLi > num2);
+            double equippedZhanLi = GoodsManager.GetEquipZhanLi(goodsData, true);
+            return (equipZhanLi > equippedZhanLi);
         }
 
         public static bool IsShowRedPoint(int curTab)
@@ -680,19 +680,19 @@ namespace AldaRix.GameLogic
             {
                 return false;
             }
-            XingHunBasicVO data2 = ConfigVO<XingHunBasicVO>.Instance.GetData(data.GoodsID);
-            if (data2 == null)
+            XingHunBasicVO basicVO = ConfigVO<XingHunBasicVO>.Instance.GetData(data.GoodsID);
+            if (basicVO == null)
             {
                 return true;
             }
-            int starType = data2.StarType;
+            int starType = basicVO.StarType;
             using (List<GoodsData>.Enumerator enumerator = useList.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
                     GoodsData current = enumerator.Current;
-                    XingHunBasicVO vo2 = ConfigVO<XingHunBasicVO>.Instance.GetData(current.GoodsID);
-                    if (((vo2 != null) && (vo2.StarType == starType)))
+                    XingHunBasicVO usedBasicVO = ConfigVO<XingHunBasicVO>.Instance.GetData(current.GoodsID);
+                    if (((usedBasicVO != null) && (usedBasicVO.StarType == starType)))
                     {
                         return true;
                     }
