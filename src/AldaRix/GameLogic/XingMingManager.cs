@@ -28,7 +28,7 @@ namespace AldaRix.GameLogic
                 {
                     GoodsData item = goodsDataList[i];
                     GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(item.GoodsID);
-                    if (((data != null) && (item.Using > 0)) && (data.Categoriy == 0x44c))
+                    if (((data != null) && (item.Using > 0)) && (data.Categoriy == (int)ItemCategories.XingHun))
                     {
                         list.Add(item);
                     }
@@ -335,7 +335,7 @@ namespace AldaRix.GameLogic
             for (int i = 0; i < goodsDataList.Count; i++)
             {
                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsDataList[i].GoodsID);
-                if (((goodsDataList[i].Using < 1) && (data.Categoriy == 0x44c)) && selectColorList.Contains(goodsDataList[i].Quality))
+                if (((goodsDataList[i].Using < 1) && (data.Categoriy == (int)ItemCategories.XingHun)) && selectColorList.Contains(goodsDataList[i].Quality))
                 {
                     divideList.Add(goodsDataList[i]);
                 }
@@ -355,7 +355,7 @@ namespace AldaRix.GameLogic
             for (int i = 0; i < goodsDataList.Count; i++)
             {
                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsDataList[i].GoodsID);
-                if ((goodsDataList[i].Using < 1) && (data.Categoriy == 0x44c))
+                if ((goodsDataList[i].Using < 1) && (data.Categoriy == (int)ItemCategories.XingHun))
                 {
                     spareList.Add(goodsDataList[i]);
                 }
@@ -411,13 +411,13 @@ namespace AldaRix.GameLogic
                 XingHunBasicVO vo = ConfigVO<XingHunBasicVO>.Instance.GetData(bag.GoodsID);
                 if ((goodVO == null) || (vo == null))
                 {
-                    if ((goodVO != null) && (goodVO.Categoriy == 0x44c))
+                    if ((goodVO != null) && (goodVO.Categoriy == (int)ItemCategories.XingHun))
                     {
                         Debug.LogError("Not Find XingHun GoodsID: " + bag.GoodsID, false, false);
                     }
                     continue;
                 }
-                if (((bag.Using < 1) && (goodVO.Categoriy == 0x44c)) && (vo.StarType == myStarType))
+                if (((bag.Using < 1) && (goodVO.Categoriy == (int)ItemCategories.XingHun)) && (vo.StarType == myStarType))
                 {
                     if (GoodsManager.GetEquipZhanLi(bag, true) > GoodsManager.GetEquipZhanLi(data, true))
                     {
