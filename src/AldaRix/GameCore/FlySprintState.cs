@@ -114,27 +114,27 @@ namespace AldaRix.GameCore
             // Effect groups come from config in row order, so config row i is treated as
             // occupation i.
             System.Collections.Generic.List<OccupationParamConfigVO> dataList = ConfigVO<OccupationParamConfigVO>.Instance.GetDataList();
-            for (int num5 = 0; num5 < dataList.Count; num5++)
+            for (int row = 0; row < dataList.Count; row++)
             {
-                int[] numArray = dataList[num5].EffectGroupID;
+                int[] numArray = dataList[row].EffectGroupID;
                 // An empty or missing EffectGroupID falls back to the static per-occupation
                 // defaults, but only for rows 0-3. Later rows keep the null or empty array, and
                 // StartSprint would then fail when it indexes it.
                 if ((numArray == null) || (numArray.Length == 0))
                 {
-                    if (num5 == 0)
+                    if (row == 0)
                     {
                         numArray = EffectGroupID_ZS;
                     }
-                    else if (num5 == 1)
+                    else if (row == 1)
                     {
                         numArray = EffectGroupID_FS;
                     }
-                    else if (num5 == 2)
+                    else if (row == 2)
                     {
                         numArray = EffectGroupID_GS;
                     }
-                    else if (num5 == 3)
+                    else if (row == 3)
                     {
                         numArray = EffectGroupID_MJS;
                     }
@@ -381,7 +381,7 @@ namespace AldaRix.GameCore
                 this.AddSpeedStartTime = milliseconds;
                 this.FirstSprintEndTime = 0;
                 string str = string.Concat(new object[] { "PowerSprint_0", this.mController.SprintState, "b" });
-                int num2 = 0;
+                int animTime = 0;
                 if (ChangeMapModule.IsAtlantisActionType)
                 {
                     str = "YTLDS_Swim_Fast";
@@ -391,19 +391,19 @@ namespace AldaRix.GameCore
                     if (this.mSprite.OnHorse)
                     {
                         str = "FlySpring02";
-                        num2 = (int)(this.mSprite.HorseControl.PlayHorseAnim(str, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
+                        animTime = (int)(this.mSprite.HorseControl.PlayHorseAnim(str, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
                     }
                     else
                     {
-                        num2 = (int)(this.mSprite.AnimationPlay(this.mSprite.GetPrefixAnimName(str), ZalbeRia.WrapMode.ClampForever, false) * 1000f);
+                        animTime = (int)(this.mSprite.AnimationPlay(this.mSprite.GetPrefixAnimName(str), ZalbeRia.WrapMode.ClampForever, false) * 1000f);
                     }
                 }
                 this.mSprite.PlayWingsAnimation(str, ZalbeRia.WrapMode.ClampForever);
-                if (num2 == 0)
+                if (animTime == 0)
                 {
-                    num2 = 0x3e8;
+                    animTime = 0x3e8;
                 }
-                this.SecondSprintEndTime = milliseconds + num2;
+                this.SecondSprintEndTime = milliseconds + animTime;
                 if (this.mSprite.SpriteType == GSpriteTypes.Leader)
                 {
                     if (!CameraManager.Instance.IsMainCameraClose)
@@ -421,10 +421,10 @@ namespace AldaRix.GameCore
                     }
                     // The blur ramps up from 0 to SprintEffectBlurScale over SprintEffectLerpTime.
                     this.mMaxEffectTime = ZalbeRia.Time.milliseconds + FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState];
-                    int num3 = this.CurEffectGroupID[((this.mController.SprintState - 1) * 3) + 1];
-                    if ((num3 > 0) && (this.mSprite.RootTrans != null))
+                    int bEffectID = this.CurEffectGroupID[((this.mController.SprintState - 1) * 3) + 1];
+                    if ((bEffectID > 0) && (this.mSprite.RootTrans != null))
                     {
-                        ActEffectManager.Instance.PlayAct(num3, num3, this.mSprite, this.mSprite.LockedSpriteID, this.mSprite.RootTrans.position, this.mSprite.RootTrans.position, this.mSprite.Rotation, false, ActParticleLimitType.None, false);
+                        ActEffectManager.Instance.PlayAct(bEffectID, bEffectID, this.mSprite, this.mSprite.LockedSpriteID, this.mSprite.RootTrans.position, this.mSprite.RootTrans.position, this.mSprite.Rotation, false, ActParticleLimitType.None, false);
                     }
                     TMAudioManager.Instance.SetFootStepActive(false, null, 0f, false, false);
                     TMAudioManager.PlayCue3D("FlySpring01", this.mSprite, 1f);
@@ -445,30 +445,30 @@ namespace AldaRix.GameCore
                     this.ReSprint();
                     return;
                 }
-                string str2 = "PowerSprint_0" + this.mController.SprintState + "c";
-                int num4 = 0;
+                string animName = "PowerSprint_0" + this.mController.SprintState + "c";
+                int animTime = 0;
                 if (ChangeMapModule.IsAtlantisActionType)
                 {
-                    str2 = "YTLDS_FasttoSwim";
+                    animName = "YTLDS_FasttoSwim";
                 }
                 if (this.mSprite.Animation != null)
                 {
                     if (this.mSprite.OnHorse)
                     {
-                        str2 = "FlySpring03";
-                        num4 = (int)(this.mSprite.HorseControl.PlayHorseAnim(str2, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
+                        animName = "FlySpring03";
+                        animTime = (int)(this.mSprite.HorseControl.PlayHorseAnim(animName, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
                     }
                     else
                     {
-                        num4 = (int)(this.mSprite.AnimationPlay(this.mSprite.GetPrefixAnimName(str2), ZalbeRia.WrapMode.ClampForever, false) * 1000f);
+                        animTime = (int)(this.mSprite.AnimationPlay(this.mSprite.GetPrefixAnimName(animName), ZalbeRia.WrapMode.ClampForever, false) * 1000f);
                     }
                 }
-                this.mSprite.PlayWingsAnimation(str2, ZalbeRia.WrapMode.ClampForever);
-                if (num4 == 0)
+                this.mSprite.PlayWingsAnimation(animName, ZalbeRia.WrapMode.ClampForever);
+                if (animTime == 0)
                 {
-                    num4 = 0x3e8;
+                    animTime = 0x3e8;
                 }
-                this.EndSprintTime = milliseconds + num4;
+                this.EndSprintTime = milliseconds + animTime;
                 if (this.mSprite.SpriteType == GSpriteTypes.Leader)
                 {
                     TMAudioManager.PlayCue3D("FlySpring03", this.mSprite, 1f);
@@ -504,8 +504,8 @@ namespace AldaRix.GameCore
                 else if ((this.EndSprintTime > 0) && (milliseconds >= this.mEndEffectTime))
                 {
                     // Linear fade from full blur at mEndEffectTime to 0 at EndSprintTime.
-                    float num7 = ((this.EndSprintTime - milliseconds) / ((float)FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState])) * FlyConst.SprintEffectBlurScale[this.mSprite.FlySprintState];
-                    CameraManager.Instance.MainCamera.SetBlendableMaterialScalarParam(SprintPostEffectPath, "BlurScale", num7);
+                    float renderValue = ((this.EndSprintTime - milliseconds) / ((float)FlyConst.SprintEffectLerpTime[this.mSprite.FlySprintState])) * FlyConst.SprintEffectBlurScale[this.mSprite.FlySprintState];
+                    CameraManager.Instance.MainCamera.SetBlendableMaterialScalarParam(SprintPostEffectPath, "BlurScale", renderValue);
                 }
                 if (CameraManager.Instance.IsMainCameraClose)
                 {
@@ -551,15 +551,15 @@ namespace AldaRix.GameCore
                 {
                     this.mLastWorldGrid = vectord;
                     GMapData currentMapData = GameInstance.Game.GameScene.CurrentMapData;
-                    bool flag3 = currentMapData.IsInWaterRegion(p, this.mSprite.StandLayer);
-                    if (flag3 && !this.mIsInWaterGrid)
+                    bool isInWater = currentMapData.IsInWaterRegion(p, this.mSprite.StandLayer);
+                    if (isInWater && !this.mIsInWaterGrid)
                     {
                         ZalbeRia.Vector3 fWorldPos = this.mSprite.Motor3D.FWorldPos;
                         fWorldPos.z = 0f;
                         TM3DUtility.GetWaterSurfacePos(ref fWorldPos);
                         this.mWaterHeight = fWorldPos.z;
                     }
-                    this.mIsInWaterGrid = flag3;
+                    this.mIsInWaterGrid = isInWater;
                     // "Near surface" means the sprite's height above the cached water height is
                     // below WaterEffectThreshold.
                     this.mIsNearWaterSurface = this.mIsInWaterGrid && ((z - this.mWaterHeight) < FlyConst.WaterEffectThreshold);
