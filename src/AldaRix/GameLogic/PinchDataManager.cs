@@ -546,18 +546,18 @@ namespace AldaRix.GameLogic
                     }
 
 
-                    var enumerator1 = item.data.GetEnumerator();
+                    var childEnumerator = item.data.GetEnumerator();
 
-                    while (enumerator1.MoveNext())
+                    while (childEnumerator.MoveNext())
                     {
-                        PinchChildItem childerItem = enumerator1.Current.Value;
+                        PinchChildItem childerItem = childEnumerator.Current.Value;
 
-                        var enumerator2 = childerItem.Data.GetEnumerator();
+                        var sliderEnumerator = childerItem.Data.GetEnumerator();
 
-                        while (enumerator2.MoveNext())
+                        while (sliderEnumerator.MoveNext())
                         {
-                            string value = enumerator2.Current.Value;
-                            int key = enumerator2.Current.Key;
+                            string value = sliderEnumerator.Current.Value;
+                            int key = sliderEnumerator.Current.Key;
 
                             animation.Begin(key);
                             animation.Set(key, value);
@@ -571,17 +571,17 @@ namespace AldaRix.GameLogic
 
                     if (item.data.TryGetValue(item.selectID, out childItem))
                     {
-                        var enumerator1 = childItem.Data.GetEnumerator();
-                        while (enumerator1.MoveNext())
+                        var sliderEnumerator = childItem.Data.GetEnumerator();
+                        while (sliderEnumerator.MoveNext())
                         {
-                            string value = enumerator1.Current.Value;
-                            int key = enumerator1.Current.Key;
+                            string value = sliderEnumerator.Current.Value;
+                            int key = sliderEnumerator.Current.Key;
 
                             // For keys 30301 and 30302 the stored value itself is passed to Begin,
                             // not the key.
                             if (key == 30301 || key == 30302)
                             {
-                                animation.Begin(enumerator1.Current.Value);
+                                animation.Begin(sliderEnumerator.Current.Value);
                             }
                             else
                             {
@@ -1037,18 +1037,18 @@ namespace AldaRix.GameLogic
 
                 if (item != null && item.selectID == 0)
                 {
-                    var enumerator1 = item.data.GetEnumerator();
+                    var childEnumerator = item.data.GetEnumerator();
 
-                    while (enumerator1.MoveNext())
+                    while (childEnumerator.MoveNext())
                     {
-                        PinchChildItem childerItem = enumerator1.Current.Value;
+                        PinchChildItem childerItem = childEnumerator.Current.Value;
 
-                        var enumerator2 = childerItem.Data.GetEnumerator();
+                        var sliderEnumerator = childerItem.Data.GetEnumerator();
 
-                        while (enumerator2.MoveNext())
+                        while (sliderEnumerator.MoveNext())
                         {
-                            string value = enumerator2.Current.Value;
-                            int key = enumerator2.Current.Key;
+                            string value = sliderEnumerator.Current.Value;
+                            int key = sliderEnumerator.Current.Key;
 
                             sb.Append(PinchDataManager.SPLIT);
                             sb.Append(key);
@@ -1072,11 +1072,11 @@ namespace AldaRix.GameLogic
 
                     if (item.data.TryGetValue(item.selectID, out childItem))
                     {
-                        var enumerator1 = childItem.Data.GetEnumerator();
-                        while (enumerator1.MoveNext())
+                        var sliderEnumerator = childItem.Data.GetEnumerator();
+                        while (sliderEnumerator.MoveNext())
                         {
-                            int key = enumerator1.Current.Key;
-                            string value = enumerator1.Current.Value;
+                            int key = sliderEnumerator.Current.Key;
+                            string value = sliderEnumerator.Current.Value;
 
                             sb.Append(PinchDataManager.SPLIT);
                             sb.Append(key);
@@ -1130,18 +1130,18 @@ namespace AldaRix.GameLogic
 
                 if (item != null && item.selectID == 0)
                 {
-                    var enumerator1 = item.data.GetEnumerator();
+                    var childEnumerator = item.data.GetEnumerator();
 
-                    while (enumerator1.MoveNext())
+                    while (childEnumerator.MoveNext())
                     {
-                        PinchChildItem childerItem = enumerator1.Current.Value;
+                        PinchChildItem childerItem = childEnumerator.Current.Value;
 
-                        var enumerator2 = childerItem.Data.GetEnumerator();
+                        var sliderEnumerator = childerItem.Data.GetEnumerator();
 
-                        while (enumerator2.MoveNext())
+                        while (sliderEnumerator.MoveNext())
                         {
-                            string value = enumerator2.Current.Value;
-                            int key = enumerator2.Current.Key;
+                            string value = sliderEnumerator.Current.Value;
+                            int key = sliderEnumerator.Current.Key;
 
                             AddDic(pinchData, key, value);
 
@@ -1158,11 +1158,11 @@ namespace AldaRix.GameLogic
 
                     if (item.data.TryGetValue(item.selectID, out childItem))
                     {
-                        var enumerator1 = childItem.Data.GetEnumerator();
-                        while (enumerator1.MoveNext())
+                        var sliderEnumerator = childItem.Data.GetEnumerator();
+                        while (sliderEnumerator.MoveNext())
                         {
-                            int key = enumerator1.Current.Key;
-                            string value = enumerator1.Current.Value;
+                            int key = sliderEnumerator.Current.Key;
+                            string value = sliderEnumerator.Current.Value;
 
                             AddDic(pinchData, key, value);
                         }
