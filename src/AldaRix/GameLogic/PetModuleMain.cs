@@ -92,9 +92,9 @@ namespace AldaRix.GameLogic
             {
                 if (item.Value != null)
                 {
-                    foreach (var item1 in item.Value)
+                    foreach (var slot in item.Value)
                     {
-                        FairyData temp = GetFairyDataByID(item1.Value);
+                        FairyData temp = GetFairyDataByID(slot.Value);
                         if (temp != null && temp.ID == petID)
                         {
                             return true;
@@ -129,10 +129,10 @@ namespace AldaRix.GameLogic
             List<PetVO> sortFormationList = new List<PetVO>();
 
             //出战
-            List<PetVO> temp1 = new List<PetVO>();
+            List<PetVO> fightingList = new List<PetVO>();
 
             //未出战
-            List<PetVO> temp2 = new List<PetVO>();
+            List<PetVO> placedList = new List<PetVO>();
 
             //出战并且上阵的
             for (int i = 1; i <= DicFormation.Count; i++)
@@ -150,27 +150,27 @@ namespace AldaRix.GameLogic
                     if (!DicFormation[i].ContainsKey(weiziID)
                     || DicFormation[i][weiziID] <= 0) continue;
                     PetVO vo = ConfigVO<PetVO>.Instance.GetData(DicFormation[i][weiziID]);
-                    if (null != vo && !temp1.Contains(vo) && !temp2.Contains(vo))
+                    if (null != vo && !fightingList.Contains(vo) && !placedList.Contains(vo))
                     {
                         PetFormationVO formationVO = ConfigVO<PetFormationVO>.Instance.GetData(weiziID);
                         // Within all tabs, pets in fighting positions come before pets that are
                         // only placed, and the first position found for a pet decides its group.
                         if (formationVO.isFighting)
                         {
-                            temp1.Add(vo);
+                            fightingList.Add(vo);
                         }
                         else
                         {
-                            temp2.Add(vo);
+                            placedList.Add(vo);
                         }
                         // The contains check tests both groups, so a pet placed in several tabs
-                        // is added to temp1 or temp2 only once.
+                        // is added to fightingList or placedList only once.
                         initList.Remove(vo);
                     }
                 }
             }
-            sortFormationList.AddRange(temp1);
-            sortFormationList.AddRange(temp2);
+            sortFormationList.AddRange(fightingList);
+            sortFormationList.AddRange(placedList);
 
             //剩余的进行排序
             List<PetVO> remainSort = new List<PetVO>();
@@ -194,17 +194,17 @@ namespace AldaRix.GameLogic
                     delegate (
                         PetVO a,
                         PetVO b) {
-                    FairyData itemData1 = GetFairyDataByID(a.ID);
-                    FairyData itemData2 = GetFairyDataByID(b.ID);
+                    FairyData dataA = GetFairyDataByID(a.ID);
+                    FairyData dataB = GetFairyDataByID(b.ID);
 
                     //等级
-                    if (itemData1.Level != itemData2.Level) return itemData2.Level.CompareTo(itemData1.Level);
+                    if (dataA.Level != dataB.Level) return dataB.Level.CompareTo(dataA.Level);
 
                     //品级
                     if (a.Quality != b.Quality) return b.Quality.CompareTo(a.Quality);
 
                     //星级
-                    if (itemData1.Star != itemData2.Star) return itemData2.Star.CompareTo(itemData1.Star);
+                    if (dataA.Star != dataB.Star) return dataB.Star.CompareTo(dataA.Star);
 
                     //显示优先级
                     return b.Order.CompareTo(a.Order);
@@ -231,9 +231,9 @@ namespace AldaRix.GameLogic
             {
                 if (item.Value != null)
                 {
-                    foreach (var item1 in item.Value)
+                    foreach (var slot in item.Value)
                     {
-                        if (item1.Value == petID)
+                        if (slot.Value == petID)
                         {
                             return true;
                         }
@@ -258,10 +258,10 @@ namespace AldaRix.GameLogic
             {
                 if (item.Value != null)
                 {
-                    foreach (var item1 in item.Value)
+                    foreach (var slot in item.Value)
                     {
-                        if (item1.Value == data.ID
-                           || (fushenId > 0 && item1.Value == fushenId))
+                        if (slot.Value == data.ID
+                           || (fushenId > 0 && slot.Value == fushenId))
                         {
                             return true;
                         }
@@ -367,13 +367,13 @@ namespace AldaRix.GameLogic
                     // skills at or above the pet's lowest equipped quality are checked as
                     // candidates, and these lists are cached per quality.
                     int minQual = 100;
-                    foreach (var item1 in petData.EquipSkillID)
+                    foreach (var equipSkill in petData.EquipSkillID)
                     {
-                        if (item1.Value <= 0L)
+                        if (equipSkill.Value <= 0L)
                         {
                             continue;
                         }
-                        FairySkillData petSkillData = SkillUIModule.GetPetSkillData(item1.Value);
+                        FairySkillData petSkillData = SkillUIModule.GetPetSkillData(equipSkill.Value);
                         if (null == petSkillData)
                         {
                             continue;
@@ -447,13 +447,13 @@ namespace AldaRix.GameLogic
                 {
                     break;
                 }
-                foreach (var item1 in usingPet[i].EquipSkillID)
+                foreach (var equipSkill in usingPet[i].EquipSkillID)
                 {
-                    if (item1.Value <= 0L)
+                    if (equipSkill.Value <= 0L)
                     {
                         continue;
                     }
-                    FairySkillData petSkillData = SkillUIModule.GetPetSkillData(item1.Value);
+                    FairySkillData petSkillData = SkillUIModule.GetPetSkillData(equipSkill.Value);
                     if (null == petSkillData)
                     {
                         continue;
@@ -483,9 +483,9 @@ namespace AldaRix.GameLogic
 
                                 pointDicLevelUp.Add(usingPet[i].ID, indexList);
                             }
-                            if (!indexList.Contains(item1.Key))
+                            if (!indexList.Contains(equipSkill.Key))
                             {
-                                indexList.Add(item1.Key);
+                                indexList.Add(equipSkill.Key);
                             }
                         }
                     }
@@ -518,13 +518,13 @@ namespace AldaRix.GameLogic
                     {
                         continue;
                     }
-                    foreach (var item1 in petData.EquipSkillID)
+                    foreach (var equipSkill in petData.EquipSkillID)
                     {
-                        if (item1.Value <= 0L)
+                        if (equipSkill.Value <= 0L)
                         {
                             continue;
                         }
-                        FairySkillData petSkillData = SkillUIModule.GetPetSkillData(item1.Value);
+                        FairySkillData petSkillData = SkillUIModule.GetPetSkillData(equipSkill.Value);
                         if (null == petSkillData)
                         {
                             continue;
@@ -558,7 +558,7 @@ namespace AldaRix.GameLogic
                         skillData = petSkillData;
                         VO = vo;
                         usePetID = petData.ID;
-                        usePetSkillIndex = item1.Key;
+                        usePetSkillIndex = equipSkill.Key;
                     }
                 }
                 //判断能否升级
@@ -1034,9 +1034,9 @@ namespace AldaRix.GameLogic
             List<int> skillIDs = new List<int>();
             if (null != skillDBIDs)
             {
-                foreach (var item1 in skillDBIDs)
+                foreach (var equipSkill in skillDBIDs)
                 {
-                    FairySkillData skillData = SkillUIModule.GetPetSkillData(item1.Value);
+                    FairySkillData skillData = SkillUIModule.GetPetSkillData(equipSkill.Value);
                     if (skillData != null)
                     {
                         skillIDs.Add(skillData.skillID * 100 + skillData.level);
@@ -1050,33 +1050,33 @@ namespace AldaRix.GameLogic
                 {
                     continue;
                 }
-                foreach (var item1 in skillVO.dicAttrPet)
+                foreach (var attr in skillVO.dicAttrPet)
                 {
                     // The skill loop maps only keys 97, 101 and 14 into increase; unlike the link
                     // loop, other keys are not applied here. Flat skill values are added later in
                     // PetSubSkillValueCaculateAttribute.
-                    if (item1.Key == 97)
+                    if (attr.Key == 97)
                     {
                         //攻击速度提升 -> 增加远程攻击速度和近战攻击速度
                         int[] ids = new int[] { 272, 273 };
                         foreach (int attributeId in ids)
                         {
-                            increase[attributeId] += item1.Value;
+                            increase[attributeId] += attr.Value;
                         }
                     }
-                    else if (item1.Key == 101)
+                    else if (attr.Key == 101)
                     {
                         //物攻提升 -> 增加近战物攻和远程物攻
                         int[] ids = new int[] { 3, 4, 5, 6 };
                         foreach (int attributeId in ids)
                         {
-                            increase[attributeId] += item1.Value;
+                            increase[attributeId] += attr.Value;
                         }
                     }
-                    else if (item1.Key == 14)
+                    else if (attr.Key == 14)
                     {
                         //暗黑伤害比例提升 -> 增加暗黑伤害比例提升
-                        increase[13] += item1.Value;
+                        increase[13] += attr.Value;
                     }
                 }
             }
@@ -1160,9 +1160,9 @@ namespace AldaRix.GameLogic
             List<int> skillIDs = new List<int>();
             if (null != skillDBIDs)
             {
-                foreach (var item1 in skillDBIDs)
+                foreach (var equipSkill in skillDBIDs)
                 {
-                    FairySkillData skillData = SkillUIModule.GetPetSkillData(item1.Value);
+                    FairySkillData skillData = SkillUIModule.GetPetSkillData(equipSkill.Value);
                     if (skillData != null)
                     {
                         skillIDs.Add(skillData.skillID * 100 + skillData.level);
@@ -1176,27 +1176,27 @@ namespace AldaRix.GameLogic
                 {
                     continue;
                 }
-                foreach (var item1 in skillVO.dicAttrPet)
+                foreach (var attr in skillVO.dicAttrPet)
                 {
-                    if (item1.Key == 45)// SS攻速提升 -> 远程 近战攻速
+                    if (attr.Key == 45)// SS攻速提升 -> 远程 近战攻速
                     {
                         int[] ids = new int[] { 272, 273 };
                         foreach (int attributeId in ids)
                         {
-                            total[attributeId] += item1.Value;
+                            total[attributeId] += attr.Value;
                         }
                     }
-                    else if (item1.Key == 46)//SS物攻提升 -> 远程 物攻
+                    else if (attr.Key == 46)//SS物攻提升 -> 远程 物攻
                     {
                         int[] ids = new int[] { 3, 4, 5, 6 };
                         foreach (int attributeId in ids)
                         {
-                            total[attributeId] += item1.Value;
+                            total[attributeId] += attr.Value;
                         }
                     }
                     else
                     {
-                        total[item1.Key] += item1.Value;
+                        total[attr.Key] += attr.Value;
                     }
                 }
             }
@@ -1263,9 +1263,9 @@ namespace AldaRix.GameLogic
             }
             // A reverse lookup on DicFuShen: it finds the owned pet whose bound id equals petId,
             // and returns 0 when none exists.
-            foreach (var item0 in DicPetData)
+            foreach (var petEntry in DicPetData)
             {
-                int i = item0.Key;
+                int i = petEntry.Key;
                 //所绑定的伏神ID
                 int fushenid = GetFuShenIdByPetId(i);
                 if (petId == fushenid)
@@ -1285,17 +1285,17 @@ namespace AldaRix.GameLogic
             PetVO a = ConfigVO<PetVO>.Instance.GetData(idA);
             PetVO b = ConfigVO<PetVO>.Instance.GetData(idB);
 
-            FairyData itemData1 = GetFairyDataByID(a.ID);
-            FairyData itemData2 = GetFairyDataByID(b.ID);
+            FairyData dataA = GetFairyDataByID(a.ID);
+            FairyData dataB = GetFairyDataByID(b.ID);
 
             // Owned pets come first. Among unowned pets the order is quality, then display order.
             // Owned pets are ordered by fighting slot (100 when not fighting), then formation,
             // level, quality, star and order.
-            if (itemData1 != null && itemData2 == null)
+            if (dataA != null && dataB == null)
                 return -1;
-            else if (itemData1 == null && itemData2 != null)
+            else if (dataA == null && dataB != null)
                 return 1;
-            else if (itemData1 == null && itemData2 == null)
+            else if (dataA == null && dataB == null)
             {
                 if (a.Quality != b.Quality) return b.Quality.CompareTo(a.Quality);
                 return b.Order.CompareTo(a.Order);
@@ -1304,18 +1304,18 @@ namespace AldaRix.GameLogic
             int bIndex = GetFightPetIndex(idB);
             if (aIndex != bIndex) return aIndex.CompareTo(bIndex);
 
-            bool isOn1 = OnFormation(itemData1);
-            bool isOn2 = OnFormation(itemData2);
-            if (isOn1 != isOn2) return isOn2.CompareTo(isOn1);
+            bool isOnA = OnFormation(dataA);
+            bool isOnB = OnFormation(dataB);
+            if (isOnA != isOnB) return isOnB.CompareTo(isOnA);
 
             //等级
-            if (itemData1.Level != itemData2.Level) return itemData2.Level.CompareTo(itemData1.Level);
+            if (dataA.Level != dataB.Level) return dataB.Level.CompareTo(dataA.Level);
 
             //品级
             if (a.Quality != b.Quality) return b.Quality.CompareTo(a.Quality);
 
             //星级
-            if (itemData1.Star != itemData2.Star) return itemData2.Star.CompareTo(itemData1.Star);
+            if (dataA.Star != dataB.Star) return dataB.Star.CompareTo(dataA.Star);
 
             //显示优先级
             return b.Order.CompareTo(a.Order);
@@ -1346,8 +1346,8 @@ namespace AldaRix.GameLogic
         public static int SortFormationIcon(FairyData a, FairyData b, List<int> relations, List<PetFormationVO> list, int m_index)
         {
             if (relations == null) relations = new List<int>();
-            bool isXieZhen1 = relations.Contains(a.ID);
-            bool isXieZhen2 = relations.Contains(b.ID);
+            bool isXieZhenA = relations.Contains(a.ID);
+            bool isXieZhenB = relations.Contains(b.ID);
 
             bool isRedA = IsRedPet(a.ID);
             if (isRedA)
@@ -1356,7 +1356,7 @@ namespace AldaRix.GameLogic
 
                 // A red pet uses its prototype's id for the pairing check.
                 if (normalid > 0)
-                    isXieZhen1 = relations.Contains(normalid);
+                    isXieZhenA = relations.Contains(normalid);
             }
 
             bool isRedB = IsRedPet(b.ID);
@@ -1365,12 +1365,12 @@ namespace AldaRix.GameLogic
                 int normalbid = GetNormalIdByRedPetId(b.ID);
 
                 if (normalbid > 0)
-                    isXieZhen2 = relations.Contains(normalbid);
+                    isXieZhenB = relations.Contains(normalbid);
             }
             //1.如果A或者B能和光环里配置的祭法的某一个成对，就排最前。
-            if (isXieZhen1 != isXieZhen2)
+            if (isXieZhenA != isXieZhenB)
             {
-                return isXieZhen2.CompareTo(isXieZhen1);
+                return isXieZhenB.CompareTo(isXieZhenA);
             }
             //2.如果祭法是多宠祭法，就根据战力降序排
             else if (list[m_index - 1].isSingle == false)
@@ -1380,15 +1380,15 @@ namespace AldaRix.GameLogic
             //3.如果祭法不是多宠祭法，就根据祭法属性加成降序排
             else
             {
-                double power1 = 0, power2 = 0;
+                double powerA = 0, powerB = 0;
                 foreach (int attributeId in list[m_index - 1].Attribute)
                 {
                     if (a.DicAttribute.ContainsKey(attributeId))
-                        power1 += a.DicAttribute[attributeId];
+                        powerA += a.DicAttribute[attributeId];
                     if (b.DicAttribute.ContainsKey(attributeId))
-                        power2 += b.DicAttribute[attributeId];
+                        powerB += b.DicAttribute[attributeId];
                 }
-                return power2.CompareTo(power1);
+                return powerB.CompareTo(powerA);
             }
         }
 
