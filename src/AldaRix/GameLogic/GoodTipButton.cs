@@ -99,17 +99,17 @@ namespace AldaRix.GameLogic
 					{
 						'|'
 					});
-					int num = int.Parse(array[1]);
+					int needVId = int.Parse(array[1]);
 					int value = int.Parse(array[0]);
 					this.mTMTextNum.text = Global.ToString_Region(value);
 					if (data.Type == 31)
 					{
-						this.mTMImage_Money.SetSprite(Global.GetMoneyIconPathByType((MoneyTypes)num), false, false, 1f);
+						this.mTMImage_Money.SetSprite(Global.GetMoneyIconPathByType((MoneyTypes)needVId), false, false, 1f);
 					}
 					else if (data.Type == 32)
 					{
-						GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(num);
-						this.mTMImage_Money.textureName = "/Game/UI/Icon/" + data2.IconCodeNew;
+						GoodVO needGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(needVId);
+						this.mTMImage_Money.textureName = "/Game/UI/Icon/" + needGoodVO.IconCodeNew;
 					}
 				}
 			}
@@ -355,14 +355,14 @@ namespace AldaRix.GameLogic
 			case 14:
 			{
 				int viewID = this.m_goodsTipsButtonVO.ViewID;
-				int systemOpenIDByViewId2 = ConfigSystemUI.GetSystemOpenIDByViewId((UIViewID)viewID);
+				int systemOpenIDByViewId = ConfigSystemUI.GetSystemOpenIDByViewId((UIViewID)viewID);
 				// View 2603 always goes to gem inlay, bypassing the feature-open check of this
 				// view.
 				if (viewID == 2603)
 				{
 					this.ExecuteXiangQian(viewID, data);
 				}
-				else if (SystemOpen.IsGongNengOpend((SystemOpenID)systemOpenIDByViewId2, true, false, false))
+				else if (SystemOpen.IsGongNengOpend((SystemOpenID)systemOpenIDByViewId, true, false, false))
 				{
 					if (YunYingActivityHotfixGameInterface.CheckIsYunYingActivityUI(this.m_goodsTipsButtonVO.ViewID))
 					{
@@ -383,8 +383,8 @@ namespace AldaRix.GameLogic
 						}
 						else
 						{
-							string langString2 = Global.GetLang("DtsLottery_Key_Locked");
-							Super.HintMainText(string.Format(langString2, UnifiedConfig.SpecialPara.GetIntData("DTSLottery_Unlock_Level")), false, false);
+							string lockedFormat = Global.GetLang("DtsLottery_Key_Locked");
+							Super.HintMainText(string.Format(lockedFormat, UnifiedConfig.SpecialPara.GetIntData("DTSLottery_Unlock_Level")), false, false);
 							break;
 						}
 					}
@@ -486,8 +486,8 @@ namespace AldaRix.GameLogic
 			}
 			case 15:
 			{
-				GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-				if (Global.Data.roleData.Level < data2.ToLevel)
+				GoodVO medicineGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+				if (Global.Data.roleData.Level < medicineGoodVO.ToLevel)
 				{
 					Super.HintMainText("Medicine_LvLimit", false, false);
 				}
@@ -501,8 +501,8 @@ namespace AldaRix.GameLogic
                         this.m_GoodsData
                     });
                     GameSettingHotfixGameInterface.SendSysSetting();
-					string langString3 = Global.GetLang("Medicine_Set");
-					Super.ShowTextTipMessage(string.Format(langString3, data2.Title_Language), false);
+					string medicineSetFormat = Global.GetLang("Medicine_Set");
+					Super.ShowTextTipMessage(string.Format(medicineSetFormat, medicineGoodVO.Title_Language), false);
 					this.CloseLastView();
 				}
 				break;
@@ -510,32 +510,32 @@ namespace AldaRix.GameLogic
 			case 16:
 			{
 				bool is_claim = false;
-				int num2 = 0;
-				Dictionary<int, MonsterKnowledgeVO> data3 = ConfigVO<MonsterKnowledgeVO>.Instance.GetData();
-				foreach (KeyValuePair<int, MonsterKnowledgeVO> keyValuePair in data3)
+				int knowledgeID = 0;
+				Dictionary<int, MonsterKnowledgeVO> monsterKnowledges = ConfigVO<MonsterKnowledgeVO>.Instance.GetData();
+				foreach (KeyValuePair<int, MonsterKnowledgeVO> keyValuePair in monsterKnowledges)
 				{
 					if (keyValuePair.Value.Item == this.m_GoodsData.GoodsID)
 					{
 						is_claim = true;
-						num2 = keyValuePair.Value.ID;
+						knowledgeID = keyValuePair.Value.ID;
 						break;
 					}
 				}
-				Dictionary<int, CharacterKnowledgeVO> data4 = ConfigVO<CharacterKnowledgeVO>.Instance.GetData();
+				Dictionary<int, CharacterKnowledgeVO> characterKnowledges = ConfigVO<CharacterKnowledgeVO>.Instance.GetData();
 				// This loop runs after the monster loop, so a character match overrides any
 				// monster match and clears is_claim. With no match in either table, id 0 is sent
 				// with mode 1.
-				foreach (KeyValuePair<int, CharacterKnowledgeVO> keyValuePair2 in data4)
+				foreach (KeyValuePair<int, CharacterKnowledgeVO> characterKeyValuePair in characterKnowledges)
 				{
-					if (keyValuePair2.Value.Item == this.m_GoodsData.GoodsID)
+					if (characterKeyValuePair.Value.Item == this.m_GoodsData.GoodsID)
 					{
 						is_claim = false;
-						num2 = keyValuePair2.Value.ID;
+						knowledgeID = characterKeyValuePair.Value.ID;
 						break;
 					}
 				}
                 // The mode is 2 for a monster-knowledge item and 1 otherwise.
-                ModuleManager.Instance.OpenUILogic<YueLiHandBookModule>(new object[0]).RequestCommitMonsterKnowledge(num2, is_claim ? 2 : 1);
+                ModuleManager.Instance.OpenUILogic<YueLiHandBookModule>(new object[0]).RequestCommitMonsterKnowledge(knowledgeID, is_claim ? 2 : 1);
 				UIViewManager.Instance.OpenWindow(UIViewID.YueLiTuJianTips, true, new object[]
 				{
 					-1,
@@ -546,14 +546,14 @@ namespace AldaRix.GameLogic
 			}
 			case 17:
 			{
-				GoodVO data5 = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-				InterActVO data6 = FlatBufferVO<InterActVO>.Instance.GetData(data5.MountID);
-				switch ((NPC_INTERACT_TYPE)data6.InteractType)
+				GoodVO itemGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+				InterActVO interActVO = FlatBufferVO<InterActVO>.Instance.GetData(itemGoodVO.MountID);
+				switch ((NPC_INTERACT_TYPE)interActVO.InteractType)
 				{
 				case NPC_INTERACT_TYPE.BOOK:
 					UIViewManager.Instance.OpenWindow(UIViewID.InterActionBook, true, new object[]
 					{
-						data6,
+						interActVO,
 						this.m_GoodsData.Id,
 						this.m_GoodsData.GoodsID
 					});
@@ -561,23 +561,23 @@ namespace AldaRix.GameLogic
 				case NPC_INTERACT_TYPE.MARK:
 					UIViewManager.Instance.OpenWindow(UIViewID.InterActionIdentification, true, new object[]
 					{
-						data6
+						interActVO
 					});
 					break;
 				case NPC_INTERACT_TYPE.LETTER:
 					UIViewManager.Instance.OpenWindow(UIViewID.InterActionLetter, true, new object[]
 					{
-						data6,
+						interActVO,
 						this.m_GoodsData.Id,
 						this.m_GoodsData.GoodsID
 					});
 					break;
 				case NPC_INTERACT_TYPE.OPENUI:
-					if (SystemOpen.IsGongNengOpend((UIViewID)data6.OpenWindow, true, false, false))
+					if (SystemOpen.IsGongNengOpend((UIViewID)interActVO.OpenWindow, true, false, false))
 					{
-						UIViewManager.Instance.OpenWindow((UIViewID)data6.OpenWindow, true, new object[]
+						UIViewManager.Instance.OpenWindow((UIViewID)interActVO.OpenWindow, true, new object[]
 						{
-							data6
+							interActVO
 						});
 					}
 					break;
@@ -601,14 +601,14 @@ namespace AldaRix.GameLogic
 				break;
 			case 20:
 			{
-				HuDongAnimModule uILogic2 = ModuleManager.Instance.GetUILogic<HuDongAnimModule>();
+				HuDongAnimModule huDongAnimModule = ModuleManager.Instance.GetUILogic<HuDongAnimModule>();
 				int actionIDByGoods = HuDongAnimModule.GetActionIDByGoods(this.m_GoodsData.GoodsID);
 				// An action already usable turns the item into a sale offer at its price.
 				// Otherwise the item unlocks the action.
-				if (uILogic2.CanUseActionsAllID.Contains(actionIDByGoods))
+				if (huDongAnimModule.CanUseActionsAllID.Contains(actionIDByGoods))
 				{
-					SceneActionVO data7 = ConfigVO<SceneActionVO>.Instance.GetData(actionIDByGoods);
-					MessageBoxView.ShowMessageBox(string.Format(Global.GetLang("SceneAction993"), data7.Name, data.PriceOne), Global.GetLang("STR_101243"), delegate(MessageBoxView messageBoxView)
+					SceneActionVO sceneActionVO = ConfigVO<SceneActionVO>.Instance.GetData(actionIDByGoods);
+					MessageBoxView.ShowMessageBox(string.Format(Global.GetLang("SceneAction993"), sceneActionVO.Name, data.PriceOne), Global.GetLang("STR_101243"), delegate(MessageBoxView messageBoxView)
 					{
 						messageBoxView.CloseWindow();
 					}, Global.GetLang("STR_101244"), delegate(MessageBoxView messageBoxView)
@@ -661,10 +661,10 @@ namespace AldaRix.GameLogic
 				UIViewManager.Instance.CloseWindow(UIViewID.GoodTip);
 				if (SystemOpen.IsGongNengOpend(SystemOpenID.ZuoQi, true, false, false))
 				{
-					RideTimeLimitVO data8 = ConfigVO<RideTimeLimitVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-					if (data8 != null)
+					RideTimeLimitVO rideTimeLimitVO = ConfigVO<RideTimeLimitVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+					if (rideTimeLimitVO != null)
 					{
-						bool flag2 = false;
+						bool isOwnedForever = false;
 						if (Global.Data.roleData.rideData != null)
 						{
 							List<RideItemData> rideDataList = Global.Data.roleData.rideData.rideDataList;
@@ -675,21 +675,21 @@ namespace AldaRix.GameLogic
 									// A ride entry with a matching id and endTick of 0 or less
 									// blocks the unlock and shows the "forever" hint. Any other
 									// state opens the ride window on that ride.
-									if (rideDataList[j].id == data8.Rideid && rideDataList[j].endTick <= 0L)
+									if (rideDataList[j].id == rideTimeLimitVO.Rideid && rideDataList[j].endTick <= 0L)
 									{
-										flag2 = true;
+										isOwnedForever = true;
 										break;
 									}
 								}
 							}
 						}
-						if (!flag2)
+						if (!isOwnedForever)
 						{
 							UIViewManager.Instance.CloseWindow(UIViewID.Bag);
 							UIViewManager.Instance.OpenWindow(UIViewID.ZuoQiMain, true, new object[]
 							{
 								false,
-								data8.Rideid
+								rideTimeLimitVO.Rideid
 							});
 						}
 						else
@@ -731,12 +731,12 @@ namespace AldaRix.GameLogic
 				break;
 			case 29:
 			{
-				bool flag3 = false;
+				bool isPetSkillGoods = false;
 				// Category 1102 items open the pet skill window and need at least one free pet
 				// skill bag slot, otherwise nothing opens.
 				if (data.Categoriy == 1102)
 				{
-					flag3 = true;
+					isPetSkillGoods = true;
 					int petSkillBagLeftCount = PetInterface.GetPetSkillBagLeftCount();
 					if (petSkillBagLeftCount <= 0)
 					{
@@ -744,10 +744,10 @@ namespace AldaRix.GameLogic
 					    break;
 					}
 				}
-				int systemOpenIDByViewId3 = ConfigSystemUI.GetSystemOpenIDByViewId((UIViewID)this.m_goodsTipsButtonVO.ViewID);
-				if (SystemOpen.IsGongNengOpend((SystemOpenID)systemOpenIDByViewId3, true, false, false))
+				int systemOpenIDByViewId = ConfigSystemUI.GetSystemOpenIDByViewId((UIViewID)this.m_goodsTipsButtonVO.ViewID);
+				if (SystemOpen.IsGongNengOpend((SystemOpenID)systemOpenIDByViewId, true, false, false))
 				{
-					if (flag3)
+					if (isPetSkillGoods)
 					{
 						UIViewManager.Instance.OpenWindow(UIViewID.PetSkillMain, true, new object[]
 						{
@@ -777,31 +777,31 @@ namespace AldaRix.GameLogic
 			}
 			case 30:
 			{
-				GoodVO data9 = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-				PetInterface.OpenPreviewView(data9.Params);
+				GoodVO itemGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+				PetInterface.OpenPreviewView(itemGoodVO.Params);
 				UIViewManager.Instance.CloseWindow(UIViewID.GoodTip);
 				break;
 			}
 			case 31:
 			{
-				ConditionGiftsVO data10 = ConfigVO<ConditionGiftsVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-				if (data10 != null)
+				ConditionGiftsVO conditionGiftsVO = ConfigVO<ConditionGiftsVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+				if (conditionGiftsVO != null)
 				{
-					string[] array2 = data10.condition.Split(new char[]
+					string[] conditionParts = conditionGiftsVO.condition.Split(new char[]
 					{
 						'|'
 					});
-					int needVId = int.Parse(array2[1]);
-					int num3 = int.Parse(array2[0]);
-					if (data10.Type == 31)
+					int needVId = int.Parse(conditionParts[1]);
+					int needCount = int.Parse(conditionParts[0]);
+					if (conditionGiftsVO.Type == 31)
 					{
 						// With enough money, a confirmation box with a "don't ask today" option is
 						// shown. Money type 40 without enough balance offers the charge store.
 						// Other shortfalls only show a hint.
-						if (Global.GetMoneyByType((MoneyTypes)needVId) >= num3)
+						if (Global.GetMoneyByType((MoneyTypes)needVId) >= needCount)
 						{
-							string langString4 = Global.GetLang("ItemOpenBox_Tips2");
-							MessageBoxView.ShowTodayCheckStateMessageBox(ToayNoHintType.GoodCastUse, string.Format(langString4, Global.GetMoneyNameByType((MoneyTypes)needVId), num3, data.Title_Language), delegate
+							string openBoxConfirmFormat = Global.GetLang("ItemOpenBox_Tips2");
+							MessageBoxView.ShowTodayCheckStateMessageBox(ToayNoHintType.GoodCastUse, string.Format(openBoxConfirmFormat, Global.GetMoneyNameByType((MoneyTypes)needVId), needCount, data.Title_Language), delegate
 							{
 								this.ShiYongOne(null);
 								UIViewManager.Instance.CloseWindow(UIViewID.GoodTip);
@@ -820,25 +820,25 @@ namespace AldaRix.GameLogic
 						}
 						else
 						{
-							string langString5 = Global.GetLang("ItemOpenBox_Tips1");
-							Super.HintMainText(string.Format(langString5, Global.GetMoneyNameByType((MoneyTypes)needVId)), false, false);
+							string openBoxLackFormat = Global.GetLang("ItemOpenBox_Tips1");
+							Super.HintMainText(string.Format(openBoxLackFormat, Global.GetMoneyNameByType((MoneyTypes)needVId)), false, false);
 						}
 					}
-					else if (data10.Type == 32)
+					else if (conditionGiftsVO.Type == 32)
 					{
-						GoodVO data11 = FlatBufferVO<GoodVO>.Instance.GetData(needVId);
+						GoodVO needGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(needVId);
 						// The held count here includes the warehouse.
-						if (GoodsManager.GetTotalGoodsCountByIDIncludeWarehouse(needVId, false) >= num3)
+						if (GoodsManager.GetTotalGoodsCountByIDIncludeWarehouse(needVId, false) >= needCount)
 						{
-							MessageBoxView.ShowTodayCheckStateMessageBox(ToayNoHintType.GoodCastUse, string.Format(Global.GetLang("ItemOpenBox_Tips2"), data11.Title_Language, num3, data.Title_Language), delegate
+							MessageBoxView.ShowTodayCheckStateMessageBox(ToayNoHintType.GoodCastUse, string.Format(Global.GetLang("ItemOpenBox_Tips2"), needGoodVO.Title_Language, needCount, data.Title_Language), delegate
 							{
 								this.ShiYongOne(null);
 							}, MessageBoxType.None);
 						}
 						else
 						{
-							string langString6 = Global.GetLang("ItemOpenBox_Tips1");
-							Super.HintMainText(string.Format(langString6, data11.Title_Language), false, false);
+							string openBoxLackFormat = Global.GetLang("ItemOpenBox_Tips1");
+							Super.HintMainText(string.Format(openBoxLackFormat, needGoodVO.Title_Language), false, false);
 						}
 					}
 				}
@@ -846,20 +846,20 @@ namespace AldaRix.GameLogic
 			}
 			case 33:
 			{
-				Dictionary<int, ConditionGiftsVO> data12 = ConfigVO<ConditionGiftsVO>.Instance.GetData();
+				Dictionary<int, ConditionGiftsVO> conditionGifts = ConfigVO<ConditionGiftsVO>.Instance.GetData();
 				// Scans every goods-cost gift and uses the first one that this item can open and
 				// that the player holds, counting the warehouse. The return skips the "nothing to
 				// open" hint.
-				foreach (ConditionGiftsVO conditionCfg in data12.Values)
+				foreach (ConditionGiftsVO conditionCfg in conditionGifts.Values)
 				{
 					if (conditionCfg.Type == 32)
 					{
-						string[] array3 = conditionCfg.condition.Split(new char[]
+						string[] conditionParts = conditionCfg.condition.Split(new char[]
 						{
 							'|'
 						});
-						int needVId2 = int.Parse(array3[1]);
-						if (needVId2 == this.m_GoodsData.GoodsID && 0 < GoodsManager.GetTotalGoodsCountByIDIncludeWarehouse(conditionCfg.ID, false))
+						int needVId = int.Parse(conditionParts[1]);
+						if (needVId == this.m_GoodsData.GoodsID && 0 < GoodsManager.GetTotalGoodsCountByIDIncludeWarehouse(conditionCfg.ID, false))
 						{
 							this.ShiYongOne(GoodsManager.GetGoodsDataByID(conditionCfg.ID));
 							return;
@@ -886,16 +886,16 @@ namespace AldaRix.GameLogic
 				}
 				List<GoodsData> list = new List<GoodsData>();
 				list.Add(this.m_GoodsData);
-				GoodVO data13 = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-				if (data13 != null)
+				GoodVO itemGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+				if (itemGoodVO != null)
 				{
-					string text = "[" + data13.Title_Language + "]";
-					char c = '[';
-					char c2 = ']';
-					// text2 is the title without the added brackets; it is wrapped again and
+					string text = "[" + itemGoodVO.Title_Language + "]";
+					char openBracket = '[';
+					char closeBracket = ']';
+					// title is the item name without the added brackets; it is wrapped again and
 					// linked to the item for chat.
-					string text2 = text.Substring(1, text.Length - 2);
-					text = ChatModule.ChatStringIn(c + text2 + c2, list);
+					string title = text.Substring(1, text.Length - 2);
+					text = ChatModule.ChatStringIn(openBracket + title + closeBracket, list);
 					ModuleManager.Instance.GetUILogic<ChatModule>().SpriteSendChat(17, Global.FormatRoleName(Global.Data.roleData), string.Empty, text, ChatType.Special, ChatMsgState.Normal, "", 0f, 0L, 0L);
 					// The send time is recorded so that CanSendZhanQuMessage can limit how often
 					// this is sent.
@@ -911,10 +911,10 @@ namespace AldaRix.GameLogic
 			case 37:
 			{
 				// A missing exchange entry skips the level check and opens the window.
-				ExcellentExchangeAddVO data14 = ConfigVO<ExcellentExchangeAddVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-				if (data14 != null && data14.MinLv > Global.Data.roleData.Level)
+				ExcellentExchangeAddVO exchangeAddVO = ConfigVO<ExcellentExchangeAddVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+				if (exchangeAddVO != null && exchangeAddVO.MinLv > Global.Data.roleData.Level)
 				{
-					Super.HintMainText(string.Format(Global.GetLang("ExcellentExchangeText1"), Global.GetShowLevel(data14.MinLv, false, false)), false, false);
+					Super.HintMainText(string.Format(Global.GetLang("ExcellentExchangeText1"), Global.GetShowLevel(exchangeAddVO.MinLv, false, false)), false, false);
 				}
 				else
 				{
@@ -928,12 +928,12 @@ namespace AldaRix.GameLogic
 			}
 			case 39:
 			{
-				FashionSellVO data15 = ConfigVO<FashionSellVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-				if (data15 != null)
+				FashionSellVO fashionSellVO = ConfigVO<FashionSellVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+				if (fashionSellVO != null)
 				{
-					GoodVO data16 = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-					string moneyName = CoinVO.GetMoneyName((MoneyTypes)data15.CoinType);
-					MessageBoxView.ShowMessageBox(string.Format(Global.GetLang("Fashion_126"), data16.Title_Language, moneyName, data15.CoinNum), Global.GetLang("STR_101243"), delegate(MessageBoxView messageBoxView)
+					GoodVO itemGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+					string moneyName = CoinVO.GetMoneyName((MoneyTypes)fashionSellVO.CoinType);
+					MessageBoxView.ShowMessageBox(string.Format(Global.GetLang("Fashion_126"), itemGoodVO.Title_Language, moneyName, fashionSellVO.CoinNum), Global.GetLang("STR_101243"), delegate(MessageBoxView messageBoxView)
 					{
 						messageBoxView.CloseWindow();
 					}, Global.GetLang("STR_101244"), delegate(MessageBoxView messageBoxView)
@@ -947,10 +947,10 @@ namespace AldaRix.GameLogic
 			}
 			case 42:
 			{
-				GoodVO data17 = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
-				if (Global.Data.roleData.Level < data17.ToLevel)
+				GoodVO itemGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
+				if (Global.Data.roleData.Level < itemGoodVO.ToLevel)
 				{
-					Super.HintMainText(string.Format(Global.GetLang("OccTrans_Text11"), Global.GetShowLevel(data17.ToLevel, false, false)), false, false);
+					Super.HintMainText(string.Format(Global.GetLang("OccTrans_Text11"), Global.GetShowLevel(itemGoodVO.ToLevel, false, false)), false, false);
 				}
 				else if (this.m_goodsTipsButtonVO.ViewParam.Count < 2)
 				{
@@ -958,12 +958,12 @@ namespace AldaRix.GameLogic
 				}
 				else
 				{
-					int num4 = this.m_goodsTipsButtonVO.ViewParam[0];
+					int mapCode = this.m_goodsTipsButtonVO.ViewParam[0];
 					int targetNPCID = this.m_goodsTipsButtonVO.ViewParam[1];
 					UIViewManager.Instance.CloseWindow(UIViewID.GoodTip);
 					UIViewManager.Instance.CloseWindow(UIViewID.GoodFunctionTip);
 					UIViewManager.Instance.CloseWindow(UIViewID.Bag);
-					Super.AutoFindRoad(num4, 3, targetNPCID, 1);
+					Super.AutoFindRoad(mapCode, 3, targetNPCID, 1);
 				}
 				break;
 			}
@@ -1073,7 +1073,7 @@ namespace AldaRix.GameLogic
 						GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(ShiYongGoods.GoodsID);
 						if (data.Categoriy == 180)
 						{
-							MedicineVO data2 = ConfigVO<MedicineVO>.Instance.GetData(ShiYongGoods.GoodsID);
+							MedicineVO medicineVO = ConfigVO<MedicineVO>.Instance.GetData(ShiYongGoods.GoodsID);
 							// These refusal checks run before the buff scan, so the replacement
 							// prompt only appears when HP or MP can still be restored.
 							if (Global.Data.roleData.LifeV <= 0L)
@@ -1081,17 +1081,17 @@ namespace AldaRix.GameLogic
 								Super.HintMainText("UseDrugTips", false, false);
 								return;
 							}
-							if (Global.Data.roleData.MaxLifeV == Global.Data.roleData.LifeV && ((data2.type & 1) > 0 || (data2.type & 4) > 0))
+							if (Global.Data.roleData.MaxLifeV == Global.Data.roleData.LifeV && ((medicineVO.type & 1) > 0 || (medicineVO.type & 4) > 0))
 							{
 								Super.HintMainText("Medicine_HpMax", false, false);
 								return;
 							}
-							if (Global.Data.roleData.MagicV == Global.Data.roleData.MaxMagicV && ((data2.type & 2) > 0 || (data2.type & 8) > 0))
+							if (Global.Data.roleData.MagicV == Global.Data.roleData.MaxMagicV && ((medicineVO.type & 2) > 0 || (medicineVO.type & 8) > 0))
 							{
 								Super.HintMainText("Medicine_MagicMax", false, false);
 								return;
 							}
-							if (data2 != null)
+							if (medicineVO != null)
 							{
 								List<BuffData> buffDataList = Global.Data.roleData.BuffDataList;
 								if (buffDataList != null)
@@ -1105,11 +1105,11 @@ namespace AldaRix.GameLogic
 											// means a buff of the same kind is already active. The
 											// player must confirm the replacement before the use
 											// request is sent.
-											if ((data2.type & medicineVOByBuffId.type) > 0)
+											if ((medicineVO.type & medicineVOByBuffId.type) > 0)
 											{
-												string langString2 = Global.GetLang("Medicine_Replace");
+												string replaceFormat = Global.GetLang("Medicine_Replace");
 												int nCurBuyNum = 1;
-												MessageBoxView.ShowMessageBox(string.Format(langString2, data.Title_Language), Global.GetLang("STR_101243"), delegate(MessageBoxView messageBoxView)
+												MessageBoxView.ShowMessageBox(string.Format(replaceFormat, data.Title_Language), Global.GetLang("STR_101243"), delegate(MessageBoxView messageBoxView)
 												{
 													messageBoxView.CloseWindow();
 												}, Global.GetLang("STR_101244"), delegate(MessageBoxView messageBoxView)
@@ -1183,12 +1183,12 @@ namespace AldaRix.GameLogic
 							}
 							if (data.ID == UnifiedConfig.SpecialPara.GetIntData("ZhengRongQuan"))
 							{
-								OccupationVO data3 = FlatBufferVO<OccupationVO>.Instance.GetData(Global.Data.roleData.Occupation);
+								OccupationVO occupationVO = FlatBufferVO<OccupationVO>.Instance.GetData(Global.Data.roleData.Occupation);
 								int sex = Global.Data.roleData.RoleSex;
 								HotfixGameInterface.InvokeModuleMethod("AldaRix.GameLogic.LoginProcessModule", "OpenSuXing", Global.CreateParams(new object[]
 								{
 									sex,
-									data3,
+									occupationVO,
 									Global.Data.roleData.PinchValue
 								}));
 								return;
@@ -1222,8 +1222,8 @@ namespace AldaRix.GameLogic
 									// Needs both the configured level and Zhuan of at least 4.
 									if (Global.Data.roleData.Level < UnifiedConfig.SpecialPara.GetIntData("TransBranch_Level") || Global.Data.roleData.Zhuan < 4)
 									{
-										string langString3 = Global.GetLang("FZZZK2");
-										Super.HintMainText(string.Format(langString3, UnifiedConfig.SpecialPara.GetIntData("TransBranch_Level")), false, false);
+										string transBranchLevelFormat = Global.GetLang("FZZZK2");
+										Super.HintMainText(string.Format(transBranchLevelFormat, UnifiedConfig.SpecialPara.GetIntData("TransBranch_Level")), false, false);
 									}
 									else
 									{
