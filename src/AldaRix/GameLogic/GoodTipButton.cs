@@ -248,7 +248,7 @@ namespace AldaRix.GameLogic
 
                     // The crafting view is opened with the item id and a previous-view entry for
                     // view 1100.
-                    Global.ShowUI((UIViewID)2500, false, new PrevUIViewData(1100, false, new object[0]), new object[]
+                    Global.ShowUI(UIViewID.HeChengView, false, new PrevUIViewData((int)UIViewID.Bag, false, new object[0]), new object[]
                     {
                         this.m_GoodsData.GoodsID
                     });
@@ -324,7 +324,7 @@ namespace AldaRix.GameLogic
 			}
 			case 10:
 			{
-				int systemOpenIDByViewId = ConfigSystemUI.GetSystemOpenIDByViewId((UIViewID)3000);
+				int systemOpenIDByViewId = ConfigSystemUI.GetSystemOpenIDByViewId(UIViewID.WingZhuLing);
 				// The exchange only starts when both the view's feature and wings are open. Both
 				// tip windows close either way.
 				if (SystemOpen.IsGongNengOpend((SystemOpenID)systemOpenIDByViewId, true, false, false) && SystemOpen.IsGongNengOpend(SystemOpenID.Wings, true, false, false))
@@ -358,7 +358,7 @@ namespace AldaRix.GameLogic
 				int systemOpenIDByViewId = ConfigSystemUI.GetSystemOpenIDByViewId((UIViewID)viewID);
 				// View 2603 always goes to gem inlay, bypassing the feature-open check of this
 				// view.
-				if (viewID == 2603)
+				if (viewID == (int)UIViewID.XiangQian)
 				{
 					this.ExecuteXiangQian(viewID, data);
 				}
@@ -375,7 +375,7 @@ namespace AldaRix.GameLogic
 							break;
 						}
 					}
-					else if (14702 == viewID)
+					else if ((int)UIViewID.ChouJiangDTS == viewID)
 					{
 						if (ChouJiangHotfixGameInterface.ChouJiangIsOpen())
 						{
@@ -390,12 +390,12 @@ namespace AldaRix.GameLogic
 					}
 					else if (viewID == 11969)
 					{
-						UIViewManager.Instance.OpenWindow((UIViewID)11969, (UIViewID)1100, true, new object[]
+						UIViewManager.Instance.OpenWindow((UIViewID)11969, UIViewID.Bag, true, new object[]
 						{
 							this.m_GoodsData.GoodsID
 						});
 					}
-					else if (viewID == 5300)
+					else if (viewID == (int)UIViewID.ShiLi)
 					{
 						GoodVO goodsXmlNodeByID = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
 						if (goodsXmlNodeByID != null && !goodsXmlNodeByID.OccupationIdIsContain(Global.Data.roleData.OccupationID, false))
@@ -405,7 +405,7 @@ namespace AldaRix.GameLogic
 						}
 						ShiLiHotfixGameInterface.OpenShiLiView(this.m_GoodsData.GoodsID);
 					}
-					else if (viewID == 11761)
+					else if (viewID == (int)UIViewID.SuperRedPacket)
 					{
 						UIViewManager.Instance.CloseWindow(UIViewID.GoodTip);
 						UIViewManager.Instance.OpenWindow((UIViewID)viewID, true, new object[]
@@ -414,7 +414,7 @@ namespace AldaRix.GameLogic
 						});
 						break;
 					}
-					else if (viewID == 6200)
+					else if (viewID == (int)UIViewID.ZuoQiMain)
 					{
 						// Opens the ride window on the ride unlocked by this item, or on its
 						// default page when none matches or the table is missing.
@@ -447,7 +447,7 @@ namespace AldaRix.GameLogic
 					}
 					else if (this.m_goodsTipsButtonVO.ViewParam == null || this.m_goodsTipsButtonVO.ViewParam.Count <= 0)
 					{
-                        if (viewID == 10862)
+                        if (viewID == (int)UIViewID.Title)
                         {
                              HotfixGameInterface.InvokeModuleStatic("AldaRix.GameLogic.TitleModule", "SetGoodsID", new object[]
 						    {
@@ -592,7 +592,7 @@ namespace AldaRix.GameLogic
 				{
 					this.CloseLastView();
                     // Opens the production view with the item id and argument 204.
-                    Global.ShowUI((UIViewID)2500, false, null, new object[]
+                    Global.ShowUI(UIViewID.HeChengView, false, null, new object[]
                     {
                         this.m_GoodsData.GoodsID,
                         204
@@ -734,7 +734,7 @@ namespace AldaRix.GameLogic
 				bool isPetSkillGoods = false;
 				// Category 1102 items open the pet skill window and need at least one free pet
 				// skill bag slot, otherwise nothing opens.
-				if (data.Categoriy == 1102)
+				if (data.Categoriy == (int)ItemCategories.PetSkillGoods)
 				{
 					isPetSkillGoods = true;
 					int petSkillBagLeftCount = PetInterface.GetPetSkillBagLeftCount();
@@ -1071,7 +1071,7 @@ namespace AldaRix.GameLogic
 							return;
 						}
 						GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(ShiYongGoods.GoodsID);
-						if (data.Categoriy == 180)
+						if (data.Categoriy == (int)ItemCategories.ItemDrug)
 						{
 							MedicineVO medicineVO = ConfigVO<MedicineVO>.Instance.GetData(ShiYongGoods.GoodsID);
 							// These refusal checks run before the buff scan, so the replacement
@@ -1126,7 +1126,7 @@ namespace AldaRix.GameLogic
 						}
 						else
 						{
-							if (data.Categoriy == 303)
+							if (data.Categoriy == (int)ItemCategories.OptionalPackage)
 							{
 								UIViewManager.Instance.OpenWindow(UIViewID.OptionalPackage, false, new object[]
 								{
@@ -1134,7 +1134,7 @@ namespace AldaRix.GameLogic
 								});
 								return;
 							}
-							if (data.Categoriy == 122)
+							if (data.Categoriy == (int)ItemCategories.ItemCangBaoTu)
 							{
 								TreasureMapHotfixGameInterface.UseTreasureMap_UpMsg(ShiYongGoods.Id, ShiYongGoods.GoodsID);
 								return;
@@ -1146,32 +1146,32 @@ namespace AldaRix.GameLogic
 								GoldCastleModule.NavigateGoldCastleNpc();
 								return;
 							}
-							if (data.Categoriy == 125)
+							if (data.Categoriy == (int)ItemCategories.AllianceBell)
 							{
 								AllianceBellModule.UseGoodsOfAllianceBell(ShiYongGoods.Id, ShiYongGoods.GoodsID);
 								return;
 							}
-							if (data.Categoriy == 917)
+							if (data.Categoriy == (int)ItemCategories.Constellation)
 							{
 								ConstellationHotfixGameInterface.UseGoodsOfConstellation(ShiYongGoods.Id, ShiYongGoods.GoodsID);
 								return;
 							}
-							if (data.Categoriy == 918)
+							if (data.Categoriy == (int)ItemCategories.GoldenArmyCS)
 							{
 								ConstellationHotfixGameInterface.UseGoodsOfGoldenArmy(ShiYongGoods.Id, ShiYongGoods.GoodsID);
 								return;
 							}
 							// Category 305 is never used from here.
-							if (data.Categoriy == 305)
+							if (data.Categoriy == (int)ItemCategories.BigAngelProof)
 							{
 								return;
 							}
-							if (data.Categoriy == 1108)
+							if (data.Categoriy == (int)ItemCategories.ZMFire)
 							{
 								ZMKaoHuoInterface.UseZMFire(ShiYongGoods.Id, ShiYongGoods.GoodsID);
 								return;
 							}
-							if (data.Categoriy == 1109)
+							if (data.Categoriy == (int)ItemCategories.FireShow)
 							{
 								DecorationModuleHotfixInterface.UseFireShowGood(ShiYongGoods.Id, ShiYongGoods.GoodsID);
 								return;
@@ -1205,7 +1205,7 @@ namespace AldaRix.GameLogic
                                     return;
                                 }
 							}
-							else if (data.Categoriy == 1107)
+							else if (data.Categoriy == (int)ItemCategories.TransBranch)
 							{
 								// The KF map check and the non-normal map check are separate ifs,
 								// so on a KF map both hints are shown.
