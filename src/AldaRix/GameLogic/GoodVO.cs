@@ -518,26 +518,26 @@ namespace AldaRix.GameLogic
                 this.listToOccupationIds = new List<int>();
                 for (int i = 0; i < this.ListConfigToOccupationIds.Count; i++)
                 {
-                    int num2 = this.ListConfigToOccupationIds[i];
-                    int occById = OccupationVO.GetOccById(num2);
+                    int occId = this.ListConfigToOccupationIds[i];
+                    int occById = OccupationVO.GetOccById(occId);
                     // -1 means every class. It is kept unexpanded so that Contains(-1) still works
                     // as a wildcard test elsewhere.
-                    if (num2 == -1)
+                    if (occId == -1)
                     {
-                        this.listToOccupationIds.Add(num2);
+                        this.listToOccupationIds.Add(occId);
                     }
                     else if (occById == 3)
                     {
-                        this.listToOccupationIds.Add(num2);
+                        this.listToOccupationIds.Add(occId);
                     }
                     else
                     {
                         // The four entries use steps of 10, so sub-class ids of one class are
                         // assumed to be base, base+10, base+20 and base+30.
-                        this.listToOccupationIds.Add(num2);
-                        this.listToOccupationIds.Add(num2 + 10);
-                        this.listToOccupationIds.Add(num2 + 20);
-                        this.listToOccupationIds.Add(num2 + 30);
+                        this.listToOccupationIds.Add(occId);
+                        this.listToOccupationIds.Add(occId + 10);
+                        this.listToOccupationIds.Add(occId + 20);
+                        this.listToOccupationIds.Add(occId + 30);
                     }
                 }
                 return this.listToOccupationIds;
@@ -911,8 +911,8 @@ namespace AldaRix.GameLogic
                     }
                     else
                     {
-                        KeyValuePair<string, string> pair2 = new KeyValuePair<string, string>(string.Empty, string.Empty);
-                        this.listMountName.Add(pair2);
+                        KeyValuePair<string, string> emptyItem = new KeyValuePair<string, string>(string.Empty, string.Empty);
+                        this.listMountName.Add(emptyItem);
                     }
                 }
             }
@@ -1219,7 +1219,7 @@ namespace AldaRix.GameLogic
                             Vector3 scale = Vector3.one;
                             for (int i = 0; i < strArray.Length; i++)
                             {
-                                string[] strArray2 = new string[4];
+                                string[] parts = new string[4];
                                 string val = strArray[i];
                                 useBlueprint = false;
                                 // Cuts the entry at each ",(". The 2nd and 3rd pieces lose their
@@ -1228,32 +1228,32 @@ namespace AldaRix.GameLogic
                                 // makes IndexOf return -1, and Substring then throws.
                                 for (int j = 0; j < 3; j++)
                                 {
-                                    int num4 = val.IndexOf(",(");
-                                    strArray2[j] = val.Substring(0, num4);
-                                    val = val.Substring(num4 + 2);
+                                    int cutIndex = val.IndexOf(",(");
+                                    parts[j] = val.Substring(0, cutIndex);
+                                    val = val.Substring(cutIndex + 2);
                                     if (j > 0)
                                     {
-                                        strArray2[j] = strArray2[j].Remove(strArray2[j].Length - 1);
+                                        parts[j] = parts[j].Remove(parts[j].Length - 1);
                                     }
                                 }
-                                strArray2[3] = val;
-                                strArray2[3] = strArray2[3].Remove(strArray2[3].Length - 1);
+                                parts[3] = val;
+                                parts[3] = parts[3].Remove(parts[3].Length - 1);
                                 // The path part may carry ",1" to turn on blueprint mode. Any
                                 // other flag value gives false, by way of SafeToInt32 with default
                                 // 0.
-                                string[] strArray3 = strArray2[0].Split(new char[] { ',' });
-                                if (strArray3.Length > 1)
+                                string[] pathParts = parts[0].Split(new char[] { ',' });
+                                if (pathParts.Length > 1)
                                 {
-                                    effectResPath = strArray3[0];
-                                    useBlueprint = strArray3[1].SafeToInt32(0) == 1;
+                                    effectResPath = pathParts[0];
+                                    useBlueprint = pathParts[1].SafeToInt32(0) == 1;
                                 }
                                 else
                                 {
-                                    effectResPath = strArray2[0];
+                                    effectResPath = parts[0];
                                 }
-                                position = this.GetVector3FromString(strArray2[1]);
-                                rotation = this.GetVector3FromString(strArray2[2]);
-                                scale = this.GetVector3FromString(strArray2[3]);
+                                position = this.GetVector3FromString(parts[1]);
+                                rotation = this.GetVector3FromString(parts[2]);
+                                scale = this.GetVector3FromString(parts[3]);
                                 WeaponEffectInfo info = new WeaponEffectInfo
                                 {
                                     useBlueprint = useBlueprint,
@@ -1295,34 +1295,34 @@ namespace AldaRix.GameLogic
                             Vector3 scale = Vector3.one;
                             for (int i = 0; i < strArray.Length; i++)
                             {
-                                string[] strArray2 = new string[4];
+                                string[] parts = new string[4];
                                 string val = strArray[i];
                                 useBlueprint = false;
                                 for (int j = 0; j < 3; j++)
                                 {
-                                    int num4 = val.IndexOf(",(");
-                                    strArray2[j] = val.Substring(0, num4);
-                                    val = val.Substring(num4 + 2);
+                                    int cutIndex = val.IndexOf(",(");
+                                    parts[j] = val.Substring(0, cutIndex);
+                                    val = val.Substring(cutIndex + 2);
                                     if (j > 0)
                                     {
-                                        strArray2[j] = strArray2[j].Remove(strArray2[j].Length - 1);
+                                        parts[j] = parts[j].Remove(parts[j].Length - 1);
                                     }
                                 }
-                                strArray2[3] = val;
-                                strArray2[3] = strArray2[3].Remove(strArray2[3].Length - 1);
-                                string[] strArray3 = strArray2[0].Split(new char[] { ',' });
-                                if (strArray3.Length > 1)
+                                parts[3] = val;
+                                parts[3] = parts[3].Remove(parts[3].Length - 1);
+                                string[] pathParts = parts[0].Split(new char[] { ',' });
+                                if (pathParts.Length > 1)
                                 {
-                                    effectResPath = strArray3[0];
-                                    useBlueprint = strArray3[1].SafeToInt32(0) == 1;
+                                    effectResPath = pathParts[0];
+                                    useBlueprint = pathParts[1].SafeToInt32(0) == 1;
                                 }
                                 else
                                 {
-                                    effectResPath = strArray2[0];
+                                    effectResPath = parts[0];
                                 }
-                                position = this.GetVector3FromString(strArray2[1]);
-                                rotation = this.GetVector3FromString(strArray2[2]);
-                                scale = this.GetVector3FromString(strArray2[3]);
+                                position = this.GetVector3FromString(parts[1]);
+                                rotation = this.GetVector3FromString(parts[2]);
+                                scale = this.GetVector3FromString(parts[3]);
                                 WeaponEffectInfo info = new WeaponEffectInfo
                                 {
                                     useBlueprint = useBlueprint,
@@ -1447,57 +1447,57 @@ namespace AldaRix.GameLogic
                 {
                     for (int i = 0; i < strArray.Length; i++)
                     {
-                        int num4 = i;
-                        if (num4 == 3)
+                        int slotIndex = i;
+                        if (slotIndex == 3)
                         {
-                            string[] strArray2 = strArray[i].Split(new char[] { '#' });
-                            if ((strArray2 != null) && (strArray2.Length != 0))
+                            string[] pairTexts = strArray[i].Split(new char[] { '#' });
+                            if ((pairTexts != null) && (pairTexts.Length != 0))
                             {
                                 int[] numArray = new int[] { 3, 13, 0x17 };
                                 // Only an exact count of three gives each sub-class its own icon.
                                 // Any other count uses just the first part, for all three.
-                                if (strArray2.Length == 3)
+                                if (pairTexts.Length == 3)
                                 {
-                                    for (int j = 0; j < strArray2.Length; j++)
+                                    for (int j = 0; j < pairTexts.Length; j++)
                                     {
-                                        string[] strArray3 = strArray2[j].Split(new char[] { ',' });
-                                        if ((strArray3 != null) && (strArray3.Length != 0))
+                                        string[] codes = pairTexts[j].Split(new char[] { ',' });
+                                        if ((codes != null) && (codes.Length != 0))
                                         {
-                                            if (strArray3.Length >= 2)
+                                            if (codes.Length >= 2)
                                             {
-                                                int num2 = Global.SafeConvertToInt32(strArray3[0]);
-                                                int num3 = Global.SafeConvertToInt32(strArray3[1]);
-                                                this.dictIconCode.Add(numArray[j], new KeyValuePair<int, int>(num2, num3));
+                                                int sex0Icon = Global.SafeConvertToInt32(codes[0]);
+                                                int sex1Icon = Global.SafeConvertToInt32(codes[1]);
+                                                this.dictIconCode.Add(numArray[j], new KeyValuePair<int, int>(sex0Icon, sex1Icon));
                                             }
                                             else
                                             {
-                                                int num5 = Global.SafeConvertToInt32(strArray3[0]);
-                                                this.dictIconCode.Add(numArray[j], new KeyValuePair<int, int>(num5, num5));
+                                                int sharedIcon = Global.SafeConvertToInt32(codes[0]);
+                                                this.dictIconCode.Add(numArray[j], new KeyValuePair<int, int>(sharedIcon, sharedIcon));
                                             }
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    string str = strArray2[0];
-                                    string[] strArray4 = str.Split(new char[] { ',' });
-                                    if ((strArray4 != null) && (strArray4.Length != 0))
+                                    string str = pairTexts[0];
+                                    string[] codes = str.Split(new char[] { ',' });
+                                    if ((codes != null) && (codes.Length != 0))
                                     {
-                                        if (strArray4.Length >= 2)
+                                        if (codes.Length >= 2)
                                         {
-                                            int val = Global.SafeConvertToInt32(strArray4[0]);
-                                            int num10 = Global.SafeConvertToInt32(strArray4[1]);
+                                            int sex0Icon = Global.SafeConvertToInt32(codes[0]);
+                                            int sex1Icon = Global.SafeConvertToInt32(codes[1]);
                                             for (int k = 0; k < numArray.Length; k++)
                                             {
-                                                this.dictIconCode.Add(numArray[k], new KeyValuePair<int, int>(val, num10));
+                                                this.dictIconCode.Add(numArray[k], new KeyValuePair<int, int>(sex0Icon, sex1Icon));
                                             }
                                         }
                                         else
                                         {
-                                            int num11 = Global.SafeConvertToInt32(strArray4[0]);
+                                            int sharedIcon = Global.SafeConvertToInt32(codes[0]);
                                             for (int k = 0; k < numArray.Length; k++)
                                             {
-                                                this.dictIconCode.Add(numArray[k], new KeyValuePair<int, int>(num11, num11));
+                                                this.dictIconCode.Add(numArray[k], new KeyValuePair<int, int>(sharedIcon, sharedIcon));
                                             }
                                         }
                                     }
@@ -1506,22 +1506,22 @@ namespace AldaRix.GameLogic
                         }
                         else
                         {
-                            string[] strArray3 = strArray[i].Split(new char[] { ',' });
-                            if ((strArray3 != null) && (strArray3.Length != 0))
+                            string[] codes = strArray[i].Split(new char[] { ',' });
+                            if ((codes != null) && (codes.Length != 0))
                             {
                                 KeyValuePair<int, int> pair;
-                                if (strArray3.Length >= 2)
+                                if (codes.Length >= 2)
                                 {
-                                    int num2 = Global.SafeConvertToInt32(strArray3[0]);
-                                    int num3 = Global.SafeConvertToInt32(strArray3[1]);
-                                    pair = new KeyValuePair<int, int>(num2, num3);
-                                    this.dictIconCode.Add(num4, pair);
+                                    int sex0Icon = Global.SafeConvertToInt32(codes[0]);
+                                    int sex1Icon = Global.SafeConvertToInt32(codes[1]);
+                                    pair = new KeyValuePair<int, int>(sex0Icon, sex1Icon);
+                                    this.dictIconCode.Add(slotIndex, pair);
                                 }
                                 else
                                 {
-                                    int num7 = Global.SafeConvertToInt32(strArray3[0]);
-                                    pair = new KeyValuePair<int, int>(num7, num7);
-                                    this.dictIconCode.Add(num4, pair);
+                                    int sharedIcon = Global.SafeConvertToInt32(codes[0]);
+                                    pair = new KeyValuePair<int, int>(sharedIcon, sharedIcon);
+                                    this.dictIconCode.Add(slotIndex, pair);
                                 }
                             }
                         }
@@ -1546,7 +1546,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public int GetIconCodeNew(int occId = -1, int sex = -1)
         {
-            KeyValuePair<int, int> pair2;
+            KeyValuePair<int, int> iconPair;
             this.ParseListIconCodde();
             if (this.dictIconCode.Count == 0)
             {
@@ -1567,44 +1567,44 @@ namespace AldaRix.GameLogic
                     sex = Global.Data.roleData.RoleSex;
                 }
             }
-            int num2 = occId;
+            int lookupId = occId;
             int occById = OccupationVO.GetOccById(occId);
             if (occById != 3)
             {
-                num2 = occById;
+                lookupId = occById;
             }
             if (this.dictIconCode.Count <= 0)
             {
                 return 0;
             }
-            if (!this.dictIconCode.TryGetValue(num2, out pair2))
+            if (!this.dictIconCode.TryGetValue(lookupId, out iconPair))
             {
                 // A raw id such as 13 that was not configured separately falls back to the key 3,
                 // and only then to the first entry.
                 if (occById == 3)
                 {
-                    if (!this.dictIconCode.TryGetValue(occById, out pair2))
+                    if (!this.dictIconCode.TryGetValue(occById, out iconPair))
                     {
                         Dictionary<int, KeyValuePair<int, int>>.Enumerator enumerator = this.dictIconCode.GetEnumerator();
                         while (enumerator.MoveNext())
                         {
-                            pair2 = enumerator.Current.Value;
+                            iconPair = enumerator.Current.Value;
                             break;
                         }
                     }
                 }
                 else
                 {
-                    Dictionary<int, KeyValuePair<int, int>>.Enumerator enumerator2 = this.dictIconCode.GetEnumerator();
-                    while (enumerator2.MoveNext())
+                    Dictionary<int, KeyValuePair<int, int>>.Enumerator enumerator = this.dictIconCode.GetEnumerator();
+                    while (enumerator.MoveNext())
                     {
-                        pair2 = enumerator2.Current.Value;
+                        iconPair = enumerator.Current.Value;
                         break;
                     }
                 }
             }
             // Sex 0 takes Key. Every other value, including an unresolved -1, takes Value.
-            return ((sex == 0) ? pair2.Key : pair2.Value);
+            return ((sex == 0) ? iconPair.Key : iconPair.Value);
         }
 
         /// <summary>
