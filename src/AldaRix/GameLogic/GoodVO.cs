@@ -953,7 +953,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public int[] NewGetJingLianLvUpCostExpArray()
         {
-            if (this.Categoriy == 0x5b)
+            if (this.Categoriy == (int)ItemCategories.Archangel)
             {
                 if ((Global.Data != null) && (Global.Data.roleData != null))
                 {
@@ -987,7 +987,7 @@ namespace AldaRix.GameLogic
         {
             get
             {
-                if (this.Categoriy == 0x5b)
+                if (this.Categoriy == (int)ItemCategories.Archangel)
                 {
                     if ((Global.Data != null) && (Global.Data.roleData != null))
                     {
@@ -1660,7 +1660,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public string SuitText(int vSchoolUpId = -1)
         {
-            if (this.Categoriy == 0x5b)
+            if (this.Categoriy == (int)ItemCategories.Archangel)
             {
                 int key = (vSchoolUpId < 0) ? Global.Data.roleData.SchoolID : vSchoolUpId;
                 SchoolupVO schoolupVOById = SchoolupVO.GetSchoolupVOById(key);
