@@ -2891,15 +2891,15 @@ namespace AldaRix.GameFramework
             }
             else
             {
-                string[] texts1 = text.Split('[');
-                string[] texts2 = text.Split(']');
-                if (text.EndsWith("[-]") && texts1 != null && texts1.Length == 3 && texts2 != null && texts2.Length == 3)
+                string[] byOpenBracket = text.Split('[');
+                string[] byCloseBracket = text.Split(']');
+                if (text.EndsWith("[-]") && byOpenBracket != null && byOpenBracket.Length == 3 && byCloseBracket != null && byCloseBracket.Length == 3)
                 {
                     int indexStart = text.IndexOf('[');
                     int indexEnd = text.IndexOf(']');
-                    int indexEnd2 = text.IndexOf('[', indexEnd);
+                    int indexTextEnd = text.IndexOf('[', indexEnd);
                     string textColor = text.Substring(indexStart + 1, indexEnd - indexStart - 1);
-                    string tempText = text.Substring(indexEnd + 1, indexEnd2 - indexEnd - 1);
+                    string tempText = text.Substring(indexEnd + 1, indexTextEnd - indexEnd - 1);
                     textWidget.text = tempText;
                     textWidget.SetColor(textColor);
                 }
@@ -2921,15 +2921,15 @@ namespace AldaRix.GameFramework
             }
             else
             {
-                string[] texts1 = text.Split('[');
-                string[] texts2 = text.Split(']');
-                if (text.EndsWith("[-]") && texts1 != null && texts1.Length == 3 && texts2 != null && texts2.Length == 3)
+                string[] byOpenBracket = text.Split('[');
+                string[] byCloseBracket = text.Split(']');
+                if (text.EndsWith("[-]") && byOpenBracket != null && byOpenBracket.Length == 3 && byCloseBracket != null && byCloseBracket.Length == 3)
                 {
                     int indexStart = text.IndexOf('[');
                     int indexEnd = text.IndexOf(']');
-                    int indexEnd2 = text.IndexOf('[', indexEnd);
+                    int indexTextEnd = text.IndexOf('[', indexEnd);
                     string textColor = text.Substring(indexStart + 1, indexEnd - indexStart - 1);
-                    string tempText = text.Substring(indexEnd + 1, indexEnd2 - indexEnd - 1);
+                    string tempText = text.Substring(indexEnd + 1, indexTextEnd - indexEnd - 1);
                     textWidget.text = tempText;
                     textWidget.SetColor(textColor);
                 }
@@ -3845,10 +3845,10 @@ namespace AldaRix.GameFramework
                 // The level is shown relative to the parent stage's LevelLimit. Example: parent
                 // limit 100 and level 160 show as 60, next to ZhuanId.
                 int showLevel = level;
-                SchoolupVO schoolupVO2 = SchoolupVO.GetSchoolupVOById(schoolupVO.ParentSchoolId);
-                if (schoolupVO2 != null)
+                SchoolupVO parentSchoolupVO = SchoolupVO.GetSchoolupVOById(schoolupVO.ParentSchoolId);
+                if (parentSchoolupVO != null)
                 {
-                    showLevel = level - schoolupVO2.LevelLimit;
+                    showLevel = level - parentSchoolupVO.LevelLimit;
                 }
 
                 if (global::AldaRix.GameFramework.Global.IsMaster(level))
@@ -3954,7 +3954,7 @@ namespace AldaRix.GameFramework
             // strictly above it when showFloor is set. The chosen stage always contains level, so
             // the call back into GetShowLevel does not redirect again.
             List<SchoolupVO> list = SchoolupVO.GetOccAllList(occEnum);
-            SchoolupVO vo2 = null;
+            SchoolupVO lastVO = null;
             if (list != null && list.Count > 0)
             {
                 SchoolupVO vo = list[0];
@@ -3969,9 +3969,9 @@ namespace AldaRix.GameFramework
                         return GetShowLevel(vo.ID, level, occEnum, true, isTeamTargetLevel);
                     }
 
-                    // vo2 ends as the last stage, which is used when level lies beyond every
+                    // lastVO ends as the last stage, which is used when level lies beyond every
                     // stage.
-                    vo2 = vo;
+                    lastVO = vo;
                     vo = vo.NextSchoolupVo;
                 }
             }
@@ -3984,24 +3984,24 @@ namespace AldaRix.GameFramework
                 int num = (int)Math.Ceiling((float)showLevel / 100);
                 levelStr = GetRomanNumStr(num);
             }
-            // vo2 is null when the occupation has no stages. In that case a negative level gives
+            // lastVO is null when the occupation has no stages. In that case a negative level gives
             // an empty string.
-            if (vo2 != null)
+            if (lastVO != null)
             {
-                int showLevel2 = level;
-                SchoolupVO schoolupVO2 = SchoolupVO.GetSchoolupVOById(vo2.ParentSchoolId);
-                if (schoolupVO2 != null)
+                int stageShowLevel = level;
+                SchoolupVO parentSchoolupVO = SchoolupVO.GetSchoolupVOById(lastVO.ParentSchoolId);
+                if (parentSchoolupVO != null)
                 {
-                    showLevel2 = level - schoolupVO2.LevelLimit;
+                    stageShowLevel = level - parentSchoolupVO.LevelLimit;
                 }
 
                 if (global::AldaRix.GameFramework.Global.IsMaster(level))
                 {
-                    return string.Format(Global.GetLang(isTeamTargetLevel ? "SchoolUpLevel2" : "SchoolUpLevel"), levelStr, showLevel2);
+                    return string.Format(Global.GetLang(isTeamTargetLevel ? "SchoolUpLevel2" : "SchoolUpLevel"), levelStr, stageShowLevel);
                 }
                 else
                 {
-                    return string.Format(Global.GetLang(isTeamTargetLevel ? "LevelShow_Team2" : "LevelShow2"), vo2.ZhuanId, showLevel2);
+                    return string.Format(Global.GetLang(isTeamTargetLevel ? "LevelShow_Team2" : "LevelShow2"), lastVO.ZhuanId, stageShowLevel);
                 }
 
 
@@ -4048,10 +4048,10 @@ namespace AldaRix.GameFramework
                 }
 
                 int showLevel = level;
-                SchoolupVO schoolupVO2 = SchoolupVO.GetSchoolupVOById(schoolupVO.ParentSchoolId);
-                if (schoolupVO2 != null)
+                SchoolupVO parentSchoolupVO = SchoolupVO.GetSchoolupVOById(schoolupVO.ParentSchoolId);
+                if (parentSchoolupVO != null)
                 {
-                    showLevel = level - schoolupVO2.LevelLimit;
+                    showLevel = level - parentSchoolupVO.LevelLimit;
                 }
                 return showLevel;
             }
@@ -4770,10 +4770,10 @@ namespace AldaRix.GameFramework
                 }
             }
 
-            int occId2 = 0;
-            if (dictThirdBranch_OccId.TryGetValue(occId, out occId2))
+            int thirdBranchOccId = 0;
+            if (dictThirdBranch_OccId.TryGetValue(occId, out thirdBranchOccId))
             {
-                return occId2;
+                return thirdBranchOccId;
             }
             // Unmapped ids pass through unchanged.
             return occId;
@@ -4788,10 +4788,10 @@ namespace AldaRix.GameFramework
             // is added four times. Values for Occupation.None and the Barbarian group are added
             // once. Otherwise the values are copied as they are when the list holds AllOccSel or
             // "0".
-            List<int> list0 = new List<int>();
+            List<int> values = new List<int>();
             if (string.IsNullOrEmpty(strHandType))
             {
-                return list0;
+                return values;
             }
             string[] strArr = strHandType.Split(splitC);
             if (strArr != null && strArr.Length > 0)
@@ -4807,18 +4807,18 @@ namespace AldaRix.GameFramework
 
                         if (toOccId == (int)Occupation.None)
                         {
-                            list0.Add(value);
+                            values.Add(value);
                         }
                         else if (toOcc == (int)Occupation.Barbarian)
                         {
-                            list0.Add(value);
+                            values.Add(value);
                         }
                         else
                         {
-                            list0.Add(value);
-                            list0.Add(value);
-                            list0.Add(value);
-                            list0.Add(value);
+                            values.Add(value);
+                            values.Add(value);
+                            values.Add(value);
+                            values.Add(value);
                         }
                     }
                 }
@@ -4828,29 +4828,29 @@ namespace AldaRix.GameFramework
                     for (int i = 0; i < strArr.Length; i++)
                     {
                         var value = SafeConvertToInt32(strArr[i]);
-                        list0.Add(value);
+                        values.Add(value);
                     }
                 }
                 else
                 {
                     // tag must be a key of dictLogTagName, or this log line itself throws
                     // KeyNotFoundException.
-                    ZalbeRia.Debug.LogError("数据不合法 list0.Count:" + list0.Count + " ListConfigToOccupationIds.Count:" + ListConfigToOccupationIds.Count + " TagName:" + dictLogTagName[tag] + " id:" + id);
+                    ZalbeRia.Debug.LogError("数据不合法 list0.Count:" + values.Count + " ListConfigToOccupationIds.Count:" + ListConfigToOccupationIds.Count + " TagName:" + dictLogTagName[tag] + " id:" + id);
                 }
             }
 
 
-            return list0;
+            return values;
         }
         /// <summary>
         /// 创建同一个配置下的父类型 和 转职类型数据
         /// </summary>
         public static List<string> CreateAutoAddSubOccDataStr(int id, int tag, string strHandType, List<int> ListConfigToOccupationIds, char splitC = ',')
         {
-            List<string> list1 = new List<string>();
+            List<string> values = new List<string>();
             if (string.IsNullOrEmpty(strHandType))
             {
-                return list1;
+                return values;
             }
             string[] strArr = strHandType.Split(splitC);
             if (strArr != null && strArr.Length > 0)
@@ -4866,18 +4866,18 @@ namespace AldaRix.GameFramework
 
                         if (toOccId == (int)Occupation.None)
                         {
-                            list1.Add(value);
+                            values.Add(value);
                         }
                         else if (toOcc == (int)Occupation.Barbarian)
                         {
-                            list1.Add(value);
+                            values.Add(value);
                         }
                         else
                         {
-                            list1.Add(value);
-                            list1.Add(value);
-                            list1.Add(value);
-                            list1.Add(value);
+                            values.Add(value);
+                            values.Add(value);
+                            values.Add(value);
+                            values.Add(value);
                         }
                     }
                 }
@@ -4887,15 +4887,15 @@ namespace AldaRix.GameFramework
                     for (int i = 0; i < strArr.Length; i++)
                     {
                         string value = strArr[i];
-                        list1.Add(value);
+                        values.Add(value);
                     }
                 }
                 else
                 {
-                    ZalbeRia.Debug.LogError("数据不合法 list1.Count:" + list1.Count + " ListConfigToOccupationIds.Count:" + ListConfigToOccupationIds.Count + " TagName:" + dictLogTagName[tag] + " id:" + id);
+                    ZalbeRia.Debug.LogError("数据不合法 list1.Count:" + values.Count + " ListConfigToOccupationIds.Count:" + ListConfigToOccupationIds.Count + " TagName:" + dictLogTagName[tag] + " id:" + id);
                 }
             }
-            return list1;
+            return values;
         }
 
         /// <summary>
