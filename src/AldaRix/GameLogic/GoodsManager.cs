@@ -49,18 +49,18 @@ namespace AldaRix.GameLogic
             DecreaseInjureSpecial = 0.0;
             FatalAttack = 0.0;
             // Stats are truncated to whole points before the per-occupation ratios are applied.
-            int num = (int) strength;
-            int num2 = (int) dexterity;
-            int num3 = (int) constitution;
-            int num4 = (int) intelligence;
+            int strengthPoint = (int) strength;
+            int dexterityPoint = (int) dexterity;
+            int constitutionPoint = (int) constitution;
+            int intelligencePoint = (int) intelligence;
             int occupationID = Global.Data.roleData.OccupationID;
             PointToShuXingVO data = ConfigVO<PointToShuXingVO>.Instance.GetData(occupationID);
             if (data != null)
             {
-                GetPointToProperty(data.strengthDir, num, ref addWuGongJiUp, ref addWuGongJiDown, ref addWuFangUp, ref addWuFangDown, ref addFaFangUp, ref addFaFangDown, ref addShengMing, ref shanBi, ref mingzhong, ref addMoGongJiUp, ref addMoGongJiDown, ref AttackPercent, ref Lucky, ref MaxLifePercent, ref PhyIncreasePercent, ref PhyDecreasePercent, ref MagicIncreasePercent, ref MagicDecreasePercent, ref HitRateFix, ref DodgeRateFix, ref DecreaseInjureSpecial, ref FatalAttack);
-                GetPointToProperty(data.IntelligencehDir, num4, ref addWuGongJiUp, ref addWuGongJiDown, ref addWuFangUp, ref addWuFangDown, ref addFaFangUp, ref addFaFangDown, ref addShengMing, ref shanBi, ref mingzhong, ref addMoGongJiUp, ref addMoGongJiDown, ref AttackPercent, ref Lucky, ref MaxLifePercent, ref PhyIncreasePercent, ref PhyDecreasePercent, ref MagicIncreasePercent, ref MagicDecreasePercent, ref HitRateFix, ref DodgeRateFix, ref DecreaseInjureSpecial, ref FatalAttack);
-                GetPointToProperty(data.AgileDir, num2, ref addWuGongJiUp, ref addWuGongJiDown, ref addWuFangUp, ref addWuFangDown, ref addFaFangUp, ref addFaFangDown, ref addShengMing, ref shanBi, ref mingzhong, ref addMoGongJiUp, ref addMoGongJiDown, ref AttackPercent, ref Lucky, ref MaxLifePercent, ref PhyIncreasePercent, ref PhyDecreasePercent, ref MagicIncreasePercent, ref MagicDecreasePercent, ref HitRateFix, ref DodgeRateFix, ref DecreaseInjureSpecial, ref FatalAttack);
-                GetPointToProperty(data.VigorDir, num3, ref addWuGongJiUp, ref addWuGongJiDown, ref addWuFangUp, ref addWuFangDown, ref addFaFangUp, ref addFaFangDown, ref addShengMing, ref shanBi, ref mingzhong, ref addMoGongJiUp, ref addMoGongJiDown, ref AttackPercent, ref Lucky, ref MaxLifePercent, ref PhyIncreasePercent, ref PhyDecreasePercent, ref MagicIncreasePercent, ref MagicDecreasePercent, ref HitRateFix, ref DodgeRateFix, ref DecreaseInjureSpecial, ref FatalAttack);
+                GetPointToProperty(data.strengthDir, strengthPoint, ref addWuGongJiUp, ref addWuGongJiDown, ref addWuFangUp, ref addWuFangDown, ref addFaFangUp, ref addFaFangDown, ref addShengMing, ref shanBi, ref mingzhong, ref addMoGongJiUp, ref addMoGongJiDown, ref AttackPercent, ref Lucky, ref MaxLifePercent, ref PhyIncreasePercent, ref PhyDecreasePercent, ref MagicIncreasePercent, ref MagicDecreasePercent, ref HitRateFix, ref DodgeRateFix, ref DecreaseInjureSpecial, ref FatalAttack);
+                GetPointToProperty(data.IntelligencehDir, intelligencePoint, ref addWuGongJiUp, ref addWuGongJiDown, ref addWuFangUp, ref addWuFangDown, ref addFaFangUp, ref addFaFangDown, ref addShengMing, ref shanBi, ref mingzhong, ref addMoGongJiUp, ref addMoGongJiDown, ref AttackPercent, ref Lucky, ref MaxLifePercent, ref PhyIncreasePercent, ref PhyDecreasePercent, ref MagicIncreasePercent, ref MagicDecreasePercent, ref HitRateFix, ref DodgeRateFix, ref DecreaseInjureSpecial, ref FatalAttack);
+                GetPointToProperty(data.AgileDir, dexterityPoint, ref addWuGongJiUp, ref addWuGongJiDown, ref addWuFangUp, ref addWuFangDown, ref addFaFangUp, ref addFaFangDown, ref addShengMing, ref shanBi, ref mingzhong, ref addMoGongJiUp, ref addMoGongJiDown, ref AttackPercent, ref Lucky, ref MaxLifePercent, ref PhyIncreasePercent, ref PhyDecreasePercent, ref MagicIncreasePercent, ref MagicDecreasePercent, ref HitRateFix, ref DodgeRateFix, ref DecreaseInjureSpecial, ref FatalAttack);
+                GetPointToProperty(data.VigorDir, constitutionPoint, ref addWuGongJiUp, ref addWuGongJiDown, ref addWuFangUp, ref addWuFangDown, ref addFaFangUp, ref addFaFangDown, ref addShengMing, ref shanBi, ref mingzhong, ref addMoGongJiUp, ref addMoGongJiDown, ref AttackPercent, ref Lucky, ref MaxLifePercent, ref PhyIncreasePercent, ref PhyDecreasePercent, ref MagicIncreasePercent, ref MagicDecreasePercent, ref HitRateFix, ref DodgeRateFix, ref DecreaseInjureSpecial, ref FatalAttack);
             }
         }
 
@@ -151,9 +151,9 @@ namespace AldaRix.GameLogic
             {
                 if ((categoriy == 6) || ((categoriy >= 11) && (categoriy <= 0x18)))
                 {
-                    Server.Data.GoodsData data = BagUtil.FindUsingEuip(categoriy, 0);
-                    Server.Data.GoodsData data3 = BagUtil.FindUsingEuip(categoriy, 1);
-                    if (((data != null) && (data3 != null)) && (((data == null) || !IsEquipCanPass(data)) || ((data != null) && !IsEquipCanPass(data3))))
+                    Server.Data.GoodsData firstEquip = BagUtil.FindUsingEuip(categoriy, 0);
+                    Server.Data.GoodsData secondEquip = BagUtil.FindUsingEuip(categoriy, 1);
+                    if (((firstEquip != null) && (secondEquip != null)) && (((firstEquip == null) || !IsEquipCanPass(firstEquip)) || ((firstEquip != null) && !IsEquipCanPass(secondEquip))))
                     {
                         return false;
                     }
@@ -198,7 +198,7 @@ namespace AldaRix.GameLogic
             {
                 return false;
             }
-            int num = 0;
+            int total = 0;
             for (int i = 0; i < goodsDataList.Count; i++)
             {
                 // Equipped items (Using == 1) do not count towards the requirement in the main bag
@@ -207,10 +207,10 @@ namespace AldaRix.GameLogic
                 {
                     continue;
                 }
-                num += goodsDataList[i].GCount;
+                total += goodsDataList[i].GCount;
                 // It returns as soon as the running total reaches the need, so not every slot is
                 // scanned.
-                if (num >= needCount)
+                if (total >= needCount)
                 {
                     return true;
                 }
@@ -223,26 +223,26 @@ namespace AldaRix.GameLogic
             {
                 source.AddRange(bagDetail.GoodsDataList);
             }
-            BagDetailData data2 = BagCangKuManager.GetBagDetail(1021);
-            if (data2.GoodsDataList != null)
+            BagDetailData bagDetail1021 = BagCangKuManager.GetBagDetail(1021);
+            if (bagDetail1021.GoodsDataList != null)
             {
-                source.AddRange(data2.GoodsDataList);
+                source.AddRange(bagDetail1021.GoodsDataList);
             }
-            BagDetailData data3 = BagCangKuManager.GetBagDetail(1019);
-            List<Server.Data.GoodsData> goodsDataList2 = data3.GoodsDataList;
-            if ((goodsDataList2 != null) && (goodsDataList2.Count > 0))
+            BagDetailData bagDetail1019 = BagCangKuManager.GetBagDetail(1019);
+            List<Server.Data.GoodsData> bagGoods1019 = bagDetail1019.GoodsDataList;
+            if ((bagGoods1019 != null) && (bagGoods1019.Count > 0))
             {
-                source.AddRange(goodsDataList2);
+                source.AddRange(bagGoods1019);
             }
-            BagDetailData data4 = BagCangKuManager.GetBagDetail(1027);
-            if (data4.GoodsDataList != null)
+            BagDetailData bagDetail1027 = BagCangKuManager.GetBagDetail(1027);
+            if (bagDetail1027.GoodsDataList != null)
             {
-                source.AddRange(data4.GoodsDataList);
+                source.AddRange(bagDetail1027.GoodsDataList);
             }
-            BagDetailData data5 = BagCangKuManager.GetBagDetail(1028);
-            if (data5.GoodsDataList != null)
+            BagDetailData bagDetail1028 = BagCangKuManager.GetBagDetail(1028);
+            if (bagDetail1028.GoodsDataList != null)
             {
-                source.AddRange(data5.GoodsDataList);
+                source.AddRange(bagDetail1028.GoodsDataList);
             }
             for (int j = 0; j < source.Count; j++)
             {
@@ -250,8 +250,8 @@ namespace AldaRix.GameLogic
                 {
                     continue;
                 }
-                num += source[j].GCount;
-                if (num >= needCount)
+                total += source[j].GCount;
+                if (total >= needCount)
                 {
                     return true;
                 }
@@ -263,17 +263,17 @@ namespace AldaRix.GameLogic
         {
             try
             {
-                DateTime time;
-                DateTime time2;
-                if (!DateTime.TryParse(strDateTime1, out time))
+                DateTime firstTime;
+                DateTime secondTime;
+                if (!DateTime.TryParse(strDateTime1, out firstTime))
                 {
                     return false;
                 }
-                if (!DateTime.TryParse(strDateTime2, out time2))
+                if (!DateTime.TryParse(strDateTime2, out secondTime))
                 {
                     return false;
                 }
-                return time.Ticks == time2.Ticks;
+                return firstTime.Ticks == secondTime.Ticks;
             }
             catch (Exception exception)
             {
@@ -398,7 +398,7 @@ namespace AldaRix.GameLogic
             }
             int level = Global.Data.roleData.Level;
             List<int> allCanLoadedMedicineGoodsIds = MedicineVO.GetAllCanLoadedMedicineGoodsIds(level);
-            List<Server.Data.GoodsData> list2 = new List<Server.Data.GoodsData>();
+            List<Server.Data.GoodsData> medicineList = new List<Server.Data.GoodsData>();
             for (int i = 0; i < Global.Data.roleData.GoodsDataList.Count; i++)
             {
                 Server.Data.GoodsData item = Global.Data.roleData.GoodsDataList[i];
@@ -407,7 +407,7 @@ namespace AldaRix.GameLogic
                     int goodsID = item.GoodsID;
                     if (allCanLoadedMedicineGoodsIds.Contains(goodsID))
                     {
-                        list2.Add(item);
+                        medicineList.Add(item);
                         MedicineVO data = ConfigVO<MedicineVO>.Instance.GetData(goodsID);
                         // The rank is written onto the shared goods object so that the sort below
                         // can read it. This changes the order field on the role's own item.
@@ -415,10 +415,10 @@ namespace AldaRix.GameLogic
                     }
                 }
             }
-            list2.Sort(delegate (Server.Data.GoodsData taskA, Server.Data.GoodsData taskB) {
+            medicineList.Sort(delegate (Server.Data.GoodsData taskA, Server.Data.GoodsData taskB) {
                 return taskA.order.CompareTo(taskB.order);
             });
-            return list2;
+            return medicineList;
         }
 
         public static int GetBaoGuoSpaceCount()
@@ -556,7 +556,7 @@ namespace AldaRix.GameLogic
         public static double GetEquipZhanLiCompareState(Server.Data.GoodsData goodsData, bool onlyCompare)
         {
             bool isMySelf = true;
-            double num2 = 0.0;
+            double zhanLiDiff = 0.0;
             if (goodsData == null)
             {
                 return 0.0;
@@ -571,79 +571,79 @@ namespace AldaRix.GameLogic
             {
                 if (EquipManager.IsMountEquip(data))
                 {
-                    num2 = 0.0;
+                    zhanLiDiff = 0.0;
                     double equipZhanLi = GetEquipZhanLi(goodsData, true);
-                    double num4 = 0.0;
+                    double wornMountZhanLi = 0.0;
                     List<Server.Data.GoodsData> goodsDataListByBagType = BagCangKuManager.GetGoodsDataListByBagType(1029);
                     for (int i = 0; i < goodsDataListByBagType.Count; i++)
                     {
                         if (((goodsDataListByBagType[i] != null) && (goodsDataListByBagType[i].Using > 0)) && ((FlatBufferVO<GoodVO>.Instance.GetData(goodsDataListByBagType[i].GoodsID) != null) && (FlatBufferVO<GoodVO>.Instance.GetData(goodsDataListByBagType[i].GoodsID).Categoriy == data.Categoriy)))
                         {
-                            num4 = GetEquipZhanLi(goodsDataListByBagType[i], true);
+                            wornMountZhanLi = GetEquipZhanLi(goodsDataListByBagType[i], true);
                             break;
                         }
                     }
                     // Mount equipment is compared against the equipped mount piece of the same
                     // category in bag 1029. An empty slot scores 0.
-                    num2 = equipZhanLi - num4;
+                    zhanLiDiff = equipZhanLi - wornMountZhanLi;
                 }
-                return num2;
+                return zhanLiDiff;
             }
-            string s = data.ToType.ToString();
-            string str2 = data.ToTypeProperty.ToString();
-            string str3 = data.BaoguoID.ToString();
-            if (!CanUseGoodsByExtraTypeProperty(s, str2, false) && string.IsNullOrEmpty(str3))
+            string toType = data.ToType.ToString();
+            string toTypeProperty = data.ToTypeProperty.ToString();
+            string baoguoID = data.BaoguoID.ToString();
+            if (!CanUseGoodsByExtraTypeProperty(toType, toTypeProperty, false) && string.IsNullOrEmpty(baoguoID))
             {
-                return num2;
+                return zhanLiDiff;
             }
             if ((Global.Data.roleData.RoleSex != data.ToSex) && (data.ToSex != -1))
             {
-                return num2;
+                return zhanLiDiff;
             }
-            double num5 = 0.0;
-            Server.Data.GoodsData data3 = null;
+            double baseZhanLi = 0.0;
+            Server.Data.GoodsData baseEquip = null;
             int occupationID = Global.OccId;
             int actionType = data.GetActionType(occupationID);
             int handType = data.GetHandType(occupationID);
-            List<Server.Data.GoodsData> list2 = null;
+            List<Server.Data.GoodsData> wornEquips = null;
             if ((categoriy >= 11) && (categoriy <= 0x18))
             {
-                list2 = BagUtil.FindWuQi(categoriy, actionType, handType);
+                wornEquips = BagUtil.FindWuQi(categoriy, actionType, handType);
             }
             else
             {
-                list2 = BagUtil.FindEquip(categoriy, true);
+                wornEquips = BagUtil.FindEquip(categoriy, true);
             }
-            double num7 = 0.0;
-            Server.Data.GoodsData data4 = null;
-            for (int j = 0; j < list2.Count; j++)
+            double minZhanLi = 0.0;
+            Server.Data.GoodsData weakestEquip = null;
+            for (int j = 0; j < wornEquips.Count; j++)
             {
-                if (list2[j] != null)
+                if (wornEquips[j] != null)
                 {
                     // The first candidate seeds the comparison. After that, a lower-or-equal value
                     // replaces it, so the weakest equipped piece ends up as the baseline.
-                    if (num7 == 0.0)
+                    if (minZhanLi == 0.0)
                     {
-                        num5 = GetEquipZhanLi(list2[j], true);
-                        num7 = num5;
-                        data4 = list2[j];
-                        data3 = data4;
+                        baseZhanLi = GetEquipZhanLi(wornEquips[j], true);
+                        minZhanLi = baseZhanLi;
+                        weakestEquip = wornEquips[j];
+                        baseEquip = weakestEquip;
                     }
-                    else if (num7 >= GetGoodsDataZhanLi(list2[j], true, 0x3e8, 0x3e8, null, true, null, isMySelf))
+                    else if (minZhanLi >= GetGoodsDataZhanLi(wornEquips[j], true, 0x3e8, 0x3e8, null, true, null, isMySelf))
                     {
-                        num5 = Math.Min(num7, GetEquipZhanLi(list2[j], true));
-                        num7 = num5;
-                        data4 = list2[j];
-                        data3 = data4;
+                        baseZhanLi = Math.Min(minZhanLi, GetEquipZhanLi(wornEquips[j], true));
+                        minZhanLi = baseZhanLi;
+                        weakestEquip = wornEquips[j];
+                        baseEquip = weakestEquip;
                     }
                 }
             }
             // BagIndex is changed briefly so the candidate is scored in the slot it would take,
             // then restored further down. The score may depend on the slot.
             int bagIndex = goodsData.BagIndex;
-            if (data4 != null)
+            if (weakestEquip != null)
             {
-                goodsData.BagIndex = data4.BagIndex;
+                goodsData.BagIndex = weakestEquip.BagIndex;
             }
             else if (handType == 0)
             {
@@ -657,23 +657,23 @@ namespace AldaRix.GameLogic
             {
                 goodsData.BagIndex = 1;
             }
-            GoodVO vo2 = null;
-            int num10 = 0;
-            int num11 = 0;
+            GoodVO weakestVO = null;
+            int weakestSuitID = 0;
+            int weakestActionType = 0;
             int quality = 0;
-            if (data4 != null)
+            if (weakestEquip != null)
             {
-                vo2 = FlatBufferVO<GoodVO>.Instance.GetData(data4.GoodsID);
-                num10 = vo2.NewSuitID;
-                num11 = vo2.GetActionType(Global.OccId);
-                quality = vo2.GoodsQuality;
+                weakestVO = FlatBufferVO<GoodVO>.Instance.GetData(weakestEquip.GoodsID);
+                weakestSuitID = weakestVO.NewSuitID;
+                weakestActionType = weakestVO.GetActionType(Global.OccId);
+                quality = weakestVO.GoodsQuality;
             }
             int goodsQuality = data.GoodsQuality;
-            double num13 = GetEquipZhanLi(goodsData, true);
+            double newZhanLi = GetEquipZhanLi(goodsData, true);
             goodsData.BagIndex = bagIndex;
             if (categoriy == 6)
             {
-                if (data.NewSuitID == num10)
+                if (data.NewSuitID == weakestSuitID)
                 {
                     // For the same suit, higher quality always reads as an upgrade (positive) and
                     // lower quality as a downgrade, whatever the raw power says.
@@ -681,100 +681,100 @@ namespace AldaRix.GameLogic
                     {
                         // When the same item differs only in forge star, the result is the star
                         // difference rather than the power difference.
-                        if (((onlyCompare && (data4 != null)) && (data4.GoodsID == goodsData.GoodsID)) && (data4.Forge_Star != goodsData.Forge_Star))
+                        if (((onlyCompare && (weakestEquip != null)) && (weakestEquip.GoodsID == goodsData.GoodsID)) && (weakestEquip.Forge_Star != goodsData.Forge_Star))
                         {
-                            return (goodsData.Forge_Star - data4.Forge_Star);
+                            return (goodsData.Forge_Star - weakestEquip.Forge_Star);
                         }
-                        return Math.Abs((double) (num13 - num5));
+                        return Math.Abs((double) (newZhanLi - baseZhanLi));
                     }
                     if (goodsQuality < quality)
                     {
-                        if (((onlyCompare && (data4 != null)) && (data4.GoodsID == goodsData.GoodsID)) && (data4.Forge_Star != goodsData.Forge_Star))
+                        if (((onlyCompare && (weakestEquip != null)) && (weakestEquip.GoodsID == goodsData.GoodsID)) && (weakestEquip.Forge_Star != goodsData.Forge_Star))
                         {
-                            return (goodsData.Forge_Star - data4.Forge_Star);
+                            return (goodsData.Forge_Star - weakestEquip.Forge_Star);
                         }
-                        return -Math.Abs((double) (num13 - num5));
+                        return -Math.Abs((double) (newZhanLi - baseZhanLi));
                     }
                 }
-                Server.Data.GoodsData data5 = BagUtil.FindUsingEuip(categoriy, 0);
-                Server.Data.GoodsData data6 = BagUtil.FindUsingEuip(categoriy, 1);
-                double num14 = 0.0;
-                double num15 = 0.0;
-                if (data5 != null)
+                Server.Data.GoodsData firstRing = BagUtil.FindUsingEuip(categoriy, 0);
+                Server.Data.GoodsData secondRing = BagUtil.FindUsingEuip(categoriy, 1);
+                double firstRingZhanLi = 0.0;
+                double secondRingZhanLi = 0.0;
+                if (firstRing != null)
                 {
-                    num14 = GetEquipZhanLi(data5, true);
+                    firstRingZhanLi = GetEquipZhanLi(firstRing, true);
                 }
-                if (data6 != null)
+                if (secondRing != null)
                 {
-                    num15 = GetEquipZhanLi(data6, true);
+                    secondRingZhanLi = GetEquipZhanLi(secondRing, true);
                 }
                 // For rings the baseline is the weaker of the two worn rings. A ring slot that is
                 // empty scores 0.
-                num5 = Math.Min(num14, num15);
-                if ((num14 == num15) && ((data5 != null) && (data6 != null)))
+                baseZhanLi = Math.Min(firstRingZhanLi, secondRingZhanLi);
+                if ((firstRingZhanLi == secondRingZhanLi) && ((firstRing != null) && (secondRing != null)))
                 {
                     // When both rings are equal, the one with fewer forge stars is compared.
-                    data3 = (data5.Forge_Star > data6.Forge_Star) ? data6 : data5;
+                    baseEquip = (firstRing.Forge_Star > secondRing.Forge_Star) ? secondRing : firstRing;
                 }
                 else
                 {
-                    data3 = (num5 == num14) ? data5 : data6;
+                    baseEquip = (baseZhanLi == firstRingZhanLi) ? firstRing : secondRing;
                 }
             }
             else if ((categoriy >= 11) && (categoriy <= 0x18))
             {
-                if (num11 == data.GetActionType(Global.OccId))
+                if (weakestActionType == data.GetActionType(Global.OccId))
                 {
-                    if (data.NewSuitID == num10)
+                    if (data.NewSuitID == weakestSuitID)
                     {
                         if (goodsQuality > quality)
                         {
-                            if (((onlyCompare && (data4 != null)) && (data4.GoodsID == goodsData.GoodsID)) && (data4.Forge_Star != goodsData.Forge_Star))
+                            if (((onlyCompare && (weakestEquip != null)) && (weakestEquip.GoodsID == goodsData.GoodsID)) && (weakestEquip.Forge_Star != goodsData.Forge_Star))
                             {
-                                return (goodsData.Forge_Star - data4.Forge_Star);
+                                return (goodsData.Forge_Star - weakestEquip.Forge_Star);
                             }
-                            return Math.Abs((double) (num13 - num5));
+                            return Math.Abs((double) (newZhanLi - baseZhanLi));
                         }
                         if (goodsQuality < quality)
                         {
-                            if (((onlyCompare && (data4 != null)) && (data4.GoodsID == goodsData.GoodsID)) && (data4.Forge_Star != goodsData.Forge_Star))
+                            if (((onlyCompare && (weakestEquip != null)) && (weakestEquip.GoodsID == goodsData.GoodsID)) && (weakestEquip.Forge_Star != goodsData.Forge_Star))
                             {
-                                return (goodsData.Forge_Star - data4.Forge_Star);
+                                return (goodsData.Forge_Star - weakestEquip.Forge_Star);
                             }
-                            return -Math.Abs((double) (num13 - num5));
+                            return -Math.Abs((double) (newZhanLi - baseZhanLi));
                         }
                     }
                 }
-                Server.Data.GoodsData data7 = BagUtil.FindUsingEuip(categoriy, 0);
-                Server.Data.GoodsData data8 = BagUtil.FindUsingEuip(categoriy, 1);
+                Server.Data.GoodsData leftWeapon = BagUtil.FindUsingEuip(categoriy, 0);
+                Server.Data.GoodsData rightWeapon = BagUtil.FindUsingEuip(categoriy, 1);
                 if ((data != null) && (data.GetHandType(Global.OccId) == 2))
                 {
                     if (GetLeftHandOpen())
                     {
-                        if (data7 != null)
+                        if (leftWeapon != null)
                         {
-                            num5 = GetEquipZhanLi(data7, true);
-                            data3 = data7;
+                            baseZhanLi = GetEquipZhanLi(leftWeapon, true);
+                            baseEquip = leftWeapon;
                         }
                         else
                         {
-                            num5 = 0.0;
-                            data3 = null;
+                            baseZhanLi = 0.0;
+                            baseEquip = null;
                         }
                     }
-                    if (data8 != null)
+                    if (rightWeapon != null)
                     {
-                        double num16 = GetEquipZhanLi(data8, true);
-                        if (num16 < num5)
+                        double rightZhanLi = GetEquipZhanLi(rightWeapon, true);
+                        if (rightZhanLi < baseZhanLi)
                         {
-                            num5 = num16;
-                            data3 = data8;
+                            baseZhanLi = rightZhanLi;
+                            baseEquip = rightWeapon;
                         }
                     }
                     else
                     {
-                        num5 = 0.0;
-                        data3 = null;
+                        baseZhanLi = 0.0;
+                        baseEquip = null;
                     }
                 }
                 else if (actionType == 1)
@@ -786,36 +786,36 @@ namespace AldaRix.GameLogic
                             case 0:
                                 if (GetLeftHandOpen())
                                 {
-                                    if (data7 != null)
+                                    if (leftWeapon != null)
                                     {
-                                        num5 = GetEquipZhanLi(data7, true);
-                                        data3 = data7;
+                                        baseZhanLi = GetEquipZhanLi(leftWeapon, true);
+                                        baseEquip = leftWeapon;
                                     }
                                     else
                                     {
-                                        num5 = 0.0;
-                                        data3 = null;
+                                        baseZhanLi = 0.0;
+                                        baseEquip = null;
                                     }
                                 }
                                 else
                                 {
                                     // With the left hand locked, an off-hand item gets a baseline
                                     // of int.MaxValue, so its result is strongly negative.
-                                    num5 = 2.147483647E+09;
-                                    data3 = null;
+                                    baseZhanLi = 2.147483647E+09;
+                                    baseEquip = null;
                                 }
                                 break;
 
                             case 1:
-                                if (data8 != null)
+                                if (rightWeapon != null)
                                 {
-                                    num5 = GetEquipZhanLi(data8, true);
-                                    data3 = data8;
+                                    baseZhanLi = GetEquipZhanLi(rightWeapon, true);
+                                    baseEquip = rightWeapon;
                                 }
                                 else
                                 {
-                                    num5 = 0.0;
-                                    data3 = null;
+                                    baseZhanLi = 0.0;
+                                    baseEquip = null;
                                 }
                                 break;
                         }
@@ -824,67 +824,67 @@ namespace AldaRix.GameLogic
                 else if ((actionType == 2) || IsShuanShou(categoriy, actionType))
                 {
                     // A two-handed weapon is compared against both hands together.
-                    num5 = 0.0;
-                    if (data7 != null)
+                    baseZhanLi = 0.0;
+                    if (leftWeapon != null)
                     {
-                        num5 = GetEquipZhanLi(data7, true);
-                        data3 = data7;
+                        baseZhanLi = GetEquipZhanLi(leftWeapon, true);
+                        baseEquip = leftWeapon;
                     }
-                    if (data8 != null)
+                    if (rightWeapon != null)
                     {
-                        num5 += GetEquipZhanLi(data8, true);
-                        data3 = data8;
+                        baseZhanLi += GetEquipZhanLi(rightWeapon, true);
+                        baseEquip = rightWeapon;
                     }
                 }
                 // If the worn weapon is itself two-handed (action type 2), the baseline is that
                 // weapon alone.
-                if (data8 != null)
+                if (rightWeapon != null)
                 {
-                    GoodVO vo3 = FlatBufferVO<GoodVO>.Instance.GetData(data8.GoodsID);
-                    if ((vo3 != null) && (vo3.GetActionType(Global.OccId) == 2))
+                    GoodVO rightVO = FlatBufferVO<GoodVO>.Instance.GetData(rightWeapon.GoodsID);
+                    if ((rightVO != null) && (rightVO.GetActionType(Global.OccId) == 2))
                     {
-                        num5 = GetEquipZhanLi(data8, true);
-                        data3 = data8;
+                        baseZhanLi = GetEquipZhanLi(rightWeapon, true);
+                        baseEquip = rightWeapon;
                     }
                 }
-                else if (data7 != null)
+                else if (leftWeapon != null)
                 {
-                    GoodVO vo4 = FlatBufferVO<GoodVO>.Instance.GetData(data7.GoodsID);
-                    if ((vo4 != null) && (vo4.GetActionType(Global.OccId) == 2))
+                    GoodVO leftVO = FlatBufferVO<GoodVO>.Instance.GetData(leftWeapon.GoodsID);
+                    if ((leftVO != null) && (leftVO.GetActionType(Global.OccId) == 2))
                     {
-                        num5 = GetEquipZhanLi(data7, true);
-                        data3 = data7;
+                        baseZhanLi = GetEquipZhanLi(leftWeapon, true);
+                        baseEquip = leftWeapon;
                     }
                 }
             }
-            else if (data4 != null)
+            else if (weakestEquip != null)
             {
-                if (data.NewSuitID == num10)
+                if (data.NewSuitID == weakestSuitID)
                 {
                     if (goodsQuality > quality)
                     {
-                        if (((onlyCompare && (data4 != null)) && (data4.GoodsID == goodsData.GoodsID)) && (data4.Forge_Star != goodsData.Forge_Star))
+                        if (((onlyCompare && (weakestEquip != null)) && (weakestEquip.GoodsID == goodsData.GoodsID)) && (weakestEquip.Forge_Star != goodsData.Forge_Star))
                         {
-                            return (goodsData.Forge_Star - data4.Forge_Star);
+                            return (goodsData.Forge_Star - weakestEquip.Forge_Star);
                         }
-                        return Math.Abs((double) (num13 - num5));
+                        return Math.Abs((double) (newZhanLi - baseZhanLi));
                     }
                     if (goodsQuality < quality)
                     {
-                        if (((onlyCompare && (data4 != null)) && (data4.GoodsID == goodsData.GoodsID)) && (data4.Forge_Star != goodsData.Forge_Star))
+                        if (((onlyCompare && (weakestEquip != null)) && (weakestEquip.GoodsID == goodsData.GoodsID)) && (weakestEquip.Forge_Star != goodsData.Forge_Star))
                         {
-                            return (goodsData.Forge_Star - data4.Forge_Star);
+                            return (goodsData.Forge_Star - weakestEquip.Forge_Star);
                         }
-                        return -Math.Abs((double) (num13 - num5));
+                        return -Math.Abs((double) (newZhanLi - baseZhanLi));
                     }
                 }
             }
-            if (onlyCompare && ((data3 != null) && (data3.GoodsID == goodsData.GoodsID)) && (data3.Forge_Star != goodsData.Forge_Star))
+            if (onlyCompare && ((baseEquip != null) && (baseEquip.GoodsID == goodsData.GoodsID)) && (baseEquip.Forge_Star != goodsData.Forge_Star))
             {
-                return (goodsData.Forge_Star - data3.Forge_Star);
+                return (goodsData.Forge_Star - baseEquip.Forge_Star);
             }
-            num2 = num13 - num5;
-            return num2;
+            zhanLiDiff = newZhanLi - baseZhanLi;
+            return zhanLiDiff;
         }
 
         public static double GetGoodsDataZhanLi(Server.Data.GoodsData gd, bool isMySelf = true, int qianghuaLevel = 0x3e8, int zhulingLevel = 0x3e8, Dictionary<int, double> fumo = null, bool haveExcellence = false, object[] fuzhu = null, bool isExceptQianghua = false)
@@ -1042,10 +1042,10 @@ namespace AldaRix.GameLogic
                     continue;
                 }
                 MedicineVO data = ConfigVO<MedicineVO>.Instance.GetData(item.GoodsID);
-                GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(item.GoodsID);
+                GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(item.GoodsID);
                 // The type argument is a bit mask. The default combines both manual bits, so any
                 // medicine whose type has bit 4 or bit 8 set matches.
-                if ((data != null) && (((data.type & ((int) type)) > 0) && ((data2.ToLevel <= level) || (level < 0))))
+                if ((data != null) && (((data.type & ((int) type)) > 0) && ((goodVO.ToLevel <= level) || (level < 0))))
                 {
                     list.Add(item);
                     // As in GetBagAllMedicineGoodsDataList, order is written on the live item
@@ -1088,39 +1088,39 @@ namespace AldaRix.GameLogic
             {
                 return 1029;
             }
-            BagDetailData data2 = BagCangKuManager.GetBagDetail(1017);
-            List<Server.Data.GoodsData> list2 = data2.GoodsDataList;
-            if (list2.Find(x => x.Id == dbid) != null)
+            BagDetailData bagDetail1017 = BagCangKuManager.GetBagDetail(1017);
+            List<Server.Data.GoodsData> goodsDataList1017 = bagDetail1017.GoodsDataList;
+            if (goodsDataList1017.Find(x => x.Id == dbid) != null)
             {
                 return 1017;
             }
-            BagDetailData data3 = BagCangKuManager.GetBagDetail(1019);
-            List<Server.Data.GoodsData> list3 = data3.GoodsDataList;
-            if (list3.Find(x => x.Id == dbid) != null)
+            BagDetailData bagDetail1019 = BagCangKuManager.GetBagDetail(1019);
+            List<Server.Data.GoodsData> goodsDataList1019 = bagDetail1019.GoodsDataList;
+            if (goodsDataList1019.Find(x => x.Id == dbid) != null)
             {
                 return 1019;
             }
-            BagDetailData data4 = BagCangKuManager.GetBagDetail(1021);
-            List<Server.Data.GoodsData> list4 = data4.GoodsDataList;
-            if (list4.Find(x => x.Id == dbid) != null)
+            BagDetailData bagDetail1021 = BagCangKuManager.GetBagDetail(1021);
+            List<Server.Data.GoodsData> goodsDataList1021 = bagDetail1021.GoodsDataList;
+            if (goodsDataList1021.Find(x => x.Id == dbid) != null)
             {
                 return 1021;
             }
-            BagDetailData data5 = BagCangKuManager.GetBagDetail(1026);
-            List<Server.Data.GoodsData> list5 = data5.GoodsDataList;
-            if (list5.Find(x => x.Id == dbid) != null)
+            BagDetailData bagDetail1026 = BagCangKuManager.GetBagDetail(1026);
+            List<Server.Data.GoodsData> goodsDataList1026 = bagDetail1026.GoodsDataList;
+            if (goodsDataList1026.Find(x => x.Id == dbid) != null)
             {
                 return 1026;
             }
-            BagDetailData data6 = BagCangKuManager.GetBagDetail(1027);
-            List<Server.Data.GoodsData> list6 = data6.GoodsDataList;
-            if (list6.Find(x => x.Id == dbid) != null)
+            BagDetailData bagDetail1027 = BagCangKuManager.GetBagDetail(1027);
+            List<Server.Data.GoodsData> goodsDataList1027 = bagDetail1027.GoodsDataList;
+            if (goodsDataList1027.Find(x => x.Id == dbid) != null)
             {
                 return 1027;
             }
-            BagDetailData data7 = BagCangKuManager.GetBagDetail(1028);
-            List<Server.Data.GoodsData> list7 = data7.GoodsDataList;
-            if (list7.Find(x => x.Id == dbid) != null)
+            BagDetailData bagDetail1028 = BagCangKuManager.GetBagDetail(1028);
+            List<Server.Data.GoodsData> goodsDataList1028 = bagDetail1028.GoodsDataList;
+            if (goodsDataList1028.Find(x => x.Id == dbid) != null)
             {
                 return 1028;
             }
@@ -1149,13 +1149,13 @@ namespace AldaRix.GameLogic
             {
                 return null;
             }
-            int index = -1;
-            int num2 = -1;
+            int boundIndex = -1;
+            int unboundIndex = -1;
             for (int i = 0; i < Global.Data.roleData.GoodsDataList.Count; i++)
             {
                 // It stops scanning once both a bound and an unbound stack have been found. The
                 // first of each kind wins.
-                if ((-1 != index) && (-1 != num2))
+                if ((-1 != boundIndex) && (-1 != unboundIndex))
                 {
                     break;
                 }
@@ -1163,33 +1163,33 @@ namespace AldaRix.GameLogic
                 {
                     if (Global.Data.roleData.GoodsDataList[i].Binding == 1)
                     {
-                        index = i;
+                        boundIndex = i;
                         continue;
                     }
-                    num2 = i;
+                    unboundIndex = i;
                 }
             }
             // It prefers the requested binding state and falls back to the other one. It returns
             // null only when the id is absent.
             if (isBind)
             {
-                if (-1 != index)
+                if (-1 != boundIndex)
                 {
-                    return Global.Data.roleData.GoodsDataList[index];
+                    return Global.Data.roleData.GoodsDataList[boundIndex];
                 }
-                if (-1 != num2)
+                if (-1 != unboundIndex)
                 {
-                    return Global.Data.roleData.GoodsDataList[num2];
+                    return Global.Data.roleData.GoodsDataList[unboundIndex];
                 }
                 return null;
             }
-            if (-1 != num2)
+            if (-1 != unboundIndex)
             {
-                return Global.Data.roleData.GoodsDataList[num2];
+                return Global.Data.roleData.GoodsDataList[unboundIndex];
             }
-            if (-1 != index)
+            if (-1 != boundIndex)
             {
-                return Global.Data.roleData.GoodsDataList[index];
+                return Global.Data.roleData.GoodsDataList[boundIndex];
             }
             return null;
         }
@@ -1199,12 +1199,12 @@ namespace AldaRix.GameLogic
             List<Server.Data.GoodsData> list = new List<Server.Data.GoodsData>();
             int level = Global.Data.roleData.Level;
             List<int> allCanLoadedMedicineGoodsIds = MedicineVO.GetAllCanLoadedMedicineGoodsIds(level);
-            List<Server.Data.GoodsData> list2 = GetBagAllMedicineGoodsDataList();
-            if ((list2 != null) && (list2.Count > 0))
+            List<Server.Data.GoodsData> bagMedicineList = GetBagAllMedicineGoodsDataList();
+            if ((bagMedicineList != null) && (bagMedicineList.Count > 0))
             {
-                for (int i = 0; i < list2.Count; i++)
+                for (int i = 0; i < bagMedicineList.Count; i++)
                 {
-                    int goodsID = list2[i].GoodsID;
+                    int goodsID = bagMedicineList[i].GoodsID;
                     // List.Remove drops only the first matching id, so each id held in the bag is
                     // removed from the wanted list once.
                     allCanLoadedMedicineGoodsIds.Remove(goodsID);
@@ -1223,15 +1223,15 @@ namespace AldaRix.GameLogic
         public static System.Collections.Generic.List<Server.Data.GoodsData> GetShowCanLoadedGoodsDataList()
         {
             List<Server.Data.GoodsData> list = new List<Server.Data.GoodsData>();
-            List<Server.Data.GoodsData> list2 = GetBagAllMedicineGoodsDataList();
-            if ((list2 != null) && (list2.Count > 0))
+            List<Server.Data.GoodsData> bagMedicineList = GetBagAllMedicineGoodsDataList();
+            if ((bagMedicineList != null) && (bagMedicineList.Count > 0))
             {
-                list.AddRange(list2);
+                list.AddRange(bagMedicineList);
             }
-            List<Server.Data.GoodsData> list3 = GetNeedGetMedicineGoodsDataList();
-            if ((list3 != null) && (list3.Count > 0))
+            List<Server.Data.GoodsData> neededMedicineList = GetNeedGetMedicineGoodsDataList();
+            if ((neededMedicineList != null) && (neededMedicineList.Count > 0))
             {
-                list.AddRange(list3);
+                list.AddRange(neededMedicineList);
             }
             // Stacks you hold (GCount above 0) sort before the placeholder entries from
             // GetNeedGetMedicineGoodsDataList, which have count 0. Within each group lower rank
@@ -1241,15 +1241,15 @@ namespace AldaRix.GameLogic
                 {
                     return 0;
                 }
-                bool flag = a.GCount > 0;
-                bool flag2 = b.GCount > 0;
-                if (flag != flag2)
+                bool aHeld = a.GCount > 0;
+                bool bHeld = b.GCount > 0;
+                if (aHeld != bHeld)
                 {
-                    return flag ? -1 : 1;
+                    return aHeld ? -1 : 1;
                 }
-                MedicineVO data = ConfigVO<MedicineVO>.Instance.GetData(a.GoodsID);
-                MedicineVO vo2 = ConfigVO<MedicineVO>.Instance.GetData(b.GoodsID);
-                return (data.rank - vo2.rank);
+                MedicineVO aVO = ConfigVO<MedicineVO>.Instance.GetData(a.GoodsID);
+                MedicineVO bVO = ConfigVO<MedicineVO>.Instance.GetData(b.GoodsID);
+                return (aVO.rank - bVO.rank);
             });
             return list;
         }
@@ -1293,10 +1293,10 @@ namespace AldaRix.GameLogic
                     {
                         continue;
                     }
-                    int num2 = (int) GetEquipPositionMySelf(Global.Data.roleData.GoodsDataList[i]);
-                    if ((num2 >= 0) && (num2 < 11))
+                    int position = (int) GetEquipPositionMySelf(Global.Data.roleData.GoodsDataList[i]);
+                    if ((position >= 0) && (position < 11))
                     {
-                        dictionary[num2] = Global.Data.roleData.GoodsDataList[i];
+                        dictionary[position] = Global.Data.roleData.GoodsDataList[i];
                     }
                 }
             }
@@ -1903,7 +1903,7 @@ namespace AldaRix.GameLogic
                 return str;
             }
             string name = data.ZiDuan;
-            int num = -1;
+            int colorLevel = -1;
             if (!string.IsNullOrEmpty(jewellest) && !string.IsNullOrEmpty(name))
             {
                 Dictionary<int, int> splitDic = UIHelper.GetSplitDic(jewellest, '|', ',');
@@ -1911,57 +1911,57 @@ namespace AldaRix.GameLogic
                 {
                     foreach (KeyValuePair<int, int> pair in splitDic)
                     {
-                        RandomPropertyVO vo2 = ConfigVO<RandomPropertyVO>.Instance.GetData(pair.Key);
-                        if ((vo2 != null) && vo2.Property.Equals(name))
+                        RandomPropertyVO randomPropertyVO = ConfigVO<RandomPropertyVO>.Instance.GetData(pair.Key);
+                        if ((randomPropertyVO != null) && randomPropertyVO.Property.Equals(name))
                         {
-                            num = pair.Value;
+                            colorLevel = pair.Value;
                             break;
                         }
                     }
                 }
             }
-            string str3 = "";
-            switch (num)
+            string colorTag = "";
+            switch (colorLevel)
             {
                 case 0:
-                    str3 = "[ffffff]";
+                    colorTag = "[ffffff]";
                     break;
 
                 case 1:
-                    str3 = "[88f2a6]";
+                    colorTag = "[88f2a6]";
                     break;
 
                 case 2:
-                    str3 = "[89c1f5]";
+                    colorTag = "[89c1f5]";
                     break;
 
                 case 3:
-                    str3 = "[c982f8]";
+                    colorTag = "[c982f8]";
                     break;
 
                 case 4:
-                    str3 = "[ffc259]";
+                    colorTag = "[ffc259]";
                     break;
 
                 case 6:
-                    str3 = "[ff77ac]";
+                    colorTag = "[ff77ac]";
                     break;
             }
             name = data.Name;
             if (RoleTipVO.IsInt(flag))
             {
-                if (!string.IsNullOrEmpty(str3))
+                if (!string.IsNullOrEmpty(colorTag))
                 {
                     return string.Format("{0}  +{1}", name, (int) value);
                 }
                 return string.Format("{0}  +{1}", name, (int) value);
             }
-            double num2 = value * 100.0;
-            if (!string.IsNullOrEmpty(str3))
+            double percent = value * 100.0;
+            if (!string.IsNullOrEmpty(colorTag))
             {
-                return string.Format("{0}  +{1}%", name, num2.ToString("f1"));
+                return string.Format("{0}  +{1}%", name, percent.ToString("f1"));
             }
-            return string.Format("{0}  +{1}%", name, num2.ToString("f1"));
+            return string.Format("{0}  +{1}%", name, percent.ToString("f1"));
         }
 
         /// <summary>
@@ -1980,8 +1980,8 @@ namespace AldaRix.GameLogic
                 Server.Data.GoodsData data = goodsDataList[i];
                 if (((data != null) && (data.Site == 0)) && GoodIsCanQuickUse(data.GoodsID))
                 {
-                    int num2 = 0;
-                    if (QuickCanUse(data, data.GCount, ref num2) && (num2 > 0))
+                    int avaiableNumber = 0;
+                    if (QuickCanUse(data, data.GCount, ref avaiableNumber) && (avaiableNumber > 0))
                     {
                         return data;
                     }
@@ -2050,26 +2050,26 @@ namespace AldaRix.GameLogic
             {
                 target.AddRange(bagDetail.GoodsDataList);
             }
-            BagDetailData data2 = BagCangKuManager.GetBagDetail(1021);
-            if (data2.GoodsDataList != null)
+            BagDetailData bagDetail1021 = BagCangKuManager.GetBagDetail(1021);
+            if (bagDetail1021.GoodsDataList != null)
             {
-                target.AddRange(data2.GoodsDataList);
+                target.AddRange(bagDetail1021.GoodsDataList);
             }
-            BagDetailData data3 = BagCangKuManager.GetBagDetail(1019);
-            List<Server.Data.GoodsData> goodsDataList = data3.GoodsDataList;
+            BagDetailData bagDetail1019 = BagCangKuManager.GetBagDetail(1019);
+            List<Server.Data.GoodsData> goodsDataList = bagDetail1019.GoodsDataList;
             if ((goodsDataList != null) && (goodsDataList.Count > 0))
             {
                 target.AddRange(goodsDataList);
             }
-            BagDetailData data4 = BagCangKuManager.GetBagDetail(1027);
-            if (data4.GoodsDataList != null)
+            BagDetailData bagDetail1027 = BagCangKuManager.GetBagDetail(1027);
+            if (bagDetail1027.GoodsDataList != null)
             {
-                target.AddRange(data4.GoodsDataList);
+                target.AddRange(bagDetail1027.GoodsDataList);
             }
-            BagDetailData data5 = BagCangKuManager.GetBagDetail(1028);
-            if (data5.GoodsDataList != null)
+            BagDetailData bagDetail1028 = BagCangKuManager.GetBagDetail(1028);
+            if (bagDetail1028.GoodsDataList != null)
             {
-                target.AddRange(data5.GoodsDataList);
+                target.AddRange(bagDetail1028.GoodsDataList);
             }
             if (target.Count == 0)
             {
@@ -2102,12 +2102,12 @@ namespace AldaRix.GameLogic
                 {
                     continue;
                 }
-                GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
-                if (data2 == null)
+                GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
+                if (goodVO == null)
                 {
                     continue;
                 }
-                if (data2.Categoriy == ((int) category))
+                if (goodVO.Categoriy == ((int) category))
                 {
                     num += data.GCount;
                 }
@@ -2357,9 +2357,9 @@ namespace AldaRix.GameLogic
             {
                 return true;
             }
-            string[] strArray = toType.Split(new char[] { ',' });
-            string[] strArray2 = toTypeProperty.Split(new char[] { ',' });
-            if (strArray.Length != strArray2.Length)
+            string[] toTypes = toType.Split(new char[] { ',' });
+            string[] toTypeProperties = toTypeProperty.Split(new char[] { ',' });
+            if (toTypes.Length != toTypeProperties.Length)
             {
                 return true;
             }
@@ -2375,17 +2375,17 @@ namespace AldaRix.GameLogic
                 avaiableNumber = 0;
                 return flag;
             }
-            GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(goodsID);
-            switch (((ItemCategories) data2.Categoriy))
+            GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(goodsID);
+            switch (((ItemCategories) goodVO.Categoriy))
             {
                 // Fruit items are capped by GuoShiLogic. When over the cap it shows a hint and
                 // reports false, though avaiableNumber is still set.
                 case ItemCategories.ItemAddVal:
                 {
                     GuoShiLogic uILogic = ModuleManager.Instance.GetUILogic<GuoShiLogic>();
-                    bool flag2 = uILogic.CaleAvailableTip(goodsID, CurrentNum);
+                    bool withinCap = uILogic.CaleAvailableTip(goodsID, CurrentNum);
                     avaiableNumber = uILogic.CaleAvailableNumber(goodsID, CurrentNum);
-                    if (!flag2)
+                    if (!withinCap)
                     {
                         Super.HintMainText(Global.GetLang("FruitNumMax"), false, false);
                         return false;
@@ -2881,11 +2881,11 @@ namespace AldaRix.GameLogic
             }
             if (errHint)
             {
-                string systemParamByName = ConfigSystemParam.GetSystemParamByName("AutoAddLifeVGoodsIDs", true);
-                string str4 = ConfigSystemParam.GetSystemParamByName("AutoAddMagicVGoodsIDs", true);
+                string lifeGoodsIDs = ConfigSystemParam.GetSystemParamByName("AutoAddLifeVGoodsIDs", true);
+                string magicGoodsIDs = ConfigSystemParam.GetSystemParamByName("AutoAddMagicVGoodsIDs", true);
                 // The Life and Magic lists are matched by substring, so an id that is a substring
                 // of another listed id also matches.
-                if ((-1 != systemParamByName.IndexOf(goodsID.ToString())) && (-1 != str4.IndexOf(goodsID.ToString())))
+                if ((-1 != lifeGoodsIDs.IndexOf(goodsID.ToString())) && (-1 != magicGoodsIDs.IndexOf(goodsID.ToString())))
                 {
                     // An item that restores both life and magic is refused only when neither would
                     // help.
@@ -2899,7 +2899,7 @@ namespace AldaRix.GameLogic
                     }
                     return true;
                 }
-                if (-1 != systemParamByName.IndexOf(goodsID.ToString()))
+                if (-1 != lifeGoodsIDs.IndexOf(goodsID.ToString()))
                 {
                     if ((AldaRix.GameFramework.Global.Data.roleData.NewLifeV >= AldaRix.GameFramework.Global.Data.roleData.NewMaxLifeV) || (AldaRix.GameFramework.Global.Data.roleData.NewLifeV <= 0L))
                     {
@@ -2907,7 +2907,7 @@ namespace AldaRix.GameLogic
                         return false;
                     }
                 }
-                if (-1 != str4.IndexOf(goodsID.ToString()))
+                if (-1 != magicGoodsIDs.IndexOf(goodsID.ToString()))
                 {
                     if ((AldaRix.GameFramework.Global.Data.roleData.MagicV >= AldaRix.GameFramework.Global.Data.roleData.MaxMagicV) || (AldaRix.GameFramework.Global.Data.roleData.NewLifeV <= 0L))
                     {
@@ -3120,16 +3120,16 @@ namespace AldaRix.GameLogic
                 {
                     for (int i = 0; i < strArray.Length; i++)
                     {
-                        string[] strArray2 = strArray[i].Split(new char[] { ',' });
-                        if ((strArray2 != null) && (strArray2.Length == 2))
+                        string[] pair = strArray[i].Split(new char[] { ',' });
+                        if ((pair != null) && (pair.Length == 2))
                         {
-                            int num2 = int.Parse(strArray2[0]);
-                            int num3 = int.Parse(strArray2[1]);
+                            int pairQuality = int.Parse(pair[0]);
+                            int maxLevel = int.Parse(pair[1]);
                             // It returns the max for the first matching "quality,max" pair in
                             // QiangHuaMax, otherwise 13.
-                            if (num2 == quality)
+                            if (pairQuality == quality)
                             {
-                                return num3;
+                                return maxLevel;
                             }
                         }
                     }
@@ -3150,56 +3150,56 @@ namespace AldaRix.GameLogic
                 List<EquipSuitConfigVO> oneSuitVOList = GetOneSuitVOList(goodsData.EquipSuitGroupID, Global.Data.roleData.Occupation);
                 if ((oneSuitVOList != null) && (oneSuitVOList.Count != 0))
                 {
-                    List<Server.Data.GoodsData> list2 = new List<Server.Data.GoodsData>();
+                    List<Server.Data.GoodsData> suitPieces = new List<Server.Data.GoodsData>();
                     Dictionary<long, Server.Data.GoodsData>.Enumerator enumerator = GameInstance.LocalData.RoleUsingGoodsDataList.GetEnumerator();
                     while (enumerator.MoveNext())
                     {
                         if (enumerator.Current.Value.EquipSuitGroupID == goodsData.EquipSuitGroupID)
                         {
-                            list2.Add(enumerator.Current.Value);
+                            suitPieces.Add(enumerator.Current.Value);
                         }
                     }
-                    EquipSuitConfigVO vo = null;
-                    EquipSuitConfigVO vo2 = null;
+                    EquipSuitConfigVO metTierVO = null;
+                    EquipSuitConfigVO newTierVO = null;
                     int num = 0;
                     for (int j = 0; j < oneSuitVOList.Count; j++)
                     {
                         num = 0;
-                        int num3 = 0;
-                        while (num3 < list2.Count)
+                        int pieceIndex = 0;
+                        while (pieceIndex < suitPieces.Count)
                         {
-                            if (goodsData.EquipSuitGroupID == list2[num3].EquipSuitGroupID)
+                            if (goodsData.EquipSuitGroupID == suitPieces[pieceIndex].EquipSuitGroupID)
                             {
-                                GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(list2[num3].GoodsID);
+                                GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(suitPieces[pieceIndex].GoodsID);
                                 // The item being checked is excluded, so num counts the other
-                                // pieces. vo is the tier already met without it, and vo2 is the
+                                // pieces. metTierVO is the tier already met without it, and newTierVO is the
                                 // tier met once it is added.
-                                if ((data.NewSuitID >= oneSuitVOList[j].EquipLv) && (list2[num3] != goodsData))
+                                if ((data.NewSuitID >= oneSuitVOList[j].EquipLv) && (suitPieces[pieceIndex] != goodsData))
                                 {
                                     num++;
                                     if (num >= oneSuitVOList[j].EquipNum)
                                     {
-                                        vo = oneSuitVOList[j];
+                                        metTierVO = oneSuitVOList[j];
                                     }
                                 }
                                 if ((num + 1) >= oneSuitVOList[j].EquipNum)
                                 {
-                                    vo2 = oneSuitVOList[j];
+                                    newTierVO = oneSuitVOList[j];
                                 }
                             }
-                            num3++;
+                            pieceIndex++;
                         }
                     }
                     // The hint is shown only when adding this item reaches a new tier.
-                    if ((vo2 != vo) && (vo2 != null))
+                    if ((newTierVO != metTierVO) && (newTierVO != null))
                     {
-                        UIViewManager.Instance.OpenWindow(UIViewID.SuitJiHuoHint, true, new object[] { vo2, vo2.EquipNum, oneSuitVOList[oneSuitVOList.Count - 1].EquipNum });
+                        UIViewManager.Instance.OpenWindow(UIViewID.SuitJiHuoHint, true, new object[] { newTierVO, newTierVO.EquipNum, oneSuitVOList[oneSuitVOList.Count - 1].EquipNum });
                         for (int i = 0; i < WardrobeModule.listBuffInWardrobe.Count; i++)
                         {
-                            int num4 = WardrobeModule.listBuffInWardrobe[i];
-                            if (vo2.SuitGroupID == num4)
+                            int wardrobeSuitGroupID = WardrobeModule.listBuffInWardrobe[i];
+                            if (newTierVO.SuitGroupID == wardrobeSuitGroupID)
                             {
-                                int level = WardrobeModule.ListBuffActivated[vo2.SuitGroupType];
+                                int level = WardrobeModule.ListBuffActivated[newTierVO.SuitGroupType];
                                 WardrobeVO nowBuffDataByID = WardrobeModule.GetVObyLevel(level);
                                 Action<MessageBoxView> action = messageBoxView => messageBoxView.CloseWindow();
                                 Action<MessageBoxView> cancelCallback = delegate (MessageBoxView messageBoxView) {
@@ -3207,7 +3207,7 @@ namespace AldaRix.GameLogic
                                     UIViewManager.Instance.CloseWindow(UIViewID.Bag);
                                     UIViewManager.Instance.OpenWindow(UIViewID.Wardrobe, true, new object[] { 1, level });
                                 };
-                                string str = string.Format(Global.GetLang("Wardrobe_RepeatSkillSuitBagMessage"), nowBuffDataByID.Name, vo2.GetSuitGroupName_Language());
+                                string str = string.Format(Global.GetLang("Wardrobe_RepeatSkillSuitBagMessage"), nowBuffDataByID.Name, newTierVO.GetSuitGroupName_Language());
                                 MessageBoxView.ShowMessageBox(str, Global.GetLang("WorldBoss_Text15"), action, Global.GetLang("STR_111026"), cancelCallback, true, -1, null, MessageBoxType.None);
                             }
                         }
@@ -3249,17 +3249,17 @@ namespace AldaRix.GameLogic
                 if ((goodsId <= 0) || HongDianGuoShiList.Contains(goodsId))
                 {
                     ZhuanShengAddPointVO zhuanShengAddPointDataByLv = GetZhuanShengAddPointDataByLv(AldaRix.GameFramework.Global.Data.roleData.Level);
-                    int[] numArray = new int[] { zhuanShengAddPointDataByLv.Strength, zhuanShengAddPointDataByLv.Dexterity, zhuanShengAddPointDataByLv.Intelligence, zhuanShengAddPointDataByLv.Constitution };
-                    double[] numArray2 = new double[] { Global.GetCurrentRolePropOutGuoShi(3, 0x17), Global.GetCurrentRolePropOutGuoShi(3, 0x19), Global.GetCurrentRolePropOutGuoShi(3, 0x18), Global.GetCurrentRolePropOutGuoShi(3, 0x1a) };
+                    int[] levelPoints = new int[] { zhuanShengAddPointDataByLv.Strength, zhuanShengAddPointDataByLv.Dexterity, zhuanShengAddPointDataByLv.Intelligence, zhuanShengAddPointDataByLv.Constitution };
+                    double[] currentPoints = new double[] { Global.GetCurrentRolePropOutGuoShi(3, 0x17), Global.GetCurrentRolePropOutGuoShi(3, 0x19), Global.GetCurrentRolePropOutGuoShi(3, 0x18), Global.GetCurrentRolePropOutGuoShi(3, 0x1a) };
                     for (int j = 0; j < HongDianGuoShiList.Count; j++)
                     {
                         Server.Data.GoodsData goodsData = GetTotalGoodByID(HongDianGuoShiList[j]);
                         // GOODIDS are expected to be 6401 to 6404, mapping in order to strength,
                         // dexterity, intelligence and constitution. Any other id is out of range
                         // and the catch swallows it.
-                        int num2 = numArray[HongDianGuoShiList[j] - 6401];
-                        double num3 = numArray2[HongDianGuoShiList[j] - 6401];
-                        if (((goodsData != null) && (goodsData.GCount > 0)) && (num3 < num2))
+                        int levelPoint = levelPoints[HongDianGuoShiList[j] - 6401];
+                        double currentPoint = currentPoints[HongDianGuoShiList[j] - 6401];
+                        if (((goodsData != null) && (goodsData.GCount > 0)) && (currentPoint < levelPoint))
                         {
                             isShowRedDot = true;
                         }
