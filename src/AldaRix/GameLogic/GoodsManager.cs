@@ -149,7 +149,7 @@ namespace AldaRix.GameLogic
             int categoriy = goodVO.Categoriy;
             if (IsEquip(goodVO))
             {
-                if ((categoriy == 6) || ((categoriy >= 11) && (categoriy <= 0x18)))
+                if ((categoriy == (int)ItemCategories.JieZhi) || ((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax)))
                 {
                     Server.Data.GoodsData firstEquip = BagUtil.FindUsingEuip(categoriy, 0);
                     Server.Data.GoodsData secondEquip = BagUtil.FindUsingEuip(categoriy, 1);
@@ -330,7 +330,7 @@ namespace AldaRix.GameLogic
                     continue;
                 }
                 int occupationID = Global.Data.roleData.OccupationID;
-                if ((data.Categoriy < 0) || (data.Categoriy >= 0x21))
+                if ((data.Categoriy < 0) || (data.Categoriy >= (int)ItemCategories.EquipMax))
                 {
                     continue;
                 }
@@ -368,7 +368,7 @@ namespace AldaRix.GameLogic
                 return false;
             }
             int occupationID = Global.Data.roleData.OccupationID;
-            if ((data.Categoriy >= 0) && (data.Categoriy < 0x21))
+            if ((data.Categoriy >= 0) && (data.Categoriy < (int)ItemCategories.EquipMax))
             {
                 if ((long) Global.GetCurrentRoleProp(6, 0) < data.GetStrength(occupationID))
                 {
@@ -459,7 +459,7 @@ namespace AldaRix.GameLogic
         {
             int goodsID = goodsData.GoodsID;
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsID);
-            if ((data != null) && (data.Categoriy == 180))
+            if ((data != null) && (data.Categoriy == (int)ItemCategories.ItemDrug))
             {
                 int id = data.CDTime;
                 // A zero or negative CDTime means the item has no cooldown, so no entry is
@@ -503,7 +503,7 @@ namespace AldaRix.GameLogic
         public static void AddGoodsCoolDownFromServer(int goodsID, long nowTicks)
         {
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsID);
-            if ((data != null) && (data.Categoriy == 180))
+            if ((data != null) && (data.Categoriy == (int)ItemCategories.ItemDrug))
             {
                 int cDTime = data.CDTime;
                 if (cDTime > 0)
@@ -574,7 +574,7 @@ namespace AldaRix.GameLogic
                     zhanLiDiff = 0.0;
                     double equipZhanLi = GetEquipZhanLi(goodsData, true);
                     double wornMountZhanLi = 0.0;
-                    List<Server.Data.GoodsData> goodsDataListByBagType = BagCangKuManager.GetGoodsDataListByBagType(1029);
+                    List<Server.Data.GoodsData> goodsDataListByBagType = BagCangKuManager.GetGoodsDataListByBagType((int)SaleGoodsConsts.HorseEquipBag);
                     for (int i = 0; i < goodsDataListByBagType.Count; i++)
                     {
                         if (((goodsDataListByBagType[i] != null) && (goodsDataListByBagType[i].Using > 0)) && ((FlatBufferVO<GoodVO>.Instance.GetData(goodsDataListByBagType[i].GoodsID) != null) && (FlatBufferVO<GoodVO>.Instance.GetData(goodsDataListByBagType[i].GoodsID).Categoriy == data.Categoriy)))
@@ -606,7 +606,7 @@ namespace AldaRix.GameLogic
             int actionType = data.GetActionType(occupationID);
             int handType = data.GetHandType(occupationID);
             List<Server.Data.GoodsData> wornEquips = null;
-            if ((categoriy >= 11) && (categoriy <= 0x18))
+            if ((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax))
             {
                 wornEquips = BagUtil.FindWuQi(categoriy, actionType, handType);
             }
@@ -671,7 +671,7 @@ namespace AldaRix.GameLogic
             int goodsQuality = data.GoodsQuality;
             double newZhanLi = GetEquipZhanLi(goodsData, true);
             goodsData.BagIndex = bagIndex;
-            if (categoriy == 6)
+            if (categoriy == (int)ItemCategories.JieZhi)
             {
                 if (data.NewSuitID == weakestSuitID)
                 {
@@ -721,7 +721,7 @@ namespace AldaRix.GameLogic
                     baseEquip = (baseZhanLi == firstRingZhanLi) ? firstRing : secondRing;
                 }
             }
-            else if ((categoriy >= 11) && (categoriy <= 0x18))
+            else if ((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax))
             {
                 if (weakestActionType == data.GetActionType(Global.OccId))
                 {
@@ -922,7 +922,7 @@ namespace AldaRix.GameLogic
                 {
                     continue;
                 }
-                if (data.Categoriy == 900)
+                if (data.Categoriy == (int)ItemCategories.FuMoFu)
                 {
                     // A FumoPos like "2,5" lists several slots. A later item with the same
                     // NewSuitID replaces an earlier one.
@@ -1082,11 +1082,11 @@ namespace AldaRix.GameLogic
         {
             // Bag types are searched in this fixed order, and the first list holding the id wins.
             // It returns 0 when the id is in none of them.
-            BagDetailData bagDetail = BagCangKuManager.GetBagDetail(1029);
+            BagDetailData bagDetail = BagCangKuManager.GetBagDetail((int)SaleGoodsConsts.HorseEquipBag);
             List<Server.Data.GoodsData> goodsDataList = bagDetail.GoodsDataList;
             if (goodsDataList.Find(x => x.Id == dbid) != null)
             {
-                return 1029;
+                return (int)SaleGoodsConsts.HorseEquipBag;
             }
             BagDetailData bagDetail1017 = BagCangKuManager.GetBagDetail(1017);
             List<Server.Data.GoodsData> goodsDataList1017 = bagDetail1017.GoodsDataList;
@@ -1488,7 +1488,7 @@ namespace AldaRix.GameLogic
                     }
                     return notEquipGridIndex;
             }
-            if (((data.Categoriy >= 11) && (data.Categoriy <= 0x18)) || (data.Categoriy == 0x5b))
+            if (((data.Categoriy >= (int)ItemCategories.EquipWeaponMin) && (data.Categoriy <= (int)ItemCategories.EquipWeaponMax)) || (data.Categoriy == (int)ItemCategories.Archangel))
             {
                 int occID = 0;
                 if (roleData != null)
@@ -2276,7 +2276,7 @@ namespace AldaRix.GameLogic
             int bagIndex = goods.BagIndex;
             // Any category whose weapon or slot check would match is treated as worn. BagIndex
             // only decides which slot, not whether it is worn.
-            if (((categoriy >= 11) && (categoriy <= 0x18)) && (handType == 1))
+            if (((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax)) && (handType == 1))
             {
                 return true;
             }
@@ -2284,7 +2284,7 @@ namespace AldaRix.GameLogic
             {
                 return true;
             }
-            if (((categoriy >= 11) && (categoriy <= 0x18)) && (handType == 0))
+            if (((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax)) && (handType == 0))
             {
                 return true;
             }
@@ -2292,39 +2292,39 @@ namespace AldaRix.GameLogic
             {
                 return true;
             }
-            if (categoriy == 0)
+            if (categoriy == (int)ItemCategories.TouKui)
             {
                 return true;
             }
-            if (categoriy == 1)
+            if (categoriy == (int)ItemCategories.KaiJia)
             {
                 return true;
             }
-            if (categoriy == 5)
+            if (categoriy == (int)ItemCategories.XiangLian)
             {
                 return true;
             }
-            if (categoriy == 2)
+            if (categoriy == (int)ItemCategories.HuShou)
             {
                 return true;
             }
-            if ((categoriy == 6) && (goods.BagIndex == 0))
+            if ((categoriy == (int)ItemCategories.JieZhi) && (goods.BagIndex == 0))
             {
                 return true;
             }
-            if ((categoriy == 6) && (goods.BagIndex != 0))
+            if ((categoriy == (int)ItemCategories.JieZhi) && (goods.BagIndex != 0))
             {
                 return true;
             }
-            if (categoriy == 3)
+            if (categoriy == (int)ItemCategories.HuTui)
             {
                 return true;
             }
-            if (categoriy == 4)
+            if (categoriy == (int)ItemCategories.XueZi)
             {
                 return true;
             }
-            if (categoriy == 0x1f)
+            if (categoriy == (int)ItemCategories.YaoDai)
             {
                 return true;
             }
@@ -2338,7 +2338,7 @@ namespace AldaRix.GameLogic
                 return false;
             }
             int categoriy = goodVO.Categoriy;
-            return ((goodVO.Categoriy >= 11) && (goodVO.Categoriy <= 0x18));
+            return ((goodVO.Categoriy >= (int)ItemCategories.EquipWeaponMin) && (goodVO.Categoriy <= (int)ItemCategories.EquipWeaponMax));
         }
 
         public static bool IsWeapon(int goodsId)
@@ -2404,7 +2404,7 @@ namespace AldaRix.GameLogic
             {
                 // Type bit 4 is MedicineType.ManualMedicineBlood, so only manual blood potions are
                 // shortened.
-                if ((dataList[i].type & 4) > 0)
+                if ((dataList[i].type & (int)MedicineType.ManualMedicineBlood) > 0)
                 {
                     CoolDownItem item = null;
                     if (GoodsCoolDownDict.TryGetValue(dataList[i].ID, out item))
@@ -2443,7 +2443,7 @@ namespace AldaRix.GameLogic
                 if (data != null)
                 {
                     int categoriy = data.Categoriy;
-                    if (((categoriy >= 11) && (categoriy <= 24)) && (goodsData.nIdentified == 0))
+                    if (((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax)) && (goodsData.nIdentified == 0))
                     {
                         Super.HintMainText(Global.GetLang("STR_101541"), false, false);
                     }
@@ -2477,7 +2477,7 @@ namespace AldaRix.GameLogic
                         int actionType = data.GetActionType(occupationID);
                         int handType = data.GetHandType(occupationID);
                         List<Server.Data.GoodsData> list = null;
-                        if ((categoriy >= 11) && (categoriy <= 24))
+                        if ((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax))
                         {
                             list = BagUtil.FindWuQi(categoriy, actionType, handType);
                         }
@@ -2614,7 +2614,7 @@ namespace AldaRix.GameLogic
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsID);
             if (data != null)
             {
-                if (data.Categoriy == 180)
+                if (data.Categoriy == (int)ItemCategories.ItemDrug)
                 {
                     MedicineVO dataOrNull = ConfigVO<MedicineVO>.Instance.GetData(goodsID);
                     if (!string.IsNullOrEmpty(dataOrNull.Sound))
@@ -2675,7 +2675,7 @@ namespace AldaRix.GameLogic
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(vGoodsId);
             if (data != null)
             {
-                return (data.Categoriy == 0x5b);
+                return (data.Categoriy == (int)ItemCategories.Archangel);
             }
             return false;
         }
@@ -2684,7 +2684,7 @@ namespace AldaRix.GameLogic
         {
             if (vGoodVo != null)
             {
-                return vGoodVo.Categoriy == 91;
+                return vGoodVo.Categoriy == (int)ItemCategories.Archangel;
             }
             return false;
         }
@@ -2960,7 +2960,7 @@ namespace AldaRix.GameLogic
             int occupationID = AldaRix.GameFramework.Global.Data.roleData.OccupationID;
             // Categories 0 to 32 and mount equipment must meet the per-occupation stat
             // requirements.
-            if (((categoriy >= 0) && (categoriy < 33)) || 
+            if (((categoriy >= 0) && (categoriy < (int)ItemCategories.EquipMax)) || 
                 EquipManager.IsMountEquip(vo))
             {
                 if ((long) Global.GetCurrentRoleProp(6, 0) < vo.GetStrength(occupationID))
@@ -3554,7 +3554,7 @@ namespace AldaRix.GameLogic
                 return dictionary;
             }
             GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
-            if ((goodVO != null) && (goodVO.Categoriy == 9))
+            if ((goodVO != null) && (goodVO.Categoriy == (int)ItemCategories.ShouHuChong))
             {
                 for (int i = 0; i < items.Length; i++)
                 {
@@ -3788,7 +3788,7 @@ namespace AldaRix.GameLogic
         public static int GetBaoShiStonePoint(int goodId)
         {
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodId);
-            if ((data == null) || (data.Categoriy != 90))
+            if ((data == null) || (data.Categoriy != (int)ItemCategories.ItemJewel))
             {
                 return 0;
             }
@@ -4139,7 +4139,7 @@ namespace AldaRix.GameLogic
                 switch (pos)
                 {
                     case EquipGridIndex.WuQi:
-                        if ((categoriy >= 11) && (categoriy <= 24) && (handType == 1))
+                        if ((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax) && (handType == 1))
                         {
                             return item;
                         }
@@ -4150,7 +4150,7 @@ namespace AldaRix.GameLogic
                         break;
 
                     case EquipGridIndex.FuWuQi:
-                        if ((categoriy >= 11) && (categoriy <= 24) && (handType == 0))
+                        if ((categoriy >= (int)ItemCategories.EquipWeaponMin) && (categoriy <= (int)ItemCategories.EquipWeaponMax) && (handType == 0))
                         {
                             return item;
                         }
@@ -4161,7 +4161,7 @@ namespace AldaRix.GameLogic
                         break;
 
                     case EquipGridIndex.TouKui:
-                        if (categoriy == 0)
+                        if (categoriy == (int)ItemCategories.TouKui)
                         {
                             Debug.LogError("获取已经穿戴的数据   " + item.GoodsID, false, false);
                             return item;
@@ -4169,56 +4169,56 @@ namespace AldaRix.GameLogic
                         break;
 
                     case EquipGridIndex.ShangYi:
-                        if (categoriy == 1)
+                        if (categoriy == (int)ItemCategories.KaiJia)
                         {
                             return item;
                         }
                         break;
 
                     case EquipGridIndex.XiangLian:
-                        if (categoriy == 5)
+                        if (categoriy == (int)ItemCategories.XiangLian)
                         {
                             return item;
                         }
                         break;
 
                     case EquipGridIndex.HuShou:
-                        if (categoriy == 2)
+                        if (categoriy == (int)ItemCategories.HuShou)
                         {
                             return item;
                         }
                         break;
 
                     case EquipGridIndex.JieZhi_ZuoShou:
-                        if ((categoriy == 6) && (item.BagIndex == 0))
+                        if ((categoriy == (int)ItemCategories.JieZhi) && (item.BagIndex == 0))
                         {
                             return item;
                         }
                         break;
 
                     case EquipGridIndex.JieZhi_YouShou:
-                        if ((categoriy == 6) && (item.BagIndex != 0))
+                        if ((categoriy == (int)ItemCategories.JieZhi) && (item.BagIndex != 0))
                         {
                             return item;
                         }
                         break;
 
                     case EquipGridIndex.HuTui:
-                        if (categoriy == 3)
+                        if (categoriy == (int)ItemCategories.HuTui)
                         {
                             return item;
                         }
                         break;
 
                     case EquipGridIndex.XieZi:
-                        if (categoriy == 4)
+                        if (categoriy == (int)ItemCategories.XueZi)
                         {
                             return item;
                         }
                         break;
 
                     case EquipGridIndex.YaoDai:
-                        if (categoriy == 31)
+                        if (categoriy == (int)ItemCategories.YaoDai)
                         {
                             return item;
                         }
@@ -4253,7 +4253,7 @@ namespace AldaRix.GameLogic
             }
             // Only unidentified equipment, category 1110 or mount equipment needs identifying.
             // Items with no database id count only when flagged as awards.
-            return (goodsData.nIdentified == 0) && (IsEquip(data) || (data.Categoriy == 1110) || EquipManager.IsMountEquip(data));
+            return (goodsData.nIdentified == 0) && (IsEquip(data) || (data.Categoriy == (int)ItemCategories.Rune) || EquipManager.IsMountEquip(data));
         }
 
         public static bool IsSmallTop(Server.Data.GoodsData goodsData, bool Small = false)
@@ -4344,7 +4344,7 @@ namespace AldaRix.GameLogic
                 return "";
             }
             GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsid);
-            if ((data != null) && (data.Categoriy == 127))
+            if ((data != null) && (data.Categoriy == (int)ItemCategories.ThroneComponent))
             {
                 object desc = HotfixManager.Instance.InvokeStatic("HotfixGame.GameLogic.HotfixGoodsManager", "GetStoreItemGoodsDesc", new object[] { IsEquip, mdata, goodsid });
                 return (string) desc;
