@@ -296,7 +296,7 @@ namespace AldaRix.GameLogic
             List<FairyData> usingPet = GetUsingPetData();
             if (null == usingPet || usingPet.Count == 0)
             {
-                RedDotModule.Instance.SetRedDotActive(102010, false);
+                RedDotModule.Instance.SetRedDotActive((int)RedDotId.PetSkillMain, false);
                 if (uiIsOpen)
                 {
                     UIEventCenter.Instance.Execute(EventType.PetSkillRed, pointDicGet, pointDicReplace, pointDicLevelUp, pointDicStep);
@@ -330,7 +330,7 @@ namespace AldaRix.GameLogic
                                 hasCheck = true;
                                 if (!uiIsOpen)
                                 {
-                                    RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
+                                    RedDotModule.Instance.SetRedDotActive((int)RedDotId.PetSkillMain, hasCheck);
                                     return;
                                 }
                                 if (pointDicGet == null)
@@ -410,7 +410,7 @@ namespace AldaRix.GameLogic
                             hasCheck = true;
                             if (!uiIsOpen)
                             {
-                                RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
+                                RedDotModule.Instance.SetRedDotActive((int)RedDotId.PetSkillMain, hasCheck);
                                 return;
                             }
                             if (index > 0)
@@ -471,7 +471,7 @@ namespace AldaRix.GameLogic
                             hasCheck = true;
                             if (!uiIsOpen)
                             {
-                                RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
+                                RedDotModule.Instance.SetRedDotActive((int)RedDotId.PetSkillMain, hasCheck);
                                 return;
                             }
                             if (pointDicLevelUp == null)
@@ -570,7 +570,7 @@ namespace AldaRix.GameLogic
                         hasCheck = true;
                         if (!uiIsOpen)
                         {
-                            RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
+                            RedDotModule.Instance.SetRedDotActive((int)RedDotId.PetSkillMain, hasCheck);
                             return;
                         }
                         if (pointDicStep == null) pointDicStep = new Dictionary<int, List<int>>();
@@ -580,7 +580,7 @@ namespace AldaRix.GameLogic
                     }
                 }
             }
-            RedDotModule.Instance.SetRedDotActive(102010, hasCheck);
+            RedDotModule.Instance.SetRedDotActive((int)RedDotId.PetSkillMain, hasCheck);
 
             if (uiIsOpen)
             {
