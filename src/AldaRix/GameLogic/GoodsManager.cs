@@ -1083,44 +1083,37 @@ namespace AldaRix.GameLogic
             // Bag types are searched in this fixed order, and the first list holding the id wins.
             // It returns 0 when the id is in none of them.
             BagDetailData bagDetail = BagCangKuManager.GetBagDetail((int)SaleGoodsConsts.HorseEquipBag);
-            List<Server.Data.GoodsData> goodsDataList = bagDetail.GoodsDataList;
-            if (goodsDataList.Find(x => x.Id == dbid) != null)
+            if (bagDetail.GoodsDataList.Find(x => x.Id == dbid) != null)
             {
                 return (int)SaleGoodsConsts.HorseEquipBag;
             }
             BagDetailData bagDetail1017 = BagCangKuManager.GetBagDetail(1017);
-            List<Server.Data.GoodsData> goodsDataList1017 = bagDetail1017.GoodsDataList;
-            if (goodsDataList1017.Find(x => x.Id == dbid) != null)
+            if (bagDetail1017.GoodsDataList.Find(x => x.Id == dbid) != null)
             {
                 return 1017;
             }
             BagDetailData bagDetail1019 = BagCangKuManager.GetBagDetail(1019);
-            List<Server.Data.GoodsData> goodsDataList1019 = bagDetail1019.GoodsDataList;
-            if (goodsDataList1019.Find(x => x.Id == dbid) != null)
+            if (bagDetail1019.GoodsDataList.Find(x => x.Id == dbid) != null)
             {
                 return 1019;
             }
             BagDetailData bagDetail1021 = BagCangKuManager.GetBagDetail(1021);
-            List<Server.Data.GoodsData> goodsDataList1021 = bagDetail1021.GoodsDataList;
-            if (goodsDataList1021.Find(x => x.Id == dbid) != null)
+            if (bagDetail1021.GoodsDataList.Find(x => x.Id == dbid) != null)
             {
                 return 1021;
             }
             BagDetailData bagDetail1026 = BagCangKuManager.GetBagDetail(1026);
-            List<Server.Data.GoodsData> goodsDataList1026 = bagDetail1026.GoodsDataList;
-            if (goodsDataList1026.Find(x => x.Id == dbid) != null)
+            if (bagDetail1026.GoodsDataList.Find(x => x.Id == dbid) != null)
             {
                 return 1026;
             }
             BagDetailData bagDetail1027 = BagCangKuManager.GetBagDetail(1027);
-            List<Server.Data.GoodsData> goodsDataList1027 = bagDetail1027.GoodsDataList;
-            if (goodsDataList1027.Find(x => x.Id == dbid) != null)
+            if (bagDetail1027.GoodsDataList.Find(x => x.Id == dbid) != null)
             {
                 return 1027;
             }
             BagDetailData bagDetail1028 = BagCangKuManager.GetBagDetail(1028);
-            List<Server.Data.GoodsData> goodsDataList1028 = bagDetail1028.GoodsDataList;
-            if (goodsDataList1028.Find(x => x.Id == dbid) != null)
+            if (bagDetail1028.GoodsDataList.Find(x => x.Id == dbid) != null)
             {
                 return 1028;
             }
