@@ -1479,8 +1479,7 @@ namespace AldaRix.GameLogic
                                 }
                                 else
                                 {
-                                    string str = pairTexts[0];
-                                    string[] codes = str.Split(new char[] { ',' });
+                                    string[] codes = pairTexts[0].Split(new char[] { ',' });
                                     if ((codes != null) && (codes.Length != 0))
                                     {
                                         if (codes.Length >= 2)
