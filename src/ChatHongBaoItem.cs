@@ -166,7 +166,7 @@ public class ChatHongBaoItem
             roleInfo.YueLi = chatMsg.Knowledge;
             roleInfo.BHName = chatMsg.FactionName;
             roleInfo.OffsetX = 50;
-            roleInfo.ViewID = 9100;
+            roleInfo.ViewID = (int)UIViewID.ChatPanal;
             roleInfo.CombatForce = chatMsg.combatForce;
             roleInfo.ServerId = chatMsg.SpeakZoneID;
 			roleInfo.OpenID = chatMsg.openid;

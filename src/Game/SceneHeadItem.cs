@@ -82,7 +82,7 @@ using PELLAREX;
 		
 		private void ShowOtherInfo()
 		{
-			AldaRix.GameLogic.RoleDetailInfoHotfixGameInterface.Open2(mData, mHeadBtn, 9300, 0, AldaRix.GameLogic.Author.Right, AldaRix.GameLogic.Author.Down, 65,65);
+			AldaRix.GameLogic.RoleDetailInfoHotfixGameInterface.Open2(mData, mHeadBtn, (int)AldaRix.GameFramework.UIViewID.SceneOtherHead, 0, AldaRix.GameLogic.Author.Right, AldaRix.GameLogic.Author.Down, 65,65);
 		}
 
       /// <summary>

@@ -197,7 +197,7 @@ namespace AldaRix.GameFramework
                 // The no-close check comes first, so a view in both lists is left untouched.
                 if (noCloseListViewIds != null && noCloseListViewIds.Count > 0 &&
                     (noCloseListViewIds.Contains(iUiViewId)
-                    || (noCloseListViewIds.Contains(10500) && iUiViewId == 10499 && FriendHotfixGameInterface.CurrentOpenIsFrienMainUI())
+                    || (noCloseListViewIds.Contains((int)UIViewID.FriendMainUI) && iUiViewId == (int)UIViewID.FriendPublicUI && FriendHotfixGameInterface.CurrentOpenIsFrienMainUI())
                     ))
                 {
                     continue;
@@ -426,17 +426,17 @@ namespace AldaRix.GameFramework
                 UIView uiView = mViewList[mViewList.Count - 1];
                 if (uiView != null && uiView.IsOpend)
                 {
-                    if (uiView.ViewID == 400 || uiView.ViewID == 500)
+                    if (uiView.ViewID == (int)UIViewID.SelectRole || uiView.ViewID == (int)UIViewID.CreateRole)
                     {
                         return;
                     }
                     if (uiView.ViewID == 10900)
                     {
                         uiView.CloseWindow();
-                        UIViewManager.Instance.SetViewVisibility(10300, PELLAREX.UIVisibility.SelfHitTestInvisible);
+                        UIViewManager.Instance.SetViewVisibility((int)UIViewID.MenuBox, PELLAREX.UIVisibility.SelfHitTestInvisible);
                         return;
                     }
-                    if (uiView.ViewID == 3200)
+                    if (uiView.ViewID == (int)UIViewID.SystemUI)
                     {
                         //师傅排行界面一般在分享时点击后会使关闭仙师列表界面，点击返回建，不使师傅排行关闭并重新打开师傅列表
                         uiView.CloseWindow(true, false, false);

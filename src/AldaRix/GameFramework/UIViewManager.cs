@@ -218,7 +218,7 @@ namespace AldaRix.GameFramework
             {
                 UIViewConfig config = Factory.GetViewConfig(viewId);
                 //对于系统界面，在打开之前，保存返回的界面
-                if (config != null && (config.layerType == LayerTypeEnum.UISystem && config.viewId != (int)UIViewID.GMUI || config.viewId == 10203 || config.viewId == (int)UIViewID.ActivityCenterUI))
+                if (config != null && (config.layerType == LayerTypeEnum.UISystem && config.viewId != (int)UIViewID.GMUI || config.viewId == (int)UIViewID.ActivityTip || config.viewId == (int)UIViewID.ActivityCenterUI))
                 {
                     PushGlobalPrevUIViewData(new PrevUIViewData(lastUIViewId));
                 }
@@ -425,7 +425,7 @@ namespace AldaRix.GameFramework
             if ((config.layerType == LayerTypeEnum.UISystem ||
                     config.layerType == LayerTypeEnum.Store) &&
                     config.viewId != (int)UIViewID.GMUI ||
-                    config.viewId == 10203 ||
+                    config.viewId == (int)UIViewID.ActivityTip ||
                     config.viewId == (int)UIViewID.ActivityCenterUI)
             {
                 PrevUIViewData peekData = PeekGlobaPrevUIViewData();

@@ -1254,7 +1254,7 @@ namespace AldaRix.GameLogic
             // this quality need extra confirmation.
             if (m_QualityLimit <= 0) m_QualityLimit = UnifiedConfig.SpecialPara.GetIntData("EquipStarUpMessageQuqlity");
             if (m_QualityLimit <= 0) m_QualityLimit = 4;
-            systemUI = UIViewManager.Instance.GetView(3200, true) as SystemUIView;
+            systemUI = UIViewManager.Instance.GetView((int)UIViewID.SystemUI, true) as SystemUIView;
             // Refreshes the money bar for currency menu 116, the same menu SetStarUI selects.
             UIEventCenter.Instance.Execute(EventType.UpdateMoney, 116);
             RegisterUIEvent(1000752, AutomaticPurchaseSearchResult);

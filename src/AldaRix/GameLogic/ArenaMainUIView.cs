@@ -513,7 +513,7 @@ namespace AldaRix.GameLogic {
         	// This window closes first; the ranking UI is given its return data so the player can
         	// come back to this screen.
         	CloseWindow();
-        	Global.ShowUI(6400, false, new PrevUIViewData(11313, false, new object[0]), new object[] { 1001 });
+        	Global.ShowUI((int)UIViewID.PaiHangBang, false, new PrevUIViewData((int)UIViewID.ArenaMain, false, new object[0]), new object[] { 1001 });
         }
 
         public void OpenReward_ClickEvt() {

@@ -67,7 +67,7 @@ namespace AldaRix.GameLogic
                 if(fView != null) return;
                 HideAllItemEffect();
                 SetTabEffectVisibility(ECatalogType.EFieldGuide, true);
-                Global.ShowUI(10702, false, null, new object[] { 0, 204 });
+                Global.ShowUI((int)UIViewID.YueLiEntrance, false, null, new object[] { 0, 204 });
             };
 
             m_ProduceItem.ItemEffect = tPrefab.GetWidgetByName("ZhiZao") as CanvasPanel;
@@ -88,7 +88,7 @@ namespace AldaRix.GameLogic
                     YueLiProduceView tYueLiProduceView = view as YueLiProduceView;
                     tYueLiProduceView.ShowStarAnimation();
                 };
-                UIViewManager.Instance.SafeOpenWindow(10713, TCall);
+                UIViewManager.Instance.SafeOpenWindow((int)UIViewID.YueLiProduce, TCall);
             };
 
             m_LetterItem.ItemEffect = tPrefab.GetWidgetByName("XinJian") as CanvasPanel;

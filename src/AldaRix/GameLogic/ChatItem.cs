@@ -623,7 +623,7 @@ namespace AldaRix.GameLogic
                     roleInfoData.YueLi = chatMsg.Knowledge;
                     roleInfoData.BHName = chatMsg.FactionName;
                     roleInfoData.OffsetX = 50;
-                    roleInfoData.ViewID = 9100;
+                    roleInfoData.ViewID = (int)UIViewID.ChatPanal;
                     roleInfoData.CombatForce = chatMsg.combatForce;
                     roleInfoData.TeamID = chatMsg.TeamId;
                     // The detail view is asked to fetch fresh data from the network, because the

@@ -136,7 +136,7 @@ namespace AldaRix.GameLogic{
 			};
 			mEntryOpenDelegates[38] = () => {
                 return Global.IsOpenSystem(38) && !
-                    UtilityFunctions.IsNullOrEmpty(YunYingActivityHotfixGameInterface.GetActiveList(11890));
+                    UtilityFunctions.IsNullOrEmpty(YunYingActivityHotfixGameInterface.GetActiveList((int)UIViewID.YunYinMain));
             };
             mEntryOpenDelegates[47] =() =>{
                 return !GameInstance.LocalData.isShouChongClosed
@@ -148,7 +148,7 @@ namespace AldaRix.GameLogic{
             };
              mEntryOpenDelegates[50] = () => {
                 return Global.IsOpenSystem(50)
-                && !UtilityFunctions.IsNullOrEmpty(YunYingActivityHotfixGameInterface.GetActiveList(11962));
+                && !UtilityFunctions.IsNullOrEmpty(YunYingActivityHotfixGameInterface.GetActiveList((int)UIViewID.SuperTeHuiMain));
             };
 			// Besides deciding visibility, this check also lights red dot 101308 as a side effect
 			// each time it runs while the feature is open.

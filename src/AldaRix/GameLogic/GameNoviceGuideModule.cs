@@ -857,7 +857,7 @@ namespace AldaRix.GameLogic
                     if (uiConfig != null && uiConfig.layerType == LayerTypeEnum.Dialog)
                     {
                         //如果此时打开的是一个对话框。则关闭当前显示的断网界面
-                        UIView viewBugs = UIViewManager.Instance.GetView(5111, true);
+                        UIView viewBugs = UIViewManager.Instance.GetView((int)UIViewID.MessageBoxGuide, true);
                         if (viewBugs != null)
                         {
                             viewBugs.CloseWindow();
@@ -1058,7 +1058,7 @@ namespace AldaRix.GameLogic
                     if (UIViewManager.Instance.GetLayer(LayerTypeEnum.Dialog).IsEmpty && UIViewManager.Instance.GetLayer(LayerTypeEnum.UISystem).IsEmpty)
                     {
                         //任务和聊天关闭了，不处理。即不能导致箭头显示。
-                        if (viewId != 3300 && viewId != 3301)
+                        if (viewId != (int)UIViewID.ZhanLiChangeTips && viewId != (int)UIViewID.ZhanLiChangeTips_Pet)
                         {
                             //主界面底层UI是主界面时。 只在主界面上时才显示任务引导。其他界面上时。不显示。
                             GameNoviceGuideUIView.SetVisible(true);
@@ -1152,7 +1152,7 @@ namespace AldaRix.GameLogic
                     || viewId == (int)UIViewID.PetShengDiBox || viewId == (int)UIViewID.TipsForgeView
                     || viewId == (int)UIViewID.MarryHussyFindWaterView
                     || viewId == (int)UIViewID.ExchangeItemView
-                    || viewId == 10405 || viewId == 10406 || viewId == 5304
+                    || viewId == (int)UIViewID.EraActivity_Challenge || viewId == (int)UIViewID.EraActivity_ZQ || viewId == (int)UIViewID.ShiLiUnlock
                     )
                 {
 

@@ -589,7 +589,7 @@ namespace AldaRix.GameLogic
                         {
                             // The joystick view is asked for by the raw id 901 and given a render
                             // value of -1 before the special guide opens.
-                            RealJoystickView joystickView = UIViewManager.Instance.GetView(901, true) as RealJoystickView;
+                            RealJoystickView joystickView = UIViewManager.Instance.GetView((int)UIViewID.RealJoystick, true) as RealJoystickView;
                             if (joystickView != null)
                             {
                                 joystickView.SetViewRender(-1);
@@ -1094,7 +1094,7 @@ namespace AldaRix.GameLogic
             // Most guides check recursive visibility under the destination view. Those that do not
             // keep looking, and the view with id 1000, check only the widget's own visibility
             // flag.
-            if (currentVo.IsContinueLook && currentVo.UIViewID != 1000)
+            if (currentVo.IsContinueLook && currentVo.UIViewID != (int)UIViewID.TaskMiniBox)
             {
                 return destUIView.MainWindow.GetWidgetIsVibileRecursive(destWidget);
             }

@@ -432,7 +432,7 @@ namespace AldaRix.GameLogic
         public bool IsFunctionIconGuide()
         {
             // Only view 1900 with a positive numeric GuideWidget counts as a function icon guide.
-            return UIViewID == 1900 && Global.SafeConvertToInt32(GuideWidget) > 0;
+            return UIViewID == (int)AldaRix.GameFramework.UIViewID.FunctionIcon && Global.SafeConvertToInt32(GuideWidget) > 0;
         }
 
         /// <summary>

@@ -499,7 +499,7 @@ namespace AldaRix.GameLogic
                     // it is dereferenced without a check.
                     mSysModule.GoldCastleServerData.lastFreeTimes = tData.lastFreeTimes;
 
-                    UIViewManager.Instance.OpenWindow((UIViewID)11502, true);
+                    UIViewManager.Instance.OpenWindow(UIViewID.GoldCastleBattleInfo, true);
                 }
             }
             else
@@ -538,7 +538,7 @@ namespace AldaRix.GameLogic
                             tView.InitUIDatas(tSettleAccounts);
                         }
                     };
-                    UIViewManager.Instance.SafeOpenWindow((UIViewID)11503, tOnViewOpenedAct, true);
+                    UIViewManager.Instance.SafeOpenWindow(UIViewID.GoldCastleSettleAccountSuccessful, tOnViewOpenedAct, true);
                 });
             }
             else

@@ -199,7 +199,7 @@ namespace AldaRix.GameLogic
                 // with -1) is JingJiChang.
                 if (MapGameModeUtil.GetMapSceneUIClass(-1) == MapGameMode.JingJiChang)
                     return;
-                UIViewManager.Instance.OpenWindow(1000011);
+                UIViewManager.Instance.OpenWindow((int)UIViewID.eDownloadUIView);
                 
             };
             // On a cellular connection, remote resource downloading is paused unless the player
@@ -374,7 +374,7 @@ namespace AldaRix.GameLogic
 			TMButton_GXYG = mMainWindow.GetWidgetByName("TMButton_GXYG") as TMButton;
             TMButton_GXYG.OnClick = () =>
             {
-                UIViewManager.Instance.OpenWindow(35501);
+                UIViewManager.Instance.OpenWindow((int)UIViewID.NewsShow);
             };
 			OnNewsShowHaveDataStateChange(null);
 
@@ -940,7 +940,7 @@ namespace AldaRix.GameLogic
                 mVipBtn.SetVisibility(false);
                 mVipBtn.OnClick = () => 
                 {
-                    UIViewManager.Instance.OpenWindow(100001);
+                    UIViewManager.Instance.OpenWindow((int)UIViewID.VIPPreserve);
                 };
                 RegisterUIEvent(EventType.RefreshRechargeNum, RefreshRechargeNumEvent);
             }

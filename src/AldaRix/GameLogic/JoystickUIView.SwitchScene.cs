@@ -426,7 +426,7 @@ namespace AldaRix.GameLogic
                 if (RoleSaveData.GetInt("HW_PowerChargeNum", 0) <= 0)
                 {
                     RoleSaveData.SetInt("HW_PowerChargeNum", 1);
-                    UIViewManager.Instance.OpenWindow(100001);
+                    UIViewManager.Instance.OpenWindow((int)UIViewID.VIPPreserve);
                 }
             }
         }

@@ -223,7 +223,7 @@ namespace AldaRix.GameLogic
                 {
                     // Default path for any other system id; opens the system's window with
                     // PrevUIViewData(1900, false).
-                    Global.ShowSystemUI(vo.SystemID, new PrevUIViewData(1900, false));
+                    Global.ShowSystemUI(vo.SystemID, new PrevUIViewData((int)UIViewID.FunctionIcon, false));
                 }
                 if(mHotfixIconWidget != null)
                     mHotfixIconWidget.Invoke("OnClickIconEnd", new object[] { vo.IsPrevID, systemid });

@@ -97,7 +97,7 @@ namespace AldaRix.GameLogic
                 Super.HintMainText(string.Format(Global.GetLang("RenameText1"), goodsVo.Title_Language));
 
                 //弹出商店
-                Global.ShowGoodsWayView(CONST_GOODSID, 2100);
+                Global.ShowGoodsWayView(CONST_GOODSID, (int)UIViewID.RoleAttributeView);
             }
             else
             {

@@ -393,7 +393,7 @@ namespace AldaRix.GameLogic
                     {
                         messageBoxView.CloseWindow();
                         RemoteResourceManager.Instance.SetDownloadPriorityToTop(UnifiedConfig.SpecialPara.GetStringData("FashionPackageName"));
-                        UIViewManager.Instance.OpenWindow(1000011);
+                        UIViewManager.Instance.OpenWindow((int)UIViewID.eDownloadUIView);
                     });
                     
                     MessageBoxView.ShowMessageBox(Global.GetLang("STR_FASHION_DOWNLOAD_INFO"),
@@ -405,7 +405,7 @@ namespace AldaRix.GameLogic
                 }
                 else
                 {
-                    UIViewManager.Instance.OpenWindow(1000011);
+                    UIViewManager.Instance.OpenWindow((int)UIViewID.eDownloadUIView);
                     MessageBoxView.ShowMessageBox(Global.GetLang("HW_Text21"));
                 }
 

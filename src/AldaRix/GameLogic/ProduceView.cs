@@ -183,7 +183,7 @@ namespace AldaRix.GameLogic
                         var v = view as YueLiProduceView;
                         v.ShowStarAnimation();
                     };
-                    UIViewManager.Instance.SafeOpenWindow(10713, action, new PrevUIViewData(2500, true, new object[] { 0, 204 }), true, new object[] { false });
+                    UIViewManager.Instance.SafeOpenWindow((int)UIViewID.YueLiProduce, action, new PrevUIViewData((int)UIViewID.HeChengView, true, new object[] { 0, 204 }), true, new object[] { false });
                 };
 
                 m_btnProduce = m_selfWidget.GetWidgetByName("TMButton_Produce") as TMButton;
@@ -1191,10 +1191,10 @@ namespace AldaRix.GameLogic
             bool flag = (bool)HotfixManager.Instance.InvokeStatic("AldaRix.GameLogic.OneKeyCaiJiModule", "StaticIsTequanOpen");
             if (!flag)
             {
-                UIViewManager.Instance.OpenWindow(18401, true);
+                UIViewManager.Instance.OpenWindow((int)UIViewID.PetYueKa, true);
                 return;
             }
-            UIViewManager.Instance.OpenWindow(2501, true, m_chooseChildFormulaID, m_produceNum);
+            UIViewManager.Instance.OpenWindow((int)UIViewID.ProduceCaiJi, true, m_chooseChildFormulaID, m_produceNum);
         }
 
         public void OnProduceBtnClick()

@@ -168,8 +168,8 @@ namespace AldaRix.GameLogic
             mKuaiPaoPanel.SetVisibility(false, false, false);
             // View 901 keeps idle rings at half opacity. Every other view hides them fully until
             // they are touched. The fade timer stops at the same floor.
-            mCanvasJoystickPanel.renderOpacity = (ViewID == 901)?0.5f:0f;
-            mCanvasPanelOut.renderOpacity = (ViewID == 901)?0.5f:0f;
+            mCanvasJoystickPanel.renderOpacity = (ViewID == (int)UIViewID.RealJoystick)?0.5f:0f;
+            mCanvasPanelOut.renderOpacity = (ViewID == (int)UIViewID.RealJoystick)?0.5f:0f;
            
         }
 
@@ -222,8 +222,8 @@ namespace AldaRix.GameLogic
                 RefreshPosByData();
                 mCanMove = true;
                 mKuaiPaoPanel.SetVisibility(false, false, false);
-                mCanvasJoystickPanel.renderOpacity = (ViewID == 901) ? 0.5f : 0f;
-                mCanvasPanelOut.renderOpacity = (ViewID == 901) ? 0.5f : 0f;
+                mCanvasJoystickPanel.renderOpacity = (ViewID == (int)UIViewID.RealJoystick) ? 0.5f : 0f;
+                mCanvasPanelOut.renderOpacity = (ViewID == (int)UIViewID.RealJoystick) ? 0.5f : 0f;
             }
         }
 
@@ -618,7 +618,7 @@ namespace AldaRix.GameLogic
             mCanvasPanelOut.renderOpacity = Alpha;
             // The arrow fades twice as fast and reaches 0 when the rings are at alpha 0.5.
             TMImage_Jiao.renderOpacity = (Alpha - 0.5f) / 0.5f;
-            if (Alpha <= ((ViewID == 901) ? 0.5f : 0f))
+            if (Alpha <= ((ViewID == (int)UIViewID.RealJoystick) ? 0.5f : 0f))
             {
                 StopHeart();
             }
@@ -660,8 +660,8 @@ namespace AldaRix.GameLogic
         public void Interrupt()
         {
             mLogic.ThumbDir = Vector2.zero;
-            mCanvasJoystickPanel.renderOpacity = (ViewID == 901) ? 0.5f : 0f;
-            mCanvasPanelOut.renderOpacity = (ViewID == 901) ? 0.5f : 0f;
+            mCanvasJoystickPanel.renderOpacity = (ViewID == (int)UIViewID.RealJoystick) ? 0.5f : 0f;
+            mCanvasPanelOut.renderOpacity = (ViewID == (int)UIViewID.RealJoystick) ? 0.5f : 0f;
             TMImage_Jiao.renderOpacity = 0f;
             mJoyStickTouchIndex = -1;
             mLogic.Pressing = false;

@@ -2151,7 +2151,7 @@ namespace AldaRix.GameLogic
                                 limitLoadMapDialogIsVisible = false;
                                 messageBoxView.CloseWindow();
                                 RemoteResourceManager.Instance.SetDownloadPriorityToTop(mapType);
-                                UIViewManager.Instance.OpenWindow(1000011, true);
+                                UIViewManager.Instance.OpenWindow((int)UIViewID.eDownloadUIView, true);
                             };
                             // 显示弹框
                             MessageBoxView.ShowMessageBox(Global.GetLang(GLang.STR_MAP_DOWNLOAD_INFO)
@@ -2165,7 +2165,7 @@ namespace AldaRix.GameLogic
                             // This branch shows a plain notice with no callback, so the flag is
                             // cleared at once.
                             limitLoadMapDialogIsVisible = false;
-                            UIViewManager.Instance.OpenWindow(1000011, true);
+                            UIViewManager.Instance.OpenWindow((int)UIViewID.eDownloadUIView, true);
                             MessageBoxView.ShowMessageBox(Global.GetLang(GLang.HW_Text21));
                         }
                         

@@ -34,7 +34,7 @@ namespace AldaRix.GameLogic
         {
             // View 4002 is skipped entirely, so it gets no top bar, no sound and no console
             // variable change.
-            if (viewId == 4002)
+            if (viewId == (int)UIViewID.SytemFullScreenCommonBackAn)
             {
                 return;
             }
@@ -58,9 +58,9 @@ namespace AldaRix.GameLogic
                         // views. Any other layer leaves systemUI null, and the else branch below
                         // then opens nothing.
                         if (config.layerType == LayerTypeEnum.UISystem)
-                            systemUI = UIViewManager.Instance.GetView(3200, true) as SystemUIView;
+                            systemUI = UIViewManager.Instance.GetView((int)UIViewID.SystemUI, true) as SystemUIView;
                         else if (config.layerType == LayerTypeEnum.Store)
-                            systemUI = UIViewManager.Instance.GetView(3201, true) as SystemUIView;
+                            systemUI = UIViewManager.Instance.GetView((int)UIViewID.StoreSystemUI, true) as SystemUIView;
                         if (systemUI != null)
                         {
                             systemUI.mPrevUIViewData = prevUIView;
@@ -155,9 +155,9 @@ namespace AldaRix.GameLogic
         {
             SystemUIView systemUIView;
             // For view 5900 the system bar refreshes its money menu on close.
-            if (viewId == 5900)
+            if (viewId == (int)UIViewID.Store)
             {
-                systemUIView = UIViewManager.Instance.GetView(3200, true) as SystemUIView;
+                systemUIView = UIViewManager.Instance.GetView((int)UIViewID.SystemUI, true) as SystemUIView;
                 if (systemUIView != null)
                 {
                     //战盟点提升按钮，可能权限发生变化。此处做个更新

@@ -294,7 +294,7 @@ namespace AldaRix.GameLogic
 
             //----------------剧情引导----------------------------
             //引导
-            if (uiView == 5700) // 升级界面
+            if (uiView == (int)UIViewID.AreaMap) // 升级界面
             {
                 // Only view 5700 raises the init-finished event, and the guide flow waits for it.
                 UIEventCenter.Instance.Execute(EventType.SystemUIInitFinish);
@@ -596,7 +596,7 @@ namespace AldaRix.GameLogic
                 return;
 
             // View 9008 has an extra gate of its own ahead of the general open check.
-            if (uiView == 9008 && !WorldBossHotfixGameInterface.CanOpenZhanQuBossView())
+            if (uiView == (int)UIViewID.ZhanQuBoss && !WorldBossHotfixGameInterface.CanOpenZhanQuBossView())
             {
                 return;
             }

@@ -254,7 +254,7 @@ namespace AldaRix.GameLogic
                             break;
                         //  腾讯优惠
                         case 219:
-                            AldaRix.GameFramework.Global.ShowUI(18650);
+                            AldaRix.GameFramework.Global.ShowUI((int)UIViewID.PlatformFriendInvite);
                             break;
 
                         // wegame领礼包

@@ -288,7 +288,7 @@ namespace AldaRix.GameLogic
 				WardrobeVO data = WardrobeModule.GetVObyLevel(currLevel);
 				// Passes -currLevel - 100 as the return parameter, the form OnOpen decodes back
 				// into a level and an open bag.
-				Global.ShowGoodsWayView(data.EquipGetWay, 10920, -currLevel - 100);
+				Global.ShowGoodsWayView(data.EquipGetWay, (int)UIViewID.Wardrobe, -currLevel - 100);
 			};
 
 			btnTotal.OnClick = delegate() 

@@ -83,11 +83,11 @@ namespace AldaRix.GameLogic
              var param = (bool)(HotfixManager.Instance).InvokeStatic("AldaRix.GameLogic.OneKeyCaiJiModule", "StaticIsTequanOpen"); 
              if (!param)
              {
-                 UIViewManager.Instance.OpenWindow(18401);
+                 UIViewManager.Instance.OpenWindow((int)UIViewID.PetYueKa);
                  return;
              }
             
-             UIViewManager.Instance.OpenWindow(19201, true, goodVO);
+             UIViewManager.Instance.OpenWindow((int)UIViewID.OnekeyCollect, true, goodVO);
 
         }
     }

@@ -1834,7 +1834,7 @@ namespace AldaRix.GameLogic
             if (m_QualityLimit <= 0)
                 m_QualityLimit = 4;
 
-            systemUI = UIViewManager.Instance.GetView(3200, true) as SystemUIView;
+            systemUI = UIViewManager.Instance.GetView((int)UIViewID.SystemUI, true) as SystemUIView;
             UIEventCenter.Instance.Execute(EventType.UpdateMoney, 116);
             RegisterUIEvent(1000752, AutomaticPurchaseSearchResult);
             RegisterUIEvent(1000615, SetLevelResult);
