@@ -109,7 +109,7 @@ public class GMUtils
                 chatMsgData.SourceLanguage = MultiLangModule.CacheLanguage;
 
                 byte[] bytesData = DataHelper.ObjectToBytes<ChatMsgData>(chatMsgData);
-                GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytesData, 0, bytesData.Length, 158));
+                GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytesData, 0, bytesData.Length, (int)TCPGameServerCmds.CMD_SPR_CHAT));
             }
             else
             {

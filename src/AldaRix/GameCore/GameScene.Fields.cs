@@ -992,7 +992,7 @@ namespace AldaRix.GameCore
                 csRecordMapCode.mapcode = Global.Data.roleData.MapCode;
 
                 byte[] bytesData = Server.Tools.DataHelper.ObjectToBytes<CSRecordMapCode>(csRecordMapCode);
-		        TCPOutPacket tcpOutPacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytesData, 0, bytesData.Length, 3287);
+		        TCPOutPacket tcpOutPacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytesData, 0, bytesData.Length, (int)TCPGameServerCmds.CMD_SPR_RECORD_MAPCODE);
                 GameInstance.Game.GameClient.SendData(tcpOutPacket);
 
                 // The map is marked visited after the send, so later calls on the same map do not

@@ -658,7 +658,7 @@ namespace AldaRix.GameCore
 											this.Leader.Motor3D.SetFlyType(EFlyType.None, false, false);
 											// Packet 1114 is sent with an empty body once the
 											// loading bar ends, after flying has been turned off.
-											GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, "", 1114));
+											GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, "", (int)TCPGameServerCmds.CMD_SPR_CURMAP_RESET));
 										}, 3f, "MapTravel_Waiting", LoadingBarType.Circle);
 									}
 								}

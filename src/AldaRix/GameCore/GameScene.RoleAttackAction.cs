@@ -39,7 +39,7 @@ namespace AldaRix.GameCore
                 {
                     // The leader's own move echo is only used for ping timing and speed sync, and
                     // the leader is never repositioned here.
-                    TCPPing.RecordRecCmd(92);
+                    TCPPing.RecordRecCmd((int)TCPGameServerCmds.CMD_SPR_MOVE);
                     if (Leader != null)
                         Leader.MoveSpeed = moveCost;
                     return;
@@ -406,7 +406,7 @@ namespace AldaRix.GameCore
             //如果是主角的动作
             if (Global.Data.RoleID == roleID)
             {
-                TCPPing.RecordRecCmd(120);
+                TCPPing.RecordRecCmd((int)TCPGameServerCmds.CMD_SPR_ACTTION);
             }
             //处理其他角色的动作
             else

@@ -143,7 +143,7 @@ namespace AldaRix.GameFramework
             }
 
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<InitGameReq>(pck);
-            TCPOutPacket initGameCmd = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, 86);
+            TCPOutPacket initGameCmd = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_INIT_GAME);
             Game.GameClient.SendData(initGameCmd);
             ZalbeRia.Debug.Log("send CMD_INIT_GAME : " + pck.userId + " : " + pck.hid, false, false);
 
@@ -173,7 +173,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSPlayGameReq>(pck);
             TCPOutPacket playGameDataPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 96);
+                bytes.Length, (int)TCPGameServerCmds.CMD_PLAY_GAME);
 
             Game.GameClient.SendData(playGameDataPack);
         }
@@ -196,7 +196,7 @@ namespace AldaRix.GameFramework
                 byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSReportInitGame>(pck);
                 // These two reports use the connection manager's client directly, not the
                 // GameClient fallback.
-                report = TCPOutPacket.MakeTCPOutPacket(GameConnectionManager.GameClient.OutPacketPool, bytes, 0, bytes.Length, 713);
+                report = TCPOutPacket.MakeTCPOutPacket(GameConnectionManager.GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_SPR_REPORT_INITGAME);
                 
             }
             else if (nType == 1)
@@ -206,7 +206,7 @@ namespace AldaRix.GameFramework
                 pck.roleId = Global.Data.RoleID;
                 pck.strReport = MSDKHub.GetSystermInfo(nType);
                 byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<ReportCreateRole>(pck);
-                report = TCPOutPacket.MakeTCPOutPacket(GameConnectionManager.GameClient.OutPacketPool, bytes, 0, bytes.Length, 714);
+                report = TCPOutPacket.MakeTCPOutPacket(GameConnectionManager.GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_SPR_REPORT_CREATEROLE);
             }
             GameConnectionManager.GameClient.SendData(report);
         }
@@ -227,7 +227,7 @@ namespace AldaRix.GameFramework
             
             if (GameClient != null)
             {
-                GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, 513));
+                GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_GETROLEUSINGGOODSDATALIST));
             }
         }
         /// <summary>
@@ -243,7 +243,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<SyncTimeReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 85);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SYNC_TIME);
 
             Game.GameClient.SendData(msgPack);
             ZalbeRia.Debug.Log("发送CMD_SYNC_TIME :" + pck.roleId + " " + pck.ticks, false, false);
@@ -295,7 +295,7 @@ namespace AldaRix.GameFramework
                 bytes, 
                 0, 
                 bytes.Length,
-                15384);
+                (int)TCPGameServerCmds.CMD_REPORT_MAP_RESOURCES);
 
             Game.GameClient.SendData(msgPack);
             
@@ -313,7 +313,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<LoadAlreadyDataReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 210);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_LOADALREADY);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -359,9 +359,9 @@ namespace AldaRix.GameFramework
 
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 92));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_MOVE));
 
-            TCPPing.RecordSendCmd(92);
+            TCPPing.RecordSendCmd((int)TCPGameServerCmds.CMD_SPR_MOVE);
         }
 
         private SCMoveEnd moveEndPack = new SCMoveEnd();
@@ -387,7 +387,7 @@ namespace AldaRix.GameFramework
             moveEndPack.NeedBroadcast = broadcast == true ? 1 : 0;
 
             byte[] bytes = moveEndPack.toBytes();
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, bytes, 0, bytes.Length, 93));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_SPR_MOVEEND));
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace AldaRix.GameFramework
             if (Global.Data.PlayGame == false) return;
             string str = "";
             str = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.RoleID, index });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, 412));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_STOPMOVE));
         }
 
         public void SpriteChangeAngleCmd(int targetX, int targetY, int yAngle)
@@ -412,7 +412,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<ChangeAngleReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 663);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_CHANGEANGLE);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -443,7 +443,7 @@ namespace AldaRix.GameFramework
             // Fly state uses command 5101. The fly data below uses 5100.
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                bytes, 0,
-               bytes.Length, 5101));
+               bytes.Length, (int)TCPGameServerCmds.CMD_SPR_FLY_STATE));
         }
 
         /// <summary>
@@ -470,7 +470,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = flyDataPack.toBytes();
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 5100));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_FLY));
         }
 
   
@@ -502,7 +502,7 @@ namespace AldaRix.GameFramework
             //发送的序列包
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 5102));
+                bytes.Length, (int)TCPGameServerCmds.CMD_TASK_SIMILATE_FLY));
         }
 
 
@@ -516,7 +516,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<BuffRemoveReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 1456);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_BUFF_REMOVE);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -532,7 +532,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSSchoolUpAddBuffReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 1514);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_SCHOOLUP_ADDBUFF_INSCHOOLUPCOPYMAP);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -547,7 +547,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSSafeAreaRunReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 14001);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_SAFE_AREA_RUN);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -577,9 +577,9 @@ namespace AldaRix.GameFramework
             byte[] bytes = pck.toBytes();
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 120));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_ACTTION));
 
-            TCPPing.RecordSendCmd(120);
+            TCPPing.RecordSendCmd((int)TCPGameServerCmds.CMD_SPR_ACTTION);
         }
 
 
@@ -608,7 +608,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = DataHelperEx.ObjectToBytes( pck);
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 3343));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_START_SCENE_ACTION));
         }
 
 
@@ -641,7 +641,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = attackDataPack.toBytes();
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 794);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_ATTACK_MU3);
 
             GameClient.SendData(msgPack);
 
@@ -663,7 +663,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 795);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_TUJING_ACTION);
 
             GameClient.SendData(msgPack);
         }
@@ -682,7 +682,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<SyncTimeReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(GameConnectionManager.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 831);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SYNC_TIME_BY_CLIENT);
 
             GameConnectionManager.GameClient.SendData(msgPack);
         }
@@ -714,7 +714,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = pck.toBytes();
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 108));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_MAPCHANGE));
         }
 
 
@@ -745,7 +745,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSNewTaskReq>(pck);
             TCPOutPacket taskDataPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 110);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_NEWTASK);
 
             Game.GameClient.SendData(taskDataPack);
         }
@@ -788,7 +788,7 @@ namespace AldaRix.GameFramework
             CSTaskStartDo pck = new CSTaskStartDo();
             pck.taskId = taskID;
             byte[] cmdToBytes = DataHelperEx.ObjectToBytes<CSTaskStartDo>(pck);
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdToBytes, 0, cmdToBytes.Length, 15291));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdToBytes, 0, cmdToBytes.Length, (int)TCPGameServerCmds.CMD_TASK_START_DO));
         }
 
         // <!-- 玩家点击NPC增加extId参数-->
@@ -808,7 +808,7 @@ namespace AldaRix.GameFramework
                 bytes,
                 0,
                 bytes.Length,
-                106));
+                (int)TCPGameServerCmds.CMD_SPR_CLICKON));
         }
 
 
@@ -828,7 +828,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<SyncNpcTalkReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 833);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_SYNC_NPC_TALK);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -877,7 +877,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSTaskAddSpeedBuff>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 176);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_TASK_ADD_SPEEDBUFF);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -895,7 +895,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSTaskReduceSpeedBuff>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 184);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_TASK_REDUCE_SPEEDBUFF);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -921,7 +921,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CS_ClickOtherData>(data);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 117);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_CLICK_PLAYER);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -943,7 +943,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSCompTask>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 140);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_COMPTASK);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -959,7 +959,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSShowYiTiaoLongTask>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 15369);
+                bytes.Length, (int)TCPGameServerCmds.CMD_TASK_SHOW_YITIAOLONG_TASK);
 
             Game.GameClient.SendData(msgPack);
 
@@ -976,7 +976,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSTaskYiTiaoLongTaskAward>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 15500);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_YITIAOLONG_TASK_TAKE_AWARD);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -994,7 +994,7 @@ namespace AldaRix.GameFramework
             byte[] cmdToBytes = Server.Tools.DataHelper.ObjectToBytes<CSNpcZhiXianFinishData>(pck);
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdToBytes,
                                   0, cmdToBytes.Length,
-                                  15275));
+                                  (int)TCPGameServerCmds.CMD_TASK_ZHIXIAN_FINISH_LIST));
         }
 
     
@@ -1107,7 +1107,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = pck.toBytes();
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 159));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_USEGOODS));
         }
 
         /// <summary>
@@ -1124,7 +1124,7 @@ namespace AldaRix.GameFramework
                                 Global.Data.RoleID,
                                 toMapCode, toMapInstID, LocalData.IsOnClickTaskView, LocalData.TravelMapIsTeamFollowState
                         });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, 194));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_GOTOMAP));
         }
 
         /// <summary>
@@ -1141,7 +1141,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSAutoFight>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 183);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_AUTOFIGHT);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1156,7 +1156,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<PickUPByClickBtn>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 872);
+                bytes.Length, (int)TCPGameServerCmds.CMD_C2G_PICK_UP_BY_CLICK_BTN);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1171,7 +1171,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<NotifyGetGoodSpack>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 449);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_NOTIFYGETGOODSPACK);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1187,7 +1187,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = pck.toBytes();
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 269));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_FINDMONSTER));
 
         }
 
@@ -1211,7 +1211,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSCaiJiDataReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 681);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_CAIJI_START);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1234,7 +1234,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSCaiJiDataReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 682);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_CAIJI_FINISH);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1254,7 +1254,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<OnekeyQuickSaleOut>(onekeyQuickSaleOut);
             TCPOutPacket tcpOut = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 495);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_ONEKEYQUICKSALEOUT);
 
             Game.GameClient.SendData(tcpOut);
         }
@@ -1272,7 +1272,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<AbandonTaskReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 154);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_ABANDONTASK);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1287,7 +1287,7 @@ namespace AldaRix.GameFramework
             byte[] cmdToBytes = Server.Tools.DataHelper.ObjectToBytes(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool, cmdToBytes,
                                   0, cmdToBytes.Length,
-                                  7413);
+                                  (int)TCPGameServerCmds.CMD_SPR_TAKE_PKPOINT_TASK);
             Game.GameClient.SendData(msgPack);
         }
 
@@ -1320,12 +1320,12 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes(temp);
             if (index == 1)
             {
-                GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, bytes, 0, bytes.Length, 157));
+                GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_SPR_CHATMAP));
             }
             else
             {
                 //世界频道
-                GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, bytes, 0, bytes.Length, 158));
+                GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_SPR_CHAT));
             }
         }
 
@@ -1339,7 +1339,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<ChangePKModeReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 149);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_CHGPKMODE);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1355,7 +1355,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSRealiveData>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-               bytes.Length, 104);
+               bytes.Length, (int)TCPGameServerCmds.CMD_SPR_REALIVE);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1370,7 +1370,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSRealLoginMapCopyReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-               bytes.Length, 20011);
+               bytes.Length, (int)TCPGameServerCmds.CMD_REAL_LOGIN_MAP_COPY);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1394,7 +1394,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<MergeNewGoodsReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-               bytes.Length, 132);
+               bytes.Length, (int)TCPGameServerCmds.CMD_SPR_GET_MERGENEWGOODS);
 
             GameClient.SendData(msgPack);
         }
@@ -1418,7 +1418,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<GemInsertComposeEquipReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-               bytes.Length, 1537);
+               bytes.Length, (int)TCPGameServerCmds.CMD_SPR_GEM_INSERT_COMPOSE_EQUIP);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1438,7 +1438,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<SpriteSplitGoodsReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-               bytes.Length, 128);
+               bytes.Length, (int)TCPGameServerCmds.CMD_SPR_SPLIT_GOODS);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1454,7 +1454,7 @@ namespace AldaRix.GameFramework
             pck.dbid = DBID;
             ZalbeRia.Debug.LogError(string.Format("identify_data.dbid {0}", pck.dbid), false, false);
             byte[] bytes = DataHelperEx.ObjectToBytes<CSGoodsData_Identify>(pck);
-            client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, bytes, 0, bytes.Length, 15353));
+            client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_GOODSDATA_IDENTIFY));
         }
 
         /// <summary>
@@ -1470,7 +1470,7 @@ namespace AldaRix.GameFramework
 
             String str = "";
             str = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.roleData.RoleID, dbId, newNum });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, 2019));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_ELEMENT_HEART_SPLITE_GOODS));
         }
 
         public void SpriteNotifyEnterFuBen(int fuBenID, int fuBenSeqID)
@@ -1481,7 +1481,7 @@ namespace AldaRix.GameFramework
             }
             String str = "";
             str = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.RoleID, fuBenID, fuBenSeqID });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, 255));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_NOTIFYENTERFUBEN));
         }
 
         //进入任务副本
@@ -1521,7 +1521,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<EnterTaskFuben>(pck1);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 445);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_ENTERTASKFUBEN);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1574,7 +1574,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<EnterFubenReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 254);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_ENTERFUBEN);
 
             this.GameClient.SendData(msgPack);
         }
@@ -1595,7 +1595,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSSpriteNpcScriptReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 181);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_NPCSCRIPT);
             // These script ids are sent without the bag-space check.
             if (scriptID == 10 || scriptID == 12 || scriptID == 13 || scriptID == 14 || scriptID == 200 || scriptID == 400)
             {
@@ -1631,7 +1631,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<GetFubenBeginInfoReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 267);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_GETFUBENBEGININFO);
 
             Game.GameClient.SendData(msgPack);
 
@@ -1651,7 +1651,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<FubenObjInfoReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 1906);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_FUBEN_OBJ_INFO);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1674,7 +1674,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<Share.Protocol.RequestFuBenSweepResultData>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 521);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_FUBENCLEANOUT);
 
             Game.GameClient.SendData(msgPack);
 
@@ -1692,7 +1692,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<FubenInfoReq>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 875);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_FUBENINFO);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1706,7 +1706,7 @@ namespace AldaRix.GameFramework
             string str = "";
             // Sends only the role id as the colon-joined string, under command 619.
             str = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.roleData.RoleID });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, 619));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_GET_WANMOTA_DETAIL));
         }
 
         public void SpriteSetAutoAssignPropertyPointCmd(int nFlag)
@@ -1719,7 +1719,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<SetAutoAssignPropertyPointReq>(pck1);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 561);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_SETAUTOASSIGNPROPERTYPOINT);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1736,7 +1736,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes(pck1);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 516);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_EXECUTERECLEANPROPADDPOINT);
             Game.GameClient.SendData(msgPack);
         }
 
@@ -1759,7 +1759,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = pck.toBytes();
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 515));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_EXECUTERECOMMENDPROPADDPOINT));
         }
 
         public void GetJieSuoAward(int SystemID)
@@ -1775,7 +1775,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSGetSystemOpenState>(pck1);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 1013);
+                bytes.Length, (int)TCPGameServerCmds.CMD_FUNCTION_PREVIEW);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1791,7 +1791,7 @@ namespace AldaRix.GameFramework
 
             byte[] checkbyte = DataHelperEx.ObjectToBytes(cs);//转换
 
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, checkbyte, 0, checkbyte.Length, 15323));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, checkbyte, 0, checkbyte.Length, (int)TCPGameServerCmds.CMD_TEXT_LEGAL_CHECK));
 
             #endregion
         }
@@ -1808,7 +1808,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSQuerySomeCombat>(pck);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 1688);
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_QUERY_SOME_COMBAT);
 
             Game.GameClient.SendData(msgPack);
         }
@@ -1887,7 +1887,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CSTeamGuideTaskOperate>(pck);
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                                                                 bytes, 0,
-                                                                bytes.Length, 15410));
+                                                                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_GUIDE_TASK_NOTIFY));
         }
 		//CMD_SPR_ZHANQU_GETGLORYRECORD = 30785,// 请求荣耀战榜
         public void Request_CMD_SPR_ZHANQU_GETGLORYRECORD(long roleID)
@@ -1902,7 +1902,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<ZhanQuPK_Request>(request);
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 30785));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_ZHANQU_GETGLORYRECORD));
         }
         
         // CMD_SPR_TELEPORTS_NPC=2136 传送点
@@ -1919,7 +1919,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CS_NpcTeleportData>(cs_NpcTeleportData);
             GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 2136));
+                bytes.Length, (int)TCPGameServerCmds.CMD_SPR_TELEPORTS_NPC));
         }
 		public void Request_CMD_SPR_CLOSE_GETAWARD( )
 		{
@@ -1927,7 +1927,7 @@ namespace AldaRix.GameFramework
 			byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<long>(Global.Data.RoleID);
 			GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool,
 				bytes, 0,
-				bytes.Length, 1175));
+				bytes.Length, (int)TCPGameServerCmds.CMD_SPR_CLOSE_GETAWARD));
 		}
 
         public void GetOpenId(long roleID)
@@ -1941,7 +1941,7 @@ namespace AldaRix.GameFramework
             byte[] bytes = Server.Tools.DataHelper.ObjectToBytes<CS_NoticeOpenid>(data);
             TCPOutPacket msgPack = TCPOutPacket.MakeTCPOutPacket(Game.GameClient.OutPacketPool,
                 bytes, 0,
-                bytes.Length, 30811);
+                bytes.Length, (int)TCPGameServerCmds.CMD_NOTICE_OPENID);
 
             Game.GameClient.SendData(msgPack);
         }

@@ -39,7 +39,7 @@ namespace AldaRix.GameLogic
                 byte[] bytesData = DataHelper.ObjectToBytes <BuyMedicineDataReq>(reqData);
                 // 1113 is the command id sent with the buy request; the reply arrives in
                 // OnBuyItemResponse.
-                TCPOutPacket tcpOutPacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytesData, 0, bytesData.Length, 1113);
+                TCPOutPacket tcpOutPacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytesData, 0, bytesData.Length, (int)TCPGameServerCmds.CMD_SPR_BUY_MEDICINE);
                 GameInstance.Game.GameClient.SendData(tcpOutPacket);
             }
         }

@@ -902,7 +902,7 @@ namespace AldaRix.GameLogic
             byte[] packetBytes = DataHelper.ObjectToBytes<Server.Data.BagAccessSettingReq>(bagAccessSettingReq);
             // Sent with a raw command number, unlike the other messages, which use CMD_SPRITE
             // values.
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, 15103);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, packetBytes, 0, packetBytes.Length, (int)TCPGameServerCmds.CMD_SPR_BAGACCESSSETTING);
             GameInstance.Game.GameClient.SendData(packet);
         }
         #endregion

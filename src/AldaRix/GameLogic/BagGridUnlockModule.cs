@@ -34,7 +34,7 @@ namespace AldaRix.GameLogic
             tMsg.m_type = (int)type; //商品类型判断是背包解锁还是仓库解锁
             tMsg.mNone = 1;
             byte[] sendBytes = DataHelperEx.ObjectToBytes<MsgBagGridTickReq>(tMsg);
-            client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, sendBytes, 0, sendBytes.Length, 17221));
+            client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, sendBytes, 0, sendBytes.Length, (int)TCPGameServerCmds.CMD_SPR_BAG_GRIDTICK));
         }
         //根据解锁的格子数量与类型
         public void RequestOpenGridByMoney(int addGridNum,int type,int costCoin)
@@ -51,7 +51,7 @@ namespace AldaRix.GameLogic
             // The amount to spend travels with the request alongside the slot count and type.
             tMsg.m_useDiamond = costCoin;
             byte[] sendBytes = DataHelperEx.ObjectToBytes<MsgBagUnlockGridReq>(tMsg);
-            client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, sendBytes, 0, sendBytes.Length, 17218));
+            client.SendData(TCPOutPacket.MakeTCPOutPacket(client.OutPacketPool, sendBytes, 0, sendBytes.Length, (int)TCPGameServerCmds.CMD_SPR_BAG_GRID_UNLOCK));
         }
     }
 }

@@ -98,7 +98,7 @@ namespace AldaRix.GameLogic
             req.SequnceID = m_currentSequenceID;
             req.TimerID = m_extTag;
             byte[] data = DataHelper.ObjectToBytes<JumpSequnceReq>(req);
-            TCPOutPacket pkt = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, 1762);
+            TCPOutPacket pkt = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, (int)TCPGameServerCmds.CMD_JUMP_SEQUNCE);
 
             GameInstance.Game.GameClient.SendData(pkt);
         }

@@ -297,7 +297,7 @@ namespace AldaRix.GameLogic
             SCExchangePotency result = callobj.Param[0] as SCExchangePotency;
             if (result.ErrCode != 0)
             {
-                Super.HintMainText(Global.GetErrorCodeMessage(1012, result.ErrCode));
+                Super.HintMainText(Global.GetErrorCodeMessage((int)AldaRix.Network.TCPGameServerCmds.CMD_SPR_EXCHANGE_POTENCY, result.ErrCode));
             }
             else
             {

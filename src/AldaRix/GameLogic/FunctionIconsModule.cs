@@ -524,7 +524,7 @@ namespace AldaRix.GameLogic{
         {
             string str = "";
 			byte[] bytes = Server.Tools.DataHelper.ObjectToBytes(str);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, 15497);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_EA_Faceboook_AWARD);
             GameInstance.Game.GameClient.SendData(packet);
         }
     }

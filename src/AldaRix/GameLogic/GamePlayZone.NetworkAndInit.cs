@@ -198,7 +198,7 @@ namespace AldaRix.GameLogic
             {
                 HandleInGameConnectError(e);
             }
-            else if (e.ErrorCmdID == 86)// 账号在其他地方登陆而被T
+            else if (e.ErrorCmdID == (int)TCPGameServerCmds.CMD_INIT_GAME)// 账号在其他地方登陆而被T
             {
                 NetworkNoticeView.Hide();
                 isShowNetFailedDialog = true;
@@ -216,7 +216,7 @@ namespace AldaRix.GameLogic
                     }
                 }, -1, null,true,MessageBoxType.NetWork);
             }
-            else if (e.ErrorCmdID == 80)// 客户登陆失败
+            else if (e.ErrorCmdID == (int)TCPGameServerCmds.CMD_LOGIN_ON)// 客户登陆失败
             {
                 isShowNetFailedDialog = true;
                 MessageBoxView.ShowMessageBox(GetNetworkErrorMessage(e), Global.GetLang("BackLogin"), (s) =>

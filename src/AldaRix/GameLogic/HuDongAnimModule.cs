@@ -222,7 +222,7 @@ namespace AldaRix.GameLogic
             msg.roleID = Global.Data.RoleID;
             msg.actionids = Actionids;
             var data = DataHelper.ObjectToBytes<CSChangeActionIndex>(msg);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, 7063);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, (int)TCPGameServerCmds.CMD_SPR_CHANGE_ACTION_INDEX);
             GameInstance.Game.GameClient.SendData(packet);
         }
 
@@ -251,7 +251,7 @@ namespace AldaRix.GameLogic
             msg.actionstr = actionstr;
             msg.interactstr = interactstr;
             var data = DataHelper.ObjectToBytes<CSChangeActionContent>(msg);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, 7064);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, (int)TCPGameServerCmds.CMD_SPR_CHANGE_ACTION_CONTENT);
             GameInstance.Game.GameClient.SendData(packet);
         }
 
@@ -292,7 +292,7 @@ namespace AldaRix.GameLogic
             msg.roleID = Global.Data.RoleID;
             msg.actionid = Actionid;
             var data = DataHelper.ObjectToBytes<CSUnlockAction>(msg);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, 7062);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, (int)TCPGameServerCmds.CMD_SPR_UNLOCK_ACTION);
             GameInstance.Game.GameClient.SendData(packet);
         }
 
@@ -324,7 +324,7 @@ namespace AldaRix.GameLogic
         public static void RequestCMD_SPR_RESET_INTERACTION()
         {
             var data = new byte[0];
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, 7066);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, (int)TCPGameServerCmds.CMD_SPR_RESET_INTERACTION);
             GameInstance.Game.GameClient.SendData(packet);
         }
 
@@ -339,7 +339,7 @@ namespace AldaRix.GameLogic
                 msg.otherRoleid = GameInstance.Game.GameScene.ManualSelectedSprite.RoleID;
             }
             var data = DataHelper.ObjectToBytes<CSUseInteraction >(msg);
-            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, 7065);
+            TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, data, 0, data.Length, (int)TCPGameServerCmds.CMD_SPR_USE_INTERACTION);
             GameInstance.Game.GameClient.SendData(packet);
         }
 

@@ -432,7 +432,7 @@ namespace AldaRix.GameLogic
             byte[] buffer = DataHelperEx.ObjectToBytes<CSJingTongResult>(tResult);
             // Each request uses its own raw command code: 0x3bb1 confirm, 0x3bb0 wash, 0x3bfe
             // lock.
-            gameClient.SendData(TCPOutPacket.MakeTCPOutPacket(gameClient.OutPacketPool, buffer, 0, buffer.Length, 0x3bb1));
+            gameClient.SendData(TCPOutPacket.MakeTCPOutPacket(gameClient.OutPacketPool, buffer, 0, buffer.Length, (int)TCPGameServerCmds.CMD_EQUIP_JINGTONG_RESULT));
         }
 
         public void RequesrCMD_EQUIP_JINGTONG_WASH(long DBID)
@@ -441,7 +441,7 @@ namespace AldaRix.GameLogic
             CSJingTongWash wash = new CSJingTongWash();
             wash.dbid = DBID;
             byte[] buffer = DataHelperEx.ObjectToBytes<CSJingTongWash>(wash);
-            gameClient.SendData(TCPOutPacket.MakeTCPOutPacket(gameClient.OutPacketPool, buffer, 0, buffer.Length, 0x3bb0));
+            gameClient.SendData(TCPOutPacket.MakeTCPOutPacket(gameClient.OutPacketPool, buffer, 0, buffer.Length, (int)TCPGameServerCmds.CMD_EQUIP_JINGTONG_WASH));
         }
 
         public void RequesrCMD_SPR_EQUIP_JINGTONG_LOCK(long DBID, int Index)
@@ -451,7 +451,7 @@ namespace AldaRix.GameLogic
             lock2.dbid = DBID;
             lock2.index = Index;
             byte[] buffer = DataHelperEx.ObjectToBytes<CSJingTongLock>(lock2);
-            gameClient.SendData(TCPOutPacket.MakeTCPOutPacket(gameClient.OutPacketPool, buffer, 0, buffer.Length, 0x3bfe));
+            gameClient.SendData(TCPOutPacket.MakeTCPOutPacket(gameClient.OutPacketPool, buffer, 0, buffer.Length, (int)TCPGameServerCmds.CMD_SPR_EQUIP_JINGTONG_LOCK));
         }
     }
 }

@@ -154,7 +154,7 @@ namespace AldaRix.GameLogic
             packet.FuBenId = FuBenID;
             byte[] bytesData = DataHelperEx.ObjectToBytes(packet);
             // Sends the query as command 253, carrying the role id and the dungeon id.
-            tcpClient.SendData(TCPOutPacket.MakeTCPOutPacket(tcpClient.OutPacketPool, bytesData, 0, bytesData.Length, 253));
+            tcpClient.SendData(TCPOutPacket.MakeTCPOutPacket(tcpClient.OutPacketPool, bytesData, 0, bytesData.Length, (int)TCPGameServerCmds.CMD_SPR_FUBENDATA));
         }
         /// <summary>
         /// 卡里玛 CG列表

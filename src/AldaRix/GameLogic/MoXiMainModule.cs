@@ -147,7 +147,7 @@ namespace AldaRix.GameLogic
             byte[] bytes = DataHelper.ObjectToBytes<GetMoXiAwardReq>(req);
             // The request is only sent here; the local got-list is updated only when GetRewardEnd
             // receives a success.
-            SendData(bytes, 1100, true);
+            SendData(bytes, (int)TCPGameServerCmds.CMD_SPR_KNOWLEDGE_GOT_MX_AWARD, true);
         }
 
         /// <summary>

@@ -1092,7 +1092,7 @@ namespace AldaRix.GameLogic
             task.language = language;
 
             byte[] bytes = DataHelperEx.ObjectToBytes<CSChangeLanguage>(task);
-            TCPOutPacket tcpoutPacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, 7938);
+            TCPOutPacket tcpoutPacket = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_SPR_GET_CHANGE_LANGUAGELIST);
             GameInstance.Game.GameClient.SendData(tcpoutPacket);
         }
 

@@ -291,7 +291,7 @@ namespace AldaRix.GameLogic
                 Y = (int) GameInstance.Game.GameScene.Leader.RootTrans.position.y
             };
             // The leader's world position is cast to int for the request.
-            base.SendData(DataHelper.ObjectToBytes<CSSpecialBuffAddMonster>(pbGoBj), 2135, true);
+            base.SendData(DataHelper.ObjectToBytes<CSSpecialBuffAddMonster>(pbGoBj), (int)AldaRix.Network.TCPGameServerCmds.CMD_SPR_DURANCEBUFF_ADD_MONSTER, true);
         }
 
         public override void Update()

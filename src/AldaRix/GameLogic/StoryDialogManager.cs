@@ -296,7 +296,7 @@ namespace AldaRix.GameLogic
                 bytes,
                 0,
                 bytes.Length,
-                17316);
+                (int)TCPGameServerCmds.CMD_SPR_ANIMATION_BARRAGE_SHIELD);
             GameInstance.Game.GameClient.SendData(tcpPacket);
         }
 

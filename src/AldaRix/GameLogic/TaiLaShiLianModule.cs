@@ -1351,7 +1351,7 @@ namespace AldaRix.GameLogic
             req.RoleID = Global.Data.roleData.RoleID;
             var cmdData = DataHelper.ObjectToBytes<CommonProtoRequest>(req);
             // Sent directly with raw command 7463 rather than through SendData.
-            gameClient.SendData(TCPOutPacket.MakeTCPOutPacket(gameClient.OutPacketPool, cmdData, 0, cmdData.Length, 7463));
+            gameClient.SendData(TCPOutPacket.MakeTCPOutPacket(gameClient.OutPacketPool, cmdData, 0, cmdData.Length, (int)TCPGameServerCmds.CMD_TLSL_PERSON_TOTAL_SCORE));
         }
 
         

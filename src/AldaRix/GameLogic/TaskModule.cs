@@ -3632,7 +3632,7 @@ namespace AldaRix.GameLogic
             Debug.LogError("CMD_SPR_DRAW_TASK_SHARE_AWARD_Req  awardID: " + awardID);
 
             // 143 is the command code this request uses.
-            SendData(bytes, 143, true);
+            SendData(bytes, (int)AldaRix.Network.TCPGameServerCmds.CMD_SPR_DRAW_TASK_SHARE_AWARD, true);
         }
         #endregion
     }
