@@ -1017,7 +1017,7 @@ namespace AldaRix.GameCore
             /////把地图界面以外的界面层级调正常
             UIViewManager.Instance.ReverAllNoCloseViewZOrder();
 
-            UIEventCenter.Instance.Execute(1000331);
+            UIEventCenter.Instance.Execute((int)EventType.OpenEraUI);
 
             GameInstance.LocalData.MapChangeIng = false;
 

@@ -675,7 +675,7 @@ namespace AldaRix.GameCore
 			GameInstance.LocalData.TaskTargetNpcID = -1;
 			Leader.Motor2D.StopMove();
 			Leader.Motor3D.StopFly(true);
-			UIEventCenter.Instance.Execute(1000717, new object[] { clearAutoContex });
+			UIEventCenter.Instance.Execute((int)EventType.RefreshLeaderPath, new object[] { clearAutoContex });
 			return true;
 		}
 		public void TryRemoveSpeedBuff()

@@ -696,7 +696,7 @@ namespace AldaRix.GameCore
 			// running beside it.
 			this.Leader.StopMove2D();
 			this.Leader.StartMove2DPath(path, new Action<GSprite>(this.OnLeaderMove2DFinish), true);
-			UIEventCenter.Instance.Execute(1000717, new object[0]);
+			UIEventCenter.Instance.Execute((int)EventType.RefreshLeaderPath, new object[0]);
 			if (!GameInstance.LocalData.AutoFightData.Fighting)
 			{
 				CameraManager.Instance.SetAutoMovingState(true);

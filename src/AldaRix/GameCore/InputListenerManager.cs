@@ -64,7 +64,7 @@ namespace AldaRix.GameCore
         public void ReDotime()
         {
             //主动关闭节能模式
-            UIEventCenter.Instance.Execute(1000198, DefaultEventObject.EmptyEventObject);
+            UIEventCenter.Instance.Execute((int)EventType.AnyClickScreenGame, DefaultEventObject.EmptyEventObject);
             if (mInactivateTimer != null)
                 mInactivateTimer.Start();
         }

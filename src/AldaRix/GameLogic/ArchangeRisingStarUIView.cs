@@ -1257,8 +1257,8 @@ namespace AldaRix.GameLogic
             systemUI = UIViewManager.Instance.GetView((int)UIViewID.SystemUI, true) as SystemUIView;
             // Refreshes the money bar for currency menu 116, the same menu SetStarUI selects.
             UIEventCenter.Instance.Execute(EventType.UpdateMoney, 116);
-            RegisterUIEvent(1000752, AutomaticPurchaseSearchResult);
-            RegisterUIEvent(1000615, SetLevelResult);
+            RegisterUIEvent((int)EventType.AuctionGoodsInfo, AutomaticPurchaseSearchResult);
+            RegisterUIEvent((int)EventType.EquipLevelUp, SetLevelResult);
 
             // The module calls back through these delegates; OnClose clears most of them so a
             // closed view is not called.

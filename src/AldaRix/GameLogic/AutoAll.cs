@@ -893,7 +893,7 @@ namespace AldaRix.GameLogic
                     UIEventCenter.Instance.RegisterObserver(EventType.CaiJiManager_Execute, (EventObject e) =>
                     {
                         IsWaitCaiJi = false;
-                        UIEventCenter.Instance.UnRegisterObserver(1000739);
+                        UIEventCenter.Instance.UnRegisterObserver((int)EventType.CaiJiManager_Execute);
                     });
                     UIHelper.DelayInvokeOnlyOnce(1f, (s, e) =>
                     {
@@ -1309,14 +1309,14 @@ namespace AldaRix.GameLogic
                 UIEventCenter.Instance.RegisterObserver(EventType.AutoFindRoad, (EventObject e) =>
                 {
                     IsWaitAutoFindRoad = false;
-                    UIEventCenter.Instance.UnRegisterObserver(1000740);
+                    UIEventCenter.Instance.UnRegisterObserver((int)EventType.AutoFindRoad);
                 });
                 UIHelper.DelayInvokeOnlyOnce(5f, (s, e) =>
                 {
                     if (IsWaitAutoFindRoad)
                     {
                         Debug.Log("过久没执行talk任务，自动点击taskview");
-                        UIEventCenter.Instance.UnRegisterObserver(1000740);
+                        UIEventCenter.Instance.UnRegisterObserver((int)EventType.AutoFindRoad);
                         OnClickTaskView.Invoke(CurBindTaskItemView);
                     }
                 });

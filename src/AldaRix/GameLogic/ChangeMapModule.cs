@@ -78,7 +78,7 @@ namespace AldaRix.GameLogic
             {
                 if (Global.Data.roleData.IsAssistWorldBoss())
                 {
-                    UIEventCenter.Instance.Execute(1000200);
+                    UIEventCenter.Instance.Execute((int)EventType.ShiJieBossAreaAutoFight);
                 }
 
                 UIViewManager.Instance.OpenWindow(UIViewID.TaskMiniBox);
@@ -222,7 +222,7 @@ namespace AldaRix.GameLogic
             else if (Global.IsKuaFuNormalMap())
             {
                 Global.ShowUI(UIViewID.KuaFuLeave);
-                UIEventCenter.Instance.Execute(1000148);
+                UIEventCenter.Instance.Execute((int)EventType.AddLeaveBtnRefreshRightIcon);
             }
 
             // 切换地图时 小弹窗 如果界面也有同样的需要注意
@@ -299,7 +299,7 @@ namespace AldaRix.GameLogic
             {
                 Global.ShowUI(UIViewID.NormalLeave);
 
-                UIEventCenter.Instance.Execute(1000148);
+                UIEventCenter.Instance.Execute((int)EventType.AddLeaveBtnRefreshRightIcon);
             }
 
             UIViewManager.Instance.OpenWindow(UIViewID.MainUILeftTop);

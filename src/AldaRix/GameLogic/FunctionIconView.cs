@@ -186,17 +186,17 @@ namespace AldaRix.GameLogic
             if (MapGameModeUtil.GetMapSceneUIClass() != MapGameMode.Normal && !isKuaFuNormalMap)
                 GameInstance.LocalData.IsTopIconShrinking = false;
 
-            RegisterUIEvent(1000608, InitTopIcons);
-            RegisterUIEvent(1000332, OnEraSetOpenTimeUpdateUIEvent);
-            RegisterUIEvent(1000188, OnEraOnChangeUIEvent);
+            RegisterUIEvent((int)EventType.SYSTEM_OPEN_PAIMAIHANG, InitTopIcons);
+            RegisterUIEvent((int)EventType.EraSetOpenTimeUpdateUI, OnEraSetOpenTimeUpdateUIEvent);
+            RegisterUIEvent((int)EventType.EraOnChange, OnEraOnChangeUIEvent);
             
-            RegisterUIEvent(1000553, InitTopIcons);
+            RegisterUIEvent((int)EventType.InitSystemTopIcons, InitTopIcons);
             RegisterUIEvent(EventType.JuanXianRedDotDetection, SetBagRedDot);
-            RegisterUIEvent(1000554, QieYe);
-            RegisterUIEvent(1000201, NotifyTopPanel);
-            RegisterUIEvent(1000231, InitTopIcons);
-            RegisterUIEvent(1000232, AwardRecordChange);
-            RegisterUIEvent(1000233, AwardRecordChangeEffect);
+            RegisterUIEvent((int)EventType.InitSystemTopIconsQieYe, QieYe);
+            RegisterUIEvent((int)EventType.BossRankAndTaskTop, NotifyTopPanel);
+            RegisterUIEvent((int)EventType.KuaTianEvent, InitTopIcons);
+            RegisterUIEvent((int)EventType.AwardRecord, AwardRecordChange);
+            RegisterUIEvent((int)EventType.AwardRecordEffect, AwardRecordChangeEffect);
             
             
             mStartFlyPoint = mMainWindow.GetWidgetByName("StartFlyPoint") as TMImage;

@@ -453,7 +453,7 @@ namespace AldaRix.GameLogic
             // some local copy was found, but the update event below fires even with null.
             if (goodsData != null)
             {
-                UIEventCenter.Instance.Execute(1000236, new object[] { goodsData.GoodsID, goodsDataTemp.Count });
+                UIEventCenter.Instance.Execute((int)EventType.NoticeGoodCountChange, new object[] { goodsData.GoodsID, goodsDataTemp.Count });
             }
             GameInstance.Game.GameScene.StartExecute_UpdateGoodsDataEvent(goodsData);
 
@@ -955,7 +955,7 @@ namespace AldaRix.GameLogic
                     // The remove event fires on every successful use, including when units remain;
                     // the update event follows with the new count.
                     GameInstance.Game.GameScene.StartExecute_RemoveGoodsDataEvent(goodsData);
-                    UIEventCenter.Instance.Execute(1000236, new object[] { goodsData.GoodsID, goodsData.GCount });
+                    UIEventCenter.Instance.Execute((int)EventType.NoticeGoodCountChange, new object[] { goodsData.GoodsID, goodsData.GCount });
 
                     GameInstance.Game.GameScene.StartExecute_UpdateGoodsDataEvent(goodsData);
                 }

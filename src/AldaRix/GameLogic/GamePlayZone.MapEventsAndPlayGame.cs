@@ -544,11 +544,11 @@ namespace AldaRix.GameLogic
             Super.limitLoadMapDialogIsVisible = false;
             GameNoviceGuideHotfixGameInterface.SetIsUpdate(true);
             AldaRix.GameFramework.Global.IsDisplayJoyStick(true);
-            UIEventCenter.Instance.Execute(1000297);
-            UIEventCenter.Instance.Execute(1000334);
-            UIEventCenter.Instance.Execute(1000298);
-            UIEventCenter.Instance.Execute(1000249);
-            UIEventCenter.Instance.Execute(1000250);
+            UIEventCenter.Instance.Execute((int)EventType.FriendTrack);
+            UIEventCenter.Instance.Execute((int)EventType.ContinueTeamMatchUI);
+            UIEventCenter.Instance.Execute((int)EventType.InGamePlayTransferSequence);
+            UIEventCenter.Instance.Execute((int)EventType.ReceivePlayGameMessageEvent);
+            UIEventCenter.Instance.Execute((int)EventType.RequestChangeParallelInGameEvent);
 
             OnHotfixGamePlayZone_PlayGameRespond();
             AldaRix.Audio.TMAudioManager.Instance.OnLogin();

@@ -304,8 +304,8 @@ namespace AldaRix.GameLogic
 
         public void OnCloseInterAction(EventObject obj)
         {
-            UIEventCenter.Instance.UnRegisterObserver(1000093, new Action<EventObject>(OnNewsShowHaveDataStateChange));
-            UIEventCenter.Instance.UnRegisterObserver(1000095, new Action<EventObject>(OnNewsShowRewardRedDotUpdate));
+            UIEventCenter.Instance.UnRegisterObserver((int)EventType.NewsShowHaveData, new Action<EventObject>(OnNewsShowHaveDataStateChange));
+            UIEventCenter.Instance.UnRegisterObserver((int)EventType.NewsShowRewardRedDotUpdate, new Action<EventObject>(OnNewsShowRewardRedDotUpdate));
             GameInstance.Game.GameScene.DisableInput = false;
             UIEventCenter.Instance.Execute(EventType.MainUILeftButton, true);
             if (mInterActionExit != null)

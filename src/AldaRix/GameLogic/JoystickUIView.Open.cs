@@ -370,7 +370,7 @@ namespace AldaRix.GameLogic
 
 			// Each observer is registered first and its handler is then called with null, so the
 			// button and the red dot reflect the current data right away.
-			UIEventCenter.Instance.RegisterObserver(1000093, new Action<EventObject>(OnNewsShowHaveDataStateChange));
+			UIEventCenter.Instance.RegisterObserver((int)EventType.NewsShowHaveData, new Action<EventObject>(OnNewsShowHaveDataStateChange));
 			TMButton_GXYG = mMainWindow.GetWidgetByName("TMButton_GXYG") as TMButton;
             TMButton_GXYG.OnClick = () =>
             {
@@ -378,7 +378,7 @@ namespace AldaRix.GameLogic
             };
 			OnNewsShowHaveDataStateChange(null);
 
-			UIEventCenter.Instance.RegisterObserver(1000095, new Action<EventObject>(OnNewsShowRewardRedDotUpdate));
+			UIEventCenter.Instance.RegisterObserver((int)EventType.NewsShowRewardRedDotUpdate, new Action<EventObject>(OnNewsShowRewardRedDotUpdate));
 			_RedPoint = mMainWindow.GetWidgetByName("_RedPoint") as TMImage;
 			OnNewsShowRewardRedDotUpdate(null);
             widgetLieMoTiXing = mMainWindow.GetWidgetByName("LieMoTiXing") as PrefabWidget;

@@ -134,7 +134,7 @@ namespace AldaRix.GameLogic
             RegisterUIEvent(EventType.CheckTransferCareerMainUIEffect, OnCheckTransferCareerMainUIEffectEvent);
             RegisterUIEvent(EventType.EveryDayFiveRefresh, OnCheckTransferCareerMainUIEffectEvent);
             // NotifyPKMode expects a bool in Param[0] from this event.
-            RegisterUIEvent(1000201, NotifyPKMode);
+            RegisterUIEvent((int)EventType.BossRankAndTaskTop, NotifyPKMode);
             RegisterUIEvent(EventType.SystemOpenMsg,SystemOpenMsg);
 
             CanvasPanel_DownMiddle = mMainWindow.GetWidgetByName("CanvasPanel_DownMiddle") as CanvasPanel;
@@ -163,7 +163,7 @@ namespace AldaRix.GameLogic
             RegisterUIEvent(EventType.MainUILeftTopMsg, ReceiveServerData);
             RegisterUIEvent(EventType.BossRankChange2, BossRankChange2);
 
-            UIEventCenter.Instance.Execute(1000161, TransferCareerModuleHotfixGameInterface.SchoolupNotifyData());
+            UIEventCenter.Instance.Execute((int)EventType.CheckTransferCareerMainUIEffect, TransferCareerModuleHotfixGameInterface.SchoolupNotifyData());
             //初始头像信息
             SetRolePhoto();
             // InitData runs before mRollNumberView exists, so its combat power update is skipped
@@ -267,7 +267,7 @@ namespace AldaRix.GameLogic
             RedGuang.SetVisibility(true, false, false);
             HenLowB.SetVisibility(false, false, false);
             LowBlood.SetVisibility(false, false, false);
-            UIEventCenter.Instance.Execute(1000161, TransferCareerModuleHotfixGameInterface.SchoolupNotifyData());
+            UIEventCenter.Instance.Execute((int)EventType.CheckTransferCareerMainUIEffect, TransferCareerModuleHotfixGameInterface.SchoolupNotifyData());
             //初始头像信息
             SetRolePhoto();
             InitData();

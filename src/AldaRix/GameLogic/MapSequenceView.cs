@@ -39,7 +39,7 @@ namespace AldaRix.GameLogic
             // Runs after base.OnClose: restores the main UI for the scene, then raises the event.
             ChangeMapModule.SetMainUIForScene();
             // 事件
-            UIEventCenter.Instance.Execute(1000127);
+            UIEventCenter.Instance.Execute((int)EventType.RefreshShengWangTask);
         }
     }
 }

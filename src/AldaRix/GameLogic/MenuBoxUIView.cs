@@ -190,7 +190,7 @@ namespace AldaRix.GameLogic
             CloseWindow();
 
             UIEventCenter.Instance.Execute(EventType.OpenEraUI);
-            UIEventCenter.Instance.Execute(1000408);
+            UIEventCenter.Instance.Execute((int)EventType.ForceGuideCloseContinueRunTaskEvent);
         }
 
         public void OnClickCloseButton()

@@ -317,7 +317,7 @@ namespace AldaRix.GameLogic
             RegisterUIEvent(EventType.MaterialBagRedDot, SetMaterialBagRedDot);
             RegisterUIEvent(EventType.RefreshTouXian, RefreshShowJunXian);
             RegisterUIEvent(EventType.EquipTipClose, EquipTipClose);
-            RegisterUIEvent(1000787, OnRuneLevelUp);
+            RegisterUIEvent((int)EventType.RuneInterfaceIcon, OnRuneLevelUp);
             // Both red dots are computed once on open, since their events may not fire until
             // something changes.
             SetBagRedDot(null);

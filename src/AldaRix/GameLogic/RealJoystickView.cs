@@ -118,7 +118,7 @@ namespace AldaRix.GameLogic
                         // flight.
                         if ((mLeader.RoleAction.ActiveState == GActions.AirSubState && mLeader.RoleAction.ActiveChildState == GActions.Flying) || (mLeader.RoleAction.ActiveState == GActions.FlyFalling && !mLeader.RoleAction.IsJumpState))
                         {
-                            UIEventCenter.Instance.Execute(1000459, FlyFlagShowState.Init);
+                            UIEventCenter.Instance.Execute((int)EventType.NotifyFlyFlagState, FlyFlagShowState.Init);
                             if (mLeader.RoleAction.ActiveState == GActions.FlyFalling)
                             {
                                 mLeader.RoleAction.SetTargetAction(GActions.AirSubState, null);
@@ -331,7 +331,7 @@ namespace AldaRix.GameLogic
                         mCanvasPanelOut.slotPosition = mJoystickCenter;
                         mCanvasJoystickPanel.slotPosition = mJoystickCenter;
                         mLogic.LastJoystickPressUpTime = Time.milliseconds;
-                        UIEventCenter.Instance.Execute(1000196);
+                        UIEventCenter.Instance.Execute((int)EventType.RealJoyStickPressUp);
                     }
 
                     return;
@@ -354,7 +354,7 @@ namespace AldaRix.GameLogic
                     if (!keyCodeActionIsRun)
                     {
                         keyCodeActionIsRun = true;
-                        UIEventCenter.Instance.Execute(1000195);
+                        UIEventCenter.Instance.Execute((int)EventType.RealJoyStickPressDown);
                         GameInstance.LocalData.LastHandleTime = Time.milliseconds;
                         // A MoveStateInSafeRegion of 0 or less is raised to 1 when steering starts
                         // and reset to 0 when the key is released.
@@ -369,7 +369,7 @@ namespace AldaRix.GameLogic
                     keyCodeIsDown = false;
                     mLogic.KeyCodeDown = false;
                     keyCodeActionIsRun = false;
-                    UIEventCenter.Instance.Execute(1000196);
+                    UIEventCenter.Instance.Execute((int)EventType.RealJoyStickPressUp);
                     GameInstance.LocalData.LastHandleTime = Time.milliseconds;
                     mLeader.MoveStateInSafeRegion = 0;
                 }
@@ -419,7 +419,7 @@ namespace AldaRix.GameLogic
                                 mLogic.LastJoystickPressDownTime = Time.milliseconds;
                             mLogic.Pressing = true;
                             TouchEnd = false;
-                            UIEventCenter.Instance.Execute(1000195);
+                            UIEventCenter.Instance.Execute((int)EventType.RealJoyStickPressDown);
 
                             StopTimer();
                             // If the finger rests without dragging for 0.8 s, the rings start
@@ -457,7 +457,7 @@ namespace AldaRix.GameLogic
                         MoveBegin = false;
                         IsJoyThumb = false;
                         mLogic.LastJoystickPressUpTime = Time.milliseconds;
-                        UIEventCenter.Instance.Execute(1000196);
+                        UIEventCenter.Instance.Execute((int)EventType.RealJoyStickPressUp);
                     }
                     else//移动
                     {
@@ -667,14 +667,14 @@ namespace AldaRix.GameLogic
             mLogic.Pressing = false;
             MoveBegin = false;
             mLogic.LastJoystickPressUpTime = Time.milliseconds;
-            UIEventCenter.Instance.Execute(1000196);
+            UIEventCenter.Instance.Execute((int)EventType.RealJoyStickPressUp);
             if (!mLogic.Pressing)
             {
                 mCanvasPanelOut.slotPosition = mJoystickCenter;
             }
             keyCodeIsDown = false;
             keyCodeActionIsRun = false;
-            UIEventCenter.Instance.Execute(1000196);
+            UIEventCenter.Instance.Execute((int)EventType.RealJoyStickPressUp);
         }
 
         /// <summary>

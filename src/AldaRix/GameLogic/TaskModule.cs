@@ -727,7 +727,7 @@ namespace AldaRix.GameLogic
         protected internal override void InternalOpen(params object[] argument)
         {
             //虚拟摇杆按下： 
-            UIEventCenter.Instance.RegisterObserver(1000195, OnRealJoyStickPressDown);
+            UIEventCenter.Instance.RegisterObserver((int)EventType.RealJoyStickPressDown, OnRealJoyStickPressDown);
 
             UIEventCenter.Instance.RegisterObserver(EventType.RefreshShengWangTask, GoOnShengWangTask);
             UIEventCenter.Instance.RegisterObserver(EventType.AddTask, OnAddTask);
@@ -804,7 +804,7 @@ namespace AldaRix.GameLogic
                 NamedTask.Instance.Destroy();
             }
 
-            UIEventCenter.Instance.UnRegisterObserver(1000195, OnRealJoyStickPressDown);
+            UIEventCenter.Instance.UnRegisterObserver((int)EventType.RealJoyStickPressDown, OnRealJoyStickPressDown);
             UIEventCenter.Instance.UnRegisterObserver(EventType.RefreshShengWangTask, GoOnShengWangTask);
 
             UIEventCenter.Instance.UnRegisterObserver(EventType.AddTask, OnAddTask);
@@ -2780,7 +2780,7 @@ namespace AldaRix.GameLogic
         {
             if (CheckShowBranchLineTask())
             {
-                UIEventCenter.Instance.Execute(1000124);
+                UIEventCenter.Instance.Execute((int)EventType.RefreshTaskList);
             }
         }
 
@@ -2801,7 +2801,7 @@ namespace AldaRix.GameLogic
 
             if (CheckShowBranchLineTask())
             {
-                UIEventCenter.Instance.Execute(1000124);
+                UIEventCenter.Instance.Execute((int)EventType.RefreshTaskList);
             }
         }
         /// <summary>

@@ -99,7 +99,7 @@ namespace AldaRix.GameLogic
                 ShowPanel(false);
             }
             
-            RegisterUIEvent(1000024, OnTextShow);
+            RegisterUIEvent((int)EventType.UpdateGameShowCheck, OnTextShow);
         }
         
         public void OnTextShow(EventObject obj) {

@@ -98,7 +98,7 @@ namespace AldaRix.GameLogic
             mPointLight = mModelGameObject.GetComponentByName<SceneComponent>("PointLight");
             EnvironmentMgr.BlockWeatherWithID(ENVIRONMENT_ID());
 
-            RegisterUIEvent(1000332, OnEraSetOpenTimeUpdateUIEvent);
+            RegisterUIEvent((int)EventType.EraSetOpenTimeUpdateUI, OnEraSetOpenTimeUpdateUIEvent);
 
             if (GetType() == typeof(WorldMapUIView))
             {

@@ -160,7 +160,7 @@ namespace AldaRix.GameLogic
             {
                 mEntryData.catalogLeftPageNumber -= 2;
                 UpdateView();
-                UIEventCenter.Instance.Execute(1000533, "YL_PageTureFan2", 0.15f, 0.7f);
+                UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTureFan2", 0.15f, 0.7f);
             }
             else
             {
@@ -187,7 +187,7 @@ namespace AldaRix.GameLogic
                     this.EntranceView.SetData(1);
                 }
             }
-            UIEventCenter.Instance.Execute(1000533, "YL_PageTure2", 0.15f, 0.7f);
+            UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTure2", 0.15f, 0.7f);
         }
 
         public void OnEnterItem(YueLiCatalogItem catalogItem)
@@ -215,7 +215,7 @@ namespace AldaRix.GameLogic
             {
                 EntranceView.SetViewState(YueLiViewState.Entrance);
                 EntranceView.SetData(catalogItem.knowledgeLabelId);
-                UIEventCenter.Instance.Execute(1000533, "YL_PageTureFan1", 0.25f, 0.9f);
+                UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTureFan1", 0.25f, 0.9f);
             }
             else
             {

@@ -250,11 +250,11 @@ namespace AldaRix.GameLogic
             // Paging backwards plays the reverse page-turn effect, otherwise the forward one.
             if (_orgPagePair > currPagePair)
             {
-                UIEventCenter.Instance.Execute(1000533, "YL_PageTure", 0.15f, 0.7f);
+                UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTure", 0.15f, 0.7f);
             }
             else
             {
-                UIEventCenter.Instance.Execute(1000533, "YL_PageTure1", 0.15f, 0.7f);
+                UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTure1", 0.15f, 0.7f);
             }
         }
 
@@ -277,11 +277,11 @@ namespace AldaRix.GameLogic
             }
             if (_orgPagePair > currPagePair)
             {
-                UIEventCenter.Instance.Execute(1000533, "YL_PageTure", 0.15f, 0.7f);
+                UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTure", 0.15f, 0.7f);
             }
             else
             {
-                UIEventCenter.Instance.Execute(1000533, "YL_PageTure1", 0.15f, 0.7f);
+                UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTure1", 0.15f, 0.7f);
             }
         }
 
@@ -403,14 +403,14 @@ namespace AldaRix.GameLogic
             // Pair 1 is the first; going left from it does nothing.
             if (currPagePair == 1) return;
             --currPagePair;
-            UIEventCenter.Instance.Execute(1000533, "YL_PageTureFan2", 0.15f, 0.7f);
+            UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTureFan2", 0.15f, 0.7f);
         }
 
         public void OnClickRightPageButton()
         {
             if (currPagePair * 2 == pageTotal) return;
             ++currPagePair;
-            UIEventCenter.Instance.Execute(1000533, "YL_PageTure2", 0.15f, 0.7f);
+            UIEventCenter.Instance.Execute((int)EventType.ShiLiMovie, "YL_PageTure2", 0.15f, 0.7f);
         }
 
         public void PlayShiLiMovie(EventObject obj)

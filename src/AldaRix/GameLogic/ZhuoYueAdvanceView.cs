@@ -1836,8 +1836,8 @@ namespace AldaRix.GameLogic
 
             systemUI = UIViewManager.Instance.GetView((int)UIViewID.SystemUI, true) as SystemUIView;
             UIEventCenter.Instance.Execute(EventType.UpdateMoney, 116);
-            RegisterUIEvent(1000752, AutomaticPurchaseSearchResult);
-            RegisterUIEvent(1000615, SetLevelResult);
+            RegisterUIEvent((int)EventType.AuctionGoodsInfo, AutomaticPurchaseSearchResult);
+            RegisterUIEvent((int)EventType.EquipLevelUp, SetLevelResult);
             mAdvanceModule.ArchangelUpgradeStarResult_Dgt = UpdateArchangelUpgradeResult;
             mAdvanceModule.ArchangelRelifeResult_Dgt = UpdateRelifeResult;
             mAdvanceModule.NormalEquipRisingStarSuccess_Dgt = NormalEquipRisingStarSuccess;
