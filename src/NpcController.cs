@@ -295,7 +295,7 @@ public class NpcController
 
         // Only chat types with value 0 or 1 may show, and only within the configured distance of
         // the leader.
-        if (1 >= (int)mCurChatType && mIsCanNextBubbleChat && randomResult >= 0 && ToLeaderDis() <= UnifiedConfig.SpecialPara.GetIntData("NpcBubleDis"))
+        if ((int)NpcChatType.NormalChat >= (int)mCurChatType && mIsCanNextBubbleChat && randomResult >= 0 && ToLeaderDis() <= UnifiedConfig.SpecialPara.GetIntData("NpcBubleDis"))
         {
             mIsCanNextBubbleChat = false;
             mCurChatType = NpcChatType.NormalChat;

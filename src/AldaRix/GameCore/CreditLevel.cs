@@ -57,7 +57,7 @@ namespace AldaRix.GameCore
         /// </summary>
         public static Boolean IsFriend(CreditLevelID nLevelId)
         {
-            return (int)nLevelId >= 1;
+            return (int)nLevelId >= (int)CreditLevelID.Friend;
         }
 
         public Boolean IsFriend()

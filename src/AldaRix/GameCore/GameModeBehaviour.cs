@@ -248,8 +248,8 @@ namespace AldaRix.GameCore
 			// The integer range 49..53 is checked on the enum's underlying value, so any mode
 			// whose number falls in it also shows areas, even though it is not named here;
 			// renumbering MapGameMode changes this result.
-			if ((int)GameInstance.Game.GameScene.MapModeReadOnly >= 49
-				&& (int)GameInstance.Game.GameScene.MapModeReadOnly <= 53
+			if ((int)GameInstance.Game.GameScene.MapModeReadOnly >= (int)MapGameMode.UnderCityEntrance
+				&& (int)GameInstance.Game.GameScene.MapModeReadOnly <= (int)MapGameMode.UnderCity4
 				)
 			{
 				return true;
@@ -286,8 +286,8 @@ namespace AldaRix.GameCore
 					return true;
 			}
 
-			if ((int)GameInstance.Game.GameScene.MapModeReadOnly >= 49
-				&& (int)GameInstance.Game.GameScene.MapModeReadOnly <= 53
+			if ((int)GameInstance.Game.GameScene.MapModeReadOnly >= (int)MapGameMode.UnderCityEntrance
+				&& (int)GameInstance.Game.GameScene.MapModeReadOnly <= (int)MapGameMode.UnderCity4
 				)
 			{
 				return true;
@@ -384,7 +384,7 @@ namespace AldaRix.GameCore
 			// The numeric range here starts at 50, not 49 as in ShowAreaOnMap and ShowAreaTitle,
 			// so mode 49 shows areas and titles but is not checked for area change.
 			return curMGM == MapGameMode.Normal
-				|| (int)curMGM >= 50 && (int)curMGM <= 53
+				|| (int)curMGM >= (int)MapGameMode.UnderCity1 && (int)curMGM <= (int)MapGameMode.UnderCity4
 				|| curMGM == MapGameMode.FogSites;
 		}
 

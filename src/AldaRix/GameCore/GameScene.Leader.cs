@@ -273,7 +273,7 @@ namespace AldaRix.GameCore
                         // For map modes 50 to 53 the teleport waits for a confirm box. The key is
                         // recorded before the box opens, so moving inside the area does not open a
                         // second box.
-                        if ((int)currentMapMode >= 50 && (int)currentMapMode <= 53)
+                        if ((int)currentMapMode >= (int)MapGameMode.UnderCity1 && (int)currentMapMode <= (int)MapGameMode.UnderCity4)
                         {
                             // A skill move is left running; any other move is stopped before the
                             // box is shown.

@@ -3029,7 +3029,7 @@ namespace AldaRix.GameLogic
                 MapGameMode mapType = MapGameModeUtil.GetMapSceneUIClass(-1);
                 // The poison circle is shown only for map game modes 50 to 53, unless
                 // UnderCityModule.IsPoisonTest is set.
-                if ((int)mapType > 53 || (int)mapType < 50)
+                if ((int)mapType > (int)MapGameMode.UnderCity4 || (int)mapType < (int)MapGameMode.UnderCity1)
                 {
                     Image_Poison.SetVisibility(false, false, false);
                     return;
@@ -3143,7 +3143,7 @@ namespace AldaRix.GameLogic
         {
             MapGameMode mapType = MapGameModeUtil.GetMapSceneUIClass(-1);
             // The same mode 50 to 53 guard as the poison circle. Other maps never get a boss dot.
-            if ((int)mapType > 53 || (int)mapType < 50) return;
+            if ((int)mapType > (int)MapGameMode.UnderCity4 || (int)mapType < (int)MapGameMode.UnderCity1) return;
 
             UnderCityModule UnderCityLogic = ModuleManager.Instance.GetUILogic<UnderCityModule>();
             if (UnderCityLogic.UnderCityBossID <= 0) return;
@@ -3195,7 +3195,7 @@ namespace AldaRix.GameLogic
         public void UpdateUnderCityTeleportState(EventObject obj)
         {
             MapGameMode mapType = MapGameModeUtil.GetMapSceneUIClass(-1);
-            if ((int)mapType > 53 || (int)mapType < 50) return;
+            if ((int)mapType > (int)MapGameMode.UnderCity4 || (int)mapType < (int)MapGameMode.UnderCity1) return;
 
             Dictionary<int, TeleportVO> teleports = ConfigMap.GetMapTeleportConfigs(Global.Data.roleData.MapCode);
             if (teleports == null) return;

@@ -325,8 +325,7 @@ namespace AldaRix.GameLogic
             // Param[0] must be a boxed int, or the cast throws. Values not listed are ignored.
             switch ((int)(evt.Param[0]))
             {
-                // 0 is MessageDataType.All.
-                case 0:
+                case (int)MessageDataType.All:
                     InitData();
                     break;
                 case (int)MessageDataType.Life:

@@ -447,7 +447,7 @@ namespace AldaRix.GameLogic
             // && binds tighter than ||. Floor 1 always schedules auto-fight, and scenes above 50
             // schedule it only when the module flag is set. The else branch clears the flag only
             // for floor 1 without the flag.
-            if (mSceneUIClass == MapGameMode.UnderCity1 || (int)mSceneUIClass > 50 && mModule.AutoFight)
+            if (mSceneUIClass == MapGameMode.UnderCity1 || (int)mSceneUIClass > (int)MapGameMode.UnderCity1 && mModule.AutoFight)
             {
                 AutoFightTime = Time.milliseconds + 1000;
             }
@@ -1946,7 +1946,7 @@ namespace AldaRix.GameLogic
             mModule.UnderCitySCUnderSceneIndex = null;
             // The auto-fight state is saved on close only for scene values 50 and up. Init reads
             // it back on the next floor.
-            if (!((int)mSceneUIClass < 50) )
+            if (!((int)mSceneUIClass < (int)MapGameMode.UnderCity1) )
                 mModule.AutoFight = GameInstance.LocalData.AutoFightData.Fighting;
 
             if (Monster) Monster.Destroy();
