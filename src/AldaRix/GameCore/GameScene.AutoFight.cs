@@ -780,7 +780,7 @@ namespace AldaRix.GameCore
                 Point point = GameInstance.LocalData.AutoFightData.GetAutoFightPosInSafeRegion(Global.Data.roleData.MapCode);
                 if (point.X != -1 && point.Y != -1)
                 {
-                    LeaderFind2DPathAndMove(point, 2, 0, null, false, true);
+                    LeaderFind2DPathAndMove(point, 2, (int)ExtActionTypes.EXTACTION_NONE, null, false, true);
                 }
                 else
                 {
@@ -871,7 +871,7 @@ namespace AldaRix.GameCore
             if (enemy != null && !Private_IsInAutoFightArea(enemy) && FlatBufferVO<SettingMapVO>.Instance.GetData(MapCode).GuaJiType == 1)
             {
                 if (Point.Distance(GameInstance.LocalData.AutoFightData.FightPoint, Leader.Coordinate) > 200)
-                    LeaderFind2DPathAndMove(GameInstance.LocalData.AutoFightData.FightPoint, 2, 0, null, false, true);
+                    LeaderFind2DPathAndMove(GameInstance.LocalData.AutoFightData.FightPoint, 2, (int)ExtActionTypes.EXTACTION_NONE, null, false, true);
                 return false;
             }
             return true;
@@ -904,7 +904,7 @@ namespace AldaRix.GameCore
                         specialTarget.ClickTarget(enemy.RoleID);
                     }
                     bool moveResult = false;
-                    Private_ProcessLeaderMoveToTarget((Point3D)enemy.Coordinate, 4, Point.zero, null, ref moveResult);
+                    Private_ProcessLeaderMoveToTarget((Point3D)enemy.Coordinate, (int)ExtActionTypes.EXTACTION_CAIJI, Point.zero, null, ref moveResult);
                 }
             }
             else
@@ -985,7 +985,7 @@ namespace AldaRix.GameCore
                 {
                     Leader.LockedSpriteID = 0;
                     if(ManualSelectedSprite != null)//点了怪物才回原点
-                        LeaderFind2DPathAndMove(GameInstance.LocalData.AutoFightData.FightPoint, 2, 0, null, false, true);
+                        LeaderFind2DPathAndMove(GameInstance.LocalData.AutoFightData.FightPoint, 2, (int)ExtActionTypes.EXTACTION_NONE, null, false, true);
                     return false;
                 }
             }

@@ -156,7 +156,7 @@ namespace AldaRix.GameCore
                                 gp = CurrentMapData.GetWalkableGridAround(gp, 0, true, i);
                                 p = CurrentMapData.Grid2CentiMeter(gp);
 
-                                if (LeaderFind2DPathAndMove(p, 2, 0))
+                                if (LeaderFind2DPathAndMove(p, 2, (int)ExtActionTypes.EXTACTION_NONE))
                                 {
                                     EnemyPoint = lockedEnemy.Coordinate;
                                     LastCheckAutoFindEnemy = Time.milliseconds;
@@ -166,7 +166,7 @@ namespace AldaRix.GameCore
                         }
                         else
                         {
-                            if (!LeaderFind2DPathAndMove(p, 2, 0))
+                            if (!LeaderFind2DPathAndMove(p, 2, (int)ExtActionTypes.EXTACTION_NONE))
                             {
                                 // An unreachable stop point drops the lock so that another enemy
                                 // can be picked next time.
@@ -260,7 +260,7 @@ namespace AldaRix.GameCore
                             // This blocks another area re-check for 1.2 seconds while the new path
                             // starts.
                             NextRecheckAreaFight = Time.milliseconds + 1200;
-                            LeaderFind2DPathAndMove(p, 2, 2);
+                            LeaderFind2DPathAndMove(p, 2, (int)ExtActionTypes.EXTACTION_KILLMONSTER);
                             break;
                         }
                     }

@@ -125,7 +125,7 @@ namespace AldaRix.GameCore
 				Vector3 pos3D = new Vector3(-sprite.Coordinate.X,sprite.Coordinate.Y,sprite.RootTrans.localPosition.z);
 				pos3D += sprite.BodyObject.cachedTransform.rotation*new Vector3(data.interactPos.x,data.interactPos.y,0);
 				Point targetPos = new AldaRix.Grid.Point(-(int)pos3D.x, (int)pos3D.y);
-				bool findT = LeaderFind2DPathAndMove(targetPos, 2, 12, null, false, true, false);
+				bool findT = LeaderFind2DPathAndMove(targetPos, 2, (int)ExtActionTypes.EXTACTION_INTERACTION, null, false, true, false);
 				if (!findT)
 				{
 					Leader.Rotation = AldaRix.Grid.MathUtils.GetRotationByTwoPoint(Leader.Coordinate, sprite.Coordinate, Leader.Rotation);

@@ -416,7 +416,7 @@ namespace AldaRix.GameCore
             if (gridTarget == selfGridCoord)                               //当偏移到目标点后，目标点是自己的当前位置，就取当前位置的原始数据。
                 targetPos = sprite.Coordinate;
 
-            LeaderFind2DPathAndMove(targetPos, 2, 15, null);
+            LeaderFind2DPathAndMove(targetPos, 2, (int)ExtActionTypes.EXTACTION_MAGICATTACK, null);
         }
 
         public void AssaultToSprite(RoleSpriteBase sprite, GSprite assaultTarget, int skillId, Action<GSprite> callBack)

@@ -200,7 +200,7 @@ namespace AldaRix.GameCore
             {
                 // The node is inside the seek range but outside the collect range, so the role
                 // paths toward it and collects on a later tick.
-                LeaderFind2DPathAndMove(target.Coordinate, 2, 4, null, false, true, false);
+                LeaderFind2DPathAndMove(target.Coordinate, 2, (int)ExtActionTypes.EXTACTION_CAIJI, null, false, true, false);
             }
         }
 

@@ -37,7 +37,7 @@ namespace AldaRix.GameCore
 
             if (mData.FashionVO != null)
             {
-                if (mData.FashionVO.Type == 9)
+                if (mData.FashionVO.Type == (int)Fashion3DType.HunQi)
                 {
                     ResName = mData.FashionVO.GetResource(0) + "_C";
                     if (!string.IsNullOrEmpty(mData.AwakeResource))

@@ -197,7 +197,7 @@ namespace AldaRix.GameCore
             if (mSprite.SpriteType == GSpriteTypes.Leader)
             {
                 // 发协议给服务器，表示取消任务NPC采集
-                GameInstance.Game.SpriteAction(mSprite.Direction, 0, mSprite.Coordinate, mSprite.EnemyTarget, mSprite.YAngle);
+                GameInstance.Game.SpriteAction(mSprite.Direction, (int)GActions.Stand, mSprite.Coordinate, mSprite.EnemyTarget, mSprite.YAngle);
             }
 
             if (MapGameModeUtil.GetMapSceneUIClass() == MapGameMode.ShuiJingHuanJing)

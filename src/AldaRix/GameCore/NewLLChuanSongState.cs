@@ -51,7 +51,7 @@ namespace AldaRix.GameCore
             {
                 GameInstance.Game.GameScene.LeaderLLIsTeleporting = false;
                 LuoLanChengZhanGameInterface.StopChuanSong();
-                GameInstance.Game.SpriteAction(this.mSprite.Direction, 0, this.mSprite.Coordinate, this.mSprite.EnemyTarget, this.mSprite.YAngle, new Grid.Point(0, 0));
+                GameInstance.Game.SpriteAction(this.mSprite.Direction, (int)GActions.Stand, this.mSprite.Coordinate, this.mSprite.EnemyTarget, this.mSprite.YAngle, new Grid.Point(0, 0));
             }
         }
 

@@ -49,7 +49,7 @@ namespace AldaRix.GameCore
 			{
 				GameInstance.Game.GameScene.LeaderLLIsTeleporting = false;
 				LuoLanChengZhanGameInterface.StopHuiCheng();
-				GameInstance.Game.SpriteAction(mSprite.Direction, 0, mSprite.Coordinate, mSprite.EnemyTarget, mSprite.YAngle, new Point(0, 0));
+				GameInstance.Game.SpriteAction(mSprite.Direction, (int)GActions.Stand, mSprite.Coordinate, mSprite.EnemyTarget, mSprite.YAngle, new Point(0, 0));
 			}
 		}
 		

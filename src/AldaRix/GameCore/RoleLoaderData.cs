@@ -100,7 +100,7 @@ namespace AldaRix.GameCore
                         if (kvp.Value.EquipState == 1)
                         {
                             Fashion3DVO vo = ConfigVO<Fashion3DVO>.Instance.GetData(kvp.Value.FashionId);
-                            if (vo != null && vo.Type >= 1 && vo.Type <= 3)
+                            if (vo != null && vo.Type >= (int)Fashion3DType.Upper_Clothing && vo.Type <= (int)Fashion3DType.Foot)
                             {
                                 gList.Add(kvp.Value.FashionId);
                             }

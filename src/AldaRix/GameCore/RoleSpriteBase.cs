@@ -1233,7 +1233,7 @@ namespace AldaRix.GameCore
         public int GetSuffixSequenceID(int result)
         {
             // VictoryAnimInfo: 武器类型和序列ID 的 映射关系
-            if (mRoleData.Occupation != 2) return result;
+            if (mRoleData.Occupation != (int)global::Occupation.Archer) return result;
 
             int weaponType = (int)mNewWeaponState;
 
@@ -3985,13 +3985,13 @@ namespace AldaRix.GameCore
                 OccupationParamConfigVO occVO = OccupationParamConfigVO.GetVoByOccEnum(mRoleData.Occupation);
                 if (occVO != null && occVO.Param0 > 0)
                     mNewWeaponState = (NewWeaponStates)occVO.Param0;
-                else if (mRoleData.Occupation == 0)
+                else if (mRoleData.Occupation == (int)global::Occupation.Warrior)
                     mNewWeaponState = NewWeaponStates.JD;
-                else if (mRoleData.Occupation == 1)
+                else if (mRoleData.Occupation == (int)global::Occupation.Magician)
                     mNewWeaponState = NewWeaponStates.ZD;
-                else if (mRoleData.Occupation == 2)
+                else if (mRoleData.Occupation == (int)global::Occupation.Archer)
                     mNewWeaponState = NewWeaponStates.NU;
-                else if (mRoleData.Occupation == 3)
+                else if (mRoleData.Occupation == (int)global::Occupation.Barbarian)
                     mNewWeaponState = NewWeaponStates.SS;
             }
 
@@ -4043,15 +4043,15 @@ namespace AldaRix.GameCore
                 OccupationParamConfigVO occVO = OccupationParamConfigVO.GetVoByOccEnum(mRoleData.Occupation);
                 if (occVO != null && occVO.Param0 > 0)
                     mNewWeaponState = (NewWeaponStates)occVO.Param0;
-                else if (mRoleData.Occupation == 0)
+                else if (mRoleData.Occupation == (int)global::Occupation.Warrior)
                     mNewWeaponState = NewWeaponStates.JD;
-                else if (mRoleData.Occupation == 1)
+                else if (mRoleData.Occupation == (int)global::Occupation.Magician)
                     mNewWeaponState = NewWeaponStates.ZD;
-                else if (mRoleData.Occupation == 2)
+                else if (mRoleData.Occupation == (int)global::Occupation.Archer)
                     mNewWeaponState = NewWeaponStates.NU;
-                else if (mRoleData.Occupation == 3)
+                else if (mRoleData.Occupation == (int)global::Occupation.Barbarian)
                     mNewWeaponState = NewWeaponStates.SS;
-                else if (mRoleData.Occupation == 4)
+                else if (mRoleData.Occupation == (int)global::Occupation.Warlock)
                     mNewWeaponState = NewWeaponStates.JD;
             }
 

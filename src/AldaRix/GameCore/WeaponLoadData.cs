@@ -158,11 +158,11 @@ namespace AldaRix.GameCore
                     Fashion3DVO fashionVo = ConfigVO<Fashion3DVO>.Instance.GetData(DataList[i]);
                     if (fashionVo == null)
                         continue;
-                    if (fashionVo.Type < 4 || fashionVo.Type > 6)
+                    if (fashionVo.Type < (int)Fashion3DType.BeginWeapon || fashionVo.Type > (int)Fashion3DType.EndWeapon)
                         continue;
                     
-                    int bagIndex = (fashionVo.Type == 4 || fashionVo.Type == 6 ? 1 : 0);
-                    retval = fashionVo.Type != 6;
+                    int bagIndex = (fashionVo.Type == (int)Fashion3DType.Weapon_Left || fashionVo.Type == (int)Fashion3DType.Weapon ? 1 : 0);
+                    retval = fashionVo.Type != (int)Fashion3DType.Weapon;
 
                     DataArray[bagIndex] = new WeaponGoodsLoadData()
                     {

@@ -247,8 +247,8 @@ namespace AldaRix.GameCore
         {
             int weaponType;
             // Type 5 maps to index 0, type 4 to index 1, and any other type to index 2.
-            if (fashionVO.Type == 5) weaponType = 0;
-            else if (fashionVO.Type == 4) weaponType = 1;
+            if (fashionVO.Type == (int)Fashion3DType.Weapon_Right) weaponType = 0;
+            else if (fashionVO.Type == (int)Fashion3DType.Weapon_Left) weaponType = 1;
             else weaponType = 2;
             return GetDefaultWeaponName(occ, weaponType);
         }

@@ -673,7 +673,7 @@ namespace AldaRix.GameData
                     if (pair.Value.EquipState == 1)
                     {
                         var vo = ConfigVO<Fashion3DVO>.Instance.GetData(pair.Value.FashionId);
-                        if (vo != null && vo.Type == 7) return vo;
+                        if (vo != null && vo.Type == (int)Fashion3DType.Wing) return vo;
                     }
                 }
             }
@@ -690,7 +690,7 @@ namespace AldaRix.GameData
                     if (pair.Value.EquipState == 1)
                     {
                         vo = ConfigVO<Fashion3DVO>.Instance.GetData(pair.Value.FashionId);
-                        if (vo != null && vo.Type == 8)
+                        if (vo != null && vo.Type == (int)Fashion3DType.Body_Wing)
                         {
                             break;
                         }
@@ -1071,7 +1071,7 @@ namespace AldaRix.GameData
                     {
                         var vo = ConfigVO<Fashion3DVO>.Instance.GetData(pair.Value.FashionId);
                         // Type 1 is checked as the head slot.
-                        if (vo != null && vo.Type == 1)
+                        if (vo != null && vo.Type == (int)Fashion3DType.Upper_Clothing)
                         {
                             IsEquip = true;
                             break;

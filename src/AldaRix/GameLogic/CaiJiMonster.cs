@@ -74,7 +74,7 @@ namespace AldaRix.GameLogic
             // gathering.
             if(tempDis > 190f && temp!=null)
             {
-                GameInstance.Game.GameScene.LeaderFind2DPathAndMove(temp.Coordinate, 2, 4);
+                GameInstance.Game.GameScene.LeaderFind2DPathAndMove(temp.Coordinate, 2, (int)ExtActionTypes.EXTACTION_CAIJI);
                 return;
             }
 

@@ -94,7 +94,7 @@ namespace AldaRix.GameLogic
             int diatance = UnifiedConfig.SpecialPara.GetIntData(SpecialParamsID.CuttingDownFindPathDistance);
             leader.RoleAction.Vars.CutMonsterID = sprite.MData.RoleID;
             // 在一定范围，直接砍树
-            bool isfind =GameInstance.Game.GameScene.LeaderFind2DPathAndMove(sprite.Coordinate, 2, 4, new DistOffsetPathModifier(diatance));
+            bool isfind =GameInstance.Game.GameScene.LeaderFind2DPathAndMove(sprite.Coordinate, 2, (int)ExtActionTypes.EXTACTION_CAIJI, new DistOffsetPathModifier(diatance));
             // A false result is taken to mean the leader is already within range, so the gather
             // action is sent at once.
             if (!isfind)
@@ -200,7 +200,7 @@ namespace AldaRix.GameLogic
                     // gathering.
                     if (monster != null)
                     {
-                        bool isfind=GameInstance.Game.GameScene.LeaderFind2DPathAndMove(monster.Coordinate, 2, 4, new DistOffsetPathModifier(diatance));
+                        bool isfind=GameInstance.Game.GameScene.LeaderFind2DPathAndMove(monster.Coordinate, 2, (int)ExtActionTypes.EXTACTION_CAIJI, new DistOffsetPathModifier(diatance));
                     }
                     return;
                 }

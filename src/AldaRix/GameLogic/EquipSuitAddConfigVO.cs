@@ -177,7 +177,7 @@ namespace AldaRix.GameLogic
                                 {
                                     // When the branch is not "-1", class 3 formats the path with
                                     // OccupationID rather than Occupation.
-                                    if (Global.Data.roleData.Occupation != 3)
+                                    if (Global.Data.roleData.Occupation != (int)Occupation.Barbarian)
                                     {
                                         iconName = String.Format(pathes[j], Global.Data.roleData.Occupation);
                                     }

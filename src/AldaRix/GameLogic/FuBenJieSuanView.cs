@@ -274,7 +274,7 @@ namespace AldaRix.GameLogic
             {
                 // Occupation 3 uses the VictoryShow sequence as is; other occupations use it
                 // through the leader's suffix lookup.
-                if (Global.Data.roleData.Occupation == 3)
+                if (Global.Data.roleData.Occupation == (int)Occupation.Barbarian)
                 {
                     SequenceAnim = FlatBufferVO<OccupationVO>.Instance.GetData(Global.Data.roleData.OccupationID).VictoryShow;
                 }

@@ -163,7 +163,7 @@ namespace AldaRix.GameLogic
                             // After the stand state is set, a stand action is sent to the server
                             // at the leader's current position.
                             GameScene.Leader.RoleAction.SetAction(GActions.GroundSubState);
-                            GameInstance.Game.SpriteAction(GameScene.Leader.Direction, 0, GameScene.Leader.Coordinate, GameScene.Leader.EnemyTarget, GameScene.Leader.YAngle, new Point(0, 0));
+                            GameInstance.Game.SpriteAction(GameScene.Leader.Direction, (int)GActions.Stand, GameScene.Leader.Coordinate, GameScene.Leader.EnemyTarget, GameScene.Leader.YAngle, new Point(0, 0));
                         }
                         else
                         {
@@ -177,7 +177,7 @@ namespace AldaRix.GameLogic
                                     case GActions.PostCutting:
                                         {
                                             GameScene.Leader.RoleAction.SetAction(GActions.GroundSubState);
-                                            GameInstance.Game.SpriteAction(GameScene.Leader.Direction, 0, GameScene.Leader.Coordinate, GameScene.Leader.EnemyTarget, GameScene.Leader.YAngle, new Point(0, 0));
+                                            GameInstance.Game.SpriteAction(GameScene.Leader.Direction, (int)GActions.Stand, GameScene.Leader.Coordinate, GameScene.Leader.EnemyTarget, GameScene.Leader.YAngle, new Point(0, 0));
                                             break;
                                         }
                                 }
@@ -190,7 +190,7 @@ namespace AldaRix.GameLogic
                                     case GActions.LLXiuFu:
                                         {
                                             GameScene.Leader.RoleAction.SetAction(GActions.GroundSubState);
-                                            GameInstance.Game.SpriteAction(GameScene.Leader.Direction, 0, GameScene.Leader.Coordinate, GameScene.Leader.EnemyTarget, GameScene.Leader.YAngle, new Point(0, 0));
+                                            GameInstance.Game.SpriteAction(GameScene.Leader.Direction, (int)GActions.Stand, GameScene.Leader.Coordinate, GameScene.Leader.EnemyTarget, GameScene.Leader.YAngle, new Point(0, 0));
                                             break;
                                         }
                                 }

@@ -42,7 +42,7 @@ namespace AldaRix.GameLogic
             mFaceAnimation = inFaceAnimation;
             // Only occupation 4 checks the headwear fashion. Hide type 3 switches the hair to a
             // variant with its last "_" suffix stripped.
-            if(data != null && data.Occupation == 4)
+            if(data != null && data.Occupation == (int)Occupation.Warlock)
             {
                 mHeadVO = LeaderDataHelper.GetUsedFashionByType(1, data);
                 if(mHeadVO != null)

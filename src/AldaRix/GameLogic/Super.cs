@@ -1607,7 +1607,7 @@ namespace AldaRix.GameLogic
                         if (hadHandleType == handType)
                         {
                             //如果是战士找，双手武器，单手武器
-                            if (Global.Data.roleData.Occupation == 3)
+                            if (Global.Data.roleData.Occupation == (int)Occupation.Barbarian)
                             {
                                 if (usingCategoril == 17
                                     && usingActionType == (int)ActionType.Hand)
@@ -1644,12 +1644,12 @@ namespace AldaRix.GameLogic
                         }
                         else if (usingActionType == (int)ActionType.Hand)
                         {
-                            if (usingCategoril == 17 && roleUsingGood.BagIndex == 0 && Global.Data.roleData.Occupation == 3
+                            if (usingCategoril == 17 && roleUsingGood.BagIndex == 0 && Global.Data.roleData.Occupation == (int)Occupation.Barbarian
                                 && handType == 0)
                             {
                                 return roleUsingGood;
                             }
-                            else if (usingCategoril == 17 && roleUsingGood.BagIndex == 1 && Global.Data.roleData.Occupation == 3
+                            else if (usingCategoril == 17 && roleUsingGood.BagIndex == 1 && Global.Data.roleData.Occupation == (int)Occupation.Barbarian
                                 && handType == 1)
                             {
                                 return roleUsingGood;
