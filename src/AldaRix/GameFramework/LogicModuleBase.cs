@@ -37,7 +37,6 @@ namespace AldaRix.GameFramework
             
             ModuleManager.Instance.RecordUIOpen(this);
             
-            //step 1
             InternalOpen(argument);
 		}
 		
@@ -53,7 +52,6 @@ namespace AldaRix.GameFramework
             
             ModuleManager.Instance.RecordUIClose(this);
 			
-			//step 1
 			InternalClose();			
 		}
 		

@@ -4015,7 +4015,7 @@ namespace AldaRix.GameLogic
 		}
 
 		/// <summary>
-		/// 目前该功能没有功能开启显示需求(bug:26226 【可扫荡活动】扫荡界面隐藏未开放的活动)
+		/// 目前该功能没有功能开启显示需求(【可扫荡活动】扫荡界面隐藏未开放的活动)
 		/// 1.活动可以参与
 		/// 2.是日常活动
 		/// 3.可扫荡活动(MopupAwardID、MopupDesc、MopupSystemOpen、MopupCostItem 填写的活动)

@@ -156,7 +156,7 @@ namespace AldaRix.GameLogic
                 // 关闭士力牌界面
                 ShiLiHotfixGameInterface.CloseShiLiAndShengQiUIView();
 
-                // 修复Mantis:32027 光晕太多太亮 DynamicCSM使用总开关
+                // 光晕太多太亮 DynamicCSM使用总开关
                 // 在NPC对话，头部对话和游戏引导时停用动态阴影调节
                 EnvironmentMgr.SetUseDynamicCSM(false);
 
@@ -290,7 +290,7 @@ namespace AldaRix.GameLogic
         {
             // Undoes the frame-rate cap that InternalOpen applies when depth of field is enabled.
             QualityManager.RVarMaxFPS.ResetValue();
-            // 修复Mantis:32027 光晕太多太亮 动态阴影暂停后给函数体内添加恢复动态阴影 
+            // 光晕太多太亮 动态阴影暂停后给函数体内添加恢复动态阴影 
             // 统一对动态直接的管理，其他管理分支本地不要设置
 
             CameraManager.Instance.Reset();
@@ -377,7 +377,7 @@ namespace AldaRix.GameLogic
             TaskModule.Instance.NpcBranchLineData = null;
 
 
-            // 修复Mantis:32027 光晕太多太亮 一旦动态CSM消失就会变亮 凡是暂停动态阴影的函数体内必须加恢复代码函数
+            // 光晕太多太亮 一旦动态CSM消失就会变亮 凡是暂停动态阴影的函数体内必须加恢复代码函数
             EnvironmentMgr.SetUseDynamicCSM(true);
 
             // 此处坐骑可能会有问题，又忘加了。先判断一下
@@ -1340,7 +1340,7 @@ namespace AldaRix.GameLogic
                             // activity entry below can still be added afterwards.
                             serviceList.Clear();
                         }
-                        else//info jira ID.20264   追加精英怪追加对话
+                        else//追加精英怪追加对话
                         {
                             TotalServiceVO comeNPC = ConfigVO<TotalServiceVO>.Instance.GetData(LEAVE_SERVERCE_ID);
                             if (comeNPC != null)
