@@ -99,7 +99,7 @@ public class GMUtils
                 string words = string.Format("-settaskv {0} {1} 1 {2}", Global.Data.roleData.RoleName, taskID, val);
 
                 ChatMsgData chatMsgData = new ChatMsgData();
-                chatMsgData.ChatIndex = 0;
+                chatMsgData.ChatIndex = (int)ENUM_ChatChannel.System;
                 chatMsgData.Content = words;
 
                 chatMsgData.vipLevel = Global.Data.roleData.VIPLevel;

@@ -245,7 +245,7 @@ namespace AldaRix.GameCore
 
             // Interaction type 8 with window 14400 is decided by the hotfix module's IsCanPlay;
             // the result is cast to bool, so the call must return a bool.
-            if (inInterActVO.InteractType == 8 && inInterActVO.OpenWindow == 14400)
+            if (inInterActVO.InteractType == (int)NPC_INTERACT_TYPE.OPENUI && inInterActVO.OpenWindow == (int)UIViewID.EmpireTask)
             {
                 return (bool)HotfixGameInterface.InvokeModuleMethod(
                     "AldaRix.GameLogic.EmpireTaskModule", "IsCanPlay");

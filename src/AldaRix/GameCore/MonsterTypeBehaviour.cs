@@ -121,8 +121,8 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsTreeTaskTargetMonster(int monsterType)
         {
-			if (monsterType == 2100 || monsterType == 2102 
-				|| monsterType == 2105 || monsterType == 2103)
+			if (monsterType == (int)MonsterTypes.Tree || monsterType == (int)MonsterTypes.Grass 
+				|| monsterType == (int)MonsterTypes.TaiLaShiLianMineral || monsterType == (int)MonsterTypes.Mineral)
             {
                 return true;
             }
@@ -151,7 +151,7 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsNormalGatherMonster(int monsterType)
         {
-            return (monsterType == 2100 || monsterType == 2102 || monsterType == 2103);
+            return (monsterType == (int)MonsterTypes.Tree || monsterType == (int)MonsterTypes.Grass || monsterType == (int)MonsterTypes.Mineral);
         }
 
         /// <summary>
@@ -161,10 +161,10 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsInTreeMonsterList(int monsterType)
         {
-            return monsterType == 2100 || monsterType == 2102
-                || monsterType == 2103 || monsterType == 2105
-                || monsterType == 1601 || monsterType == 2108
-                || monsterType == 2114;
+            return monsterType == (int)MonsterTypes.Tree || monsterType == (int)MonsterTypes.Grass
+                || monsterType == (int)MonsterTypes.Mineral || monsterType == (int)MonsterTypes.TaiLaShiLianMineral
+                || monsterType == (int)MonsterTypes.CaiJiByTime || monsterType == (int)MonsterTypes.ConstellationMonster
+                || monsterType == (int)MonsterTypes.GoldenArmyCS;
         }
         
        
@@ -174,7 +174,7 @@ namespace AldaRix.GameCore
         public static string GetCutDownIconByMonsterType(int monsterType)
         {
             //仙盟史诗秘库占领中特殊问题
-            if (monsterType == 1601 && GameInstance.Game.GameScene.MapModeReadOnly == MapGameMode.FogSites)
+            if (monsterType == (int)MonsterTypes.CaiJiByTime && GameInstance.Game.GameScene.MapModeReadOnly == MapGameMode.FogSites)
             {
                 return "/Game/UI/Atlas/MainUI/MainUI3/Frames/Function_hand_png";
             }
@@ -195,12 +195,12 @@ namespace AldaRix.GameCore
             // falls back to 10001.
             switch (monsterType)
             {
-                case 2100:
+                case (int)MonsterTypes.Tree:
                     return 10001;
-                case 2102:
+                case (int)MonsterTypes.Grass:
                     return 10002;
-                case 2103:
-                case 2105:
+                case (int)MonsterTypes.Mineral:
+                case (int)MonsterTypes.TaiLaShiLianMineral:
                     return 10003;
                 default:
                     return 10001;
@@ -214,8 +214,8 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsAutoFightBossTypeInWorld(int monsterType)
         {
-            return monsterType == 311 || monsterType == 401 || monsterType == 402 ||
-                monsterType == 410 || monsterType == 406 || monsterType == 407;
+            return monsterType == (int)MonsterTypes.Rarity || monsterType == (int)MonsterTypes.Boss || monsterType == (int)MonsterTypes.WorldBoss ||
+                monsterType == (int)MonsterTypes.JunTuanGoddess || monsterType == (int)MonsterTypes.JunTuanDefenseGoddness || monsterType == (int)MonsterTypes.JunTuanDefenseBoss;
         }
 
         /// <summary>
@@ -225,16 +225,16 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsAutoFightBossTypeInBattleField(int monsterType)
         {
-            return monsterType == 311 || monsterType == 401 || monsterType == 402 ||
-                monsterType == 410;
+            return monsterType == (int)MonsterTypes.Rarity || monsterType == (int)MonsterTypes.Boss || monsterType == (int)MonsterTypes.WorldBoss ||
+                monsterType == (int)MonsterTypes.JunTuanGoddess;
         }
 
         public static bool IsAutoFightBossTypeInCityBattle(int monsterType)
         {
-            return  monsterType == 311 ||
-               monsterType == 401 ||
-               monsterType == 402 ||
-               monsterType == 410;
+            return  monsterType == (int)MonsterTypes.Rarity ||
+               monsterType == (int)MonsterTypes.Boss ||
+               monsterType == (int)MonsterTypes.WorldBoss ||
+               monsterType == (int)MonsterTypes.JunTuanGoddess;
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsAvoidAutoFightTypeInWorld(int monsterType)
         {
-            return (1201 == monsterType|| 1601==monsterType);
+            return ((int)MonsterTypes.CityGuard == monsterType|| (int)MonsterTypes.CaiJiByTime==monsterType);
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsAvoidAutoFightTypeInFuben(int monsterType)
         {
-            return (1201 == monsterType || 1601 == monsterType);
+            return ((int)MonsterTypes.CityGuard == monsterType || (int)MonsterTypes.CaiJiByTime == monsterType);
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsAvoidAutoFightTypeInBattleField(int monsterType)
         {
-            return (1201 == monsterType || 1601 == monsterType);
+            return ((int)MonsterTypes.CityGuard == monsterType || (int)MonsterTypes.CaiJiByTime == monsterType);
         }
 
         /// <summary>
@@ -274,14 +274,14 @@ namespace AldaRix.GameCore
         /// <returns></returns>
         public static bool IsAvoidAutoFightTypeInCityBattle(int monsterType)
         {
-            return (1201 == monsterType || 1601 == monsterType);
+            return ((int)MonsterTypes.CityGuard == monsterType || (int)MonsterTypes.CaiJiByTime == monsterType);
         }
         /// <summary>
         /// 是否有MonsterBossHP组件
         /// </summary>
         public static bool HasBossHPUI(int monsterType)
         {
-            return (401 == monsterType) || (402 == monsterType) || (410 == monsterType);
+            return ((int)MonsterTypes.Boss == monsterType) || ((int)MonsterTypes.WorldBoss == monsterType) || ((int)MonsterTypes.JunTuanGoddess == monsterType);
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace AldaRix.GameCore
         /// </summary>
         public static bool IsMoWang(int monsterType)
         {
-            return (monsterType == 401 || monsterType == 402);
+            return (monsterType == (int)MonsterTypes.Boss || monsterType == (int)MonsterTypes.WorldBoss);
         }
 
         /// <summary>
@@ -297,9 +297,9 @@ namespace AldaRix.GameCore
         /// </summary>
         public static bool IsBossType(int monsterType)
         {
-			return (monsterType == 401
-				|| monsterType == 402
-				|| monsterType == 1801);
+			return (monsterType == (int)MonsterTypes.Boss
+				|| monsterType == (int)MonsterTypes.WorldBoss
+				|| monsterType == (int)MonsterTypes.JingJiChangRobot);
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace AldaRix.GameCore
         public static bool IsForceShowLifeBar(int monsterType)
         {
             // 特殊处理，在联盟战场时应强制显示该怪物的血条
-            if (GameInstance.Game.GameScene.MapModeReadOnly == MapGameMode.ZhanMengZhanChang && monsterType == 1802)
+            if (GameInstance.Game.GameScene.MapModeReadOnly == MapGameMode.ZhanMengZhanChang && monsterType == (int)MonsterTypes.JunQi)
                 return true;
 
             return ForceShowLifeBarMonsterTypes.ContainsKey(monsterType);

@@ -81,10 +81,10 @@ namespace AldaRix.GameCore
 				Audio.TMAudioManager.PlayCue2D("Role_Action_" + mActVO.PlayerExitAct, 1);
 				switch (mActVO.InteractType)
 				{
-					case 3:
-					case 4:
-					case 7:
-					case 8:
+					case (int)NPC_INTERACT_TYPE.BOX:
+					case (int)NPC_INTERACT_TYPE.MARK:
+					case (int)NPC_INTERACT_TYPE.DEVICE:
+					case (int)NPC_INTERACT_TYPE.OPENUI:
 						targetSprite.Action = GActions.PostInterAction;
 						break;
 				}

@@ -390,12 +390,12 @@ namespace AldaRix.GameCore
                 // States 0 and 3 hide both markers, 2 shows only the unattackable one, and any
                 // other value shows the attackable one. Nothing is redone while the state is
                 // unchanged.
-                if (3 == state || state == 0)
+                if ((int)RobberState.DEAD == state || state == (int)RobberState.NONE)
                 {
                     mRootContainer.AttackableUI.SetVisibility(false);
                     mRootContainer.UnattackableUI.SetVisibility(false);
                 }
-                else if (2 == state)
+                else if ((int)RobberState.FIGNTING == state)
                 {
                     mRootContainer.AttackableUI.SetVisibility(false);
                     mRootContainer.UnattackableUI.SetVisibility(true);

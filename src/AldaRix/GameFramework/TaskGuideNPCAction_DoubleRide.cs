@@ -411,11 +411,11 @@ namespace AldaRix.GameFramework
             DisableEntity();
             RemoveNpc(m_vo.HorseNpcID);
 
-            if (m_vo != null && m_vo.FinishedState == 1)
+            if (m_vo != null && m_vo.FinishedState == (int)TG_FINISHED_STATE.RECOVERY_NPC)
             {
                 ShowOriginalNPC();
             }
-            if (m_vo != null && m_vo.FinishedState != 2)
+            if (m_vo != null && m_vo.FinishedState != (int)TG_FINISHED_STATE.SHOW_TG_NPC)
             {
                 RemoveTaskGuideNPC();
             }

@@ -224,7 +224,7 @@ namespace AldaRix.GameLogic
                 // DayOfWeek counts Sunday as 0. It is remapped to 7 so days run from Monday = 1 to
                 // Sunday = 7; iDay itself is not used further below.
                 int iDay = (int)curTime.DayOfWeek;
-                if (iDay == 0)
+                if (iDay == (int)DayOfWeek.Sunday)
                 {
                     iDay = 7;
                 }

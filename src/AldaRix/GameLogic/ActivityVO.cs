@@ -921,7 +921,7 @@ namespace AldaRix.GameLogic
 
 			DateTime now = Global.GetCorrectDateTime();
 			int dayOfWeek = (int) now.DayOfWeek;
-			if (dayOfWeek == 0)
+			if (dayOfWeek == (int)DayOfWeek.Sunday)
 			{
 				dayOfWeek = 7;
 			}
@@ -2127,7 +2127,7 @@ namespace AldaRix.GameLogic
 			TryFillTodayOpenCheckList();
 
 			int dayOfWeek = (int) inCheckTime.DayOfWeek;
-			if (dayOfWeek == 0)
+			if (dayOfWeek == (int)DayOfWeek.Sunday)
 			{
 				dayOfWeek = 7;
 			}
@@ -2408,7 +2408,7 @@ namespace AldaRix.GameLogic
 				else
 				{
 					int openDayOfWeek = (int) nextOpenTime.DayOfWeek;
-					if (openDayOfWeek == 0)
+					if (openDayOfWeek == (int)DayOfWeek.Sunday)
 					{
 						openDayOfWeek = 7;
 					}

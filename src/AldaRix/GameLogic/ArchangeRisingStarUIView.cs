@@ -1374,7 +1374,7 @@ namespace AldaRix.GameLogic
             EquipUIShowActorOld.DestoryEquip();
             if (systemUI != null)
             {
-                systemUI.mMoneyMenu.Init(116);
+                systemUI.mMoneyMenu.Init((int)MoneyTypes.ArchangelFragment);
             }
             mAdvanceDesc_Text.SetVisibility(false, false, false);
             mRightEmpty_Text.text = Global.GetLang("ArchangelStar_SelectedLeft");

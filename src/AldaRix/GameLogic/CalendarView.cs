@@ -73,7 +73,7 @@ namespace AldaRix.GameLogic
             // DayOfWeek gives Sunday as 0; it is remapped to 7 so the week runs Monday 1 to Sunday
             // 7.
             int currDayOfWeek = (int)currTime.DayOfWeek;
-            if (currDayOfWeek == 0)
+            if (currDayOfWeek == (int)DayOfWeek.Sunday)
             {
                 currDayOfWeek = 7;
             }
@@ -108,7 +108,7 @@ namespace AldaRix.GameLogic
             {
                 DateTime dt = datetimeList[i];
                 int dayOfWeek = (int) dt.DayOfWeek;
-                if (dayOfWeek == 0)
+                if (dayOfWeek == (int)DayOfWeek.Sunday)
                 {
                     dayOfWeek = 7;
                 }
@@ -145,7 +145,7 @@ namespace AldaRix.GameLogic
             {
                 DateTime dt = kv.Key;
                 int dayOfWeek = (int) dt.DayOfWeek;
-                if (dayOfWeek == 0)
+                if (dayOfWeek == (int)DayOfWeek.Sunday)
                 {
                     dayOfWeek = 7;
                 }

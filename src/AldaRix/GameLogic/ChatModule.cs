@@ -1716,7 +1716,7 @@ namespace AldaRix.GameLogic
 
             #region 通知红包的效果
             //通知红包的效果
-            if (msg.ChatIndex == 3 && msg.FromRoleID == -100)
+            if (msg.ChatIndex == (int)ENUM_ChatChannel.Faction && msg.FromRoleID == -100)
             {
                 string Content = msg.Content;
                 Debug.LogError("______" + Content);

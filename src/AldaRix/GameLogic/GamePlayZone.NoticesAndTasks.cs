@@ -545,7 +545,7 @@ namespace AldaRix.GameLogic
                 }
                 // Main tasks, plus task classes 15 and 25, get the arrow and automatic dispatch
                 // below.
-                if ((int)TaskClasses.Main == taskClass || 15 == taskClass || 25 == taskClass)
+                if ((int)TaskClasses.Main == taskClass || (int)TaskClasses.CopyMainTask == taskClass || (int)TaskClasses.ClearPKPoint == taskClass)
                 {
                     // A main task is left alone while a dungeon task is being shown, so no arrow
                     // or auto-run happens.

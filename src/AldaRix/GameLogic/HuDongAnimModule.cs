@@ -98,7 +98,7 @@ namespace AldaRix.GameLogic
             {
                 FriendHotfixGameInterface.SetLastSendMapMsgTicks(Global.GetCorrectLocalTime());
                 var cModel = ModuleManager.Instance.GetUILogic<ChatModule>();
-                cModel.SpriteSendChat(1, Global.Data.roleData.RoleName, "", str, ChatType.TextOrSymbol, Server.Data.ChatMsgState.Normal, "", 0, 0, 0);
+                cModel.SpriteSendChat((int)ENUM_ChatChannel.Map, Global.Data.roleData.RoleName, "", str, ChatType.TextOrSymbol, Server.Data.ChatMsgState.Normal, "", 0, 0, 0);
             }
             LeaderSprite tmpSprite = GameInstance.Game.GameScene.Leader;
             SpriteChatBubbleManager.ShowBubbleChat(tmpSprite, ChatModule.GetEmojiStr(str));

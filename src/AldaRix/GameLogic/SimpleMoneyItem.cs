@@ -41,13 +41,13 @@ namespace AldaRix.GameLogic
             // icon of type 40. The amount shown is still mMoneyNum.
             if (mMoneyType == 150)
             {
-                if (Global.GetMoneyByType(50) > 0)
+                if (Global.GetMoneyByType((int)MoneyTypes.BindDiamond) > 0)
                 {
-                    coinVO = CoinVO.GetDataByMoneyType(50);
+                    coinVO = CoinVO.GetDataByMoneyType((int)MoneyTypes.BindDiamond);
                 }
                 else
                 {
-                    coinVO = CoinVO.GetDataByMoneyType(40);
+                    coinVO = CoinVO.GetDataByMoneyType((int)MoneyTypes.GoldenDiamond);
                 }
             }
             else

@@ -194,7 +194,7 @@ namespace AldaRix.Network
 					if (!mSocket.Connected)
 					{
 						// NetSocketType -1 marks a failed connect; 0 below marks success.
-						PushEventSocketThread(new SocketConnectEventArgs() { IsError = true, NetSocketType = -1 });
+						PushEventSocketThread(new SocketConnectEventArgs() { IsError = true, NetSocketType = (int)ESocketEvent.ConnectFailed });
 						return;
 					}
 
@@ -213,7 +213,7 @@ namespace AldaRix.Network
 					mSocket.BeginReceive(mReceivedPacket.SocketReceiveBuffer, 0, mReceivedPacket.SocketReceiveBuffer.Length, SocketFlags.None, new AsyncCallback(SocketReceived), mReceivedPacket);
 					DataHelper.ClearKey();
 
-					PushEventSocketThread(new SocketConnectEventArgs() { IsError = false, NetSocketType = 0 });
+					PushEventSocketThread(new SocketConnectEventArgs() { IsError = false, NetSocketType = (int)ESocketEvent.ConnectSuccess });
 				}
 				catch (Exception e)
 				{
