@@ -20,9 +20,9 @@ namespace AldaRix.GameCore
         public AttackParams mCurAtkParams = new AttackParams();                                    ///<技能参数
         public int resetTime = 0;
 
-        public static bool IsUseBUG_40044Test = true;
+        public static bool IsUseXuLiAttackCheck = true;
         //第一个BUG解决方案相关
-        public static bool IsUseBUG_45297Test_1 = false;
+        public static bool IsUseBianShenActPlayerCheck = false;
 
         public NewAttackState(RoleActionController controller)
             : base(controller, GActions.Magic)
@@ -135,7 +135,7 @@ namespace AldaRix.GameCore
                         #region 蓄力攻击BUG测试
                         // Non-short-circuit & is used, but both operands are plain bools, so the
                         // result is the same as &&.
-                        if (IsUseBUG_40044Test & isXuLiSkill)
+                        if (IsUseXuLiAttackCheck & isXuLiSkill)
                         {
                             CheckXuLiAttack(mCurAtkParams.magicID);
                             return;
@@ -279,7 +279,7 @@ namespace AldaRix.GameCore
 
 
             #region 第一个BUG测试
-            if (IsUseBUG_45297Test_1 && mSprite.SpriteType == GSpriteTypes.Leader && mSprite.IsBianShen)
+            if (IsUseBianShenActPlayerCheck && mSprite.SpriteType == GSpriteTypes.Leader && mSprite.IsBianShen)
             {
                 // mCurrentActPlayer may be null here after ReEnter or an exit.
                 if (ActPlayerID > 0 && mCurrentActPlayer.InstanceID != ActPlayerID)
