@@ -197,8 +197,8 @@ namespace AldaRix.GameLogic
                 {
                     // __offset returns 0 when the field is absent from this record's vtable, so an
                     // absent int field reads as 0, not as the sentinel.
-                    int num = this.__p.__offset(0x48);
-                    this.mAutoUse = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x48);
+                    this.mAutoUse = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mAutoUse;
             }
@@ -210,8 +210,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mCanSellAfterDate == null)
                 {
-                    int num = this.__p.__offset(0x100);
-                    this.mCanSellAfterDate = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0x100);
+                    this.mCanSellAfterDate = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mCanSellAfterDate;
             }
@@ -223,8 +223,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mCanUseAfterDate == null)
                 {
-                    int num = this.__p.__offset(0xfe);
-                    this.mCanUseAfterDate = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0xfe);
+                    this.mCanUseAfterDate = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mCanUseAfterDate;
             }
@@ -236,8 +236,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mCloakResName == null)
                 {
-                    int num = this.__p.__offset(130);
-                    this.mCloakResName = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(130);
+                    this.mCloakResName = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mCloakResName;
             }
@@ -270,8 +270,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mEquipUIPointName == null)
                 {
-                    int num = this.__p.__offset(0x20);
-                    this.mEquipUIPointName = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0x20);
+                    this.mEquipUIPointName = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mEquipUIPointName;
             }
@@ -295,8 +295,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mEquipUIResName == null)
                 {
-                    int num = this.__p.__offset(30);
-                    this.mEquipUIResName = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(30);
+                    this.mEquipUIResName = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mEquipUIResName;
             }
@@ -320,8 +320,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mExecMagic == null)
                 {
-                    int num = this.__p.__offset(0x52);
-                    this.mExecMagic = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0x52);
+                    this.mExecMagic = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mExecMagic;
             }
@@ -333,8 +333,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mExecScript == int.MinValue)
                 {
-                    int num = this.__p.__offset(80);
-                    this.mExecScript = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(80);
+                    this.mExecScript = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mExecScript;
             }
@@ -346,8 +346,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mFallProbability == int.MinValue)
                 {
-                    int num = this.__p.__offset(150);
-                    this.mFallProbability = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(150);
+                    this.mFallProbability = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mFallProbability;
             }
@@ -359,8 +359,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGuaDian == null)
                 {
-                    int num = this.__p.__offset(0x7e);
-                    this.mGuaDian = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0x7e);
+                    this.mGuaDian = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mGuaDian;
             }
@@ -372,8 +372,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGuaDianTeXiao == null)
                 {
-                    int num = this.__p.__offset(0xb0);
-                    this.mGuaDianTeXiao = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0xb0);
+                    this.mGuaDianTeXiao = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mGuaDianTeXiao;
             }
@@ -385,8 +385,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGuaJieDian == null)
                 {
-                    int num = this.__p.__offset(0x84);
-                    this.mGuaJieDian = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0x84);
+                    this.mGuaJieDian = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mGuaJieDian;
             }
@@ -398,8 +398,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGuaJieTeXiao == null)
                 {
-                    int num = this.__p.__offset(0x86);
-                    this.mGuaJieTeXiao = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0x86);
+                    this.mGuaJieTeXiao = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mGuaJieTeXiao;
             }
@@ -411,8 +411,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGridNum == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x2c);
-                    this.mGridNum = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x2c);
+                    this.mGridNum = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mGridNum;
             }
@@ -424,8 +424,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mID == int.MinValue)
                 {
-                    int num = this.__p.__offset(4);
-                    this.mID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(4);
+                    this.mID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mID;
             }
@@ -445,8 +445,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mDescription == null)
                 {
-                    int num = this.__p.__offset(10);
-                    this.mDescription = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(10);
+                    this.mDescription = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mDescription;
             }
@@ -466,8 +466,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mTitle == null)
                 {
-                    int num = this.__p.__offset(8);
-                    this.mTitle = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(8);
+                    this.mTitle = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mTitle;
             }
@@ -628,10 +628,10 @@ namespace AldaRix.GameLogic
                 // weapon type and 10 for mount names.
                 this.listActionType = Global.CreateAutoAddSubOccDataInt(this.ID, 2, this.ActionType, this.ListConfigToOccupationIds, ',');
             }
-            int num = 0;
+            int defaultActionType = 0;
             if (this.listActionType.Count == 0)
             {
-                return num;
+                return defaultActionType;
             }
             // With the wildcard -1 present, every class resolves to the index of -1, so a wildcard
             // item shares one entry across all classes.
@@ -640,7 +640,7 @@ namespace AldaRix.GameLogic
             {
                 return this.listActionType[index];
             }
-            return num;
+            return defaultActionType;
         }
 
         /// <summary>
@@ -818,8 +818,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGoodsBakRecords == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x7a);
-                    this.mGoodsBakRecords = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x7a);
+                    this.mGoodsBakRecords = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mGoodsBakRecords;
             }
@@ -1008,8 +1008,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mNewJinJie == int.MinValue)
                 {
-                    int num = this.__p.__offset(0xd8);
-                    this.mNewJinJie = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0xd8);
+                    this.mNewJinJie = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mNewJinJie;
             }
@@ -1021,8 +1021,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mPiLiangUse == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x42);
-                    this.mPiLiangUse = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x42);
+                    this.mPiLiangUse = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mPiLiangUse;
             }
@@ -1034,8 +1034,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mPickUp == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x1a);
-                    this.mPickUp = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x1a);
+                    this.mPickUp = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mPickUp;
             }
@@ -1047,8 +1047,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mPriceOne == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x58);
-                    this.mPriceOne = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x58);
+                    this.mPriceOne = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mPriceOne;
             }
@@ -1060,8 +1060,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mPriceTwo == int.MinValue)
                 {
-                    int num = this.__p.__offset(90);
-                    this.mPriceTwo = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(90);
+                    this.mPriceTwo = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mPriceTwo;
             }
@@ -1082,8 +1082,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mPubCDTime == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x4c);
-                    this.mPubCDTime = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x4c);
+                    this.mPubCDTime = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mPubCDTime;
             }
@@ -1095,8 +1095,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mQualityID == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x90);
-                    this.mQualityID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x90);
+                    this.mQualityID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mQualityID;
             }
@@ -1131,8 +1131,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mResName == null)
                 {
-                    int num = this.__p.__offset(0x1c);
-                    this.mResName = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0x1c);
+                    this.mResName = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mResName;
             }
@@ -1144,8 +1144,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mSaleConfirm == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x56);
-                    this.mSaleConfirm = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x56);
+                    this.mSaleConfirm = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mSaleConfirm;
             }
@@ -1157,8 +1157,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mSaleStatus == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x54);
-                    this.mSaleStatus = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x54);
+                    this.mSaleStatus = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mSaleStatus;
             }
@@ -1170,8 +1170,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mSaleNewMoney == null)
                 {
-                    int num = this.__p.__offset(0xfc);
-                    this.mSaleNewMoney = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0xfc);
+                    this.mSaleNewMoney = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mSaleNewMoney;
             }
@@ -1183,8 +1183,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mScaleRate == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x80);
-                    this.mScaleRate = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x80);
+                    this.mScaleRate = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mScaleRate;
             }
@@ -1678,8 +1678,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mTime == int.MinValue)
                 {
-                    int num = this.__p.__offset(0x34);
-                    this.mTime = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(0x34);
+                    this.mTime = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mTime;
             }
@@ -1691,8 +1691,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mToOccupation == null)
                 {
-                    int num = this.__p.__offset(0x30);
-                    this.mToOccupation = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0x30);
+                    this.mToOccupation = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mToOccupation;
             }
@@ -1704,8 +1704,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mWardrobeAttr == null)
                 {
-                    int num = this.__p.__offset(0xca);
-                    this.mWardrobeAttr = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0xca);
+                    this.mWardrobeAttr = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mWardrobeAttr;
             }
@@ -1717,8 +1717,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mWardrobeAttrPercent == int.MinValue)
                 {
-                    int num = this.__p.__offset(200);
-                    this.mWardrobeAttrPercent = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(200);
+                    this.mWardrobeAttrPercent = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mWardrobeAttrPercent;
             }
@@ -1744,8 +1744,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mWeaponType == null)
                 {
-                    int num = this.__p.__offset(0xba);
-                    this.mWeaponType = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(0xba);
+                    this.mWeaponType = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mWeaponType;
             }
@@ -1757,8 +1757,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGoodsQuality == int.MinValue)
                 {
-                    int num = this.__p.__offset(6);
-                    this.mGoodsQuality = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(6);
+                    this.mGoodsQuality = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mGoodsQuality;
             }
@@ -1770,8 +1770,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mFunctionText == null)
                 {
-                    int num = this.__p.__offset(12);
-                    this.mFunctionText = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(12);
+                    this.mFunctionText = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mFunctionText;
             }
@@ -1783,8 +1783,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mCategoriy == int.MinValue)
                 {
-                    int num = this.__p.__offset(14);
-                    this.mCategoriy = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(14);
+                    this.mCategoriy = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mCategoriy;
             }
@@ -1796,8 +1796,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mIconCode == null)
                 {
-                    int num = this.__p.__offset(16);
-                    this.mIconCode = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(16);
+                    this.mIconCode = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mIconCode;
             }
@@ -1809,8 +1809,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mSortIndex == int.MinValue)
                 {
-                    int num = this.__p.__offset(18);
-                    this.mSortIndex = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(18);
+                    this.mSortIndex = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mSortIndex;
             }
@@ -1822,8 +1822,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mUnedrText == null)
                 {
-                    int num = this.__p.__offset(20);
-                    this.mUnedrText = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(20);
+                    this.mUnedrText = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mUnedrText;
             }
@@ -1835,8 +1835,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGoodsColor == null)
                 {
-                    int num = this.__p.__offset(22);
-                    this.mGoodsColor = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(22);
+                    this.mGoodsColor = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mGoodsColor;
             }
@@ -1848,8 +1848,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mFallGoodsColor == null)
                 {
-                    int num = this.__p.__offset(24);
-                    this.mFallGoodsColor = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(24);
+                    this.mFallGoodsColor = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mFallGoodsColor;
             }
@@ -1861,8 +1861,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mFallGoodsIcon == null)
                 {
-                    int num = this.__p.__offset(34);
-                    this.mFallGoodsIcon = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(34);
+                    this.mFallGoodsIcon = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mFallGoodsIcon;
             }
@@ -1874,8 +1874,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mDropSound == null)
                 {
-                    int num = this.__p.__offset(36);
-                    this.mDropSound = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(36);
+                    this.mDropSound = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mDropSound;
             }
@@ -1887,8 +1887,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGetSound == null)
                 {
-                    int num = this.__p.__offset(38);
-                    this.mGetSound = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(38);
+                    this.mGetSound = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mGetSound;
             }
@@ -1900,8 +1900,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mSound == null)
                 {
-                    int num = this.__p.__offset(40);
-                    this.mSound = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(40);
+                    this.mSound = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mSound;
             }
@@ -1913,8 +1913,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mXieXiaSound == null)
                 {
-                    int num = this.__p.__offset(42);
-                    this.mXieXiaSound = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(42);
+                    this.mXieXiaSound = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mXieXiaSound;
             }
@@ -1926,8 +1926,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mToLevel == int.MinValue)
                 {
-                    int num = this.__p.__offset(46);
-                    this.mToLevel = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(46);
+                    this.mToLevel = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mToLevel;
             }
@@ -1939,8 +1939,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mToSex == int.MinValue)
                 {
-                    int num = this.__p.__offset(50);
-                    this.mToSex = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(50);
+                    this.mToSex = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mToSex;
             }
@@ -1952,8 +1952,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mNeedTimeToUse == int.MinValue)
                 {
-                    int num = this.__p.__offset(54);
-                    this.mNeedTimeToUse = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(54);
+                    this.mNeedTimeToUse = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mNeedTimeToUse;
             }
@@ -1965,8 +1965,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mIsStore == int.MinValue)
                 {
-                    int num = this.__p.__offset(56);
-                    this.mIsStore = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(56);
+                    this.mIsStore = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mIsStore;
             }
@@ -1987,8 +1987,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mIsQuickUse == int.MinValue)
                 {
-                    int num = this.__p.__offset(62);
-                    this.mIsQuickUse = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(62);
+                    this.mIsQuickUse = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mIsQuickUse;
             }
@@ -2000,8 +2000,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mUsingMode == int.MinValue)
                 {
-                    int num = this.__p.__offset(64);
-                    this.mUsingMode = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(64);
+                    this.mUsingMode = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mUsingMode;
             }
@@ -2013,8 +2013,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mBatchUseMaxValue == int.MinValue)
                 {
-                    int num = this.__p.__offset(68);
-                    this.mBatchUseMaxValue = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(68);
+                    this.mBatchUseMaxValue = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mBatchUseMaxValue;
             }
@@ -2026,8 +2026,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mDayLimit == int.MinValue)
                 {
-                    int num = this.__p.__offset(70);
-                    this.mDayLimit = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(70);
+                    this.mDayLimit = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mDayLimit;
             }
@@ -2039,8 +2039,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mCDTime == int.MinValue)
                 {
-                    int num = this.__p.__offset(74);
-                    this.mCDTime = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(74);
+                    this.mCDTime = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mCDTime;
             }
@@ -2052,8 +2052,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mShareGroupID == int.MinValue)
                 {
-                    int num = this.__p.__offset(78);
-                    this.mShareGroupID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(78);
+                    this.mShareGroupID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mShareGroupID;
             }
@@ -2065,8 +2065,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mZuanShiPrice == int.MinValue)
                 {
-                    int num = this.__p.__offset(92);
-                    this.mZuanShiPrice = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(92);
+                    this.mZuanShiPrice = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mZuanShiPrice;
             }
@@ -2078,8 +2078,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mLieShaPrice == int.MinValue)
                 {
-                    int num = this.__p.__offset(94);
-                    this.mLieShaPrice = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(94);
+                    this.mLieShaPrice = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mLieShaPrice;
             }
@@ -2091,8 +2091,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJinYuanPrice == int.MinValue)
                 {
-                    int num = this.__p.__offset(96);
-                    this.mJinYuanPrice = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(96);
+                    this.mJinYuanPrice = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mJinYuanPrice;
             }
@@ -2104,8 +2104,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJunGongPrice == int.MinValue)
                 {
-                    int num = this.__p.__offset(98);
-                    this.mJunGongPrice = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(98);
+                    this.mJunGongPrice = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mJunGongPrice;
             }
@@ -2117,8 +2117,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJiFenPrice == int.MinValue)
                 {
-                    int num = this.__p.__offset(100);
-                    this.mJiFenPrice = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(100);
+                    this.mJiFenPrice = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mJiFenPrice;
             }
@@ -2130,8 +2130,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mZhanHunPrice == int.MinValue)
                 {
-                    int num = this.__p.__offset(102);
-                    this.mZhanHunPrice = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(102);
+                    this.mZhanHunPrice = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mZhanHunPrice;
             }
@@ -2143,8 +2143,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJuanXianMoneys == null)
                 {
-                    int num = this.__p.__offset(104);
-                    this.mJuanXianMoneys = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(104);
+                    this.mJuanXianMoneys = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mJuanXianMoneys;
             }
@@ -2156,8 +2156,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJuanXianItems == null)
                 {
-                    int num = this.__p.__offset(106);
-                    this.mJuanXianItems = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(106);
+                    this.mJuanXianItems = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mJuanXianItems;
             }
@@ -2169,8 +2169,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mChangeZaiZao == int.MinValue)
                 {
-                    int num = this.__p.__offset(108);
-                    this.mChangeZaiZao = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(108);
+                    this.mChangeZaiZao = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mChangeZaiZao;
             }
@@ -2182,8 +2182,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mZhanGongDuiHuan == int.MinValue)
                 {
-                    int num = this.__p.__offset(110);
-                    this.mZhanGongDuiHuan = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(110);
+                    this.mZhanGongDuiHuan = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mZhanGongDuiHuan;
             }
@@ -2195,8 +2195,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mElementExp == int.MinValue)
                 {
-                    int num = this.__p.__offset(112);
-                    this.mElementExp = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(112);
+                    this.mElementExp = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mElementExp;
             }
@@ -2208,8 +2208,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mInfoClass == int.MinValue)
                 {
-                    int num = this.__p.__offset(114);
-                    this.mInfoClass = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(114);
+                    this.mInfoClass = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mInfoClass;
             }
@@ -2221,8 +2221,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mTouBao == int.MinValue)
                 {
-                    int num = this.__p.__offset(116);
-                    this.mTouBao = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(116);
+                    this.mTouBao = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mTouBao;
             }
@@ -2234,8 +2234,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mLog == int.MinValue)
                 {
-                    int num = this.__p.__offset(118);
-                    this.mLog = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(118);
+                    this.mLog = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mLog;
             }
@@ -2247,8 +2247,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mTlogRecords == int.MinValue)
                 {
-                    int num = this.__p.__offset(120);
-                    this.mTlogRecords = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(120);
+                    this.mTlogRecords = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mTlogRecords;
             }
@@ -2260,8 +2260,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mMountID == int.MinValue)
                 {
-                    int num = this.__p.__offset(124);
-                    this.mMountID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(124);
+                    this.mMountID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mMountID;
             }
@@ -2273,8 +2273,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mShaderID == null)
                 {
-                    int num = this.__p.__offset(136);
-                    this.mShaderID = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(136);
+                    this.mShaderID = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mShaderID;
             }
@@ -2286,8 +2286,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mEquipCode == int.MinValue)
                 {
-                    int num = this.__p.__offset(138);
-                    this.mEquipCode = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(138);
+                    this.mEquipCode = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mEquipCode;
             }
@@ -2299,8 +2299,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mShouShiSuitID == int.MinValue)
                 {
-                    int num = this.__p.__offset(140);
-                    this.mShouShiSuitID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(140);
+                    this.mShouShiSuitID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mShouShiSuitID;
             }
@@ -2312,8 +2312,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mTuoZhan == int.MinValue)
                 {
-                    int num = this.__p.__offset(142);
-                    this.mTuoZhan = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(142);
+                    this.mTuoZhan = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mTuoZhan;
             }
@@ -2325,8 +2325,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJinJie == int.MinValue)
                 {
-                    int num = this.__p.__offset(146);
-                    this.mJinJie = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(146);
+                    this.mJinJie = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mJinJie;
             }
@@ -2338,8 +2338,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mBaoguoID == int.MinValue)
                 {
-                    int num = this.__p.__offset(148);
-                    this.mBaoguoID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(148);
+                    this.mBaoguoID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mBaoguoID;
             }
@@ -2351,8 +2351,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mBeiBaoType == int.MinValue)
                 {
-                    int num = this.__p.__offset(152);
-                    this.mBeiBaoType = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(152);
+                    this.mBeiBaoType = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mBeiBaoType;
             }
@@ -2364,8 +2364,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mGlUI == int.MinValue)
                 {
-                    int num = this.__p.__offset(154);
-                    this.mGlUI = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(154);
+                    this.mGlUI = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mGlUI;
             }
@@ -2377,8 +2377,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mToType == int.MinValue)
                 {
-                    int num = this.__p.__offset(156);
-                    this.mToType = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(156);
+                    this.mToType = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mToType;
             }
@@ -2390,8 +2390,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mToTypeProperty == int.MinValue)
                 {
-                    int num = this.__p.__offset(158);
-                    this.mToTypeProperty = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(158);
+                    this.mToTypeProperty = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mToTypeProperty;
             }
@@ -2403,8 +2403,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mToZhuanSheng == int.MinValue)
                 {
-                    int num = this.__p.__offset(160);
-                    this.mToZhuanSheng = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(160);
+                    this.mToZhuanSheng = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mToZhuanSheng;
             }
@@ -2416,8 +2416,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mUsingNum == int.MinValue)
                 {
-                    int num = this.__p.__offset(162);
-                    this.mUsingNum = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(162);
+                    this.mUsingNum = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mUsingNum;
             }
@@ -2429,8 +2429,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mUsingHint == null)
                 {
-                    int num = this.__p.__offset(164);
-                    this.mUsingHint = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(164);
+                    this.mUsingHint = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mUsingHint;
             }
@@ -2442,8 +2442,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mFumoPos == int.MinValue)
                 {
-                    int num = this.__p.__offset(166);
-                    this.mFumoPos = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(166);
+                    this.mFumoPos = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mFumoPos;
             }
@@ -2455,8 +2455,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mSuitGroup == int.MinValue)
                 {
-                    int num = this.__p.__offset(168);
-                    this.mSuitGroup = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(168);
+                    this.mSuitGroup = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mSuitGroup;
             }
@@ -2468,8 +2468,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mSuitStory == null)
                 {
-                    int num = this.__p.__offset(170);
-                    this.mSuitStory = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(170);
+                    this.mSuitStory = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mSuitStory;
             }
@@ -2481,8 +2481,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mXiLian == int.MinValue)
                 {
-                    int num = this.__p.__offset(172);
-                    this.mXiLian = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(172);
+                    this.mXiLian = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mXiLian;
             }
@@ -2494,8 +2494,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJingLianID == int.MinValue)
                 {
-                    int num = this.__p.__offset(174);
-                    this.mJingLianID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(174);
+                    this.mJingLianID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mJingLianID;
             }
@@ -2507,8 +2507,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJingLianGuaDianTeXiao == null)
                 {
-                    int num = this.__p.__offset(178);
-                    this.mJingLianGuaDianTeXiao = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(178);
+                    this.mJingLianGuaDianTeXiao = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mJingLianGuaDianTeXiao;
             }
@@ -2520,8 +2520,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJingTongID == int.MinValue)
                 {
-                    int num = this.__p.__offset(180);
-                    this.mJingTongID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(180);
+                    this.mJingTongID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mJingTongID;
             }
@@ -2533,8 +2533,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mHandType == null)
                 {
-                    int num = this.__p.__offset(182);
-                    this.mHandType = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(182);
+                    this.mHandType = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mHandType;
             }
@@ -2546,8 +2546,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mActionType == null)
                 {
-                    int num = this.__p.__offset(184);
-                    this.mActionType = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(184);
+                    this.mActionType = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mActionType;
             }
@@ -2559,8 +2559,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mMountName == null)
                 {
-                    int num = this.__p.__offset(188);
-                    this.mMountName = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(188);
+                    this.mMountName = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mMountName;
             }
@@ -2572,8 +2572,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mSuitID == int.MinValue)
                 {
-                    int num = this.__p.__offset(196);
-                    this.mSuitID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(196);
+                    this.mSuitID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mSuitID;
             }
@@ -2585,8 +2585,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJinJieType == int.MinValue)
                 {
-                    int num = this.__p.__offset(204);
-                    this.mJinJieType = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(204);
+                    this.mJinJieType = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mJinJieType;
             }
@@ -2598,8 +2598,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJingLianExp == int.MinValue)
                 {
-                    int num = this.__p.__offset(206);
-                    this.mJingLianExp = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(206);
+                    this.mJingLianExp = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mJingLianExp;
             }
@@ -2638,8 +2638,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJinJieCostMoneys == null)
                 {
-                    int num = this.__p.__offset(218);
-                    this.mJinJieCostMoneys = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(218);
+                    this.mJinJieCostMoneys = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mJinJieCostMoneys;
             }
@@ -2651,8 +2651,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mJinJieCostItems == null)
                 {
-                    int num = this.__p.__offset(220);
-                    this.mJinJieCostItems = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(220);
+                    this.mJinJieCostItems = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mJinJieCostItems;
             }
@@ -2664,8 +2664,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mIsIdentify == int.MinValue)
                 {
-                    int num = this.__p.__offset(222);
-                    this.mIsIdentify = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(222);
+                    this.mIsIdentify = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mIsIdentify;
             }
@@ -2677,8 +2677,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mIsIdentifyExcellent == int.MinValue)
                 {
-                    int num = this.__p.__offset(224);
-                    this.mIsIdentifyExcellent = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(224);
+                    this.mIsIdentifyExcellent = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mIsIdentifyExcellent;
             }
@@ -2690,8 +2690,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mIdentifyLv == int.MinValue)
                 {
-                    int num = this.__p.__offset(226);
-                    this.mIdentifyLv = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(226);
+                    this.mIdentifyLv = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mIdentifyLv;
             }
@@ -2739,8 +2739,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mZhanLi == int.MinValue)
                 {
-                    int num = this.__p.__offset(236);
-                    this.mZhanLi = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(236);
+                    this.mZhanLi = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mZhanLi;
             }
@@ -2752,8 +2752,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mEquipeDrop == null)
                 {
-                    int num = this.__p.__offset(240);
-                    this.mEquipeDrop = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(240);
+                    this.mEquipeDrop = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mEquipeDrop;
             }
@@ -2765,8 +2765,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mParams == null)
                 {
-                    int num = this.__p.__offset(242);
-                    this.mParams = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(242);
+                    this.mParams = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mParams;
             }
@@ -2778,8 +2778,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mTipsModel == int.MinValue)
                 {
-                    int num = this.__p.__offset(244);
-                    this.mTipsModel = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(244);
+                    this.mTipsModel = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mTipsModel;
             }
@@ -2791,8 +2791,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mTipsPara == null)
                 {
-                    int num = this.__p.__offset(246);
-                    this.mTipsPara = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(246);
+                    this.mTipsPara = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mTipsPara;
             }
@@ -2804,8 +2804,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mInterfaceModeID == int.MinValue)
                 {
-                    int num = this.__p.__offset(248);
-                    this.mInterfaceModeID = (num != 0) ? this.__p.bb.GetInt(num + this.__p.bb_pos) : 0;
+                    int offset = this.__p.__offset(248);
+                    this.mInterfaceModeID = (offset != 0) ? this.__p.bb.GetInt(offset + this.__p.bb_pos) : 0;
                 }
                 return this.mInterfaceModeID;
             }
@@ -2817,8 +2817,8 @@ namespace AldaRix.GameLogic
             {
                 if (this.mStarUpCostMoney == null)
                 {
-                    int num = this.__p.__offset(250);
-                    this.mStarUpCostMoney = (num != 0) ? this.__p.__string(num + this.__p.bb_pos) : null;
+                    int offset = this.__p.__offset(250);
+                    this.mStarUpCostMoney = (offset != 0) ? this.__p.__string(offset + this.__p.bb_pos) : null;
                 }
                 return this.mStarUpCostMoney;
             }
@@ -2854,17 +2854,17 @@ namespace AldaRix.GameLogic
             {
                 this.listHandType = Global.CreateAutoAddSubOccDataInt(this.ID, 1, this.HandType, this.ListConfigToOccupationIds, ',');
             }
-            int num = 0;
+            int defaultHandType = 0;
             if (this.listHandType.Count == 0)
             {
-                return num;
+                return defaultHandType;
             }
             int index = this.OccupationIdIndexOf(occId, false);
             if ((index >= 0) && (index < this.listHandType.Count))
             {
                 return this.listHandType[index];
             }
-            return num;
+            return defaultHandType;
         }
 
         public static string GetListDebugInfo<T>(List<T> ListToOccupationIds)
@@ -2874,8 +2874,8 @@ namespace AldaRix.GameLogic
             {
                 builder.Append(ListToOccupationIds[i]).Append(",");
             }
-            string str = builder.ToString();
-            return ("OccupationIdStr:" + str);
+            string joinedIds = builder.ToString();
+            return ("OccupationIdStr:" + joinedIds);
         }
 
         /// <summary>
@@ -2892,17 +2892,17 @@ namespace AldaRix.GameLogic
             {
                 this.listWeaponType = Global.CreateAutoAddSubOccDataInt(this.ID, 0, this.WeaponType, this.ListConfigToOccupationIds, ',');
             }
-            int num = -1;
+            int defaultWeaponType = -1;
             if (this.listWeaponType.Count == 0)
             {
-                return num;
+                return defaultWeaponType;
             }
             int index = this.OccupationIdIndexOf(occId, false);
             if ((index >= 0) && (index < this.listWeaponType.Count))
             {
                 return this.listWeaponType[index];
             }
-            return num;
+            return defaultWeaponType;
         }
 
         public int[] ItemButton
