@@ -90,24 +90,24 @@ namespace AldaRix.GameLogic
             // This scans from the end of the list, so the last matching config row wins.
             for (int i = oneSuitVOList.Count - 1; i >= 0; i--)
             {
-                bool flag;
+                bool matches;
                 if (oneSuitVOList[i].SuitGroupID != goodsData.EquipSuitGroupID)
                 {
-                    flag = false;
+                    matches = false;
                 }
                 else if ((oneSuitVOList[i].Occupation != occ) && (oneSuitVOList[i].Occupation != -1))
                 {
-                    flag = false;
+                    matches = false;
                 }
                 else if (voByWeaponID == null)
                 {
-                    flag = goodsData.CuiLianlevel == oneSuitVOList[i].EquipLv;
+                    matches = goodsData.CuiLianlevel == oneSuitVOList[i].EquipLv;
                 }
                 else
                 {
-                    flag = voByWeaponID.StarLv == oneSuitVOList[i].AngelStar;
+                    matches = voByWeaponID.StarLv == oneSuitVOList[i].AngelStar;
                 }
-                if (flag)
+                if (matches)
                 {
                     return oneSuitVOList[i];
                 }
@@ -173,7 +173,7 @@ namespace AldaRix.GameLogic
 
         public static bool CheckIfForgeStarMaxByIndex(EquipGridIndex pos)
         {
-            bool flag = false;
+            bool atMaxStar = false;
             Server.Data.GoodsData goodsDataFormRoleData = GetGoodsDataFormRoleData(Global.Data.roleData, pos);
             if (goodsDataFormRoleData != null)
             {
@@ -181,10 +181,10 @@ namespace AldaRix.GameLogic
                 if (data != null)
                 {
                     int maxStarNumBySuitId = EquipUpgradeVO.GetMaxStarNumBySuitId(data.NewSuitID);
-                    flag = goodsDataFormRoleData.Forge_Star >= maxStarNumBySuitId;
+                    atMaxStar = goodsDataFormRoleData.Forge_Star >= maxStarNumBySuitId;
                 }
             }
-            return flag;
+            return atMaxStar;
         }
 
         public static bool CheckTotalGoodsCountEnough(int goodsID, int needCount)
@@ -526,7 +526,7 @@ namespace AldaRix.GameLogic
 
         public static uint GetColorByGoodsData(Server.Data.GoodsData goodsData)
         {
-            uint num = 0xfff1d4;
+            uint defaultColor = 0xfff1d4;
             // Bright colours are picked by excellence count: 1–2, 3–4 and 5–6. Anything else,
             // including 0, keeps the default.
             if ((GoodVOLogic.GetGoodsCatetoriy(goodsData.GoodsID) >= 0) && (GoodVOLogic.GetGoodsCatetoriy(goodsData.GoodsID) <= 0x21))
@@ -545,7 +545,7 @@ namespace AldaRix.GameLogic
                     return 0x9b55dd;
                 }
             }
-            return num;
+            return defaultColor;
         }
 
         public static double GetEquipZhanLi(Server.Data.GoodsData data, bool isSelf = true)
@@ -1335,7 +1335,7 @@ namespace AldaRix.GameLogic
             {
                 return 0L;
             }
-            int num = 0;
+            int missingId = 0;
             for (int i = 0; i < Global.Data.roleData.GoodsDataList.Count; i++)
             {
                 if (Global.Data.roleData.GoodsDataList[i].GoodsID == goodsID)
@@ -1344,7 +1344,7 @@ namespace AldaRix.GameLogic
                 }
             }
             // It returns 0 when no item has this goods id.
-            return num;
+            return missingId;
         }
 
         public static List<GoodsUseData> GetUseGoodsData(int goodsTableId, int totalNum)
@@ -1358,20 +1358,20 @@ namespace AldaRix.GameLogic
                 return null;
             }
             List<GoodsUseData> list = new List<GoodsUseData>();
-            int num = totalNum;
+            int remaining = totalNum;
             for (int i = 0; i < Global.Data.roleData.GoodsDataList.Count; i++)
             {
                 if (Global.Data.roleData.GoodsDataList[i].GoodsID == goodsTableId)
                 {
                     GoodsUseData item = new GoodsUseData {
                         goodsDbId = Global.Data.roleData.GoodsDataList[i].Id,
-                        count = Mathf.Min(num, Global.Data.roleData.GoodsDataList[i].GCount)
+                        count = Mathf.Min(remaining, Global.Data.roleData.GoodsDataList[i].GCount)
                     };
                     list.Add(item);
-                    // The full stack is subtracted even when only part was taken, so num can go
+                    // The full stack is subtracted even when only part was taken, so remaining can go
                     // negative. That ends the loop.
-                    num -= Global.Data.roleData.GoodsDataList[i].GCount;
-                    if (num <= 0)
+                    remaining -= Global.Data.roleData.GoodsDataList[i].GCount;
+                    if (remaining <= 0)
                     {
                         break;
                     }
@@ -1768,132 +1768,132 @@ namespace AldaRix.GameLogic
 
         public static void GetPointToProperty(Dictionary<string, double> strengthDir, int addVal1, ref float addWuGongJiUp, ref float addWuGongJiDown, ref float addWuFangUp, ref float addWuFangDown, ref float addFaFangUp, ref float addFaFangDown, ref float addShengMing, ref float shanBi, ref float mingzhong, ref float addMoGongJiUp, ref float addMoGongJiDown, ref double AttackPercent, ref double Lucky, ref double MaxLifePercent, ref double PhyIncreasePercent, ref double PhyDecreasePercent, ref double MagicIncreasePercent, ref double MagicDecreasePercent, ref double HitRateFix, ref double DodgeRateFix, ref double DecreaseInjureSpecial, ref double FatalAttack)
         {
-            double num = 0.0;
+            double gain = 0.0;
             if ((strengthDir != null) && (strengthDir.Count > 0))
             {
                 if (strengthDir.ContainsKey(ExtProp.MaxAttack.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MaxAttack.ToString()];
+                    gain = addVal1 * strengthDir[ExtProp.MaxAttack.ToString()];
                     // Each flat stat is truncated to a whole number before adding. For example, 7
                     // points at 1.5 per point adds 10, not 10.5. Percentage stats are added in
                     // full.
-                    addWuGongJiUp = addWuGongJiUp + (long) num;
+                    addWuGongJiUp = addWuGongJiUp + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MinAttack.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MinAttack.ToString()];
-                    addWuGongJiDown = addWuGongJiDown + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.MinAttack.ToString()];
+                    addWuGongJiDown = addWuGongJiDown + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MaxDefense.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MaxDefense.ToString()];
-                    addWuFangUp = addWuFangUp + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.MaxDefense.ToString()];
+                    addWuFangUp = addWuFangUp + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MinDefense.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MinDefense.ToString()];
-                    addWuFangDown = addWuFangDown + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.MinDefense.ToString()];
+                    addWuFangDown = addWuFangDown + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MaxMDefense.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MaxMDefense.ToString()];
-                    addFaFangUp = addFaFangUp + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.MaxMDefense.ToString()];
+                    addFaFangUp = addFaFangUp + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MinMDefense.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MinMDefense.ToString()];
-                    addFaFangDown = addFaFangDown + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.MinMDefense.ToString()];
+                    addFaFangDown = addFaFangDown + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MaxLifeV.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MaxLifeV.ToString()];
-                    addShengMing = addShengMing + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.MaxLifeV.ToString()];
+                    addShengMing = addShengMing + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.Dodge.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.Dodge.ToString()];
-                    shanBi = shanBi + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.Dodge.ToString()];
+                    shanBi = shanBi + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.HitV.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.HitV.ToString()];
-                    mingzhong = mingzhong + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.HitV.ToString()];
+                    mingzhong = mingzhong + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MaxMAttack.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MaxMAttack.ToString()];
-                    addMoGongJiUp = addMoGongJiUp + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.MaxMAttack.ToString()];
+                    addMoGongJiUp = addMoGongJiUp + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MinMAttack.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MinMAttack.ToString()];
-                    addMoGongJiDown = addMoGongJiDown + (long) num;
+                    gain = addVal1 * strengthDir[ExtProp.MinMAttack.ToString()];
+                    addMoGongJiDown = addMoGongJiDown + (long) gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.AttackPercent.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.AttackPercent.ToString()];
-                    AttackPercent += num;
+                    gain = addVal1 * strengthDir[ExtProp.AttackPercent.ToString()];
+                    AttackPercent += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.Lucky.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.Lucky.ToString()];
-                    Lucky += num;
+                    gain = addVal1 * strengthDir[ExtProp.Lucky.ToString()];
+                    Lucky += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MaxLifePercent.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MaxLifePercent.ToString()];
-                    MaxLifePercent += num;
+                    gain = addVal1 * strengthDir[ExtProp.MaxLifePercent.ToString()];
+                    MaxLifePercent += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.PhyIncreasePercent.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.PhyIncreasePercent.ToString()];
-                    PhyIncreasePercent += num;
+                    gain = addVal1 * strengthDir[ExtProp.PhyIncreasePercent.ToString()];
+                    PhyIncreasePercent += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.PhyDecreasePercent.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.PhyDecreasePercent.ToString()];
-                    PhyDecreasePercent += num;
+                    gain = addVal1 * strengthDir[ExtProp.PhyDecreasePercent.ToString()];
+                    PhyDecreasePercent += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MagicIncreasePercent.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MagicIncreasePercent.ToString()];
-                    MagicIncreasePercent += num;
+                    gain = addVal1 * strengthDir[ExtProp.MagicIncreasePercent.ToString()];
+                    MagicIncreasePercent += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.MagicDecreasePercent.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.MagicDecreasePercent.ToString()];
-                    MagicDecreasePercent += num;
+                    gain = addVal1 * strengthDir[ExtProp.MagicDecreasePercent.ToString()];
+                    MagicDecreasePercent += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.HitRateFix.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.HitRateFix.ToString()];
-                    HitRateFix += num;
+                    gain = addVal1 * strengthDir[ExtProp.HitRateFix.ToString()];
+                    HitRateFix += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.DodgeRateFix.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.DodgeRateFix.ToString()];
-                    DodgeRateFix += num;
+                    gain = addVal1 * strengthDir[ExtProp.DodgeRateFix.ToString()];
+                    DodgeRateFix += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.DecreaseInjureSpecial.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.DecreaseInjureSpecial.ToString()];
-                    DecreaseInjureSpecial += num;
+                    gain = addVal1 * strengthDir[ExtProp.DecreaseInjureSpecial.ToString()];
+                    DecreaseInjureSpecial += gain;
                 }
                 if (strengthDir.ContainsKey(ExtProp.FatalAttack.ToString()))
                 {
-                    num = addVal1 * strengthDir[ExtProp.FatalAttack.ToString()];
-                    FatalAttack += num;
+                    gain = addVal1 * strengthDir[ExtProp.FatalAttack.ToString()];
+                    FatalAttack += gain;
                 }
             }
         }
 
         public static string GetPetZhuoyuePropStrWithColor(int flag, double value, string jewellest)
         {
-            string str = "";
+            string emptyText = "";
             RoleTipVO data = ConfigVO<RoleTipVO>.Instance.GetData(flag);
             if (data == null)
             {
-                return str;
+                return emptyText;
             }
             string name = data.ZiDuan;
             int colorLevel = -1;
@@ -2007,7 +2007,7 @@ namespace AldaRix.GameLogic
             {
                 return 0;
             }
-            int num = 0;
+            int total = 0;
             List<Server.Data.GoodsData> goodsDataList = Global.Data.roleData.GoodsDataList;
             if (goodsDataList == null)
             {
@@ -2021,9 +2021,9 @@ namespace AldaRix.GameLogic
                 {
                     continue;
                 }
-                num += goodsDataList[i].GCount;
+                total += goodsDataList[i].GCount;
             }
-            return num;
+            return total;
         }
 
         public static int GetTotalGoodsCountByIDIncludeWarehouse(int goodsID, bool isBinding = false)
@@ -2032,7 +2032,7 @@ namespace AldaRix.GameLogic
             {
                 return 0;
             }
-            int num = 0;
+            int total = 0;
             List<Server.Data.GoodsData> target = new List<Server.Data.GoodsData>();
             if (Global.Data.roleData.GoodsDataList != null)
             {
@@ -2074,10 +2074,10 @@ namespace AldaRix.GameLogic
                 // above, and never while equipped.
                 if ((((target[i] != null) && (target[i].GoodsID == goodsID)) && (((target[i].Site == 0) || (target[i].Site == 1017) || (target[i].Site == 1021) || (target[i].Site == 1019) || (target[i].Site == 1028) || (target[i].Site == 1027)) && (!isBinding || (target[i].Binding > 0)))) && (target[i].Using != 1))
                 {
-                    num += target[i].GCount;
+                    total += target[i].GCount;
                 }
             }
-            return num;
+            return total;
         }
 
         public static int GetGoodsCountByCategory(ItemCategories category)
@@ -2086,7 +2086,7 @@ namespace AldaRix.GameLogic
             {
                 return 0;
             }
-            int num = 0;
+            int total = 0;
             List<Server.Data.GoodsData> goodsDataList = Global.Data.roleData.GoodsDataList;
             for (int i = 0; i < goodsDataList.Count; i++)
             {
@@ -2102,10 +2102,10 @@ namespace AldaRix.GameLogic
                 }
                 if (goodVO.Categoriy == ((int) category))
                 {
-                    num += data.GCount;
+                    total += data.GCount;
                 }
             }
-            return num;
+            return total;
         }
 
         public static int GetTotalBagGoodsCountById(int goodsId)
@@ -2114,16 +2114,16 @@ namespace AldaRix.GameLogic
             {
                 return 0;
             }
-            int num = 0;
+            int total = 0;
             List<Server.Data.GoodsData> goodsDataList = Global.Data.roleData.GoodsDataList;
             for (int i = 0; i < goodsDataList.Count; i++)
             {
                 if (((goodsDataList[i] != null) && (goodsDataList[i].Site == 0)) && ((goodsDataList[i].Using == 0) && (goodsDataList[i].GoodsID == goodsId)))
                 {
-                    num += goodsDataList[i].GCount;
+                    total += goodsDataList[i].GCount;
                 }
             }
-            return num;
+            return total;
         }
 
         public static int GetTotalBindingGoodsCountByID(int goodsID)
@@ -2132,7 +2132,7 @@ namespace AldaRix.GameLogic
             {
                 return 0;
             }
-            int num = 0;
+            int total = 0;
             for (int i = 0; i < Global.Data.roleData.GoodsDataList.Count; i++)
             {
                 Server.Data.GoodsData data = Global.Data.roleData.GoodsDataList[i];
@@ -2142,10 +2142,10 @@ namespace AldaRix.GameLogic
                 }
                 if ((data.Binding > 0) && (data.GoodsID == goodsID))
                 {
-                    num += data.GCount;
+                    total += data.GCount;
                 }
             }
-            return num;
+            return total;
         }
 
         public static int GetTotalGoodsCountByIDIngnoreTime(int goodsID)
@@ -2154,17 +2154,17 @@ namespace AldaRix.GameLogic
             {
                 return 0;
             }
-            int num = 0;
+            int total = 0;
             List<Server.Data.GoodsData> goodsDataList = Global.Data.roleData.GoodsDataList;
             for (int i = 0; i < goodsDataList.Count; i++)
             {
                 Server.Data.GoodsData data = goodsDataList[i];
                 if ((data != null) && (data.GoodsID == goodsID))
                 {
-                    num += data.GCount;
+                    total += data.GCount;
                 }
             }
-            return num;
+            return total;
         }
 
         public static int GetTotalUnBindingGoodsCountByID(int goodsID)
@@ -2173,15 +2173,15 @@ namespace AldaRix.GameLogic
             {
                 return 0;
             }
-            int num = 0;
+            int total = 0;
             for (int i = 0; i < Global.Data.roleData.GoodsDataList.Count; i++)
             {
                 if (Global.Data.roleData.GoodsDataList[i].GoodsID == goodsID)
                 {
-                    num += (Global.Data.roleData.GoodsDataList[i].Binding == 0) ? Global.Data.roleData.GoodsDataList[i].GCount : 0;
+                    total += (Global.Data.roleData.GoodsDataList[i].Binding == 0) ? Global.Data.roleData.GoodsDataList[i].GCount : 0;
                 }
             }
-            return num;
+            return total;
         }
 
         public static int GetTotalUsingGoodsCountById(int goodsId)
@@ -2190,16 +2190,16 @@ namespace AldaRix.GameLogic
             {
                 return 0;
             }
-            int num = 0;
+            int total = 0;
             List<Server.Data.GoodsData> goodsDataList = Global.Data.roleData.GoodsDataList;
             for (int i = 0; i < goodsDataList.Count; i++)
             {
                 if (((goodsDataList[i] != null) && (goodsDataList[i].Site == 0)) && ((goodsDataList[i].Using == 1) && (goodsDataList[i].GoodsID == goodsId)))
                 {
-                    num += goodsDataList[i].GCount;
+                    total += goodsDataList[i].GCount;
                 }
             }
-            return num;
+            return total;
         }
 
         public static bool IsCurrentOccupationEquip(GoodVO goodVO)
@@ -2209,10 +2209,10 @@ namespace AldaRix.GameLogic
 
         public static bool IsEquip(GoodVO goodVO)
         {
-            bool flag = false;
+            bool isEquip = false;
             if (goodVO == null)
             {
-                return flag;
+                return isEquip;
             }
             int categoriy = goodVO.Categoriy;
             // The categories counted as equipment are 0 to 32, leaving out 9.
@@ -2362,11 +2362,11 @@ namespace AldaRix.GameLogic
         public static bool QuickCanUse(Server.Data.GoodsData data, int CurrentNum, ref int avaiableNumber)
         {
             int goodsID = data.GoodsID;
-            bool flag = CanUseGoods(goodsID, false, true, true, null);
-            if (!flag)
+            bool canUse = CanUseGoods(goodsID, false, true, true, null);
+            if (!canUse)
             {
                 avaiableNumber = 0;
-                return flag;
+                return canUse;
             }
             GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(goodsID);
             switch (((ItemCategories) goodVO.Categoriy))
@@ -3154,28 +3154,28 @@ namespace AldaRix.GameLogic
                     }
                     EquipSuitConfigVO metTierVO = null;
                     EquipSuitConfigVO newTierVO = null;
-                    int num = 0;
+                    int otherPieceCount = 0;
                     for (int j = 0; j < oneSuitVOList.Count; j++)
                     {
-                        num = 0;
+                        otherPieceCount = 0;
                         int pieceIndex = 0;
                         while (pieceIndex < suitPieces.Count)
                         {
                             if (goodsData.EquipSuitGroupID == suitPieces[pieceIndex].EquipSuitGroupID)
                             {
                                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(suitPieces[pieceIndex].GoodsID);
-                                // The item being checked is excluded, so num counts the other
+                                // The item being checked is excluded, so otherPieceCount counts the other
                                 // pieces. metTierVO is the tier already met without it, and newTierVO is the
                                 // tier met once it is added.
                                 if ((data.NewSuitID >= oneSuitVOList[j].EquipLv) && (suitPieces[pieceIndex] != goodsData))
                                 {
-                                    num++;
-                                    if (num >= oneSuitVOList[j].EquipNum)
+                                    otherPieceCount++;
+                                    if (otherPieceCount >= oneSuitVOList[j].EquipNum)
                                     {
                                         metTierVO = oneSuitVOList[j];
                                     }
                                 }
-                                if ((num + 1) >= oneSuitVOList[j].EquipNum)
+                                if ((otherPieceCount + 1) >= oneSuitVOList[j].EquipNum)
                                 {
                                     newTierVO = oneSuitVOList[j];
                                 }
@@ -3200,8 +3200,8 @@ namespace AldaRix.GameLogic
                                     UIViewManager.Instance.CloseWindow(UIViewID.Bag);
                                     UIViewManager.Instance.OpenWindow(UIViewID.Wardrobe, true, new object[] { 1, level });
                                 };
-                                string str = string.Format(Global.GetLang("Wardrobe_RepeatSkillSuitBagMessage"), nowBuffDataByID.Name, newTierVO.GetSuitGroupName_Language());
-                                MessageBoxView.ShowMessageBox(str, Global.GetLang("WorldBoss_Text15"), action, Global.GetLang("STR_111026"), cancelCallback, true, -1, null, MessageBoxType.None);
+                                string message = string.Format(Global.GetLang("Wardrobe_RepeatSkillSuitBagMessage"), nowBuffDataByID.Name, newTierVO.GetSuitGroupName_Language());
+                                MessageBoxView.ShowMessageBox(message, Global.GetLang("WorldBoss_Text15"), action, Global.GetLang("STR_111026"), cancelCallback, true, -1, null, MessageBoxType.None);
                             }
                         }
                     }
@@ -3595,13 +3595,13 @@ namespace AldaRix.GameLogic
 
         public static string GetGuardZhuoyuePropStrWithColor(long key, double value, string jewellest)
         {
-            int flag = GetIDByStoreKey(key);
+            int roleTipId = GetIDByStoreKey(key);
             int propKey = GetExcellentPropKey(key);
-            string str = "";
-            RoleTipVO data = ConfigVO<RoleTipVO>.Instance.GetData(flag);
+            string emptyText = "";
+            RoleTipVO data = ConfigVO<RoleTipVO>.Instance.GetData(roleTipId);
             if (data == null)
             {
-                return str;
+                return emptyText;
             }
             string ziDuan = data.ZiDuan;
             int level = -1;
@@ -3641,7 +3641,7 @@ namespace AldaRix.GameLogic
                     break;
             }
             string name = data.Name;
-            if (RoleTipVO.IsInt(flag))
+            if (RoleTipVO.IsInt(roleTipId))
             {
                 if (!string.IsNullOrEmpty(color))
                 {
@@ -3659,7 +3659,7 @@ namespace AldaRix.GameLogic
 
         public static string GetZhuoyuePropStrWithColor(ExcellentPropVO excellentPropVO, int flag, double value, long key = -1L, bool onlyValue = false)
         {
-            string text = string.Empty;
+            string propText = string.Empty;
             string goodText = "";
             if (value >= excellentPropVO.ShowGoodValue)
             {
@@ -3668,24 +3668,24 @@ namespace AldaRix.GameLogic
             RoleTipVO data = ConfigVO<RoleTipVO>.Instance.GetData(flag);
             if (data == null)
             {
-                return text + goodText;
+                return propText + goodText;
             }
             string color = string.Empty;
             if (key >= 0L)
             {
                 color = ExcellentPropVO.GetColorByKey((int) key, value);
             }
-            text = GetZhuoYueString(flag, value, onlyValue);
+            propText = GetZhuoYueString(flag, value, onlyValue);
             if (string.IsNullOrEmpty(color))
             {
-                return color + text + goodText;
+                return color + propText + goodText;
             }
-            return color + text + "</>" + goodText;
+            return color + propText + "</>" + goodText;
         }
 
         public static string GetZhuoYueString(int roleTipId, double propertyValue, bool onlyValue)
         {
-            string text = string.Empty;
+            string propText = string.Empty;
             RoleTipVO data = ConfigVO<RoleTipVO>.Instance.GetData(roleTipId);
             if (data != null)
             {
@@ -3694,11 +3694,11 @@ namespace AldaRix.GameLogic
                 {
                     if (onlyValue)
                     {
-                        text = string.Format("{0}", Mathf.RoundToInt((float) propertyValue));
+                        propText = string.Format("{0}", Mathf.RoundToInt((float) propertyValue));
                     }
                     else
                     {
-                        text = string.Format("{0}  {1}", name, Mathf.RoundToInt((float) propertyValue));
+                        propText = string.Format("{0}  {1}", name, Mathf.RoundToInt((float) propertyValue));
                     }
                 }
                 else
@@ -3706,15 +3706,15 @@ namespace AldaRix.GameLogic
                     double percent = propertyValue * 100.0;
                     if (onlyValue)
                     {
-                        text = string.Format("{0}%", percent.ToString("f2"));
+                        propText = string.Format("{0}%", percent.ToString("f2"));
                     }
                     else
                     {
-                        text = string.Format("{0}  {1}%", name, percent.ToString("f2"));
+                        propText = string.Format("{0}  {1}%", name, percent.ToString("f2"));
                     }
                 }
             }
-            return text;
+            return propText;
         }
 
         public static void ShowOutEquipTip()
