@@ -3823,8 +3823,8 @@ namespace AldaRix.GameFramework
             if (global::AldaRix.GameFramework.Global.IsMaster(level))
             {
                 titleLv = level - LevelTitleLimit;
-                int num = (int)Math.Ceiling((float)titleLv / 100);
-                levelStr = GetRomanNumStr(num);
+                int titleTier = (int)Math.Ceiling((float)titleLv / 100);
+                levelStr = GetRomanNumStr(titleTier);
             }
             // 拥有转职ID属于最大等级
             if (schoolupVO.ZhuanId > 0)
@@ -3898,7 +3898,7 @@ namespace AldaRix.GameFramework
             // and level 350 give (3 − 2) × 100 + 50 = 150, shown with MapLevelLimit1 as 2 and 150.
             // Level 200 gives 0 and uses MapLevelLimit2 instead.
             int showLevel = 0;
-            string str = "";
+            string levelText = "";
             if (Global.IsMaster(level) || (zhuanlv >= ZhuanZhiLimit && level == 0))//称号等级
             {
                 // The numeral counts from ZhuanZhiLimit. With the default of 10, zhuanlv 10 gives
@@ -3912,16 +3912,16 @@ namespace AldaRix.GameFramework
                     {
                         showLevel = showLevel * LevelTitleLimit + level % LevelTitleLimit;
                         showLevel = showLevel % 100;
-                        str = string.Format(Global.GetLang("SchoolUpLevel"), let, showLevel);
+                        levelText = string.Format(Global.GetLang("SchoolUpLevel"), let, showLevel);
                     }
                     else
-                        str = string.Format(Global.GetLang("SchoolUpTitle"), let);
+                        levelText = string.Format(Global.GetLang("SchoolUpTitle"), let);
                 }
                 else
                 {
-                    str = string.Format(Global.GetLang("SchoolUpLevel2"), let, showLevel);
+                    levelText = string.Format(Global.GetLang("SchoolUpLevel2"), let, showLevel);
                 }
-                return str;
+                return levelText;
             }
             else
             {
@@ -3930,16 +3930,16 @@ namespace AldaRix.GameFramework
                 {
                     if (showLevel > 0)
                     {
-                        str = string.Format(Global.GetLang("MapLevelLimit1"), zhuanlv, showLevel);
+                        levelText = string.Format(Global.GetLang("MapLevelLimit1"), zhuanlv, showLevel);
                     }
                     else
-                        str = string.Format(Global.GetLang("MapLevelLimit2"), zhuanlv);
+                        levelText = string.Format(Global.GetLang("MapLevelLimit2"), zhuanlv);
                 }
                 else
                 {
-                    str = string.Format(Global.GetLang("MapLevelLimit3"), showLevel);
+                    levelText = string.Format(Global.GetLang("MapLevelLimit3"), showLevel);
                 }
-                return str;
+                return levelText;
             }
         }
 
@@ -3981,8 +3981,8 @@ namespace AldaRix.GameFramework
             if (global::AldaRix.GameFramework.Global.IsMaster(level))
             {
                 showLevel = level - LevelTitleLimit;
-                int num = (int)Math.Ceiling((float)showLevel / 100);
-                levelStr = GetRomanNumStr(num);
+                int titleTier = (int)Math.Ceiling((float)showLevel / 100);
+                levelStr = GetRomanNumStr(titleTier);
             }
             // lastVO is null when the occupation has no stages. In that case a negative level gives
             // an empty string.
@@ -5174,9 +5174,9 @@ namespace AldaRix.GameFramework
         {
             // 0.25 × 0.04 × 3 / 30 = 0.001, so this is millisecond / 1000 computed with float
             // factors. Example: 1500 gives about 1.5.
-            double num = millisecond * 0.25f;
-            num *= 0.04f;
-            return num * 3f / 30f;
+            double scaled = millisecond * 0.25f;
+            scaled *= 0.04f;
+            return scaled * 3f / 30f;
         }
 
 
@@ -5188,9 +5188,9 @@ namespace AldaRix.GameFramework
         {
             // 0.025 × 0.04 × 0.03 / 300 = 1e-7, which matches the 100 ns .NET tick. Example:
             // 10,000,000 ticks give about 1 second.
-            double num = tick * 0.025f;
-            num *= 0.04f;
-            return num * 0.03f / 300f;
+            double scaled = tick * 0.025f;
+            scaled *= 0.04f;
+            return scaled * 0.03f / 300f;
         }
 
         /// <summary>
@@ -5244,12 +5244,12 @@ namespace AldaRix.GameFramework
 
             int seconds = (int)(sec % SecsInDay % SecsInHour % SecsInMinute);
 
-            string[] str = { Global.GetLang("STR_101239"), Global.GetLang("STR_101240"), Global.GetLang("STR_101241") };
+            string[] unitNames = { Global.GetLang("STR_101239"), Global.GetLang("STR_101240"), Global.GetLang("STR_101241") };
 
             List<int> list = new List<int>();
             list.AddRange(time);
             List<string> strList = new List<string>();
-            strList.AddRange(str);
+            strList.AddRange(unitNames);
 
             // Only leading zero units are dropped; a zero in the middle stays. Example: 90000 s is
             // 1 day, 1 hour and 0 minutes, shown as "01", "01" and "00" with their units.
@@ -5288,12 +5288,12 @@ namespace AldaRix.GameFramework
 
             int seconds = (int)(sec % SecsInDay % SecsInHour % SecsInMinute);
 
-            string[] str = { Global.GetLang("STR_101239"), Global.GetLang("STR_101240"), Global.GetLang("STR_101241") };
+            string[] unitNames = { Global.GetLang("STR_101239"), Global.GetLang("STR_101240"), Global.GetLang("STR_101241") };
 
             List<int> list = new List<int>();
             list.AddRange(time);
             List<string> strList = new List<string>();
-            strList.AddRange(str);
+            strList.AddRange(unitNames);
 
             while (list.Count > 0 && list[0] == 0)
             {
