@@ -59,17 +59,17 @@ namespace AldaRix.GameLogic
 
         public static float GetBasicValue(GoodsData data, BasicInfo binfo, float addValue, bool isLvUp = false)
         {
-            float num = 0f;
+            float basicValue = 0f;
             // Uses the same formula as GetShowBasicValue but returns the raw float instead of
             // formatted text.
-            return (num + (!isLvUp ? binfo.AttrValue + ((data.Forge_level - 1) * addValue) : binfo.AttrValue + (data.Forge_level * addValue)));
+            return (basicValue + (!isLvUp ? binfo.AttrValue + ((data.Forge_level - 1) * addValue) : binfo.AttrValue + (data.Forge_level * addValue)));
         }
 
         public static float GetAddValue(double percent, XingHunAddPropertyVO apvo)
         {
             // percent runs on a 0–100 scale. For example, 50 percent with MaxValue 200 gives 100.
-            float num = (((float) percent) / 100f) * apvo.MaxValue;
-            return num;
+            float addValue = (((float) percent) / 100f) * apvo.MaxValue;
+            return addValue;
         }
 
         public static string GetShowAddValue(double percent, XingHunAddPropertyVO apvo)
@@ -213,15 +213,15 @@ namespace AldaRix.GameLogic
             {
                 return -1;
             }
-            int num = 0;
+            int totalDust = 0;
             for (int i = 0; i < dictionary.Count; i++)
             {
-                num += dictionary[i].LvlupCostDust;
-                if (num == dustNum)
+                totalDust += dictionary[i].LvlupCostDust;
+                if (totalDust == dustNum)
                 {
                     return dictionary[i].ID;
                 }
-                if (num > dustNum)
+                if (totalDust > dustNum)
                 {
                     if (i == 0)
                     {
@@ -372,7 +372,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static void GetUnlockStarNum(int level, ref int unlockNum, ref int freeRefreshNum)
         {
-            int num = 0;
+            int rowsChecked = 0;
             Dictionary<int, XingHunUnlockVO> dictionary = ConfigVO<XingHunUnlockVO>.Instance.GetData();
             foreach (KeyValuePair<int, XingHunUnlockVO> pair in dictionary)
             {
@@ -382,8 +382,8 @@ namespace AldaRix.GameLogic
                     freeRefreshNum = pair.Value.FreeFreshNum;
                     return;
                 }
-                num++;
-                if (num == dictionary.Count)
+                rowsChecked++;
+                if (rowsChecked == dictionary.Count)
                 {
                     if (level >= pair.Value.TInfo.Max)
                     {
@@ -760,12 +760,12 @@ namespace AldaRix.GameLogic
         public static double GetXHTotalZhanLi()
         {
             List<GoodsData> usedXHList = GetUsedXHList();
-            double num = 0.0;
+            double totalZhanLi = 0.0;
             for (int i = 0; i < usedXHList.Count; i++)
             {
-                num += GoodsManager.GetEquipZhanLi(usedXHList[i], true);
+                totalZhanLi += GoodsManager.GetEquipZhanLi(usedXHList[i], true);
             }
-            return num;
+            return totalZhanLi;
         }
 
         public static string GetQualityEffect(int goodID)
