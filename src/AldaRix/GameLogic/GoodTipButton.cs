@@ -95,12 +95,12 @@ namespace AldaRix.GameLogic
 					// 500 and an id of 7. The id is a money type when Type is 31 and a goods id
 					// when Type is 32. A string with fewer than two parts or non-numeric parts
 					// throws here.
-					string[] array = data.condition.Split(new char[]
+					string[] conditionParts = data.condition.Split(new char[]
 					{
 						'|'
 					});
-					int needVId = int.Parse(array[1]);
-					int value = int.Parse(array[0]);
+					int needVId = int.Parse(conditionParts[1]);
+					int value = int.Parse(conditionParts[0]);
 					this.mTMTextNum.text = Global.ToString_Region(value);
 					if (data.Type == 31)
 					{
@@ -285,8 +285,8 @@ namespace AldaRix.GameLogic
 				AddPointLogic.Instance.CalcPoint();
 				// These are the points the player has already allocated. At 0 there is nothing to
 				// reset, so the item is not offered.
-				int num = AddPointLogic.Instance.nStrengthPoint + AddPointLogic.Instance.nIntelligencePoint + AddPointLogic.Instance.nDexterityPoint + AddPointLogic.Instance.nConstitutionPoint;
-				if (num <= 0)
+				int allocatedPoints = AddPointLogic.Instance.nStrengthPoint + AddPointLogic.Instance.nIntelligencePoint + AddPointLogic.Instance.nDexterityPoint + AddPointLogic.Instance.nConstitutionPoint;
+				if (allocatedPoints <= 0)
 				{
 					Super.HintMainText(Global.GetLang("STR_101845"), false, false);
 				}
@@ -301,7 +301,7 @@ namespace AldaRix.GameLogic
 					{
 						iconPath = string.Format("/Game/UI/Icon/{0}.{0}", goodVO.IconCodeNew);
 					}
-					string message = string.Format(Global.GetLang("STR_101846"), systemParamIntByName, num);
+					string message = string.Format(Global.GetLang("STR_101846"), systemParamIntByName, allocatedPoints);
 					MessageBoxView.ShowCostMessageBox(message, iconPath, totalGoodsCountByID, Global.GetLang("STR_101243"), delegate(MessageBoxView messageBoxView)
 					{
 						messageBoxView.CloseWindow();
@@ -421,12 +421,12 @@ namespace AldaRix.GameLogic
 						List<RideRegisterVO> dataList = ConfigVO<RideRegisterVO>.Instance.GetDataList();
 						if (dataList != null)
 						{
-							bool flag = false;
+							bool foundRide = false;
 							for (int i = 0; i < dataList.Count; i++)
 							{
 								if (dataList[i].Unlockitem == this.m_GoodsData.GoodsID)
 								{
-									flag = true;
+									foundRide = true;
 									UIViewManager.Instance.OpenWindow(UIViewID.ZuoQiMain, true, new object[]
 									{
 										false,
@@ -435,7 +435,7 @@ namespace AldaRix.GameLogic
 									break;
 								}
 							}
-							if (!flag)
+							if (!foundRide)
 							{
 								UIViewManager.Instance.OpenWindow(UIViewID.ZuoQiMain, true, new object[0]);
 							}
@@ -889,14 +889,14 @@ namespace AldaRix.GameLogic
 				GoodVO itemGoodVO = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
 				if (itemGoodVO != null)
 				{
-					string text = "[" + itemGoodVO.Title_Language + "]";
+					string linkText = "[" + itemGoodVO.Title_Language + "]";
 					char openBracket = '[';
 					char closeBracket = ']';
 					// title is the item name without the added brackets; it is wrapped again and
 					// linked to the item for chat.
-					string title = text.Substring(1, text.Length - 2);
-					text = ChatModule.ChatStringIn(openBracket + title + closeBracket, list);
-					ModuleManager.Instance.GetUILogic<ChatModule>().SpriteSendChat(17, Global.FormatRoleName(Global.Data.roleData), string.Empty, text, ChatType.Special, ChatMsgState.Normal, "", 0f, 0L, 0L);
+					string title = linkText.Substring(1, linkText.Length - 2);
+					linkText = ChatModule.ChatStringIn(openBracket + title + closeBracket, list);
+					ModuleManager.Instance.GetUILogic<ChatModule>().SpriteSendChat(17, Global.FormatRoleName(Global.Data.roleData), string.Empty, linkText, ChatType.Special, ChatMsgState.Normal, "", 0f, 0L, 0L);
 					// The send time is recorded so that CanSendZhanQuMessage can limit how often
 					// this is sent.
 					FriendHotfixGameInterface.SetLastSendZhanQuMsgTicks(Global.GetCorrectLocalTime(), true);
@@ -1017,19 +1017,19 @@ namespace AldaRix.GameLogic
 
 		public void ChuShouOne()
 		{
-			string text = this.m_GoodsData.Id.ToString();
-			Debug.LogError("_____" + text, false, false);
-			if ("" != text)
+			string idText = this.m_GoodsData.Id.ToString();
+			Debug.LogError("_____" + idText, false, false);
+			if ("" != idText)
 			{
 				GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(this.m_GoodsData.GoodsID);
 				// Categories 9 and 10 sell with mode 3, everything else with mode 1.
 				if (10 == data.Categoriy || 9 == data.Categoriy)
 				{
-					GameInstance.Game.SpriteOneKeyQuickSaleOut(3, text, this.m_GoodsData.Site, 1);
+					GameInstance.Game.SpriteOneKeyQuickSaleOut(3, idText, this.m_GoodsData.Site, 1);
 				}
 				else
 				{
-					GameInstance.Game.SpriteOneKeyQuickSaleOut(1, text, this.m_GoodsData.Site, 1);
+					GameInstance.Game.SpriteOneKeyQuickSaleOut(1, idText, this.m_GoodsData.Site, 1);
 				}
 			}
 			UIViewManager.Instance.CloseWindow(UIViewID.GoodTip);
