@@ -270,12 +270,12 @@ namespace AldaRix.GameCore
             this.mIsNearWaterSurface = false;
             // For example, stage 2 builds "PowerSprint_02a". The "b" and "c" phases use the same
             // pattern.
-            string str = "PowerSprint_0" + this.mController.SprintState + "a";
-            int num = 0;
+            string animName = "PowerSprint_0" + this.mController.SprintState + "a";
+            int animTime = 0;
             if (this.mSprite.OnHorse && (this.mSprite.HorseControl != null))
             {
-                str = "FlySpring01";
-                num = (int)(this.mSprite.HorseControl.PlayHorseAnim(str, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
+                animName = "FlySpring01";
+                animTime = (int)(this.mSprite.HorseControl.PlayHorseAnim(animName, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
                 if ((this.mSprite.SpriteType == GSpriteTypes.Leader) && this.mSprite.OnHorse)
                 {
                     RideRegisterVO data = ConfigVO<RideRegisterVO>.Instance.GetData(this.mSprite.HorseID);
@@ -290,16 +290,16 @@ namespace AldaRix.GameCore
                 string prefixAnimName;
                 if (ChangeMapModule.IsAtlantisActionType)
                 {
-                    str = "YTLDS_SwimtoFast";
-                    prefixAnimName = str;
+                    animName = "YTLDS_SwimtoFast";
+                    prefixAnimName = animName;
                 }
                 else
                 {
-                    prefixAnimName = this.mSprite.GetPrefixAnimName(str);
+                    prefixAnimName = this.mSprite.GetPrefixAnimName(animName);
                 }
                 if (this.mSprite.Animation != null)
                 {
-                    num = (int)(this.mSprite.AnimationPlay(prefixAnimName, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
+                    animTime = (int)(this.mSprite.AnimationPlay(prefixAnimName, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
                 }
                 else
                 {
@@ -309,12 +309,12 @@ namespace AldaRix.GameCore
             }
             // A zero length, from a missing clip or no animation component, falls back to 1000 ms
             // so that each phase still ends.
-            if (num == 0)
+            if (animTime == 0)
             {
-                num = 0x3e8;
+                animTime = 0x3e8;
             }
-            this.FirstSprintEndTime = ZalbeRia.Time.milliseconds + num;
-            this.mSprite.PlayWingsAnimation(str, ZalbeRia.WrapMode.ClampForever);
+            this.FirstSprintEndTime = ZalbeRia.Time.milliseconds + animTime;
+            this.mSprite.PlayWingsAnimation(animName, ZalbeRia.WrapMode.ClampForever);
             this.mSprite.Motor3D.SetFlyType(EFlyType.Fly, false, false);
             this.mSprite.UpdateRootHeightOffset();
             if (this.mSprite.SpriteType == GSpriteTypes.Leader)
@@ -380,25 +380,25 @@ namespace AldaRix.GameCore
             {
                 this.AddSpeedStartTime = milliseconds;
                 this.FirstSprintEndTime = 0;
-                string str = string.Concat(new object[] { "PowerSprint_0", this.mController.SprintState, "b" });
+                string animName = string.Concat(new object[] { "PowerSprint_0", this.mController.SprintState, "b" });
                 int animTime = 0;
                 if (ChangeMapModule.IsAtlantisActionType)
                 {
-                    str = "YTLDS_Swim_Fast";
+                    animName = "YTLDS_Swim_Fast";
                 }
                 if (this.mSprite.Animation != null)
                 {
                     if (this.mSprite.OnHorse)
                     {
-                        str = "FlySpring02";
-                        animTime = (int)(this.mSprite.HorseControl.PlayHorseAnim(str, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
+                        animName = "FlySpring02";
+                        animTime = (int)(this.mSprite.HorseControl.PlayHorseAnim(animName, ZalbeRia.WrapMode.ClampForever, false) * 1000f);
                     }
                     else
                     {
-                        animTime = (int)(this.mSprite.AnimationPlay(this.mSprite.GetPrefixAnimName(str), ZalbeRia.WrapMode.ClampForever, false) * 1000f);
+                        animTime = (int)(this.mSprite.AnimationPlay(this.mSprite.GetPrefixAnimName(animName), ZalbeRia.WrapMode.ClampForever, false) * 1000f);
                     }
                 }
-                this.mSprite.PlayWingsAnimation(str, ZalbeRia.WrapMode.ClampForever);
+                this.mSprite.PlayWingsAnimation(animName, ZalbeRia.WrapMode.ClampForever);
                 if (animTime == 0)
                 {
                     animTime = 0x3e8;
@@ -626,13 +626,13 @@ namespace AldaRix.GameCore
         /// </summary>
         public void RootSwithAngle()
         {
-            float num = ((ZalbeRia.Time.milliseconds - this.SwitchAngleStartTime) * 0.001f) * FlyConst.SprintCameraVerLerpSpeed[this.mSprite.FlySprintState];
-            if (num > FlyConst.SprintCameraVerMaxSpeed[this.mSprite.FlySprintState])
+            float angleStep = ((ZalbeRia.Time.milliseconds - this.SwitchAngleStartTime) * 0.001f) * FlyConst.SprintCameraVerLerpSpeed[this.mSprite.FlySprintState];
+            if (angleStep > FlyConst.SprintCameraVerMaxSpeed[this.mSprite.FlySprintState])
             {
-                num = FlyConst.SprintCameraVerMaxSpeed[this.mSprite.FlySprintState];
+                angleStep = FlyConst.SprintCameraVerMaxSpeed[this.mSprite.FlySprintState];
             }
-            num *= ZalbeRia.Time.deltaTime;
-            this.CurrentSwitchAngle += num;
+            angleStep *= ZalbeRia.Time.deltaTime;
+            this.CurrentSwitchAngle += angleStep;
             if (this.CurrentSwitchAngle > this.SwitchAngle)
             {
                 this.CurrentSwitchAngle = this.SwitchAngle;
