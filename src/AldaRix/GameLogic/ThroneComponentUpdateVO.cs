@@ -62,8 +62,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mID == -2147483648)
 				{
-					int num = this.__p.__offset(4);
-					this.mID = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(4);
+					this.mID = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mID;
 			}
@@ -75,8 +75,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mBelongThrone == -2147483648)
 				{
-					int num = this.__p.__offset(6);
-					this.mBelongThrone = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(6);
+					this.mBelongThrone = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mBelongThrone;
 			}
@@ -88,8 +88,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mE == null)
 				{
-					int num = this.__p.__offset(8);
-					this.mE = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(8);
+					this.mE = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mE;
 			}
@@ -101,8 +101,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mComponentName == null)
 				{
-					int num = this.__p.__offset(10);
-					this.mComponentName = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(10);
+					this.mComponentName = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mComponentName;
 			}
@@ -114,8 +114,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mLevel == -2147483648)
 				{
-					int num = this.__p.__offset(12);
-					this.mLevel = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(12);
+					this.mLevel = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mLevel;
 			}
@@ -127,8 +127,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mColour == -2147483648)
 				{
-					int num = this.__p.__offset(14);
-					this.mColour = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(14);
+					this.mColour = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mColour;
 			}
@@ -140,8 +140,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mColourName == null)
 				{
-					int num = this.__p.__offset(16);
-					this.mColourName = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(16);
+					this.mColourName = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mColourName;
 			}
@@ -153,8 +153,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mLocation == -2147483648)
 				{
-					int num = this.__p.__offset(18);
-					this.mLocation = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(18);
+					this.mLocation = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mLocation;
 			}
@@ -166,8 +166,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mComponentImage == -2147483648)
 				{
-					int num = this.__p.__offset(20);
-					this.mComponentImage = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(20);
+					this.mComponentImage = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mComponentImage;
 			}
@@ -179,8 +179,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mGoodsNum == null)
 				{
-					int num = this.__p.__offset(22);
-					this.mGoodsNum = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(22);
+					this.mGoodsNum = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mGoodsNum;
 			}
@@ -192,8 +192,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mGoodsNum1 == null)
 				{
-					int num = this.__p.__offset(24);
-					this.mGoodsNum1 = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(24);
+					this.mGoodsNum1 = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mGoodsNum1;
 			}
@@ -205,8 +205,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mComponentAttribute == null)
 				{
-					int num = this.__p.__offset(26);
-					this.mComponentAttribute = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(26);
+					this.mComponentAttribute = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mComponentAttribute;
 			}
@@ -218,8 +218,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mAbility == -2147483648)
 				{
-					int num = this.__p.__offset(28);
-					this.mAbility = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(28);
+					this.mAbility = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mAbility;
 			}
@@ -231,8 +231,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mLevelGroup == -2147483648)
 				{
-					int num = this.__p.__offset(30);
-					this.mLevelGroup = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(30);
+					this.mLevelGroup = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mLevelGroup;
 			}
@@ -244,8 +244,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mText == -2147483648)
 				{
-					int num = this.__p.__offset(32);
-					this.mText = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(32);
+					this.mText = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mText;
 			}
