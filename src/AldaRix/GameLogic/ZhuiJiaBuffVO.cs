@@ -137,13 +137,13 @@ namespace AldaRix.GameLogic
 			{
 				return result;
 			}
-			int num;
+			int equipCount;
 			for (int i = 0; i < dataList.Count; i++)
 			{
 				if (dataList[i] != null)
 				{
-					num = GetEquipItemCountByZhuiJiaLevel(dataList[i].ZhuiJiaLv, roleData);
-					if (num >= dataList[i].EquipNum)
+					equipCount = GetEquipItemCountByZhuiJiaLevel(dataList[i].ZhuiJiaLv, roleData);
+					if (equipCount >= dataList[i].EquipNum)
 					{
 						// No break here: later qualifying rows overwrite earlier ones, which is
 						// what picks the last match.
@@ -285,28 +285,28 @@ namespace AldaRix.GameLogic
             {
                 // value is narrowed to float so it matches the float bounds. The final below-white
                 // check still uses the double value.
-                float num = (float)value;
-                if (num > vo.OrangeAttrMax)
+                float floatValue = (float)value;
+                if (floatValue > vo.OrangeAttrMax)
                 {
                     result = UnifiedConfig.SpecialPara.GetStringData("ExcellentAttrColor5");
                 }
-                else if (ZhuLingExcellentPropVO.GreatEqual(num, vo.OrangeAttrMin) && ZhuLingExcellentPropVO.LessEqual(num, vo.OrangeAttrMax))
+                else if (ZhuLingExcellentPropVO.GreatEqual(floatValue, vo.OrangeAttrMin) && ZhuLingExcellentPropVO.LessEqual(floatValue, vo.OrangeAttrMax))
                 {
                     result = UnifiedConfig.SpecialPara.GetStringData("ExcellentAttrColor5");
                 }
-                else if (ZhuLingExcellentPropVO.GreatEqual(num, vo.PurpleAttrMin) && ZhuLingExcellentPropVO.LessEqual(num, vo.PurpleAttrMax))
+                else if (ZhuLingExcellentPropVO.GreatEqual(floatValue, vo.PurpleAttrMin) && ZhuLingExcellentPropVO.LessEqual(floatValue, vo.PurpleAttrMax))
                 {
                     result = UnifiedConfig.SpecialPara.GetStringData("ExcellentAttrColor4");
                 }
-                else if (ZhuLingExcellentPropVO.GreatEqual(num, vo.BlueAttrMin) && ZhuLingExcellentPropVO.LessEqual(num, vo.BlueAttrMax))
+                else if (ZhuLingExcellentPropVO.GreatEqual(floatValue, vo.BlueAttrMin) && ZhuLingExcellentPropVO.LessEqual(floatValue, vo.BlueAttrMax))
                 {
                     result = UnifiedConfig.SpecialPara.GetStringData("ExcellentAttrColor3");
                 }
-                else if (ZhuLingExcellentPropVO.GreatEqual(num, vo.GreenAttrMin) && ZhuLingExcellentPropVO.LessEqual(num, vo.GreenAttrMax))
+                else if (ZhuLingExcellentPropVO.GreatEqual(floatValue, vo.GreenAttrMin) && ZhuLingExcellentPropVO.LessEqual(floatValue, vo.GreenAttrMax))
                 {
                     result = UnifiedConfig.SpecialPara.GetStringData("ExcellentAttrColor2");
                 }
-                else if (ZhuLingExcellentPropVO.GreatEqual(num, vo.WhiteAttrMin) && ZhuLingExcellentPropVO.LessEqual(num, vo.WhiteAttrMax))
+                else if (ZhuLingExcellentPropVO.GreatEqual(floatValue, vo.WhiteAttrMin) && ZhuLingExcellentPropVO.LessEqual(floatValue, vo.WhiteAttrMax))
                 {
                     result = UnifiedConfig.SpecialPara.GetStringData("ExcellentAttrColor1");
                 }
@@ -452,8 +452,8 @@ namespace AldaRix.GameLogic
                 {
                     // Non-integer attributes are stored as fractions, so 0.1234 is shown as
                     // "12.34%".
-                    double num = propertyValue * 100.0;
-                    Att = colorByKey + string.Format("{0}%", num.ToString("f2")) + "</>";
+                    double percent = propertyValue * 100.0;
+                    Att = colorByKey + string.Format("{0}%", percent.ToString("f2")) + "</>";
                     Name = colorByKey + name + "</>";
                 }
             }
