@@ -249,22 +249,22 @@ namespace AldaRix.GameLogic
                 }
                 else
                 {
-                    int num = 0;
+                    int gridIndex = 0;
                     // Only grid indices below 11 are checked; slots past 10 never light the dot.
-                    while (num < 11)
+                    while (gridIndex < 11)
                     {
-                        EquipGridIndex index = (EquipGridIndex) num;
+                        EquipGridIndex index = (EquipGridIndex) gridIndex;
                         GoodsData data = null;
                         if (source.TryGetValue(index, out data))
                         {
-                            bool flag = CheckCanRed(data);
-                            if (flag)
+                            bool canRed = CheckCanRed(data);
+                            if (canRed)
                             {
                                 RedDotModule.Instance.SetRedDotActive(RedDotId.EquipmnetMenu_JingTong, true, false);
                                 return;
                             }
                         }
-                        num++;
+                        gridIndex++;
                     }
                     RedDotModule.Instance.SetRedDotActive(RedDotId.EquipmnetMenu_JingTong, false, false);
                 }
@@ -379,8 +379,8 @@ namespace AldaRix.GameLogic
         public static string GetShowAddValue(double percent, JingTongAttrVO apvo)
         {
             // percent is on a 0 to 100 scale. For example, 25 with AttrMaxNum 400 gives 100.
-            float num = ((float) percent) / 100f * apvo.AttrMaxNum;
-            return RoleTipVO.GetShowValue(apvo.Attrid, num, 1, 2, false);
+            float addValue = ((float) percent) / 100f * apvo.AttrMaxNum;
+            return RoleTipVO.GetShowValue(apvo.Attrid, addValue, 1, 2, false);
         }
 
         public static string GetTextStr(JingTongAttrVO apvo, int quality)

@@ -426,10 +426,10 @@ namespace AldaRix.GameLogic
             {
                 // Example: 2436x1125 gives 1.826 / 1.5 = about 1.22, so the end point runs from
                 // about -693 to 743 instead of -546 to 596.
-                float num = screenaspectZero / screenaspectTen;
+                float aspectStretch = screenaspectZero / screenaspectTen;
                 //因为 UI美术设置 在TMUI.LoadingMap 中666.5相对 RectGoodingPosition y=71.5中 的x坐标相对值为121.5 ，超出理论值50个单位
-                float startpos = -667 * num + 121;				////-546 + 666.5 - 546 = 120.5，超出理论值区0.5
-                float endpos = 667 * num - 71;									////596 + 666.5 - 546 = 716.5，超出理论值区0.5
+                float startpos = -667 * aspectStretch + 121;				////-546 + 666.5 - 546 = 120.5，超出理论值区0.5
+                float endpos = 667 * aspectStretch - 71;									////596 + 666.5 - 546 = 716.5，超出理论值区0.5
                 float y = mEndPanel.slotPosition.y;
                 mEndPanel.slotPosition = new Vector2(startpos + (endpos - startpos) * mProgress, y);
             }
@@ -460,14 +460,14 @@ namespace AldaRix.GameLogic
             if (!string.IsNullOrEmpty(map.LoadingFirstImage)
                 && RoleSaveData.GetInt(string.Format("{0}_LoadingMapUI", mMapCode), 0) <= 0)
             {
-                string text = Global.GetLang(map.LoadingFirstText);
+                string firstText = Global.GetLang(map.LoadingFirstText);
                 if (!mForwardBG.SetSpriteSync("/Game/UI/Atlas/0_20/LoadingBg/" + map.LoadingFirstImage))
                 {
                     string defaultImgName = UnifiedConfig.SpecialPara.GetStringData("DefaultLoadingBGRes");
                     mForwardBG.SetSpriteSync("/Game/UI/Atlas/0_20/LoadingBg/" + defaultImgName);
                 }
                 mForwardBG.color = Color.white;
-                mForwardText.text = text;
+                mForwardText.text = firstText;
                 mBackText.text = "";
 
                 mRecordFirstEnterMap = true;
@@ -481,17 +481,17 @@ namespace AldaRix.GameLogic
                 // Random.Range with int arguments excludes the upper bound, so the index always
                 // falls within the text array.
                 int index = Random.Range(0, texts.Length);
-                string text = "";
+                string tipText = "";
 
                 if (index < texts.Length)
-                    text = Global.GetLang(texts[index]);
+                    tipText = Global.GetLang(texts[index]);
                 if (!mForwardBG.SetSpriteSync("/Game/UI/Atlas/0_20/LoadingBg/" + map.EnterPicG))
                 {
                     string defaultImgName = UnifiedConfig.SpecialPara.GetStringData("DefaultLoadingBGRes");
                     mForwardBG.SetSpriteSync("/Game/UI/Atlas/0_20/LoadingBg/" + defaultImgName);
                 }
                 mForwardBG.color = Color.white;
-                mForwardText.text = text;
+                mForwardText.text = tipText;
                 mBackText.text = "";
                 return;
             }

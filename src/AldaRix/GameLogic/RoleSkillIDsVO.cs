@@ -46,18 +46,18 @@ namespace AldaRix.GameLogic
             // Entries have the form "key,value" and are separated by '|'. Entries with no comma or
             // with a number that fails to parse are skipped, and a repeated key makes Add throw.
             this.SkillBuffDict = new Dictionary<int, int>();
-            string text = XmlManager.GetXElementAttributeStr(xml, "SkillBuffList");
-            if(!string.IsNullOrEmpty(text))
+            string skillBuffList = XmlManager.GetXElementAttributeStr(xml, "SkillBuffList");
+            if(!string.IsNullOrEmpty(skillBuffList))
             {
-                string[] array = text.Split('|');
-                for (int i = 0; i < array.Length; i++)
+                string[] entries = skillBuffList.Split('|');
+                for (int i = 0; i < entries.Length; i++)
                 {
-                    int num = array[i].IndexOf(',');
-                    if (num >= 0)
+                    int commaIndex = entries[i].IndexOf(',');
+                    if (commaIndex >= 0)
                     {
                         int key = 0;
                         int value = 0;
-                        if (int.TryParse(array[i].Substring(0, num), out key) && int.TryParse(array[i].Substring(num + 1), out value))
+                        if (int.TryParse(entries[i].Substring(0, commaIndex), out key) && int.TryParse(entries[i].Substring(commaIndex + 1), out value))
                         {
                             SkillBuffDict.Add(key, value);
                         }
