@@ -103,15 +103,15 @@ namespace AldaRix.GameLogic
                 var angelVO = ConfigVO<AngelDevelopVO>.Instance.GetData(goodVO.ID);
                 if (angelVO != null)
                 {
-                    var num = 0;
+                    var angelPower = 0;
 
                     // Only a three-entry AttribList contributes, and only its last value,
                     // truncated to int; any other count adds nothing, leaving AmplifyValue alone.
-                    if (!AldaRix.GameFramework.UtilityFunctions.IsNullOrEmpty<float>(angelVO.AttribList) && angelVO.AttribList.Count == 3) num += (int)angelVO.AttribList[angelVO.AttribList.Count - 1];
+                    if (!AldaRix.GameFramework.UtilityFunctions.IsNullOrEmpty<float>(angelVO.AttribList) && angelVO.AttribList.Count == 3) angelPower += (int)angelVO.AttribList[angelVO.AttribList.Count - 1];
 
-                    num += angelVO.AmplifyValue;
+                    angelPower += angelVO.AmplifyValue;
 
-                    return num;
+                    return angelPower;
                 }
             }
             if (goodVO.Categoriy == (int)PACK_CATEGORY.XINGMING)
@@ -145,7 +145,7 @@ namespace AldaRix.GameLogic
                 //要计算的是所有卓越属性随机数乘以数值乘以战力系数
                 Dictionary<long, double>.Enumerator iterator = data.ExcellenceDic.GetEnumerator();
 
-                double num = 0;
+                double attrPower = 0;
 
                 while (iterator.MoveNext())
                 {
@@ -157,8 +157,8 @@ namespace AldaRix.GameLogic
                     if (vo != null && kv.Value > 0)
                     {
                         //获取属性战力==对应战力系数*属性具体数据
-                        num = ExcellentAttrLvVO.GetCombatPowerByAttributeTypeAndKey(vo.ExcellentPropKey, vo.AttrType, kv.Value);
-                        ZhanLi += num;
+                        attrPower = ExcellentAttrLvVO.GetCombatPowerByAttributeTypeAndKey(vo.ExcellentPropKey, vo.AttrType, kv.Value);
+                        ZhanLi += attrPower;
                     }
                 }
             }
@@ -259,7 +259,7 @@ namespace AldaRix.GameLogic
                 //要计算的是所有卓越属性随机数乘以数值乘以战力系数
                 Dictionary<long, double>.Enumerator iterator = data.ExcellenceDic.GetEnumerator();
 
-                double num = 0;
+                double attrPower = 0;
 
                 while (iterator.MoveNext())
                 {
@@ -270,8 +270,8 @@ namespace AldaRix.GameLogic
                     if (vo != null && kv.Value > 0)
                     {
                         //获取属性战力==对应战力系数*属性具体数据
-                        num = ExcellentAttrLvVO.GetCombatPowerByAttributeTypeAndKey(vo.ExcellentPropKey, vo.AttrType, kv.Value);
-                        currentdataZhanLi += num;
+                        attrPower = ExcellentAttrLvVO.GetCombatPowerByAttributeTypeAndKey(vo.ExcellentPropKey, vo.AttrType, kv.Value);
+                        currentdataZhanLi += attrPower;
                     }
                 }
             }

@@ -158,8 +158,8 @@ namespace AldaRix.GameLogic
 							ModuleManager.Instance.GetUILogic<EMoGCModule>().SpawnBossPoint();
 							break;
 						case ActState.KILLMONSTER:
-							var num = Infodata.KilledMonsterNum;
-							UIEventCenter.Instance.Execute(EventType.EMoFuBenODD_NUM, num);
+							var killedNum = Infodata.KilledMonsterNum;
+							UIEventCenter.Instance.Execute(EventType.EMoFuBenODD_NUM, killedNum);
 							break;
 						case ActState.KILLBOSS:
 							UIEventCenter.Instance.Execute(EventType.EMoFuBenBOSS_WARMING, false);
@@ -273,8 +273,8 @@ namespace AldaRix.GameLogic
 				ZalbeRia.Debug.LogError("DemonMonstersOddNum is Null");
 				return;
 			}
-			int num = data.killNum;
-			UIEventCenter.Instance.Execute(EventType.EMoFuBenODD_NUM, num);
+			int killedNum = data.killNum;
+			UIEventCenter.Instance.Execute(EventType.EMoFuBenODD_NUM, killedNum);
 
 
 		}
@@ -324,8 +324,8 @@ namespace AldaRix.GameLogic
 				ZalbeRia.Debug.LogError("DemonPlayerInfo is Null");
 				return;
 			}
-			int num = demonPlayerInfo.PlayerNum;
-			UIEventCenter.Instance.Execute(EventType.EMoFuBenPlayerNum, num);
+			int playerCount = demonPlayerInfo.PlayerNum;
+			UIEventCenter.Instance.Execute(EventType.EMoFuBenPlayerNum, playerCount);
 		}
 
 

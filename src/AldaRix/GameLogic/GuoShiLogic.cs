@@ -91,9 +91,9 @@ namespace AldaRix.GameLogic
             {
                 var gData = GoodsManager.GetTotalGoodByID(GOODIDS[i]);
                 var limit = lockNum[GOODIDS[i] - 6401];
-                var num = addFruitNum[GOODIDS[i] - 6401];
+                var gained = addFruitNum[GOODIDS[i] - 6401];
                 // The check is strict, so a stat already at its cap gives no alert.
-                if (gData != null && gData.GCount > 0 && num < limit)
+                if (gData != null && gData.GCount > 0 && gained < limit)
                 {
                     return true;
                 }
@@ -127,10 +127,10 @@ namespace AldaRix.GameLogic
             };
             var gData = GoodsManager.GetTotalGoodByID(goodId);
             var limit = lockNum[goodId - 6401];
-            var num = addFruitNum[goodId - 6401];
+            var gained = addFruitNum[goodId - 6401];
             // Inclusive: using number fruits may land exactly on the cap. For example, a cap of 50
             // with 45 gained allows number 5 but not 6.
-            if (gData != null && gData.GCount > 0 && (num + number) <= limit)
+            if (gData != null && gData.GCount > 0 && (gained + number) <= limit)
             {
                 return true;
             }
@@ -156,10 +156,10 @@ namespace AldaRix.GameLogic
             // The number argument is not used. No stock check is made here, and the result can be
             // negative once the gain is past the cap.
             var limit = lockNum[goodId - 6401];
-            var num = addFruitNum[goodId - 6401];
+            var gained = addFruitNum[goodId - 6401];
             // Both values are truncated before subtracting, so a cap of 50 with 45.7 gained gives
             // 5.
-            return limit - (int)num;
+            return limit - (int)gained;
         }
 
         public void LoadStaticInfo()
