@@ -1110,28 +1110,28 @@ namespace AldaRix.SDKManagement
             //将字典按照Key的Ascii码 升序排序 
             var dicSort = dicSign.OrderBy(pair => pair.Key, StringComparer.Ordinal);
             //按照 “参数名称 + “=” +参数值+ “&"的模式用所有的url参数和"&"连接起来的字符串
-            string str = "";
+            string sortedParams = "";
             foreach (var pair in dicSort)
             {
                 // Every pair ends with "&", including the last one. SignFunc relies on that
                 // trailing separator when it appends "stoken=" directly. For example:
                 // "garea=1&gopenid=x&gpartition=5&gplatId=1&groleId=9&".
-                str += (pair.Key + "=" + pair.Value + "&");
+                sortedParams += (pair.Key + "=" + pair.Value + "&");
             }
-            return str;
+            return sortedParams;
         }
 
         public string SignFunc(string ServerID)
         {
             string stokenPrivate = UnifiedConfig.SpecialPara.GetStringData("Share_token");
             //约定md5加密，加上游戏方派发的密钥，格式如下：urlParams = sortedParams + "stoken=" + token
-            string str = SignParam(ServerID);
-            Debug.LogError("mhart | StoreModule | str |" + str, true);
-            Debug.LogError("mhart | StoreModule | str |" + str + "stoken=***", true);
-            Debug.LogError("mhart | StoreModule  | get_md5_string |" + MD5Helper.get_md5_string(str + "stoken=" + stokenPrivate), true);
+            string sortedParams = SignParam(ServerID);
+            Debug.LogError("mhart | StoreModule | str |" + sortedParams, true);
+            Debug.LogError("mhart | StoreModule | str |" + sortedParams + "stoken=***", true);
+            Debug.LogError("mhart | StoreModule  | get_md5_string |" + MD5Helper.get_md5_string(sortedParams + "stoken=" + stokenPrivate), true);
             // The digest covers the sorted parameters followed by the token, so any change to key
             // names, order or separators changes the signature.
-            return MD5Helper.get_md5_string(str + "stoken=" + stokenPrivate);
+            return MD5Helper.get_md5_string(sortedParams + "stoken=" + stokenPrivate);
         }
 
         public void DisableBugly()

@@ -71,8 +71,8 @@ namespace AldaRix.SDKManagement
 		/// </summary>
 		public bool IFriendsServer(int serverId)
 		{
-			int num = PlatFriends.Count;
-			for (int i = 0; i < num; i++)
+			int friendCount = PlatFriends.Count;
+			for (int i = 0; i < friendCount; i++)
 			{
 				PlatFriendData friend = PlatFriends[i];
 				if (friend.zoneID == serverId)
@@ -90,8 +90,8 @@ namespace AldaRix.SDKManagement
 		/// </summary>
 		public PlatFriendData GetPlatFriendDataByRoleId(string openId)
 		{
-			int num = PlatFriends.Count;
-			for (int i = 0; i < num; i++)
+			int friendCount = PlatFriends.Count;
+			for (int i = 0; i < friendCount; i++)
 			{
 				PlatFriendData friend = PlatFriends[i];
 				if (friend.userID == openId)
