@@ -557,11 +557,11 @@ namespace AldaRix.GameLogic
                 string lcrc32 = startPak.CRC32;
                 string filePath = ZalbeRia.Application.persistentDataPath + "/start_info";
                 if (File.Exists(filePath)) {
-                    string text = File.ReadAllText(filePath);
-                    ZalbeRia.Debug.Log("Read existed start pak info " + text);
+                    string startInfo = File.ReadAllText(filePath);
+                    ZalbeRia.Debug.Log("Read existed start pak info " + startInfo);
                     // The record must be exactly two non-empty lines, the size and then the CRC32.
                     // Any other shape counts as a mismatch and triggers a restart.
-                    string[] arr = text.Split(new [] {'\r', '\n'}, StringSplitOptions.RemoveEmptyEntries);
+                    string[] arr = startInfo.Split(new [] {'\r', '\n'}, StringSplitOptions.RemoveEmptyEntries);
                     if (arr.Length == 2 && arr[0] == lsize.ToString() && arr[1] == lcrc32) {
                         return false;
                     }
@@ -647,9 +647,9 @@ namespace AldaRix.GameLogic
         //trans data: status, downloaded, totalsize, transferProgress
         public void GetFastFollowInitVar()
         {
-            string str = ZalbeRia.SDKInterface.Instance.GallenexGooglePlayGetAssetPack("pak_assets");
-            if (!string.IsNullOrEmpty(str)) {
-                Hashtable ht = MUJson.jsonDecode(str) as Hashtable;
+            string packInfoJson = ZalbeRia.SDKInterface.Instance.GallenexGooglePlayGetAssetPack("pak_assets");
+            if (!string.IsNullOrEmpty(packInfoJson)) {
+                Hashtable ht = MUJson.jsonDecode(packInfoJson) as Hashtable;
                 // The JSON numbers arrive as doubles, so each field is unboxed as double before
                 // narrowing; a missing key or a non-numeric value throws here.
                 mFastFollowStatus = (int) (double) ht["status"];

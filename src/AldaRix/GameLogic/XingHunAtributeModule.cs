@@ -132,10 +132,10 @@ namespace AldaRix.GameLogic
 				return;
 			}
 			TCPClient client = GameInstance.Game.GameClient;
-			string str = "";//发送玩家DBID
+			string roleIdText = "";//发送玩家DBID
 
-			str = TMTools.GetStringWithSplitStr(":",Global.Data.RoleID);
-			client.SendData(TCPOutPacket.MakeTCPOutPacket (client.OutPacketPool, str, (int)TCPGameServerCmds.CMD_XINGMING_FREE_WASH_NUM));
+			roleIdText = TMTools.GetStringWithSplitStr(":",Global.Data.RoleID);
+			client.SendData(TCPOutPacket.MakeTCPOutPacket (client.OutPacketPool, roleIdText, (int)TCPGameServerCmds.CMD_XINGMING_FREE_WASH_NUM));
 		}
 
 		public void SendXHLevelUp()
@@ -264,9 +264,9 @@ namespace AldaRix.GameLogic
 				return;
 			}
 
-			int num = req.washnum;
+			int washNum = req.washnum;
 			XingHunAtributeModule xunLogic = ModuleManager.Instance.GetUILogic<XingHunAtributeModule>();
-			xunLogic.UsedFreeFreshNum = num;
+			xunLogic.UsedFreeFreshNum = washNum;
 		}
 
 		[NetworkCallback(TCPGameServerCmds.CMD_XINGMING_EQUIP)]
