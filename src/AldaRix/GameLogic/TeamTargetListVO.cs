@@ -408,13 +408,13 @@ namespace AldaRix.GameLogic
             string[] arrLevel = Level.Split('|');
             for (int i = 0; i < arrLevel.Length; i++)
             {
-                string[] array = arrLevel[i].Split(',');
+                string[] bounds = arrLevel[i].Split(',');
                 // Entries that do not have exactly two parts are skipped. The first range that
                 // matches wins, so overlapping ranges resolve in table order.
-                if (array != null && array.Length == 2)
+                if (bounds != null && bounds.Length == 2)
                 {
-                    int min = GameFramework.Global.SafeConvertToInt32(array[0]);
-                    int max = GameFramework.Global.SafeConvertToInt32(array[1]);
+                    int min = GameFramework.Global.SafeConvertToInt32(bounds[0]);
+                    int max = GameFramework.Global.SafeConvertToInt32(bounds[1]);
                     if (min <= roleLv && roleLv <= max)
                     {
                         minLevel = min;
@@ -447,11 +447,11 @@ namespace AldaRix.GameLogic
             string[] arrLevel = Level.Split('|');
             for (int i = 0; i < arrLevel.Length; i++)
             {
-                string[] array = arrLevel[i].Split(',');
-                if (array != null && array.Length == 2)
+                string[] bounds = arrLevel[i].Split(',');
+                if (bounds != null && bounds.Length == 2)
                 {
-                    int min = GameFramework.Global.SafeConvertToInt32(array[0]);
-                    int max = GameFramework.Global.SafeConvertToInt32(array[1]);
+                    int min = GameFramework.Global.SafeConvertToInt32(bounds[0]);
+                    int max = GameFramework.Global.SafeConvertToInt32(bounds[1]);
                     if (min <= currentPlayerLv && currentPlayerLv <= max)
                     {
                         minLevel = min;

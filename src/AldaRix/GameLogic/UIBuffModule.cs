@@ -91,7 +91,7 @@ namespace AldaRix.GameLogic
 
         public static float GetBuffRemain(long roleID, int buffID)
         {
-            float num = 0f;
+            float remainTime = 0f;
             Dictionary<int, BuffCooling> dictionary = null;
             if (mBuffManager.TryGetValue(roleID, out dictionary))
             {
@@ -99,10 +99,10 @@ namespace AldaRix.GameLogic
                 if (dictionary.TryGetValue(buffID, out cooling))
                 {
                     Debug.LogWarning("GetBuffRemain : " + roleID + " : " + buffID + " : " + cooling.RemainTime, false);
-                    num = cooling.RemainTime;
+                    remainTime = cooling.RemainTime;
                 }
             }
-            return num;
+            return remainTime;
         }
 
         /// <summary>
@@ -334,11 +334,11 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static int GetLayerCount(BuffData bData, BuffInfoVO bivo)
         {
-            int num = 0;
+            int layerCount = 0;
             if (bivo.PileRule == 2)
             {
-                num = ((int) (bData.RemainTime / (bivo.Duration / 1000f))) + 1;
-                return num;
+                layerCount = ((int) (bData.RemainTime / (bivo.Duration / 1000f))) + 1;
+                return layerCount;
             }
             return bData.LayerCnt;
         }
