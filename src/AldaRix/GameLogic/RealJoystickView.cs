@@ -273,14 +273,14 @@ namespace AldaRix.GameLogic
 
         public void OnLeftBottomPanel(EventObject obj)
         {
-            bool flag = (bool)((DefaultEventObject)obj).Param[0];
-            mCanMove = flag;
+            bool canMove = (bool)((DefaultEventObject)obj).Param[0];
+            mCanMove = canMove;
         }
 
         public void ShowKuaiPaoEffect(EventObject obj)
         {
-            bool flag = (bool)((DefaultEventObject)obj).Param[0];
-            mKuaiPaoPanel.SetVisibility(flag, false, false);
+            bool showEffect = (bool)((DefaultEventObject)obj).Param[0];
+            mKuaiPaoPanel.SetVisibility(showEffect, false, false);
         }
 
         /// <summary>

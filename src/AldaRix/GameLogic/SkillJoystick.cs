@@ -842,10 +842,10 @@ namespace AldaRix.GameLogic
                         // RefreshSkillSystemOpen can rebuild when it opens.
                         if ((skillDataByID == null) || !skillDataByID.IsRealActive)
                         {
-                            string text = this.mLogic.GetSkillIconLockLimit(baseSkillId);
+                            string limitText = this.mLogic.GetSkillIconLockLimit(baseSkillId);
                             if (item.Text_Limit)
                             {
-                                item.Text_Limit.text = text;
+                                item.Text_Limit.text = limitText;
                             }
                             item.Icon.SetVisibility(false, false, false);
                             if (item.CastPanel)
@@ -1483,20 +1483,20 @@ namespace AldaRix.GameLogic
                         // 6 entries.
                         List<int> skillIDList = (List<int>) HotfixGameInterface.InvokeModuleMethod("AldaRix.GameLogic.MagicSoulSkillModule", "GetBianShenSkillList", new object[] { data.ID, data.SkillList });
                         BianShenSkillList = skillIDList;
-                        string text = "xxx UpateSkillPanel: ";
+                        string skillListLog = "xxx UpateSkillPanel: ";
                         for (int i = 0; i < skillIDList.Count; i++)
                         {
                             if (i > 0)
                             {
-                                text = text + " | ";
+                                skillListLog = skillListLog + " | ";
                             }
-                            text = text + skillIDList[i];
+                            skillListLog = skillListLog + skillIDList[i];
                             if ((skillIDList[i] > 0) && (MagicInfoVO.GetMagicInfoVO(skillIDList[i]) == null))
                             {
                                 Debug.LogError("xxx 技能表无此变身技能：" + skillIDList[i], false, false);
                             }
                         }
-                        Debug.LogError(text, false, false);
+                        Debug.LogError(skillListLog, false, false);
                         this.BianShenSkillMaxNumDict.Clear();
                         // Use limits are kept only when SkillTimes lines up one-to-one with the
                         // skill list. Skills without a limit get -1 from GetBianShenSkillLeftNum.
@@ -1916,16 +1916,16 @@ namespace AldaRix.GameLogic
                 }
                 image = widgetByName.GetWidgetByName("TMImage_Locked") as TMImage;
                 image.SetVisibility(!hasSkill, false, false);
-                TMTextBlock text = widgetByName.GetWidgetByName("Text_Limit") as TMTextBlock;
-                text.text = "";
-                text.Visibility = UIVisibility.SelfHitTestInvisible;
+                TMTextBlock textBlock = widgetByName.GetWidgetByName("Text_Limit") as TMTextBlock;
+                textBlock.text = "";
+                textBlock.Visibility = UIVisibility.SelfHitTestInvisible;
                 CanvasPanel panel = widgetByName.GetWidgetByName("CastPanel") as CanvasPanel;
                 if (hasSkill)
                 {
-                    text = widgetByName.GetWidgetByName("Text_Cast") as TMTextBlock;
-                    if (text)
+                    textBlock = widgetByName.GetWidgetByName("Text_Cast") as TMTextBlock;
+                    if (textBlock)
                     {
-                        text.text = Global.ToString_Region(skillData.XCount);
+                        textBlock.text = Global.ToString_Region(skillData.XCount);
                     }
                     this.mFlySkill1CDMask[i] = widgetByName.GetWidgetByName("Image_CD") as Image;
                     this.mFlySkill1CDMask[i].SetMaterialProperty("Alpha", -1f);
@@ -2013,18 +2013,18 @@ namespace AldaRix.GameLogic
                 PrefabWidget widgetByName = this.mMainWindow.GetWidgetByName("SkillItem_BS_" + pos) as PrefabWidget;
                 if (widgetByName)
                 {
-                    TMTextBlock text = widgetByName.GetWidgetByName("Text_Cast") as TMTextBlock;
-                    if (text)
+                    TMTextBlock castText = widgetByName.GetWidgetByName("Text_Cast") as TMTextBlock;
+                    if (castText)
                     {
-                        text.text = Global.ToString_Region(xCount);
+                        castText.text = Global.ToString_Region(xCount);
                     }
                     // Icons and masks are rebuilt only when a skill arrives or runs out. Plain
                     // count changes just update the text.
                     if ((xCount <= 0) || isNewSkill)
                     {
-                        if ((xCount == 0) && text)
+                        if ((xCount == 0) && castText)
                         {
-                            text.text = "";
+                            castText.text = "";
                         }
                         TMImage icon = widgetByName.GetWidgetByName("TMImage_Icon") as TMImage;
                         if (isNewSkill)
