@@ -1574,8 +1574,8 @@ namespace AldaRix.GameLogic
         {
             if (m_numberKeyboardView != null)
             {
-                int num = m_numberKeyboardView.GetNumberValue();
-                OnNumberKeyboardConfirm(num);
+                int enteredNum = m_numberKeyboardView.GetNumberValue();
+                OnNumberKeyboardConfirm(enteredNum);
                 m_numberKeyboardView.SetVisibility(UIVisibility.Hidden);
                 m_numberKeyboardView.ClearContent();
             }

@@ -208,17 +208,17 @@ namespace AldaRix.GameLogic
            {
                MateryNum = 0;
            }
-           var text = widget.GetWidgetByName("TMTextBlock_61") as TMTextBlock;
+           var positionLabel = widget.GetWidgetByName("TMTextBlock_61") as TMTextBlock;
            switch (position)
            {
                case 1:
-                   text.text = Global.GetLang("QianNengLevel_17");
+                   positionLabel.text = Global.GetLang("QianNengLevel_17");
                    break;
                case 2:
-                   text.text = Global.GetLang("QianNengLevel_18");
+                   positionLabel.text = Global.GetLang("QianNengLevel_18");
                    break;
                case 3:
-                   text.text = Global.GetLang("QianNengLevel_19");
+                   positionLabel.text = Global.GetLang("QianNengLevel_19");
                    break;
            }
 
@@ -355,19 +355,19 @@ namespace AldaRix.GameLogic
        public void RefrashMateryNum()
        {
            //Text_DianShu
-           int num = 0;
+           int freePoints = 0;
            if (Global.Data.roleData.CurrentMateryNum == null ||
-               !Global.Data.roleData.CurrentMateryNum.TryGetValue(Position, out num))
+               !Global.Data.roleData.CurrentMateryNum.TryGetValue(Position, out freePoints))
            {
-               num = 0;
+               freePoints = 0;
            }
            //计算已经使用的点数
            for (int i = 0; i < 4; i++)
            {
-               num -= curLevel[i] - preLevel[i];
+               freePoints -= curLevel[i] - preLevel[i];
            }
            
-           MateryNum = num;
+           MateryNum = freePoints;
            mText_DianShu.text = string.Format(Global.GetLang("QianNengLevel_16"), Global.ToString_Region(MateryNum));
           
        }
