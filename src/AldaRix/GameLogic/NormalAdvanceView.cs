@@ -334,8 +334,8 @@ namespace AldaRix.GameLogic
 				GoodVO mGoodsVo = FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);
 				if (mGoodsVo != null)
 				{
-					string str = string.Format(Global.GetLang("EquipJinJie_Text3"), mGoodsVo.Title_Language, EquipeAdvanceNewVO.GetMaxName());
-					mTMRichText_TiShi.text = str;
+					string tipText = string.Format(Global.GetLang("EquipJinJie_Text3"), mGoodsVo.Title_Language, EquipeAdvanceNewVO.GetMaxName());
+					mTMRichText_TiShi.text = tipText;
 				}
 				// Pending washed attributes switch the button to "replace" mode and show the red
 				// dot; OnRefine_ClickEvt uses the same test.
@@ -498,8 +498,8 @@ namespace AldaRix.GameLogic
 			{
 				return;
 			}
-			string str = GoodVOLogic.GetGoodsNameByID(mGoodsData.GoodsID);
-			mTMText_Name.text = str + EquipeAdvanceNewVO.GetNameById(mGoodsData.JieShu);
+			string goodsName = GoodVOLogic.GetGoodsNameByID(mGoodsData.GoodsID);
+			mTMText_Name.text = goodsName + EquipeAdvanceNewVO.GetNameById(mGoodsData.JieShu);
 			SetNormalBaseAttribute();
 
 			if(mGoodsData.ExcellenceDic_Wash != null && mGoodsData.ExcellenceDic_Wash.Count > 0)

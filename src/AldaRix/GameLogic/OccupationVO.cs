@@ -940,7 +940,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static bool ParseIntRange(string inVal, ref float outBegin, ref float outEnd)
         {
-            bool flag = false;
+            bool hasEnd = false;
             // Split always returns at least one element, so outBegin is always assigned or an
             // exception is thrown. A null inVal throws here.
             string[] strArray = inVal.Split(new char[] { ',' });
@@ -951,9 +951,9 @@ namespace AldaRix.GameLogic
             if (strArray.Length > 1)
             {
                 outEnd = float.Parse(strArray[1]);
-                flag = true;
+                hasEnd = true;
             }
-            return flag;
+            return hasEnd;
         }
 
         /// <summary>
@@ -1040,7 +1040,7 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static int GetMaxOccuSize()
         {
-            int num = 0;
+            int mainOccuCount = 0;
             System.Collections.Generic.Dictionary<int, OccupationVO> data = FlatBufferVO<OccupationVO>.Instance.GetData("");
             System.Collections.Generic.Dictionary<int, OccupationVO>.Enumerator enumerator = data.GetEnumerator();
             while (enumerator.MoveNext())
@@ -1048,10 +1048,10 @@ namespace AldaRix.GameLogic
                 OccupationVO current = enumerator.Current.Value;
                 if (current.BranchID == 0)
                 {
-                    num++;
+                    mainOccuCount++;
                 }
             }
-            return num;
+            return mainOccuCount;
         }
 
         public int GetID() => 
