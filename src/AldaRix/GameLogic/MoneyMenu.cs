@@ -301,18 +301,18 @@ namespace AldaRix.GameLogic
 			{
 				 if (CurrentPosType[i] == type)
 				{
-					long num = Global.GetMoneyByType((MoneyTypes)type);
+					long balance = Global.GetMoneyByType((MoneyTypes)type);
 					string content = "";
 					// These three types use the compact money format, and all others print the raw
 					// number. InitDefind applies the same rule, so both places must change
 					// together.
 					if (type == (int)MoneyTypes.BindMoney || type == (int)MoneyTypes.green_diamond || type == (int)MoneyTypes.QianNeng)
 					{
-						content = TMTools.GetMoneyNumText(num);
+						content = TMTools.GetMoneyNumText(balance);
 					}
 					else
 					{
-						content = num.ToString();
+						content = balance.ToString();
 					}
 					TextValueList[i].text = content;
 				}
@@ -363,15 +363,15 @@ namespace AldaRix.GameLogic
                     {
                         TMImageIconList[i].SetSprite(Global.GetMoneyIconPathByType((MoneyTypes)types[i]));
                     }
-                    long num = Global.GetMoneyByType((MoneyTypes)types[i]);
+                    long balance = Global.GetMoneyByType((MoneyTypes)types[i]);
                     string content = "";
                     if (types[i] == (int)MoneyTypes.BindMoney || types[i] == (int)MoneyTypes.green_diamond || types[i] == (int)MoneyTypes.QianNeng)
                     {
-                        content = TMTools.GetMoneyNumText(num);
+                        content = TMTools.GetMoneyNumText(balance);
                     }
                     else
                     {
-                        content = num.ToString();
+                        content = balance.ToString();
                     }
                     TextValueList[i].text = content;
                     CurrentPosType[i] = types[i];

@@ -410,9 +410,9 @@ namespace AldaRix.GameLogic
                                     Debug.Log("FormatServerInfoMsg 3.0 | "+ data.Length +" | " + start +" | " + i);
                                     // The substring keeps both delimiters, so the recursive call
                                     // sees a wrapped message and strips them itself.
-                                    string str = data.Substring(start, i - start + 1);// Unity要用i - start + 1
-                                    Debug.Log("FormatServerInfoMsg 3 | " + DebugString(str));
-                                    string txt = FormatServerInfoMsg(str);
+                                    string nestedMsg = data.Substring(start, i - start + 1);// Unity要用i - start + 1
+                                    Debug.Log("FormatServerInfoMsg 3 | " + DebugString(nestedMsg));
+                                    string txt = FormatServerInfoMsg(nestedMsg);
                                     Debug.Log("FormatServerInfoMsg 4 | " + txt);
                                     param.Add(txt);
 
@@ -453,9 +453,9 @@ namespace AldaRix.GameLogic
                                             // At the last character the length includes that
                                             // character, because no separator follows it.
                                             int len = (i == data.Length - 1) ? i - start + 1 : i - start;
-                                            string str = data.Substring(start, len);
-                                            Debug.Log("FormatServerInfoMsg 5 | " + DebugString(str));
-                                            param.Add(GetLangConfig(str));
+                                            string argKey = data.Substring(start, len);
+                                            Debug.Log("FormatServerInfoMsg 5 | " + DebugString(argKey));
+                                            param.Add(GetLangConfig(argKey));
 
                                             start = i + 1;
                                             cur = i + 1;
