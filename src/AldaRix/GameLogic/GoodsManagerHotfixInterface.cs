@@ -12,12 +12,12 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static bool GoodsIsCanQuickUse(int goodsID)
         {
-            object obj = Framework.Hotfix.HotfixManager.Instance.InvokeStatic("HotfixGame.GameLogic.HotfixGoodsManager", "GoodsIsCanQuickUse", Global.CreateParams(goodsID));
-            if (obj == null)
+            object canQuickUse = Framework.Hotfix.HotfixManager.Instance.InvokeStatic("HotfixGame.GameLogic.HotfixGoodsManager", "GoodsIsCanQuickUse", Global.CreateParams(goodsID));
+            if (canQuickUse == null)
             {
                 return true;
             }
-            return (bool)obj;
+            return (bool)canQuickUse;
         }
 
         /// <summary>
@@ -26,12 +26,12 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static bool GoodsIsBusiness(int goodsID)
         {
-            object obj = Framework.Hotfix.HotfixManager.Instance.InvokeStatic("HotfixGame.GameLogic.HotfixGoodsManager", "GoodsIsBusiness", Global.CreateParams(goodsID));
-            if (obj == null)
+            object isBusiness = Framework.Hotfix.HotfixManager.Instance.InvokeStatic("HotfixGame.GameLogic.HotfixGoodsManager", "GoodsIsBusiness", Global.CreateParams(goodsID));
+            if (isBusiness == null)
             {
                 return false;
             }
-            return  (bool)obj;
+            return  (bool)isBusiness;
         }
        
     }

@@ -34,10 +34,10 @@ namespace AldaRix.GameLogic
                 else
                 {
                     ChatPanel.Visibility = PELLAREX.UIVisibility.Collapsed;
-                    string text = chatText.text;
-                    if (!string.IsNullOrEmpty(text))
+                    string chatMsg = chatText.text;
+                    if (!string.IsNullOrEmpty(chatMsg))
                     {
-                        GameInstance.Game.SpriteSendChat((int)SayChatType.SayChatMap, Global.Data.roleData.RoleName, "", text, 0, ChatMsgState.Normal);
+                        GameInstance.Game.SpriteSendChat((int)SayChatType.SayChatMap, Global.Data.roleData.RoleName, "", chatMsg, 0, ChatMsgState.Normal);
                     }
                 }
            }            
@@ -168,7 +168,7 @@ namespace AldaRix.GameLogic
             BeiDongSkillItem beiDongSkillItem;
             int show = 0;;
             int skillType = 0;;
-            string text = "";
+            string triggerText = "";
             int skill = 0;
             int showTime = 0;
             if (skillTriggerType == (int)TriggerSkillType.PassiveSkill)
@@ -180,7 +180,7 @@ namespace AldaRix.GameLogic
                 }
                 show = skilltriggerVO.Show;
                 skillType = skilltriggerVO.SkillType;
-                text = skilltriggerVO.Text;
+                triggerText = skilltriggerVO.Text;
                 skill = skilltriggerVO.skillid;
                 showTime = skilltriggerVO.ShowTime;
             }
@@ -193,7 +193,7 @@ namespace AldaRix.GameLogic
                 }
                 show = activeSkillTriggerVO.Show;
                 skillType = activeSkillTriggerVO.SkillType;
-                text = activeSkillTriggerVO.Text;
+                triggerText = activeSkillTriggerVO.Text;
                 skill = activeSkillTriggerVO.skillid;
                 showTime = activeSkillTriggerVO.ShowTime;
             }
@@ -206,7 +206,7 @@ namespace AldaRix.GameLogic
                 }
                 show = buffTriggerVO.Show;
                 skillType = buffTriggerVO.SkillType;
-                text = buffTriggerVO.Text;
+                triggerText = buffTriggerVO.Text;
                 skill = buffTriggerVO.skillid;
                 showTime = buffTriggerVO.ShowTime;
             }
@@ -222,7 +222,7 @@ namespace AldaRix.GameLogic
             }
             if(show == 2)
             {
-                ShowTriggerHint(text, showTime);
+                ShowTriggerHint(triggerText, showTime);
             }
             else
             {
