@@ -62,7 +62,7 @@ namespace AldaRix.GameLogic
 
         public void CheckZhiMangBuff(List<BuffData> buffDataList)
         {
-            bool flag = false;
+            bool hasZhiMangBuff = false;
             if (buffDataList != null)
             {
                 for (int i = 0; i < buffDataList.Count; i++)
@@ -70,14 +70,14 @@ namespace AldaRix.GameLogic
                     // Buff 20303 switches the effect on; any buff list without it switches it off.
                     if (buffDataList[i].BuffID ==20303)
                     {
-                        flag = true;
+                        hasZhiMangBuff = true;
                         break;
                     }
                 }
             }
 
 
-            if (flag)
+            if (hasZhiMangBuff)
             {
                 // The effect is added after a 0.2 second delay.
                 UIHelper.DelayInvoke(0.2f, delegate
@@ -119,8 +119,8 @@ namespace AldaRix.GameLogic
 
         protected internal override void InternalOpen(params object[] parameters)
         {
-            string str = UnifiedConfig.SpecialPara.GetStringData("UnlookBuff");
-            string[] strArr = str.Split(new char[] { '|' });
+            string unlookBuffConfig = UnifiedConfig.SpecialPara.GetStringData("UnlookBuff");
+            string[] strArr = unlookBuffConfig.Split(new char[] { '|' });
             // UnlookBuff is split on '|' into range, environment scale, an "x,y,z" offset, color
             // and intensity. With fewer than five fields the defaults stay.
             if(strArr != null && strArr.Length >= 5)

@@ -35,13 +35,13 @@ namespace AldaRix.GameLogic
                     // both flags true. The receiver of ChatAddGood interprets these flags.
                     if (IsSmall)
                     {
-                        string str = chatEmojiVO.Text;
-                        UIEventCenter.Instance.Execute(EventType.ChatAddGood, new object[] { str, false, null, false });
+                        string emojiText = chatEmojiVO.Text;
+                        UIEventCenter.Instance.Execute(EventType.ChatAddGood, new object[] { emojiText, false, null, false });
                     }
                     else
                     {
-                        string str = chatEmojiVO.Text;
-                        UIEventCenter.Instance.Execute(EventType.ChatAddGood, new object[] { str, true, null, true });
+                        string emojiText = chatEmojiVO.Text;
+                        UIEventCenter.Instance.Execute(EventType.ChatAddGood, new object[] { emojiText, true, null, true });
                     }
                 };
         }

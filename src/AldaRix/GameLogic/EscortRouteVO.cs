@@ -37,8 +37,8 @@ namespace AldaRix.GameLogic
 			}
 			FubenSpeakID = xml.GetAttributeInt ("FubenSpeakID", -1);
 			for (int i = 1; i <= sum; i++) {
-				string str = xml.GetAttributeStr ("Address" + i.ToString());
-				Address.Add (str);
+				string address = xml.GetAttributeStr ("Address" + i.ToString());
+				Address.Add (address);
 			}
 			// ZhanQuItem must be comma-separated integers. int.Parse throws on an empty or
 			// non-numeric item.
@@ -54,8 +54,8 @@ namespace AldaRix.GameLogic
 			// season is a 0-based index into Address. Each entry holds '|'-separated
 			// "legion,npc-…" parts, and the last part matching legion wins. Returns 0 when nothing
 			// matches.
-			string str = Address[season];
-			string[] mulString = str.Split ('|');
+			string address = Address[season];
+			string[] mulString = address.Split ('|');
 			foreach (string xString in mulString) {
 				string[] sds = xString.Split ('-');
 				if (sds.Length == 2) {
