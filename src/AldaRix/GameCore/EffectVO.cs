@@ -184,10 +184,10 @@ namespace AldaRix.GameCore
         public static void TryParseVector3(XElement xml, string attr, out Vector3 data)
         {
             data = Vector3.zero;
-            string str = xml.GetAttributeStr(attr);
-            if (!string.IsNullOrEmpty(str))
+            string vectorText = xml.GetAttributeStr(attr);
+            if (!string.IsNullOrEmpty(vectorText))
             {
-                string[] xyz = str.Split(',');
+                string[] xyz = vectorText.Split(',');
                 if (xyz != null && xyz.Length == 3)
                 {
                     float.TryParse(xyz[0], out data.x);
@@ -314,10 +314,10 @@ namespace AldaRix.GameCore
             IsYtlds = xml.GetAttributeInt("Ytlds") > 0;
             // Unlike position and euler, scale is not passed through GetCorrectValue, and a part
             // that fails to parse becomes 0 rather than -1.
-            string str = xml.GetAttributeStr("Scale");
-            if (!string.IsNullOrEmpty(str))
+            string scaleText = xml.GetAttributeStr("Scale");
+            if (!string.IsNullOrEmpty(scaleText))
             {
-                string[] xyz = str.Split(',');
+                string[] xyz = scaleText.Split(',');
                 if (xyz != null && xyz.Length == 3)
                 {
                     float.TryParse(xyz[0], out LocalScale.x);

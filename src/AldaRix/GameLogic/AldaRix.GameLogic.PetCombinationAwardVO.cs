@@ -17,11 +17,11 @@ namespace AldaRix.GameLogic
         {
             ID = xml.GetAttributeInt("ID", -1);
             Vitality = xml.GetAttributeInt("Vitality", -1);
-            string str = xml.GetAttributeStr("Show");
+            string showList = xml.GetAttributeStr("Show");
             // Show is a '|' list of "id,count" pairs, for example "1001,5|1002,1" gives two
             // awards. Entries without exactly two parts are skipped.
-            string[] array = str.Split('|');
-            foreach (string split in array)
+            string[] entries = showList.Split('|');
+            foreach (string split in entries)
             {
                 string[] temp = split.Split(',');
                 if (temp.Length == 2)

@@ -159,10 +159,10 @@ namespace AldaRix.GameLogic
             int Length = ChatModule.GetEmojiStrLength(text);
             if (Length > HuDongAnimModule.MaxLen)
             {
-                int num = Length - HuDongAnimModule.MaxLen;
+                int excess = Length - HuDongAnimModule.MaxLen;
                 // Remove takes a char index while Length counts emoji codes, so the cut point is
                 // in chars even though the overflow was measured in emoji length.
-                text = text.Remove(HuDongAnimModule.MaxLen, num);
+                text = text.Remove(HuDongAnimModule.MaxLen, excess);
                 Super.HintMainText("SceneAction996");
             }
             int tempI = text.LastIndexOf('[');
@@ -198,8 +198,8 @@ namespace AldaRix.GameLogic
             int Length = ChatModule.GetEmojiStrLength(text);
             if (Length > HuDongAnimModule.MaxLen)
             {
-                int num = Length - HuDongAnimModule.MaxLen;
-                text = text.Remove(HuDongAnimModule.MaxLen, num);
+                int excess = Length - HuDongAnimModule.MaxLen;
+                text = text.Remove(HuDongAnimModule.MaxLen, excess);
                 Super.HintMainText("SceneAction996");
             }
             int tempI = text.LastIndexOf('[');
