@@ -44,16 +44,16 @@ namespace Server.Data
         /// </summary>
         public byte[] toBytes()
         {
-            int num = 0;
+            int size = 0;
             // The numbers passed here are the field tags and must match the ProtoMember numbers so
             // protobuf-net readers decode the same message.
-            num += ProtoUtil.GetStringSize(this.strUserID, true, 1);
-            num += ProtoUtil.GetLongSize(this.nRoleID, true, 2, true, 0L);
-            num += ProtoUtil.GetIntSize(this.nIOSAndroid, true, 3, true, 0);
-            num += ProtoUtil.GetIntSize(this.nQWType, true, 4, true, 0);
-            num += ProtoUtil.GetIntSize(this.IsStartUpVIP, true, 5, true, 0);
-            num += ProtoUtil.GetIntSize(this.QQVIPLevel, true, 6, true, 0);
-            byte[] data = new byte[num];
+            size += ProtoUtil.GetStringSize(this.strUserID, true, 1);
+            size += ProtoUtil.GetLongSize(this.nRoleID, true, 2, true, 0L);
+            size += ProtoUtil.GetIntSize(this.nIOSAndroid, true, 3, true, 0);
+            size += ProtoUtil.GetIntSize(this.nQWType, true, 4, true, 0);
+            size += ProtoUtil.GetIntSize(this.IsStartUpVIP, true, 5, true, 0);
+            size += ProtoUtil.GetIntSize(this.QQVIPLevel, true, 6, true, 0);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.StringMemberToBytes(data, 1, ref offset, this.strUserID);
             ProtoUtil.LongMemberToBytes(data, 2, ref offset, this.nRoleID, true, 0L);
@@ -84,22 +84,22 @@ namespace Server.Data
         /// </summary>
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     case 1:
-                        this.RoleID = ProtoUtil.LongMemberFromBytes(data, wtype, ref num, ref i);
+                        this.RoleID = ProtoUtil.LongMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 2:
                         // Reads the length-delimited bytes into AntiData through ref, so a missing
                         // field leaves the previous array in place.
-                        ProtoUtil.ArrayMemberFromBytes(data, wtype, ref num, ref i, ref this.AntiData);
+                        ProtoUtil.ArrayMemberFromBytes(data, wtype, ref pos, ref i, ref this.AntiData);
                         break;
 
                     // Any tag not listed throws, so a sender adding a new field breaks this reader
@@ -108,15 +108,15 @@ namespace Server.Data
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         public byte[] toBytes()
         {
-            int num = 0;
-            num += ProtoUtil.GetLongSize(this.RoleID, true, 1, true, 0L);
-            num += ProtoUtil.GetArraySize(this.AntiData, true, 2);
-            byte[] data = new byte[num];
+            int size = 0;
+            size += ProtoUtil.GetLongSize(this.RoleID, true, 1, true, 0L);
+            size += ProtoUtil.GetArraySize(this.AntiData, true, 2);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.LongMemberToBytes(data, 1, ref offset, this.RoleID, true, 0L);
             ProtoUtil.ArrayMemberToBytes(data, 2, ref offset, this.AntiData);
@@ -135,30 +135,30 @@ namespace Server.Data
         /// </summary>
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     case 1:
-                        ProtoUtil.ArrayMemberFromBytes(data, wtype, ref num, ref i, ref this.AntiData);
+                        ProtoUtil.ArrayMemberFromBytes(data, wtype, ref pos, ref i, ref this.AntiData);
                         break;
 
                     default:
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         public byte[] toBytes()
         {
-            int num = 0;
-            num += ProtoUtil.GetArraySize(this.AntiData, true, 1);
-            byte[] data = new byte[num];
+            int size = 0;
+            size += ProtoUtil.GetArraySize(this.AntiData, true, 1);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.ArrayMemberToBytes(data, 1, ref offset, this.AntiData);
             return data;
@@ -185,52 +185,52 @@ namespace Server.Data
         /// </summary>
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     case 1:
-                        this.security_type_ = (TssSdkSecurityType)ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.security_type_ = (TssSdkSecurityType)ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 2:
-                        this.security_result_ = (TssSdkSecurityResultType)ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.security_result_ = (TssSdkSecurityResultType)ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 3:
-                        this.bind_phone_num_flag_ = (TssSdkSensitiveBindPhoneType)ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.bind_phone_num_flag_ = (TssSdkSensitiveBindPhoneType)ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 4:
-                        this.pop_up_type_ = ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.pop_up_type_ = ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 5:
-                        this.msg_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref num, ref i);
+                        this.msg_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     default:
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         public byte[] toBytes()
         {
-            int num = 0;
+            int size = 0;
             // Enums are cast to int for sizing and writing; a member equal to 0 is omitted by the
             // default check and reads back as the enum's zero value.
-            num += ProtoUtil.GetIntSize((int)this.security_type_, true, 1, true, 0);
-            num += ProtoUtil.GetIntSize((int)this.security_result_, true, 2, true, 0);
-            num += ProtoUtil.GetIntSize((int)this.bind_phone_num_flag_, true, 3, true, 0);
-            num += ProtoUtil.GetIntSize(this.pop_up_type_, true, 4, true, 0);
-            num += ProtoUtil.GetStringSize(this.msg_, true, 5);
-            byte[] data = new byte[num];
+            size += ProtoUtil.GetIntSize((int)this.security_type_, true, 1, true, 0);
+            size += ProtoUtil.GetIntSize((int)this.security_result_, true, 2, true, 0);
+            size += ProtoUtil.GetIntSize((int)this.bind_phone_num_flag_, true, 3, true, 0);
+            size += ProtoUtil.GetIntSize(this.pop_up_type_, true, 4, true, 0);
+            size += ProtoUtil.GetStringSize(this.msg_, true, 5);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.IntMemberToBytes(data, 1, ref offset, (int)this.security_type_, true, 0);
             ProtoUtil.IntMemberToBytes(data, 2, ref offset, (int)this.security_result_, true, 0);
@@ -253,30 +253,30 @@ namespace Server.Data
         /// </summary>
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     case 1:
-                        this.mobile_phone_number_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref num, ref i);
+                        this.mobile_phone_number_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     default:
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         public byte[] toBytes()
         {
-            int num = 0;
-            num += ProtoUtil.GetStringSize(this.mobile_phone_number_, true, 1);
-            byte[] data = new byte[num];
+            int size = 0;
+            size += ProtoUtil.GetStringSize(this.mobile_phone_number_, true, 1);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.StringMemberToBytes(data, 1, ref offset, this.mobile_phone_number_);
             return data;
@@ -298,40 +298,40 @@ namespace Server.Data
         /// </summary>
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     case 1:
-                        this.bind_result_ = (TssSdkSensitiveBindPhoneResultType)ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.bind_result_ = (TssSdkSensitiveBindPhoneResultType)ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 2:
-                        this.pop_up_type_ = ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.pop_up_type_ = ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 3:
-                        this.msg_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref num, ref i);
+                        this.msg_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     default:
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         public byte[] toBytes()
         {
-            int num = 0;
-            num += ProtoUtil.GetIntSize((int)this.bind_result_, true, 1, true, 0);
-            num += ProtoUtil.GetIntSize(this.pop_up_type_, true, 2, true, 0);
-            num += ProtoUtil.GetStringSize(this.msg_, true, 3);
-            byte[] data = new byte[num];
+            int size = 0;
+            size += ProtoUtil.GetIntSize((int)this.bind_result_, true, 1, true, 0);
+            size += ProtoUtil.GetIntSize(this.pop_up_type_, true, 2, true, 0);
+            size += ProtoUtil.GetStringSize(this.msg_, true, 3);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.IntMemberToBytes(data, 1, ref offset, (int)this.bind_result_, true, 0);
             ProtoUtil.IntMemberToBytes(data, 2, ref offset, this.pop_up_type_, true, 0);
@@ -348,19 +348,19 @@ namespace Server.Data
         /// </summary>
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     default:
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         /// <summary>
@@ -368,8 +368,8 @@ namespace Server.Data
         /// </summary>
         public byte[] toBytes()
         {
-            int num = 0;
-            return new byte[num];
+            int size = 0;
+            return new byte[size];
         }
     }
 
@@ -384,30 +384,30 @@ namespace Server.Data
         /// </summary>
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     case 1:
-                        this.result = ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.result = ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     default:
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         public byte[] toBytes()
         {
-            int num = 0;
-            num += ProtoUtil.GetIntSize(this.result, true, 1, true, 0);
-            byte[] data = new byte[num];
+            int size = 0;
+            size += ProtoUtil.GetIntSize(this.result, true, 1, true, 0);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.IntMemberToBytes(data, 1, ref offset, this.result, true, 0);
             return data;
@@ -422,32 +422,32 @@ namespace Server.Data
 
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     case 1:
-                        this.sms_serial_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref num, ref i);
+                        this.sms_serial_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     default:
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         public byte[] toBytes()
         {
-            int num = 0;
+            int size = 0;
             // A null serial is passed to the string size and write helpers; both passes must treat
             // it the same or the buffer size and written length differ.
-            num += ProtoUtil.GetStringSize(this.sms_serial_, true, 1);
-            byte[] data = new byte[num];
+            size += ProtoUtil.GetStringSize(this.sms_serial_, true, 1);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.StringMemberToBytes(data, 1, ref offset, this.sms_serial_);
             return data;
@@ -469,40 +469,40 @@ namespace Server.Data
         /// </summary>
         public int fromBytes(byte[] data, int offset, int count)
         {
-            int num = offset;
+            int pos = offset;
             for (int i = 0; i < count;)
             {
                 int tag = -1;
                 int wtype = -1;
-                ProtoUtil.GetTag(data, ref num, ref tag, ref wtype, ref i);
+                ProtoUtil.GetTag(data, ref pos, ref tag, ref wtype, ref i);
                 switch (tag)
                 {
                     case 1:
-                        this.sms_result_ = (TssSdkSensitiveSMSResultType)ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.sms_result_ = (TssSdkSensitiveSMSResultType)ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 2:
-                        this.pop_up_type_ = ProtoUtil.IntMemberFromBytes(data, wtype, ref num, ref i);
+                        this.pop_up_type_ = ProtoUtil.IntMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     case 3:
-                        this.msg_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref num, ref i);
+                        this.msg_ = ProtoUtil.StringMemberFromBytes(data, wtype, ref pos, ref i);
                         break;
 
                     default:
                         throw new Exception("error!!!");
                 }
             }
-            return num;
+            return pos;
         }
 
         public byte[] toBytes()
         {
-            int num = 0;
-            num += ProtoUtil.GetIntSize((int)this.sms_result_, true, 1, true, 0);
-            num += ProtoUtil.GetIntSize(this.pop_up_type_, true, 2, true, 0);
-            num += ProtoUtil.GetStringSize(this.msg_, true, 3);
-            byte[] data = new byte[num];
+            int size = 0;
+            size += ProtoUtil.GetIntSize((int)this.sms_result_, true, 1, true, 0);
+            size += ProtoUtil.GetIntSize(this.pop_up_type_, true, 2, true, 0);
+            size += ProtoUtil.GetStringSize(this.msg_, true, 3);
+            byte[] data = new byte[size];
             int offset = 0;
             ProtoUtil.IntMemberToBytes(data, 1, ref offset, (int)this.sms_result_, true, 0);
             ProtoUtil.IntMemberToBytes(data, 2, ref offset, this.pop_up_type_, true, 0);
