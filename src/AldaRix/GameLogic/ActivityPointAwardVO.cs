@@ -38,8 +38,8 @@ namespace AldaRix.GameLogic
 				// access.
 				if (this.mID == -2147483648)
 				{
-					int num = this.__p.__offset(4);
-					this.mID = ((num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(4);
+					this.mID = ((offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos));
 				}
 				return this.mID;
 			}
@@ -51,8 +51,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mActivityPoint == null)
 				{
-					int num = this.__p.__offset(6);
-					this.mActivityPoint = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(6);
+					this.mActivityPoint = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mActivityPoint;
 			}
@@ -64,8 +64,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mAwardIcon == null)
 				{
-					int num = this.__p.__offset(8);
-					this.mAwardIcon = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(8);
+					this.mAwardIcon = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mAwardIcon;
 			}
@@ -77,8 +77,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mAwardIcon2 == null)
 				{
-					int num = this.__p.__offset(10);
-					this.mAwardIcon2 = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(10);
+					this.mAwardIcon2 = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mAwardIcon2;
 			}
@@ -90,8 +90,8 @@ namespace AldaRix.GameLogic
 			{
 				if (this.mGoods == null)
 				{
-					int num = this.__p.__offset(12);
-					this.mGoods = ((num == 0) ? null : this.__p.__string(num + this.__p.bb_pos));
+					int offset = this.__p.__offset(12);
+					this.mGoods = ((offset == 0) ? null : this.__p.__string(offset + this.__p.bb_pos));
 				}
 				return this.mGoods;
 			}
@@ -101,8 +101,8 @@ namespace AldaRix.GameLogic
 		{
 			get
 			{
-				int num = this.__p.__offset(14);
-				return (num == 0) ? 0 : this.__p.bb.GetInt(num + this.__p.bb_pos);
+				int offset = this.__p.__offset(14);
+				return (offset == 0) ? 0 : this.__p.bb.GetInt(offset + this.__p.bb_pos);
 			}
 		}
 
@@ -122,17 +122,17 @@ namespace AldaRix.GameLogic
 		/// </summary>
 		public int GetActivityPoint()
 		{
-			int num = 0;
+			int eraIndex = 0;
 			if (Global.Data.roleData != null)
 			{
-				num = Global.Data.roleData.CurEpochLevel - 1;
+				eraIndex = Global.Data.roleData.CurEpochLevel - 1;
 			}
-			int[] array = ConvertExt.String2IntArray(ActivityPoint, '|');
-			if (num < 0 || num >= array.Length)
+			int[] points = ConvertExt.String2IntArray(ActivityPoint, '|');
+			if (eraIndex < 0 || eraIndex >= points.Length)
 			{
-				return array[array.Length - 1];
+				return points[points.Length - 1];
 			}
-			return array[num];
+			return points[eraIndex];
 		}
 
 		/// <summary>
