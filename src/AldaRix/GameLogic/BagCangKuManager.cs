@@ -40,10 +40,10 @@ namespace AldaRix.GameLogic
         #region Data
         public static long GetGridOpenedTimeByType(int type)
         {
-            int num = 0;
+            int openTick = 0;
             // OpenTick is an int widened to long.
-            num = GetBagDetail(type).BagInfoData.OpenTick;
-            return num;
+            openTick = GetBagDetail(type).BagInfoData.OpenTick;
+            return openTick;
         }
         #endregion
 
@@ -272,22 +272,22 @@ namespace AldaRix.GameLogic
 
         public static int GetOpenedNumByType(int type = BagSystemConstDefine.BAG_DEFAULT_TAB)
         {
-            int num = 0;
-            num = GetBagDetail(type).BagInfoData.OpenNum;
-            return num;
+            int openedNum = 0;
+            openedNum = GetBagDetail(type).BagInfoData.OpenNum;
+            return openedNum;
         }
 
         public static int LastBagCount(int type = BagSystemConstDefine.BAG_DEFAULT_TAB)
         {
             // Opened slots minus used slots. This can go negative if the server list holds more
             // slots than are open.
-            int num = GetOpenedNumByType(type) - GetUesedGridNum(type);
-            return num;
+            int freeCount = GetOpenedNumByType(type) - GetUesedGridNum(type);
+            return freeCount;
         }
 
         public static int GetUesedGridNum(int type)
         {
-            int num = 0;
+            int usedCount = 0;
             List<GoodsData> dataList = GetGoodsDataListByBagType(type);
             List<GoodsData> list = null;
             list = SplitGoodsData(dataList);
@@ -302,11 +302,11 @@ namespace AldaRix.GameLogic
                 {
                 }
                 else
-                    num++;
+                    usedCount++;
 
                 i++;
             }
-            return num;
+            return usedCount;
         }
 
         /// <summary>

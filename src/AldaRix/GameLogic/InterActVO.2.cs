@@ -155,8 +155,8 @@ namespace AldaRix.GameLogic
                 {
                     // Expects "x,y"; a null InteractPos, fewer than two parts or a non-numeric
                     // part throws here. float.Parse uses the invariant culture.
-                    string[] str = InteractPos.Split(',');
-                    minteractPos = new Vector2(float.Parse(str[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[1], System.Globalization.CultureInfo.InvariantCulture));
+                    string[] coords = InteractPos.Split(',');
+                    minteractPos = new Vector2(float.Parse(coords[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(coords[1], System.Globalization.CultureInfo.InvariantCulture));
                 }
                 return minteractPos;
             }
@@ -169,8 +169,8 @@ namespace AldaRix.GameLogic
                 {
                     // Expects "x,y,z", for example "1,2.5,0" gives (1, 2.5, 0); fewer than three
                     // parts throws.
-                    string[] str = ButtonPos.Split(',');
-                    mbuttonPos = new Vector3(float.Parse(str[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[2], System.Globalization.CultureInfo.InvariantCulture));
+                    string[] coords = ButtonPos.Split(',');
+                    mbuttonPos = new Vector3(float.Parse(coords[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(coords[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(coords[2], System.Globalization.CultureInfo.InvariantCulture));
                 }
                 return mbuttonPos;
             }
@@ -183,8 +183,8 @@ namespace AldaRix.GameLogic
                 {
                     // ButtonScale is a single number applied to all three axes, so "1.2" gives
                     // (1.2, 1.2, 1.2).
-                    float num = System.Convert.ToSingle(ButtonScale, System.Globalization.CultureInfo.InvariantCulture);
-                    mbuttonScale = new Vector3(num, num, num);
+                    float scale = System.Convert.ToSingle(ButtonScale, System.Globalization.CultureInfo.InvariantCulture);
+                    mbuttonScale = new Vector3(scale, scale, scale);
                 }
                 return mbuttonScale;
             }
@@ -196,8 +196,8 @@ namespace AldaRix.GameLogic
                 if (mfocusOffset == Vector3.zero)
                 {
                     // Expects "x,y,z" like ButtonPos; a null FocusOffset throws.
-                    string[] str = FocusOffset.Split(',');
-                    mfocusOffset = new Vector3(float.Parse(str[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(str[2], System.Globalization.CultureInfo.InvariantCulture));
+                    string[] coords = FocusOffset.Split(',');
+                    mfocusOffset = new Vector3(float.Parse(coords[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(coords[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(coords[2], System.Globalization.CultureInfo.InvariantCulture));
                 }
                 return mfocusOffset;
             }
