@@ -808,14 +808,14 @@ namespace AldaRix.GameLogic
 		{
 			// SystemImage is '|'-separated by sex with the same fallback to the first entry. It is
 			// re-split on every call and not checked for null.
-			string[] array = SystemImage.Split('|');
-			if (array != null && array.Length != 0)
+			string[] sexImages = SystemImage.Split('|');
+			if (sexImages != null && sexImages.Length != 0)
 			{
-				if (sex >= 0 && sex < array.Length)
+				if (sex >= 0 && sex < sexImages.Length)
 				{
-					return array[sex];
+					return sexImages[sex];
 				}
-				return array[0];
+				return sexImages[0];
 			}
 			return string.Empty;
 		}
@@ -966,15 +966,15 @@ namespace AldaRix.GameLogic
 		public static SchoolupVO getOccEndSchoolupVo()
 		{
 			SchoolupVO result = null;
-			int num = 0;
+			int maxZhuanId = 0;
 			List<SchoolupVO> currentOccAllList = GetCurrentOccAllList();
 			// Keeps the first stage that has the highest ZhuanId. A stage with ZhuanId 0 never
-			// qualifies because num starts at 0.
+			// qualifies because maxZhuanId starts at 0.
 			for (int i = 0; i < currentOccAllList.Count; i++)
 			{
-				if (currentOccAllList[i].ZhuanId > num)
+				if (currentOccAllList[i].ZhuanId > maxZhuanId)
 				{
-					num = currentOccAllList[i].ZhuanId;
+					maxZhuanId = currentOccAllList[i].ZhuanId;
 					result = currentOccAllList[i];
 				}
 			}
@@ -1056,10 +1056,10 @@ namespace AldaRix.GameLogic
 
 		public static SchoolupVO GetSchoolVoByZhuan(RoleData roleData, int zhuan)
 		{
-			int num = 0;
+			int branchId = 0;
 			if (roleData != null)
 			{
-				num = roleData.BranchId;
+				branchId = roleData.BranchId;
 			}
 			SchoolupVO schoolupVO = null;
 			// The stage list comes from the occupation of the roleData passed in, or from the
@@ -1075,11 +1075,11 @@ namespace AldaRix.GameLogic
 					if (zhuan == currentOccAllList[i].ZhuanId)
 					{
 						schoolupVO = currentOccAllList[i];
-						if (num == 0)
+						if (branchId == 0)
 						{
 							return schoolupVO;
 						}
-						if (num == currentOccAllList[i].BranchId)
+						if (branchId == currentOccAllList[i].BranchId)
 						{
 							return schoolupVO;
 						}
