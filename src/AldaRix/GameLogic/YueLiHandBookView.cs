@@ -780,9 +780,9 @@ namespace AldaRix.GameLogic
                     if (mEntryData.IsUnlockPeriodUnlocked(unlockPeriodId))
                     {
                         //xxxx年xx月xx日已通过XX解锁
-                        string text = string.Format(Global.GetLang ("STR_101774"),
+                        string unlockDateText = string.Format(Global.GetLang ("STR_101774"),
                             knowledgeItemData.lasttime.Year, knowledgeItemData.lasttime.Month, knowledgeItemData.lasttime.Day);
-                        yueLiHandBookInfoView.SetYearText(text);
+                        yueLiHandBookInfoView.SetYearText(unlockDateText);
                         yueLiHandBookInfoView.SetConditionActive(false);
                         yueLiHandBookInfoView.SetInfoText(unlockPeriodVO.UnlockInfo);
                     }
@@ -835,9 +835,9 @@ namespace AldaRix.GameLogic
                         {
                             //xxxx年xx月xx日已通过XX解锁
                             {
-                                string text = string.Format(Global.GetLang ("STR_101774"),
+                                string unlockDateText = string.Format(Global.GetLang ("STR_101774"),
                                     knowledgeItemData.lasttime.Year, knowledgeItemData.lasttime.Month, knowledgeItemData.lasttime.Day);
-                                yueLiHandBookInfoView.SetYearText(text);
+                                yueLiHandBookInfoView.SetYearText(unlockDateText);
                                 yueLiHandBookInfoView.SetConditionActive(false);
                                 yueLiHandBookInfoView.SetInfoText(unlockPeriodVO.UnlockInfo);
                             }
@@ -877,9 +877,9 @@ namespace AldaRix.GameLogic
                         if (knowledgeItemData != null)
                         {
                             //xxxx年xx月xx日已通过XX解锁
-                            string text = string.Format(Global.GetLang ("STR_101774"),
+                            string unlockDateText = string.Format(Global.GetLang ("STR_101774"),
                                 knowledgeItemData.lasttime.Year, knowledgeItemData.lasttime.Month, knowledgeItemData.lasttime.Day);
-                            yueLiHandBookInfoView.SetYearText(text);
+                            yueLiHandBookInfoView.SetYearText(unlockDateText);
                             yueLiHandBookInfoView.SetConditionActive(false);
                             yueLiHandBookInfoView.SetInfoText(unlockPeriodVO.UnlockInfo);
                         }
@@ -928,9 +928,9 @@ namespace AldaRix.GameLogic
                         {
                             //xxxx年xx月xx日已通过XX解锁
                             {
-                                string text = string.Format(Global.GetLang ("STR_101774"),
+                                string unlockDateText = string.Format(Global.GetLang ("STR_101774"),
                                     knowledgeItemData.lasttime.Year, knowledgeItemData.lasttime.Month, knowledgeItemData.lasttime.Day);
-                                yueLiHandBookInfoView.SetYearText(text);
+                                yueLiHandBookInfoView.SetYearText(unlockDateText);
                                 yueLiHandBookInfoView.SetConditionActive(false);
                                 yueLiHandBookInfoView.SetInfoText(unlockPeriodVO.UnlockInfo);
                             }
@@ -967,9 +967,9 @@ namespace AldaRix.GameLogic
                         if (knowledgeItemData != null)
                         {
                             //xxxx年xx月xx日已通过XX解锁
-                            string text = string.Format(Global.GetLang ("STR_101774"),
+                            string unlockDateText = string.Format(Global.GetLang ("STR_101774"),
                                 knowledgeItemData.lasttime.Year, knowledgeItemData.lasttime.Month, knowledgeItemData.lasttime.Day);
-                            yueLiHandBookInfoView.SetYearText(text);
+                            yueLiHandBookInfoView.SetYearText(unlockDateText);
                             yueLiHandBookInfoView.SetConditionActive(false);
                             yueLiHandBookInfoView.SetInfoText(unlockPeriodVO.UnlockInfo);
                         }
