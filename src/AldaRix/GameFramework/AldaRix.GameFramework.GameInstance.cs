@@ -222,12 +222,12 @@ namespace AldaRix.GameFramework
             if (bIsSelectRole && GameConnectionManager.State != GameConnectionState.Connected) return;
             if (bIsSelectRole == false && Global.Data.PlayGame == false) return;
 
-            string str = "";
-            str = TMTools.GetStringWithSplitStr(":", new object[] { roleID, (int)AskPart, serverId });
+            string cmdData = "";
+            cmdData = TMTools.GetStringWithSplitStr(":", new object[] { roleID, (int)AskPart, serverId });
             
             if (GameClient != null)
             {
-                GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_GETROLEUSINGGOODSDATALIST));
+                GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdData, (int)TCPGameServerCmds.CMD_SPR_GETROLEUSINGGOODSDATALIST));
             }
         }
         /// <summary>
@@ -396,9 +396,9 @@ namespace AldaRix.GameFramework
         public void SpriteStopMove(int index)
         {
             if (Global.Data.PlayGame == false) return;
-            string str = "";
-            str = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.RoleID, index });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_STOPMOVE));
+            string cmdData = "";
+            cmdData = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.RoleID, index });
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdData, (int)TCPGameServerCmds.CMD_SPR_STOPMOVE));
         }
 
         public void SpriteChangeAngleCmd(int targetX, int targetY, int yAngle)
@@ -1119,12 +1119,12 @@ namespace AldaRix.GameFramework
             ZalbeRia.Debug.Log("SpriteGotToMap mapcode:" + toMapCode + "toMapInstID:"+ toMapInstID, false, false);
             if (Global.Data.PlayGame == false) return;
 
-            string str = "";
-            str = TMTools.GetStringWithSplitStr(":", new object[]{
+            string cmdData = "";
+            cmdData = TMTools.GetStringWithSplitStr(":", new object[]{
                                 Global.Data.RoleID,
                                 toMapCode, toMapInstID, LocalData.IsOnClickTaskView, LocalData.TravelMapIsTeamFollowState
                         });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_GOTOMAP));
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdData, (int)TCPGameServerCmds.CMD_SPR_GOTOMAP));
         }
 
         /// <summary>
@@ -1468,9 +1468,9 @@ namespace AldaRix.GameFramework
                 return;
             }
 
-            String str = "";
-            str = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.roleData.RoleID, dbId, newNum });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_ELEMENT_HEART_SPLITE_GOODS));
+            String cmdData = "";
+            cmdData = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.roleData.RoleID, dbId, newNum });
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdData, (int)TCPGameServerCmds.CMD_SPR_ELEMENT_HEART_SPLITE_GOODS));
         }
 
         public void SpriteNotifyEnterFuBen(int fuBenID, int fuBenSeqID)
@@ -1479,9 +1479,9 @@ namespace AldaRix.GameFramework
             {
                 return;
             }
-            String str = "";
-            str = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.RoleID, fuBenID, fuBenSeqID });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_NOTIFYENTERFUBEN));
+            String cmdData = "";
+            cmdData = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.RoleID, fuBenID, fuBenSeqID });
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdData, (int)TCPGameServerCmds.CMD_SPR_NOTIFYENTERFUBEN));
         }
 
         //进入任务副本
@@ -1703,10 +1703,10 @@ namespace AldaRix.GameFramework
             {
                 return;
             }
-            string str = "";
+            string cmdData = "";
             // Sends only the role id as the colon-joined string, under command 619.
-            str = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.roleData.RoleID });
-            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, str, (int)TCPGameServerCmds.CMD_SPR_GET_WANMOTA_DETAIL));
+            cmdData = TMTools.GetStringWithSplitStr(":", new object[] { Global.Data.roleData.RoleID });
+            GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameClient.OutPacketPool, cmdData, (int)TCPGameServerCmds.CMD_SPR_GET_WANMOTA_DETAIL));
         }
 
         public void SpriteSetAutoAssignPropertyPointCmd(int nFlag)
