@@ -88,10 +88,10 @@ namespace AldaRix.GameLogic
 			{
 				return null;
 			}
-			int num = 0;
+			int occupationId = 0;
 			if (Global.Data.roleData != null)
 			{
-				num = Global.Data.roleData.OccupationID;
+				occupationId = Global.Data.roleData.OccupationID;
 			}
 			// Called for its side effect only. The loop below reads the cached list directly.
 			GoodsManager.GetUsingGoodsDataList();
@@ -102,8 +102,8 @@ namespace AldaRix.GameLogic
 				if (data != null)
 				{
 					int categoriy2 = data.Categoriy;
-					int actionType = data.GetActionType(num);
-					int handType2 = data.GetHandType(num);
+					int actionType = data.GetActionType(occupationId);
+					int handType2 = data.GetHandType(occupationId);
 					if (categoriy >= 11 && categoriy <= 24)
 					{
 						if (categoriy2 < 11 || categoriy2 > 24)
@@ -399,17 +399,17 @@ namespace AldaRix.GameLogic
 								// When both hands are filled, an open comparison tip's item
 								// decides which hand is replaced. Without one, the weaker item by
 								// GetEquipZhanLi goes first, and ties favour slot 0.
-								int num = -1;
+								int comparedBagIndex = -1;
 								EquipTipView equipTipView = UIViewManager.Instance.FindWindow(UIViewID.EquipTipContrast) as EquipTipView;
 								if (equipTipView != null)
 								{
 									GoodsData comparegoodsData = equipTipView.GetComparegoodsData();
 									if (comparegoodsData != null)
 									{
-										num = comparegoodsData.BagIndex;
+										comparedBagIndex = comparegoodsData.BagIndex;
 									}
 								}
-								if (num == 0)
+								if (comparedBagIndex == 0)
 								{
 									list.Add(goodsData);
 									if (!BagUtil.CanCoexist(actionType, handType, goodsData2))
@@ -419,7 +419,7 @@ namespace AldaRix.GameLogic
 								}
 								else
 								{
-									if (num == 1)
+									if (comparedBagIndex == 1)
 									{
 										list.Add(goodsData2);
 										if (!BagUtil.CanCoexist(actionType, handType, goodsData))
@@ -577,15 +577,15 @@ namespace AldaRix.GameLogic
 		{
 			if (goodsData != null)
 			{
-				int num = 0;
+				int occupationId = 0;
 				if (Global.Data.roleData != null)
 				{
-					num = Global.Data.roleData.OccupationID;
+					occupationId = Global.Data.roleData.OccupationID;
 				}
 				GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsData.GoodsID);
 				if (data != null)
 				{
-					int handType = data.GetHandType(num);
+					int handType = data.GetHandType(occupationId);
 					if (handType == 2 || data.Categoriy == 6)
 					{
 						GoodsData defenceGoodData = BagUtil.FindUsingEuip(data.Categoriy, 0);
@@ -634,12 +634,12 @@ namespace AldaRix.GameLogic
 				GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(goodsDataByDbID.GoodsID);
 				if (data != null)
 				{
-					int num = 0;
+					int occupationId = 0;
 					if (Global.Data.roleData != null)
 					{
-						num = Global.Data.roleData.OccupationID;
+						occupationId = Global.Data.roleData.OccupationID;
 					}
-					int handType = data.GetHandType(num);
+					int handType = data.GetHandType(occupationId);
 					if (handType == 2 || data.Categoriy == 6)
 					{
 						if (data.Categoriy != 6 && !GoodsManager.GetLeftHandOpen())
@@ -720,11 +720,11 @@ namespace AldaRix.GameLogic
 		/// </summary>
 		public static List<GoodsData> GetSortedUsingEquipGoodsDataList()
 		{
-			GoodsData[] array = new GoodsData[11];
-			int num = 0;
+			GoodsData[] equipSlots = new GoodsData[11];
+			int occupationId = 0;
 			if (Global.Data.roleData != null)
 			{
-				num = Global.Data.roleData.OccupationID;
+				occupationId = Global.Data.roleData.OccupationID;
 			}
 			Dictionary<long, GoodsData> usingGoodsDataList = GoodsManager.GetUsingGoodsDataList();
 			using (Dictionary<long, GoodsData>.Enumerator enumerator = usingGoodsDataList.GetEnumerator())
@@ -739,16 +739,16 @@ namespace AldaRix.GameLogic
 						{
 							if (data.Categoriy >= 11 && data.Categoriy <= 24)
 							{
-								int handType = data.GetHandType(num);
+								int handType = data.GetHandType(occupationId);
 								if (handType == 1)
 								{
-									array[0] = current.Value;
+									equipSlots[0] = current.Value;
 								}
 								else
 								{
 									if (handType == 0)
 									{
-										array[1] = current.Value;
+										equipSlots[1] = current.Value;
 									}
 									else
 									{
@@ -758,20 +758,20 @@ namespace AldaRix.GameLogic
 											// goes first. For example, ids 300 and 200 give [300,
 											// 200]. A later handType 0 item can still overwrite
 											// position 1.
-											if (array[0] == null)
+											if (equipSlots[0] == null)
 											{
-												array[0] = current.Value;
+												equipSlots[0] = current.Value;
 											}
 											else
 											{
-												if (array[0].GoodsID < current.Value.GoodsID)
+												if (equipSlots[0].GoodsID < current.Value.GoodsID)
 												{
-													array[1] = array[0];
-													array[0] = current.Value;
+													equipSlots[1] = equipSlots[0];
+													equipSlots[0] = current.Value;
 												}
 												else
 												{
-													array[1] = current.Value;
+													equipSlots[1] = current.Value;
 												}
 											}
 										}
@@ -782,7 +782,7 @@ namespace AldaRix.GameLogic
 							{
 								if (data.Categoriy == 5)
 								{
-									array[2] = current.Value;
+									equipSlots[2] = current.Value;
 								}
 								else
 								{
@@ -790,50 +790,50 @@ namespace AldaRix.GameLogic
 									{
 										// The first category 6 item found takes position 3. Any
 										// later one takes position 4.
-										if (array[3] == null)
+										if (equipSlots[3] == null)
 										{
-											array[3] = current.Value;
+											equipSlots[3] = current.Value;
 										}
 										else
 										{
-											array[4] = current.Value;
+											equipSlots[4] = current.Value;
 										}
 									}
 									else
 									{
 										if (data.Categoriy == 0)
 										{
-											array[5] = current.Value;
+											equipSlots[5] = current.Value;
 										}
 										else
 										{
 											if (data.Categoriy == 1)
 											{
-												array[6] = current.Value;
+												equipSlots[6] = current.Value;
 											}
 											else
 											{
 												if (data.Categoriy == 2)
 												{
-													array[7] = current.Value;
+													equipSlots[7] = current.Value;
 												}
 												else
 												{
 													if (data.Categoriy == 3)
 													{
-														array[8] = current.Value;
+														equipSlots[8] = current.Value;
 													}
 													else
 													{
 														if (data.Categoriy == 4)
 														{
-															array[9] = current.Value;
+															equipSlots[9] = current.Value;
 														}
 														else
 														{
 															if (data.Categoriy == 31)
 															{
-																array[10] = current.Value;
+																equipSlots[10] = current.Value;
 															}
 														}
 													}
@@ -848,10 +848,10 @@ namespace AldaRix.GameLogic
 				}
 			}
 			List<GoodsData> list = new List<GoodsData>();
-			GoodsData[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			GoodsData[] slotsInOrder = equipSlots;
+			for (int i = 0; i < slotsInOrder.Length; i++)
 			{
-				GoodsData goodsData = array2[i];
+				GoodsData goodsData = slotsInOrder[i];
 				if (goodsData != null)
 				{
 					list.Add(goodsData);
