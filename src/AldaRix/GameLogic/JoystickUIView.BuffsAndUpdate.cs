@@ -62,11 +62,11 @@ namespace AldaRix.GameLogic
             for (; index < UIBuffModule.LeaderBuffMaxCount && index - firstPos < leaderList.Count; index++)
             {
                 string path;
-                int num;
+                int layerCount;
                 long endTime;
                 BuffDurType durType;
                 var bgData = leaderList[index - firstPos];
-                UIBuffModule.GetIconPath(bgData, out path, out num, out endTime, out durType);
+                UIBuffModule.GetIconPath(bgData, out path, out layerCount, out endTime, out durType);
                 for (int i = 0; i < bgData.BuffList.Count; i++)
                 {
                     var bf = bgData.BuffList[i];
@@ -83,7 +83,7 @@ namespace AldaRix.GameLogic
                     var item = BuffIconItem.GetItem();
                     mBuffBox.AddChild(item.MainWidget);
                     mBuffItemList.Add(item);
-                    item.Init(path, num, endTime, durType);
+                    item.Init(path, layerCount, endTime, durType);
                     item.OnClick = () =>
                     {
                         BuffXiangQingView.Open(Global.Data.RoleID, bgDataList, BuffRegion.Leader, BuffClickRegion.Right);
@@ -98,11 +98,11 @@ namespace AldaRix.GameLogic
             for (; index < UIBuffModule.LeaderBuffMaxCount && index < debuffList.Count; index++)
             {
                 string path;
-                int num;
+                int layerCount;
                 long endTime;
                 BuffDurType durType;
                 var bgData = debuffList[index];
-                UIBuffModule.GetIconPath(bgData, out path, out num, out endTime, out durType);
+                UIBuffModule.GetIconPath(bgData, out path, out layerCount, out endTime, out durType);
                 for (int i = 0; i < bgData.BuffList.Count; i++)
                 {
                     var bf = bgData.BuffList[i];
@@ -117,7 +117,7 @@ namespace AldaRix.GameLogic
                     var item = BuffIconItem.GetItem();
                     mDebuffBox.AddChild(item.MainWidget);
                     mDebuffItemList.Add(item);
-                    item.Init(path, num, endTime, durType);
+                    item.Init(path, layerCount, endTime, durType);
                     item.OnClick = () =>
                     {
                         BuffXiangQingView.Open(Global.Data.RoleID, bgDataList, BuffRegion.Leader, BuffClickRegion.Left);
@@ -268,7 +268,7 @@ namespace AldaRix.GameLogic
                 return;
             }
             // Param[0] is required; the second parameter, an interaction VO, is optional.
-            bool flag = (bool)@object.Param[0];
+            bool showExit = (bool)@object.Param[0];
             InterActVO interActVO = null;
             if (@object.Param.Length > 1)
             {
@@ -276,18 +276,18 @@ namespace AldaRix.GameLogic
             }
             if (mInterActionExit != null)
             {
-                mInterActionExit.SetVisibility(flag, false, true);
+                mInterActionExit.SetVisibility(showExit, false, true);
                 if (interActVO == null)
                 {
                     // Without a VO the exit effect follows the flag; with one, it follows only
                     // when buttonEffectShow is set.
-                    mInterActionExitEffect.SetVisibility(flag, false, false);
+                    mInterActionExitEffect.SetVisibility(showExit, false, false);
                 }
                 else
                 {
                     if (interActVO.buttonEffectShow)
                     {
-                        mInterActionExitEffect.SetVisibility(flag, false, false);
+                        mInterActionExitEffect.SetVisibility(showExit, false, false);
                     }
                     else
                     {
@@ -296,7 +296,7 @@ namespace AldaRix.GameLogic
                 }
             }
             // Showing the interaction exit closes the JiaoHu panel.
-            if (flag)
+            if (showExit)
             {
                 CloseJiaoHuPanel();
             }
@@ -317,8 +317,8 @@ namespace AldaRix.GameLogic
 
         public void OnLeftBottomPanel(EventObject obj)
         {
-            bool flag = (bool)((DefaultEventObject)(object)obj).Param[0];
-            mLeftBottomPanel.SetVisibility(flag, false, false);
+            bool showPanel = (bool)((DefaultEventObject)(object)obj).Param[0];
+            mLeftBottomPanel.SetVisibility(showPanel, false, false);
         }
 
         protected override void OnUpdate()
@@ -500,9 +500,9 @@ namespace AldaRix.GameLogic
                 mFindPathDistancePanel.SetVisibility(false);
                 return;
             }
-            var text = (string)evt.Param[0];
-            mFindPathDistancePanel.SetVisibility(!string.IsNullOrEmpty(text));
-            mDistanceText.text = text;
+            var distanceText = (string)evt.Param[0];
+            mFindPathDistancePanel.SetVisibility(!string.IsNullOrEmpty(distanceText));
+            mDistanceText.text = distanceText;
         }
 
         public void UpdateAutoFindRoadDistance()
