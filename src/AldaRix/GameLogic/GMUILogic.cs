@@ -595,40 +595,40 @@ namespace AldaRix.GameLogic
             // same as the key the sprite is registered under.
             NpcSprite npc = AldaRix.GameCore.ObjectsManager.FindSprite(npcEXID + 2130706432L) as NpcSprite;
             sb = new System.Text.StringBuilder();
-            string text = "显示NPC判断 当前NPCID : " + npcEXID + " ,规则如下 : ";
-            Debug.LogWarning(text);
-            sb.Append(text).Append("\n");
+            string logLine = "显示NPC判断 当前NPCID : " + npcEXID + " ,规则如下 : ";
+            Debug.LogWarning(logLine);
+            sb.Append(logLine).Append("\n");
             // A missing config or a missing sprite is reported as visible.
             if (npc == null || npcInfo == null)
             {
-                text = "显示NPC判断 配置/服务器 : \"npc == null || npcInfo == null \"=> 导致显示";
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
+                logLine = "显示NPC判断 配置/服务器 : \"npc == null || npcInfo == null \"=> 导致显示";
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
                 return true;
             }
 
             if (npc.NPCCreateType == NPCCreateTypes.Voiceover)
             {
-                text = "显示NPC判断 画外音 : \"npc.NPCCreateType == NPCCreateTypes.Voiceover \" => 导致显示";
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
+                logLine = "显示NPC判断 画外音 : \"npc.NPCCreateType == NPCCreateTypes.Voiceover \" => 导致显示";
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
                 return true;
             }
 
             // Global hiding wins over every task, time and weather rule below it.
             if (NpcSprite.CheckGlobalHideNPC(npc.RoleID))
             {
-                text = "显示NPC判断 全局隐藏 : \"NpcSprite.CheckGlobalHideNPC(npc.RoleID) || npc.HideByTaskGuide \" => 导致隐藏";
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
+                logLine = "显示NPC判断 全局隐藏 : \"NpcSprite.CheckGlobalHideNPC(npc.RoleID) || npc.HideByTaskGuide \" => 导致隐藏";
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
                 return false;
             }
             
             if (!GameInstance.Game.GameScene.IsNPCSpriteVisible)
             {
-                text = "显示NPC判断 播放剧情动画 : \"!GameInstance.Game.GameScene.IsNPCSpriteVisible\" => 导致隐藏";
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
+                logLine = "显示NPC判断 播放剧情动画 : \"!GameInstance.Game.GameScene.IsNPCSpriteVisible\" => 导致隐藏";
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
                 return false;
             }
 
@@ -638,9 +638,9 @@ namespace AldaRix.GameLogic
                   Global.Data.roleData.InteractRec != null &&
                   Global.Data.roleData.InteractRec.Contains(npcEXID))
             {
-                text = "显示NPC判断 交互完成隐藏NPC判断 : \"Global.Data.roleData.InteractRec.Contains(npcEXID) \" => 导致隐藏";
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
+                logLine = "显示NPC判断 交互完成隐藏NPC判断 : \"Global.Data.roleData.InteractRec.Contains(npcEXID) \" => 导致隐藏";
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
                 return false;
             }
 
@@ -650,9 +650,9 @@ namespace AldaRix.GameLogic
             {
                 if (Global.Data.roleData.TaskDataList == null)
                 {
-                    text = "显示NPC判断 没有任务数据 : \"Global.Data.roleData.TaskDataList = null \" => 导致隐藏";
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 没有任务数据 : \"Global.Data.roleData.TaskDataList = null \" => 导致隐藏";
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                     return false;
                 }
                 bool repType = false;
@@ -677,15 +677,15 @@ namespace AldaRix.GameLogic
 
                     strShows += npcInfo.TaskShow[i] + ",";
                 }
-                text = "显示NPC判断 任务显示 : " + npcEXID + " TaskShow : " + strShows + " HaveTasks : " + strTasks;
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
+                logLine = "显示NPC判断 任务显示 : " + npcEXID + " TaskShow : " + strShows + " HaveTasks : " + strTasks;
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
                 // 玩家任务显示
                 if (repType)
                 {
-                    text = "显示NPC判断 任务显示 : \"NpcInfo.TaskShow  Have CurTasks \" => 导致显示";
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 任务显示 : \"NpcInfo.TaskShow  Have CurTasks \" => 导致显示";
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                     return true;
                 }
             }
@@ -698,44 +698,44 @@ namespace AldaRix.GameLogic
                 // 时间显示
                 if (npcInfo.PeriodShow.Length != 0)
                 {
-                    var str = "";
+                    var periodsText = "";
                     for (int i = 0, iMax = npcInfo.PeriodShow.Length; i < iMax; ++i)
                     {
 
-                        str += npcInfo.PeriodShow[i] + ",";
+                        periodsText += npcInfo.PeriodShow[i] + ",";
                     }
                     EnvPeriod curPeriod = NpcBehiviorLogic.GetCurPeriod();
-                    text = "显示NPC判断 时间显示 : " + npcEXID + " PeriodShow : " + str + " CurPeriod : " + curPeriod;
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 时间显示 : " + npcEXID + " PeriodShow : " + periodsText + " CurPeriod : " + curPeriod;
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                     inPeriod = Contains(npc, npcInfo.PeriodShow, (int)curPeriod);
                     if (inPeriod)
                     {
-                        text = "显示NPC判断 时间显示 : \"当前NPC的时间配置了显示 \" => 导致显示";
-                        sb.Append(text).Append("\n");
-                        Debug.LogWarning(text);
+                        logLine = "显示NPC判断 时间显示 : \"当前NPC的时间配置了显示 \" => 导致显示";
+                        sb.Append(logLine).Append("\n");
+                        Debug.LogWarning(logLine);
                         return true;
                     }
                 }
                 // 天气显示
                 if (npcInfo.WeatherShow.Length != 0)
                 {
-                    var str = "";
+                    var weathersText = "";
                     for (int i = 0, iMax = npcInfo.WeatherShow.Length; i < iMax; ++i)
                     {
 
-                        str += npcInfo.WeatherShow[i] + ",";
+                        weathersText += npcInfo.WeatherShow[i] + ",";
                     }
                     EnvWeather curWeather = NpcBehiviorLogic.GetCurWeather();
-                    text = "显示NPC判断 天气显示 : " + npcEXID + " WeatherShow : " + str + " CurWeather : " + curWeather;
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 天气显示 : " + npcEXID + " WeatherShow : " + weathersText + " CurWeather : " + curWeather;
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                     inWeather = Contains(npc, npcInfo.WeatherShow, (int)curWeather);
                     if (inWeather)
                     {
-                        text = "显示NPC判断 天气显示 : \"当前NPC的天气配置了显示 \" => 导致显示";
-                        sb.Append(text).Append("\n");
-                        Debug.LogWarning(text);
+                        logLine = "显示NPC判断 天气显示 : \"当前NPC的天气配置了显示 \" => 导致显示";
+                        sb.Append(logLine).Append("\n");
+                        Debug.LogWarning(logLine);
                         return true;
                     }
                 }
@@ -746,10 +746,10 @@ namespace AldaRix.GameLogic
             // 主线任务显示
             var mainTask = NpcBehiviorLogic.GetMainDoingTask();
             
-            text = "显示NPC判断 主线任务隐藏 : " + npcEXID + " TaskHide : " + npcInfo.TaskHide
+            logLine = "显示NPC判断 主线任务隐藏 : " + npcEXID + " TaskHide : " + npcInfo.TaskHide
                        + " CurMainTaskID : " + mainTask;
-            sb.Append(text).Append("\n");
-            Debug.LogWarning(text);
+            sb.Append(logLine).Append("\n");
+            Debug.LogWarning(logLine);
             if (npcInfo.TaskHide > 0)
             {    
                 // Hidden only when the current main task id is strictly greater than TaskHide.
@@ -757,9 +757,9 @@ namespace AldaRix.GameLogic
                 inTaskHide= (mainTask > npcInfo.TaskHide);
                 if (inTaskHide)
                 {
-                    text = "显示NPC判断 主线任务隐藏 : \" 主线任务隐藏 \" => 导致隐藏";
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 主线任务隐藏 : \" 主线任务隐藏 \" => 导致隐藏";
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                     return false;
                 }
             }
@@ -788,31 +788,31 @@ namespace AldaRix.GameLogic
                     }
                 }
 
-                text = "显示NPC判断 当前所有任务要显示的NPC(阿明)";
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
-                string str = "";
+                logLine = "显示NPC判断 当前所有任务要显示的NPC(阿明)";
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
+                string taskShowNpcsText = "";
                 // A fresh enumerator is needed because the first one is already exhausted.
                 e = TaskNpcShowManager.Instance.CurTasksShowNpcDict.GetEnumerator();
                 while (e.MoveNext())
                 {
                     int taskID = e.Current.Key;
                     TaskShowInfo taskShowInfo = e.Current.Value;
-                    str += "【TaskID : " + taskID + " => (";
+                    taskShowNpcsText += "【TaskID : " + taskID + " => (";
                     for (int i = 0; i < taskShowInfo.ShowNpcList.Length; i++)
                     {
-                        str += taskShowInfo.ShowNpcList[i] + ",";
+                        taskShowNpcsText += taskShowInfo.ShowNpcList[i] + ",";
                     }
-                    str += ")】";
+                    taskShowNpcsText += ")】";
                 }
-                text = "显示NPC判断 当前任务要显示的NPC : " + npcEXID + " TaskShowNpc : " + str;
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
+                logLine = "显示NPC判断 当前任务要显示的NPC : " + npcEXID + " TaskShowNpc : " + taskShowNpcsText;
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
                 if (haveNPC)
                 {
-                    text = "显示NPC判断 当前任务要显示的NPC : \" 任务隐藏 \" => 导致显示";
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 当前任务要显示的NPC : \" 任务隐藏 \" => 导致显示";
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                     return true;
                 }
             }
@@ -821,30 +821,30 @@ namespace AldaRix.GameLogic
             // When no rule has decided, the configured Hideble value is returned as the result.
             if (inTask && inTaskHide && inPeriod && inWeather)
             {
-                text = "显示NPC判断 默认配置 : \" 默认配置 \" => 导致显隐 " + npcInfo.Hideble;
-                sb.Append(text).Append("\n");
-                Debug.LogWarning(text);
+                logLine = "显示NPC判断 默认配置 : \" 默认配置 \" => 导致显隐 " + npcInfo.Hideble;
+                sb.Append(logLine).Append("\n");
+                Debug.LogWarning(logLine);
                 return npcInfo.Hideble;
             }
             else
             {
                 if (!inTask)
                 {
-                    text = "显示NPC判断 12 : \" 任务显示(阿强)条件不满足 \" => 导致隐藏 " + inTask;
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 12 : \" 任务显示(阿强)条件不满足 \" => 导致隐藏 " + inTask;
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                 }
                 else if (inPeriod)
                 {
-                    text = "显示NPC判断 14 : \" 时间条件不满足 \" => 导致隐藏 " + inPeriod;
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 14 : \" 时间条件不满足 \" => 导致隐藏 " + inPeriod;
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                 }
                 else if (!inWeather)
                 {
-                    text = "显示NPC判断 25 : \" 天气条件不满足 \" => 导致隐藏 " + inWeather;
-                    sb.Append(text).Append("\n");
-                    Debug.LogWarning(text);
+                    logLine = "显示NPC判断 25 : \" 天气条件不满足 \" => 导致隐藏 " + inWeather;
+                    sb.Append(logLine).Append("\n");
+                    Debug.LogWarning(logLine);
                 }
                 return false;
             }
