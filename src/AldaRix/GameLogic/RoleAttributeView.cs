@@ -1072,7 +1072,7 @@ namespace AldaRix.GameLogic
             }
 
             long systemParamIntByName = ConfigSystemParam.GetSystemParamIntByName("MianFeiXiDian");
-            string text;
+            string message;
             Action<MessageBoxView> onCloseFunc = (messageBoxView) =>
             {
 
@@ -1114,16 +1114,16 @@ namespace AldaRix.GameLogic
                 {
                     path = string.Format("/Game/UI/Icon/{0}.{0}", goodVo.IconCodeNew);
                 }
-                text = string.Format(Global.GetLang("FreshPointMessage"), totalJinJiNum);
+                message = string.Format(Global.GetLang("FreshPointMessage"), totalJinJiNum);
                 // The submit action is chosen when the box is shown; goodsCount is not checked
                 // again when the player confirms.
-                MessageBoxView.ShowCostMessageBox(text, path, 1, Global.GetLang("STR_101243"), onCloseFunc,
+                MessageBoxView.ShowCostMessageBox(message, path, 1, Global.GetLang("STR_101243"), onCloseFunc,
                     Global.GetLang("STR_101244"), goodsCount > 0 ? onSubmitFunc : onGetOrCloseFunc);
             }
             else
             {
-                text = string.Format(Global.GetLang("STR_102104"), systemParamIntByName, totalJinJiNum);
-                MessageBoxView.ShowMessageBox(text, Global.GetLang("STR_101243"), onCloseFunc, Global.GetLang("STR_101244"),
+                message = string.Format(Global.GetLang("STR_102104"), systemParamIntByName, totalJinJiNum);
+                MessageBoxView.ShowMessageBox(message, Global.GetLang("STR_101243"), onCloseFunc, Global.GetLang("STR_101244"),
                     onSubmitFunc);
             }
         }
@@ -1160,10 +1160,10 @@ namespace AldaRix.GameLogic
                     AddPointItem item = pair.Value;
                     if (item != null)
                     {
-                        double num = Global.GetCurrentRolePropOutGuoShi((int)PropsPage.JingShang, pair.Key);
+                        double propValue = Global.GetCurrentRolePropOutGuoShi((int)PropsPage.JingShang, pair.Key);
 
                         // Example: attribute 30 with PointsByLevelUp 120 gives a fill of 0.25.
-                        float DataByMax = (float)(num / PoolNumber);
+                        float DataByMax = (float)(propValue / PoolNumber);
                         item._BarJinDu.text = Global.ToString_Region((int)Global.GetCurrentRolePropOutGuoShi((int)PropsPage.JingShang, pair.Key));
                         item.ShowPro(false, -1);
                         item.ShowAddBtn(button);
@@ -1186,13 +1186,13 @@ namespace AldaRix.GameLogic
             CanvasPanel AddValue = null;
             var visibleAttri = UIVisibility.Collapsed;
             // This first pass only decides the fallback visibility; because the second pass sets
-            // it only when num > 0, that fallback is never applied.
+            // it only when predictedValue > 0, that fallback is never applied.
             for (int i = 0; i < attris.Length; ++i)
             {
                 if (addPointObjDir.TryGetValue((int)mExtProps[i], out prefabWidget))
                 {
-                    var num = attris[i];
-                    if (num > 0)
+                    var predictedValue = attris[i];
+                    if (predictedValue > 0)
                         visibleAttri = UIVisibility.Hidden;
                 }
             }
@@ -1202,14 +1202,14 @@ namespace AldaRix.GameLogic
                 {
                     UpValue = prefabWidget.GetWidgetByName("UpValue") as TextBlock;
                     AddValue = prefabWidget.GetWidgetByName("CanvasPanelRight") as CanvasPanel;
-                    var num = attris[i]; //待预测的加点属性值
-                    if (num > 0)
+                    var predictedValue = attris[i]; //待预测的加点属性值
+                    if (predictedValue > 0)
                     {
-                        AddValue.Visibility = num > 0 ? UIVisibility.SelfHitTestInvisible : visibleAttri;
+                        AddValue.Visibility = predictedValue > 0 ? UIVisibility.SelfHitTestInvisible : visibleAttri;
                         // The entries from index 7 onward in mExtProps (AttackPercent and the ones
                         // after it) are ratios shown as percentages: 0.0123 becomes "1.23%". Lower
                         // entries print as plain numbers.
-                        UpValue.text = i > 6 ? Math.Round(num * 100, 2) + "%" : "" + num;
+                        UpValue.text = i > 6 ? Math.Round(predictedValue * 100, 2) + "%" : "" + predictedValue;
                     }
                     else
                     {
@@ -1547,29 +1547,29 @@ namespace AldaRix.GameLogic
         {
             mCombatvalue.text = Global.ToString_Region(Global.Data.roleData.CombatForce);
 
-            double num = 0;
+            double neededExp = 0;
             float mExpBarValue = 0;
             int maxLevel = ConfigVO<LevelUpVO>.Instance.GetData().Count;
             // Levels from the table's last row upward take the else branch with a full bar; there
-            // num stays 0, so the text shows "exp / 0".
+            // neededExp stays 0, so the text shows "exp / 0".
             if (Global.Data.roleData.Level <= maxLevel - 1)
             {
-                num = LevelUpVO.GetExperienceByLevel(Mathf.Min(Global.Data.roleData.Level, maxLevel - 1));
+                neededExp = LevelUpVO.GetExperienceByLevel(Mathf.Min(Global.Data.roleData.Level, maxLevel - 1));
                 double ratio = 0;
                 if (Global.Data.LevelUpExpProportionList.TryGetValue(Global.Data.roleData.ChangeLifeCount, out ratio))
                 {
-                    num *= ratio;
+                    neededExp *= ratio;
                 }
 
-                if (num > 0)
+                if (neededExp > 0)
                 {
-                    mExpBarValue = (float)(Global.Data.roleData.Experience / num);
+                    mExpBarValue = (float)(Global.Data.roleData.Experience / neededExp);
                     int tem = (int)(mExpBarValue * 10000);
                     // Truncates to two decimals: ratio 0.123456 gives 1234 and shows "(12.34%)".
                     float a = (float)(tem * 1.00) / 100;
                     string value = "(" + a.ToString() + "%)";
 
-                    mExp.text = string.Format("{0} / {1}", Global.GetEXPStr(Global.Data.roleData.Experience), Global.GetEXPStr((long)num)) + value;
+                    mExp.text = string.Format("{0} / {1}", Global.GetEXPStr(Global.Data.roleData.Experience), Global.GetEXPStr((long)neededExp)) + value;
                 }
                 else
                 {
@@ -1593,7 +1593,7 @@ namespace AldaRix.GameLogic
             {
                 mExpBarValue = 1;
                 string value = "(" + mExpBarValue.ToString("p2") + ")";
-                mExp.text = string.Format("{0} / {1}", Global.GetEXPStr(Global.Data.roleData.Experience), Global.GetEXPStr((long)num)) + value;
+                mExp.text = string.Format("{0} / {1}", Global.GetEXPStr(Global.Data.roleData.Experience), Global.GetEXPStr((long)neededExp)) + value;
             }
             mLevelValue.text = Global.GetShowLevel();
             // A positive PK value is shown in red; zero and below in white.
