@@ -1720,7 +1720,7 @@ namespace AldaRix.GameLogic
             {
                 string Content = msg.Content;
                 Debug.LogError("______" + Content);
-                string text = Global.GetLang("FirstAwardTips");
+                string awardTipsFormat = Global.GetLang("FirstAwardTips");
                 string awardText = "";
                 if (!string.IsNullOrEmpty(Content))
                 {
@@ -1762,7 +1762,7 @@ namespace AldaRix.GameLogic
                         ZM_QuestionVO question = ConfigVO<ZM_QuestionVO>.Instance.GetData(ChatModule.Instance.CurDaTiInfodata.QuestionID);
 
                         if (question != null)
-                            newMsg.Content = string.Format(text, msg.FromRoleName, awardText, question.GetRightAnswer_Language());
+                            newMsg.Content = string.Format(awardTipsFormat, msg.FromRoleName, awardText, question.GetRightAnswer_Language());
                     }
                 }
             }
@@ -1849,7 +1849,7 @@ namespace AldaRix.GameLogic
         /// <returns></returns>
         public string GetTimeString(DateTime dataTimt)
         {
-            string text = "";
+            string timeText = "";
             DateTime nowDateTime = Global.GetCorrectDateTime();
             int nowDayOfYear = nowDateTime.DayOfYear;//今年的第几天
             int dataTimtDay = dataTimt.DayOfYear;
@@ -1866,34 +1866,34 @@ namespace AldaRix.GameLogic
                 if (dataTimtDay <= (nowDayOfYear - weekDay))
                 {
                     //本周之前
-                    text = dataTimt.ToString(Global.GetLang("STR_101853")) + " " + dataTimt.ToString("HH:mm");
+                    timeText = dataTimt.ToString(Global.GetLang("STR_101853")) + " " + dataTimt.ToString("HH:mm");
                 }
                 else if (dataTimtDay <= (nowDayOfYear - 2))
                 {  
                     //本周内
-                    text = GetWeekString(dataTimt.DayOfWeek) + " " + dataTimt.ToString("HH:mm");
+                    timeText = GetWeekString(dataTimt.DayOfWeek) + " " + dataTimt.ToString("HH:mm");
                 }
                 else
                 {
                     if (dataTimtDay == (nowDayOfYear - 1))
                     {
                         //昨天
-                        text =  Global.GetLang("STR_101854") + dataTimt.ToString("HH:mm");
+                        timeText =  Global.GetLang("STR_101854") + dataTimt.ToString("HH:mm");
                     }
                     else
                     {
                         //今天
-                        text = dataTimt.ToString("HH:mm");
+                        timeText = dataTimt.ToString("HH:mm");
                     }
                 }
             }
             else
             {
                 //以前
-                text = GetWeekString(dataTimt.DayOfWeek) + dataTimt.ToString("yyyy-MM-dd HH:mm");
+                timeText = GetWeekString(dataTimt.DayOfWeek) + dataTimt.ToString("yyyy-MM-dd HH:mm");
             }
 
-            return text;
+            return timeText;
         }
         #endregion
 
@@ -2057,27 +2057,27 @@ namespace AldaRix.GameLogic
             {
                 return true;
             }
-            int num = 0;
+            int channelMask = 0;
             switch (chatConfigOperate)
             {
                 case ChatConfigOperate.Voice:
-                    num = CURchatConfigData.voicenotify; break;
+                    channelMask = CURchatConfigData.voicenotify; break;
                 case ChatConfigOperate.Barrage:
-                    num = CURchatConfigData.barragenotify; break;
+                    channelMask = CURchatConfigData.barragenotify; break;
                 case ChatConfigOperate.MessageNotify:
-                    num = CURchatConfigData.messagenotify; break;
+                    channelMask = CURchatConfigData.messagenotify; break;
                 case ChatConfigOperate.TargetMessageNotify:
-                    num = CURchatConfigData.targetmessagenotify; break;
+                    channelMask = CURchatConfigData.targetmessagenotify; break;
                 case ChatConfigOperate.MainChannel:
-                    num = CURchatConfigData.mainchannel; break;
+                    channelMask = CURchatConfigData.mainchannel; break;
                 case ChatConfigOperate.System:
-                    num = CURchatConfigData.systemnotify; break;
+                    channelMask = CURchatConfigData.systemnotify; break;
             }
             int n = (int)eNUM_ChatChannel;
 
             // A channel value of 31 or more shifts out of range of int, because C# masks the shift
             // count to 5 bits.
-            if ((num & (1 << n)) == (1 << n))
+            if ((channelMask & (1 << n)) == (1 << n))
             {
                 return true;
             }
@@ -2097,42 +2097,42 @@ namespace AldaRix.GameLogic
             }
             int Index = (int)eNUM_ChatChannel;
             int n = IsCheck ? 1 : 0;
-            int num = 0;
+            int channelMask = 0;
             switch (chatConfigOperate)
             {
                 case ChatConfigOperate.Voice:
                     
                         CURchatConfigData.voicenotify = SetIndex(CURchatConfigData.voicenotify, Index, n);
-                        num = CURchatConfigData.voicenotify; 
+                        channelMask = CURchatConfigData.voicenotify; 
                         break;
                 case ChatConfigOperate.Barrage:
                     
                         CURchatConfigData.barragenotify = SetIndex(CURchatConfigData.barragenotify, Index, n);
-                        num = CURchatConfigData.barragenotify; 
+                        channelMask = CURchatConfigData.barragenotify; 
                         break;
                 case ChatConfigOperate.MessageNotify:
                     
                         CURchatConfigData.messagenotify = SetIndex(CURchatConfigData.messagenotify, Index, n);
-                        num = CURchatConfigData.messagenotify; 
+                        channelMask = CURchatConfigData.messagenotify; 
                         break;
                 case ChatConfigOperate.TargetMessageNotify:
                     
                         CURchatConfigData.targetmessagenotify = SetIndex(CURchatConfigData.targetmessagenotify, Index, n);
-                        num = CURchatConfigData.targetmessagenotify; 
+                        channelMask = CURchatConfigData.targetmessagenotify; 
                         break;
                 case ChatConfigOperate.MainChannel:
                     
                         CURchatConfigData.mainchannel = SetIndex(CURchatConfigData.mainchannel, Index, n);
-                        num = CURchatConfigData.mainchannel; 
+                        channelMask = CURchatConfigData.mainchannel; 
                         break;
                 case ChatConfigOperate.System:
                         // The system mask is 16 bits, so channel bits at 16 or above are lost by
                         // this cast.
                         CURchatConfigData.systemnotify = (short)SetIndex(CURchatConfigData.systemnotify, Index,n);
-                        num = CURchatConfigData.systemnotify; 
+                        channelMask = CURchatConfigData.systemnotify; 
                     break;
             }
-            RequestChatConfig(chatConfigOperate, num);
+            RequestChatConfig(chatConfigOperate, channelMask);
         }
 
 
@@ -2173,11 +2173,11 @@ namespace AldaRix.GameLogic
                 while (iter.MoveNext())
                 {
                     MoneyTypes moneyType = (MoneyTypes)iter.Current.Key;
-                    long num = iter.Current.Value;
+                    long amount = iter.Current.Value;
                     GoodsData itemdata = new GoodsData();
                     itemdata.GoodsID = UIHelper.GetGoodIDByCurrencyType(moneyType);
                     // The long amount is cast to int; amounts above int.MaxValue wrap around.
-                    itemdata.GCount = (int)num;
+                    itemdata.GCount = (int)amount;
                     goodsData.Add(itemdata);
                 }
             }
@@ -2188,10 +2188,10 @@ namespace AldaRix.GameLogic
                 while (iter.MoveNext())
                 {
                     int index = iter.Current.Key;
-                    long num = iter.Current.Value;
+                    long amount = iter.Current.Value;
                     GoodsData itemdata = new GoodsData();
                     itemdata.GoodsID = 120000;//声望物品代码
-                    itemdata.GCount = (int)num;
+                    itemdata.GCount = (int)amount;
                     goodsData.Add(itemdata);
                 }
             }
@@ -2221,24 +2221,24 @@ namespace AldaRix.GameLogic
             //物品信息逐个显示
             for (int i = 0; i < goodsData.Count; i++)
             {
-                string text = string.Empty;
+                string content = string.Empty;
 
                 // A zero exp row with reason 1 shows the server's display exp value instead.
                 if (expIdentifier == goodsData[i].GoodsID && goodsData[i].GCount == 0 && awardData.Reason == 1 && awardData.ShowExpValue > 0)
                     goodsData[i].GCount = (int)awardData.ShowExpValue;
 
-                text = Global.GetLang("STR_101862");
+                content = Global.GetLang("STR_101862");
                 string reason = string.IsNullOrEmpty(awardData.AwardSourceName) ? "" : string.Format("{0}", awardData.AwardSourceName);
-                text += GetTextColoeByGoodsIDHTMLWithImage(goodsData[i], string.Format("imageid{0}", 0), goodsData[i].GCount) + reason;
+                content += GetTextColoeByGoodsIDHTMLWithImage(goodsData[i], string.Format("imageid{0}", 0), goodsData[i].GCount) + reason;
 
                 //增加系统文本消息
                 if (expIdentifier == goodsData[i].GoodsID && awardData.Reason == 1 && awardData.ShowExpValue > 0)
                 {
-                    text = text + "\n" + Global.GetLang("ExpLimitSystemText");
+                    content = content + "\n" + Global.GetLang("ExpLimitSystemText");
                 }
 
                 ChatMsg msg = new ChatMsg(0, ENUM_ChatChannel.System);
-                msg.Content = text;
+                msg.Content = content;
                 msg.Preview = false;
                 AddMsg(msg, false);
             }
@@ -3335,13 +3335,13 @@ namespace AldaRix.GameLogic
             ChatMsg msg = new ChatMsg(0, ENUM_ChatChannel.Faction);
             // -103 marks a system sender; only -100 is treated as a red packet in CreateChatMsg.
             msg.FromRoleId = -103;
-            string text = Global.GetLang("NormalAwardTips");
+            string awardTipsFormat = Global.GetLang("NormalAwardTips");
             string awardText = "";
             for (int i = 0; i < goodsData.Count; i++)
             {
                 awardText = awardText + GetTextColoeByGoodsIDHTMLWithImage(goodsData[i], string.Format("imageid{0}", i), goodsData[i].GCount);
             }
-            msg.Content = string.Format(text, awardText);
+            msg.Content = string.Format(awardTipsFormat, awardText);
             AddMsg(msg, false); 
         }
         #endregion
@@ -3612,12 +3612,12 @@ namespace AldaRix.GameLogic
                 {
                     // Range(1,7) chooses one of the welcome texts 1 to 6, assuming the upper bound
                     // is exclusive.
-                    int num = ZalbeRia.Random.Range(1,7);
+                    int welcomeIndex = ZalbeRia.Random.Range(1,7);
                     //欢迎$teamer$加入$bhname$
-                    string text = Global.GetLang(string.Format("ZM_HuanYing{0}", num));
+                    string welcomeText = Global.GetLang(string.Format("ZM_HuanYing{0}", welcomeIndex));
                     ChatModule instance = ModuleManager.Instance.GetUILogic<ChatModule>();
                     // A successful welcome is sent as a guild chat line from this role.
-                    instance.SpriteSendChat((int)ENUM_ChatChannel.Faction, Global.Data.roleData.RoleName, "", text);
+                    instance.SpriteSendChat((int)ENUM_ChatChannel.Faction, Global.Data.roleData.RoleName, "", welcomeText);
                 }
                 else
                 {
