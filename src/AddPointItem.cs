@@ -227,7 +227,7 @@ public class AddPointItem
     public void SetProVal(int value, bool Change = true,int type = -1,int type1=0)
     {
         this.CurrVal = value;
-        int num = this.CurrVal  ;
+        int barValue = this.CurrVal  ;
 
         // When type1 is not zero, the stored value of the stat is added, so the bar shows the
         // total and not only the new points.
@@ -236,17 +236,17 @@ public class AddPointItem
             switch (type)
             {
                 case 0://力量
-                    num += (int)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, 0);
+                    barValue += (int)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, 0);
                     break;
                 case 1://智力
-                    num += (int)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, 1);
+                    barValue += (int)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, 1);
                     break;
                 case 2://耐力
-                    num += (int)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, 2);
+                    barValue += (int)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, 2);
 
                     break;
                 case 3://敏捷
-                    num += (int)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, 3);
+                    barValue += (int)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, 3);
                     break;
 
             }
@@ -258,7 +258,7 @@ public class AddPointItem
         if (this._ProgressBar != null & Change)
         {
             this.FromUser = false;
-            if (num <= 0)
+            if (barValue <= 0)
             {
                 float per1 = (float)Global.GetCurrentRolePropOutGuoShi(Global.BOOL_TRUE, type);
                 // When MaxVal is 0 or below, the raw count is passed in place of a fraction.
@@ -267,7 +267,7 @@ public class AddPointItem
             }
             else
             {
-                float prop = MaxVal > 0 ? num * 1.0f / MaxVal : num;
+                float prop = MaxVal > 0 ? barValue * 1.0f / MaxVal : barValue;
                 this.SetProcess(prop);
             }
         }

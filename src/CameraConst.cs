@@ -720,9 +720,9 @@ public class ConfigStreamReader
                 len = mBytes.Length - mPos;
                 if (len <= 0) return string.Empty;
             }
-            string str = UTF8NoBOM.GetString(mBytes, mPos, len);
+            string value = UTF8NoBOM.GetString(mBytes, mPos, len);
             mPos += len;
-            return str;
+            return value;
         }
     }
 

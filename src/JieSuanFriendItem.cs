@@ -195,9 +195,9 @@ public class JieSuanFriendItem
         // player keeps whatever visibility it had before.
         if (isHuiGui)
         {
-            string str = string.Format(Global.GetLang("STR_111066"), string.Format("{0}%", (int)(fHuiGui * 100)));
-            str = string.Format("{0}{1}{2}", "<green>", str, "</>");
-            _RichTextBlock_HuiGuiAdd.text = str;
+            string huiGuiText = string.Format(Global.GetLang("STR_111066"), string.Format("{0}%", (int)(fHuiGui * 100)));
+            huiGuiText = string.Format("{0}{1}{2}", "<green>", huiGuiText, "</>");
+            _RichTextBlock_HuiGuiAdd.text = huiGuiText;
             _RichTextBlock_HuiGuiAdd.SetVisibility(true);
         }
         return mDuoRenPeople;

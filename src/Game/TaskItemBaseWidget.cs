@@ -588,8 +588,8 @@ using PELLAREX;
 
                         for (var i = 0; i < ItemIdStrArray.Length; i++)
                         {
-                            var str = ItemIdStrArray[i];
-                            var strArr = str.Split(',');
+                            var idPair = ItemIdStrArray[i];
+                            var strArr = idPair.Split(',');
                             if (strArr.Length > 1)
                             {
                                 // Occupation 3 matches on OccupationID; every other occupation

@@ -10,12 +10,12 @@ namespace SqliteDriver
 		/// </summary>
 		public static object GetArrayData(DataTable reader, int colIndex, int fieldNum)
 		{
-			string text = reader.GetString(colIndex);
-			if (string.IsNullOrEmpty(text))
+			string columnText = reader.GetString(colIndex);
+			if (string.IsNullOrEmpty(columnText))
 			{
 				return new int[0];
 			}
-			string[] items = text.Split(',');
+			string[] items = columnText.Split(',');
 			int[] result = new int[items.Length];
 			for (int i = 0; i < items.Length; i++)
 			{

@@ -28,8 +28,8 @@ namespace Game.AldaRix
         /// </summary>
         public static void PreLoadConfig(ConfigStreamReader sr, Dictionary<int, T> dict)
         {
-            int num = sr.ReadInt();
-            for (int i = 0; i < num; i++)
+            int recordCount = sr.ReadInt();
+            for (int i = 0; i < recordCount; i++)
             {
                 T value = new T();
                 value.ReadStream(sr);

@@ -172,12 +172,12 @@ namespace Mellalia.Xml
         /// </summary>
         public void ParseBool(string name, ref bool field)
         {
-            string str = GetAttributeStr(name);
+            string attributeText = GetAttributeStr(name);
             bool value;
             int number;
-            if (bool.TryParse(str, out value))
+            if (bool.TryParse(attributeText, out value))
                 field = value;
-            else if (int.TryParse(str, out number))
+            else if (int.TryParse(attributeText, out number))
                 field = number != 0;
         }
         #endregion

@@ -58,9 +58,9 @@ namespace Server.Data
         /// </summary>
         public int GeElementFruitUseNum(int element)
         {
-            int num;
-            DicElementFruitUseNum.TryGetValue(element, out num);
-            return num;
+            int useCount;
+            DicElementFruitUseNum.TryGetValue(element, out useCount);
+            return useCount;
         }
     }
 }

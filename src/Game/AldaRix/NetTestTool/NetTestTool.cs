@@ -78,8 +78,8 @@ namespace Game.AldaRix.NetTestTool
                 {
                     // For commands in ILRuntime, JSON is converted through JsonMessageHelper and
                     // then serialized with DataHelper.
-                    object obj = JsonMessageHelper.GetMessageFromJson(data.SendStructPararValue, data.SendStructPararType, "");
-                    byte[] val = DataHelper.ObjectToBytes(obj);
+                    object message = JsonMessageHelper.GetMessageFromJson(data.SendStructPararValue, data.SendStructPararType, "");
+                    byte[] val = DataHelper.ObjectToBytes(message);
 
                     GameInstance.Game.GameClient.SendData(TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, val, 0, val.Length, data.Cmd));
                 }

@@ -40,8 +40,8 @@ namespace Game.SDK.TMDownload
 
         public static void LogException(System.Exception ex)
         {
-            string str = GetStackTraceString(ex);
-            Info(str);
+            string stackTrace = GetStackTraceString(ex);
+            Info(stackTrace);
         }
 
         public static string GetStackTraceString(object message)
