@@ -469,10 +469,10 @@ namespace AldaRix
         /// <param name="inSeparator2">分隔符2,用于[K,V]与[K,V]之间的分隔符</param>
         public static string DicToStr(Dictionary<int, long> inDic, char inSeparator1 = ',', char inSeparator2 = '|')
         {
-            string str = "";
+            string result = "";
 
             if (inDic == null)
-                return str;
+                return result;
 
             // The separator goes between entries only. Their order follows the dictionary's
             // enumeration order.
@@ -480,17 +480,17 @@ namespace AldaRix
             int index = 0;
             foreach (var item in inDic)
             {
-                str = str + item.Key;
-                str += inSeparator1.ToString();
-                str = str + item.Value;
+                result = result + item.Key;
+                result += inSeparator1.ToString();
+                result = result + item.Value;
                 if (index < maxCount)
                 {
-                    str += inSeparator2.ToString();
+                    result += inSeparator2.ToString();
                 }
                 index++;
             }
 
-            return str;
+            return result;
         }
 
         /// <summary>

@@ -552,15 +552,15 @@ namespace AldaRix.FlyGame
             {
                 if (data.BonusSkillList.Count > 0)
                 {
-                    int num = 0;
+                    int pendingCount = 0;
                     foreach (int skillId in data.BonusSkillList)
                     {
                         if (CachedPreCaiJiType.Contains(skillId))
                         {
-                            ++num;
+                            ++pendingCount;
                         }
                     }
-                    if (num == data.BonusSkillList.Count)
+                    if (pendingCount == data.BonusSkillList.Count)
                         return false;
                 }
                 if (data.BonusSkillList.Count > 0 && BonusSkillList.Count > 0)

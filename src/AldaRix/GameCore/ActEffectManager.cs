@@ -71,9 +71,9 @@ namespace AldaRix.GameCore
                 return null;
 
             actor = new PointLightActor();
-            var obj = GameObject.InstantiatePrefab("/Game/Prefabs/UnityPointLight.UnityPointLight_C", false);
-            actor.obj = obj;
-            actor.light = obj.GetComponent<ZalbeRia.PointLight>();
+            var lightObject = GameObject.InstantiatePrefab("/Game/Prefabs/UnityPointLight.UnityPointLight_C", false);
+            actor.obj = lightObject;
+            actor.light = lightObject.GetComponent<ZalbeRia.PointLight>();
 
             mActivePointLights.Add(actor);
 

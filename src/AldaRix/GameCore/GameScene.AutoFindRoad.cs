@@ -497,10 +497,10 @@ namespace AldaRix.GameCore
         {
             // Returns true when a mount, flight or ride request was issued, so the caller skips
             // normal walking.
-            bool flag = false;
+            bool rideOrFlyIssued = false;
             if (leader.IsBianShen && !leader.BianShenCanFly)
             {
-                return flag;
+                return rideOrFlyIssued;
             }
             //这里的判断主要用在自动寻路队列有坐标点才会自动飞行
             if (GameInstance.LocalData.AutoRoadMapItems.Count > 0
@@ -555,7 +555,7 @@ namespace AldaRix.GameCore
                         });
 
                         ZuoQiHotfixInterface.Send_Ride(1);
-                        flag = true;
+                        rideOrFlyIssued = true;
                     }
                     else if (isflyOpen && !isIndoor && (flyxj > 0 && leader.OnHorse || leader.BianShenCanFly))
                     {
@@ -566,7 +566,7 @@ namespace AldaRix.GameCore
                                 GameInstance.Game.GameScene.StartAutoFlyToTarget(new Point3D(targetPos.X, targetPos.Y, targetZ), delayAction);
                             }
                         );
-                        flag = true;
+                        rideOrFlyIssued = true;
                     }
                     else if (isflyOpen && !isIndoor && leader.HasWings && leader.IsCanFly() && SettingMapVO.CanWingFly())
                     {
@@ -577,16 +577,16 @@ namespace AldaRix.GameCore
                                 GameInstance.Game.GameScene.StartAutoFlyToTarget(new Point3D(targetPos.X, targetPos.Y, targetZ), delayAction);
                             }
                         );
-                        flag = true;
+                        rideOrFlyIssued = true;
                     }
                     else if (!leader.IsInWaterRegion && offsetDist > UnifiedConfig.SpecialPara.GetIntData("AutoRideDistance") && !leader.OnHorse && Global.Data.roleData.rideData != null && Global.Data.roleData.rideData.useHorseId > 0 && SettingMapVO.CanRide())
                     {
                         ZuoQiHotfixInterface.Send_Ride(1);
-                        flag = true;
+                        rideOrFlyIssued = true;
                     }
                 }
             }
-            return flag;
+            return rideOrFlyIssued;
         }
         public long AutoTargetSpriteID
         {

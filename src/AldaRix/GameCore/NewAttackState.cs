@@ -441,9 +441,9 @@ namespace AldaRix.GameCore
         {
             // Stun and death can always interrupt. Otherwise only a charged skill allows leaving
             // early.
-            bool flag = targetAction == GActions.Stun || targetAction == GActions.Death;
-            if (flag)
-                return flag;
+            bool isStunOrDeath = targetAction == GActions.Stun || targetAction == GActions.Death;
+            if (isStunOrDeath)
+                return isStunOrDeath;
             else
             {
                 MagicInfoVO vo = MagicInfoVO.GetMagicInfoVO(mCurAtkParams.magicID);

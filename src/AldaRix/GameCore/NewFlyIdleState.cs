@@ -171,7 +171,7 @@ namespace AldaRix.GameCore
                 return;
             }
             AirPath path = new AirPath(0);
-            int num = 0;
+            int pointCount = 0;
             // The path resumes from the motor's last target index. The first point whose length is
             // under 1 ends the path.
             for (int i = Motor3D.LastTargetIndex; i < flyData.Path.Data.Length; ++i)
@@ -180,14 +180,14 @@ namespace AldaRix.GameCore
                 {
                     break;
                 }
-                num++;
+                pointCount++;
                 path.Add(flyData.Path.Data[i]);
             }
 
             // If no points remain, the path falls back to the last valid point so auto-flight
             // still has a target. If the very first point is already under 1, that target is the
             // zero vector.
-            if (num == 0)
+            if (pointCount == 0)
             {
                 Vector3 p = Vector3.zero;
                 for (int i = 0; i < flyData.Path.Data.Length; ++i)

@@ -69,19 +69,19 @@ namespace AldaRix.GameCore
         /// </summary>
         public void InitConfigs()
         {
-            int num;
+            int i;
             if (this.mAllOtherRoles == null)
             {
                 this.mAllOtherRoles = new List<RoleLinkNode>[UpdateThreadNum];
-                for (num = 0; num < UpdateThreadNum; num++)
+                for (i = 0; i < UpdateThreadNum; i++)
                 {
-                    this.mAllOtherRoles[num] = new List<RoleLinkNode>(0x20);
+                    this.mAllOtherRoles[i] = new List<RoleLinkNode>(0x20);
                 }
             }
             if (this.mLinkNodePool == null)
             {
                 this.mLinkNodePool = new List<RoleLinkNode>(0x80);
-                for (num = 0; num < 0x20; num++)
+                for (i = 0; i < 0x20; i++)
                 {
                     this.mLinkNodePool.Add(new RoleLinkNode());
                 }

@@ -124,7 +124,7 @@ namespace AldaRix.GameCore
             }
             else
             {
-                string text = string.Format(content,Global.Data.RoleName);
+                string formattedContent = string.Format(content,Global.Data.RoleName);
                 ChatInfoObj info = GetChatInfo();
                 mActiveHeadInfos.Add(sprite.RoleID, info);
 
@@ -132,12 +132,12 @@ namespace AldaRix.GameCore
                 info.hideTime = Time.milliseconds + showTime;
                 // The content is formatted with the player's role name, and the formatted string
                 // is both stored and displayed.
-                info.content = text;
+                info.content = formattedContent;
                 info.obj.cachedTransform.AttachTo(sprite.RootTrans, EAttachMethod.SnapToTarget);
                 info.obj.cachedTransform.localPosition = new Vector3(0, 0, sprite.BodyHeight + 55);
                 info.widgetComponent.SetVisible(true, false);
 
-                SetContent(info, text);
+                SetContent(info, formattedContent);
 
                 VisibleBubble++;
 

@@ -28,8 +28,8 @@ namespace AldaRix.Network
             {
                 if (mFields == null)
                 {
-                    string text = bytesData != null ? new UTF8Encoding(false).GetString(bytesData) : string.Empty;
-                    mFields = text.Split(':');
+                    string body = bytesData != null ? new UTF8Encoding(false).GetString(bytesData) : string.Empty;
+                    mFields = body.Split(':');
                 }
                 return mFields;
             }

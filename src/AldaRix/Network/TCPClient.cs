@@ -484,8 +484,8 @@ namespace AldaRix.Network
 			UnmarshalFun func;
 			if (TCPCmdHandler.ProtoUnmarshalFuncs.TryGetValue(nID, out func))
 			{
-				object obj = func(data, offset, count);
-				PushEventSocketThread(new SocketConnectEventArgs { IsError = false, NetSocketType = (int)ESocketEvent.NewPacket, CmdID = nID, objectData = obj });
+				object message = func(data, offset, count);
+				PushEventSocketThread(new SocketConnectEventArgs { IsError = false, NetSocketType = (int)ESocketEvent.NewPacket, CmdID = nID, objectData = message });
 			}
 			else
 			{
