@@ -49,12 +49,12 @@ namespace AldaRix.GameLogic
         /// </summary>
         public static void ParseConfigSplitInfo(string path, Dictionary<string, List<SplitInfo>> dict, bool loadFromFile)
         {
-            string text = loadFromFile ? (File.Exists(path) ? File.ReadAllText(path) : null) : AssetManager.LoadTextFromFile(path);
-            if (string.IsNullOrEmpty(text))
+            string xmlText = loadFromFile ? (File.Exists(path) ? File.ReadAllText(path) : null) : AssetManager.LoadTextFromFile(path);
+            if (string.IsNullOrEmpty(xmlText))
             {
                 return;
             }
-            XElement root = XmlParser.Parse(text);
+            XElement root = XmlParser.Parse(xmlText);
             if (root == null)
             {
                 return;

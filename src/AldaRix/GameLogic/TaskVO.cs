@@ -1780,14 +1780,14 @@ namespace AldaRix.GameLogic
             {
                 // Parameters is indexed by occupation. For example, with "501,502,503", occupation
                 // 1 gets 502.
-                string[] array = Parameters.Split(',');
-                if (array != null && array.Length > 0)
+                string[] occupationParams = Parameters.Split(',');
+                if (occupationParams != null && occupationParams.Length > 0)
                 {
                     int occ = Global.Data.roleData.Occupation;
                     // An occupation beyond the list, or an empty Parameters, gives 0.
-                    if (occ < array.Length)
+                    if (occ < occupationParams.Length)
                     {
-                        return Global.SafeConvertToInt32(array[occ]);
+                        return Global.SafeConvertToInt32(occupationParams[occ]);
                     }
                 }
             }

@@ -54,10 +54,10 @@ namespace AldaRix.GameLogic
             {
                 // parameters[0] is either ready-made text or a TaskActivityScoreVO id. Anything
                 // that is neither a string nor an int makes the int cast throw.
-                string text = parameters[0] as string;
-                if (text != null)
+                string readyText = parameters[0] as string;
+                if (readyText != null)
                 {
-                    TMRichTextBlock_11.text = text;
+                    TMRichTextBlock_11.text = readyText;
                 }
                 else
                 {

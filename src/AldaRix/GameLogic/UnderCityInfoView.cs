@@ -1796,10 +1796,10 @@ namespace AldaRix.GameLogic
             if (mSceneUIClass != MapGameMode.UnderCity1 && mSceneUIClass != MapGameMode.UnderCity2)
                 return;
 
-            string text = mSceneUIClass == MapGameMode.UnderCity1 ?
+            string configKey = mSceneUIClass == MapGameMode.UnderCity1 ?
                 "DXC_FirstYuanPan" : "DXC_SecondYuanPan";
 
-            string [] configs = UnifiedConfig.SpecialPara.GetStringData(text).Split('|');
+            string [] configs = UnifiedConfig.SpecialPara.GetStringData(configKey).Split('|');
 
             // Config format is "prefab|x,y,z|angle". configs[0] names the prefab, poi gives the
             // ground point plus a Z offset, and configs[2] is the Z rotation.

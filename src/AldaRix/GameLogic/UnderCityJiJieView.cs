@@ -38,7 +38,7 @@ namespace AldaRix.GameLogic
             ActivityVO base_0 = ActivityVO.GeActivityVOById(19);
             if (base_0 != null)
             {
-                string[] array = base_0.GetTimeLoopStrAry();
+                string[] timeTexts = base_0.GetTimeLoopStrAry();
                 for(int i=0;i<4;i++)
                 {
                     Canvas_Time[i] = mMainWindow.GetWidgetByName("Canvas_Time_" + i) as CanvasPanel;
@@ -46,14 +46,14 @@ namespace AldaRix.GameLogic
                     Toggle_Time[i] = mMainWindow.GetWidgetByName("TMToggle_" + i) as Toggle;
                     TMButton_Select[i] = mMainWindow.GetWidgetByName("TMButton_" + i) as TMButton;
                     // Slots beyond the configured times are hidden and left without handlers.
-                    Canvas_Time[i].SetVisibility(array.Length > i);
-                    if (array.Length > i)
+                    Canvas_Time[i].SetVisibility(timeTexts.Length > i);
+                    if (timeTexts.Length > i)
                     {
                         // Copied into a local so each closure captures its own slot index rather
                         // than the loop variable.
                         int index = i;
                       
-                        TMText_Time[i].text = array[i];
+                        TMText_Time[i].text = timeTexts[i];
                         // parameters[1] is the current selection, 1-based; a value of 0 or out of
                         // range leaves everything unchecked.
                         Toggle_Time[i].isChecked = i+1 == (int)parameters[1];

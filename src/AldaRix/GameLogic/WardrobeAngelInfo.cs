@@ -100,8 +100,8 @@ namespace AldaRix.GameLogic
             txtName.text = vo.Name;
             // Percent values are stored as fractions, e.g. 0.15 shows as "15%". Other values print
             // as they are.
-            string num = vo.IsPercent ? value * 100 + "%" : value.ToString();
-            txtNum.text = num;
+            string valueText = vo.IsPercent ? value * 100 + "%" : value.ToString();
+            txtNum.text = valueText;
             // Both texts use the highlight colour only when the tier is reached, otherwise white.
             txtName.SetColor(activate? "7BF3BD" : "FFFFFF");
             txtNum.SetColor(activate ? "7BF3BD" : "FFFFFF");

@@ -56,14 +56,14 @@ namespace AldaRix.GameLogic
 		
 		/// <summary>
 		/// Rebuilds every slot. Slot indices below OpenSlotNum are open and get filled from the
-		/// used list by BagIndex. Every index at or above it shows as locked. The total in num is
+		/// used list by BagIndex. Every index at or above it shows as locked. The total in zhanLiSum is
 		/// summed but never read.
 		/// </summary>
 		public void InitPanel()
 		{
 			List<GoodsData> list = XingMingManager.GetUsedXHList();
 			this.mModule.UsedGoodsDataList = list;
-			double num = 0.0;
+			double zhanLiSum = 0.0;
 			for (int i = 0; i < this.mModule.XingHunWidgetList.Count; i++)
 			{
 				TMWidgetComponent tMWidgetComponent = this.mModule.XingHunWidgetList[i];
@@ -78,7 +78,7 @@ namespace AldaRix.GameLogic
 					}
 					else
 					{
-						num += (double)GoodsManager.GetEquipZhanLi(bagEquip, true);
+						zhanLiSum += (double)GoodsManager.GetEquipZhanLi(bagEquip, true);
 						this.RefreshUISlot(tMWidgetComponent, bagEquip, SlotType.Normal, i);
 					}
 				}

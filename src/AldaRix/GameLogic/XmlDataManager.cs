@@ -37,13 +37,13 @@ namespace AldaRix.GameLogic
             {
                 return data;
             }
-            string text = AssetManager.LoadTextFromFile(new StringBuilder(Application.streamingAssetsPath)
+            string xmlText = AssetManager.LoadTextFromFile(new StringBuilder(Application.streamingAssetsPath)
                 .Append("/GameRes_HK/").Append(path).ToString());
-            if (string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(xmlText))
             {
                 return null;
             }
-            XElement root = XmlParser.Parse(text);
+            XElement root = XmlParser.Parse(xmlText);
             if (root == null)
             {
                 return null;

@@ -91,13 +91,13 @@ namespace AldaRix.GameLogic
 			// duplicate IDs.
 			FashionIDs.Clear();
 			//对应时装ID
-			string[] str = xml.GetAttributeStringArray("FashionID", ',');
-			if(str != null && str.Length>0)
+			string[] fashionIdTexts = xml.GetAttributeStringArray("FashionID", ',');
+			if(fashionIdTexts != null && fashionIdTexts.Length>0)
 			{
-				for (int i=0;i<str.Length;i++)
+				for (int i=0;i<fashionIdTexts.Length;i++)
 				{
 					// Entries that are not numbers are stored as 0 instead of throwing.
-					FashionIDs.Add(LibExt.SafeToInt32(str[i],0));
+					FashionIDs.Add(LibExt.SafeToInt32(fashionIdTexts[i],0));
 				}
 			}
 		}

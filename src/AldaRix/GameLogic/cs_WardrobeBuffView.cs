@@ -86,12 +86,12 @@ namespace AldaRix.GameLogic
 
 					foreach (KeyValuePair<int, List<EquipSuitConfigVO>> kvp in suits)
 					{
-						int num = 0;
+						int storedCount = 0;
 						if (WardrobeModule.DicData.ContainsKey (currLevel))
 						{
 							foreach (Server.Data.GoodsData gDataVO in WardrobeModule.DicData [currLevel].DicGoods.Values)
 							{
-								if (gDataVO != null && gDataVO.EquipSuitGroupID == kvp.Value [0].SuitGroupID) num++;
+								if (gDataVO != null && gDataVO.EquipSuitGroupID == kvp.Value [0].SuitGroupID) storedCount++;
 							}
 						}
 						foreach (EquipSuitConfigVO suit in kvp.Value)
@@ -99,7 +99,7 @@ namespace AldaRix.GameLogic
 							// A line widget is built before the tier check, so tiers not yet
 							// reached still load one that is never added.
 							WardrobeBuffLine line = new WardrobeBuffLine();
-							if (num < suit.EquipNum)
+							if (storedCount < suit.EquipNum)
 								continue;
 							if (WardrobeModule.listBuffRepeat.Contains (suit.SuitGroupID) && WardrobeModule.listBuffInBag [suit.SuitGroupID] >= suit.EquipNum)
 								line.text.text = string.Format (Global.GetLang ("Wardrobe_RepeatSkillSuitDescribe"),

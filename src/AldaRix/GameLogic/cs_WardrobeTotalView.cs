@@ -165,21 +165,21 @@ namespace AldaRix.GameLogic
 				int index = 0;
 				foreach (KeyValuePair<int, List<EquipSuitConfigVO>> kvp in suits)
 				{
-					// num counts stored items on the page that belong to this suit group; a tier
-					// shows once num reaches its EquipNum.
-					int num = 0;
+					// storedCount counts stored items on the page that belong to this suit group; a tier
+					// shows once storedCount reaches its EquipNum.
+					int storedCount = 0;
 					if (WardrobeModule.DicData.ContainsKey (wardrobeLevel))
 					{
 						foreach (GoodsData gDataVO in WardrobeModule.DicData [wardrobeLevel].DicGoods.Values)
 						{
 							if (gDataVO != null && gDataVO.EquipSuitGroupID == kvp.Value [0].SuitGroupID)
-								num++;
+								storedCount++;
 						}
 					}
 
 					foreach (EquipSuitConfigVO suit in kvp.Value)
 					{	
-						if (num < suit.EquipNum)
+						if (storedCount < suit.EquipNum)
 							continue;
 						
 						listSuits[i].icons [index].SetVisibility (true);
@@ -254,7 +254,7 @@ namespace AldaRix.GameLogic
 				// The base percent is raised by the advance bonus for JieShu, then turned into a
 				// fraction; e.g. 20 with a 0.5 increase gives 0.3.
 				float per = (float)(vo.WardrobeAttrPercent * (1 + EquipeAdvanceNewVO.GetWardrobeAttrPercentIncrease (gData.JieShu))) / 100;
-				double[] array = GoodVOLogic.GetGoodsEquipPropsDoubleList (gData);
+				double[] equipProps = GoodVOLogic.GetGoodsEquipPropsDoubleList (gData);
 
 				// Extra stats are added onto the item's own array before scaling, so they get the
 				// same percent.
@@ -263,7 +263,7 @@ namespace AldaRix.GameLogic
 					foreach(KeyValuePair<long, double> kvp in gData.ExcellenceDic)
 					{
 						int id = GoodsManager.GetIDByStoreKey(kvp.Key);
-						array[id] += kvp.Value;
+						equipProps[id] += kvp.Value;
 					}
 				}
 
@@ -279,12 +279,12 @@ namespace AldaRix.GameLogic
 						}
 					}
 				}
-				for(int i=0; i<array.Length; i++)
+				for(int i=0; i<equipProps.Length; i++)
 				{			
 					// A nonzero percent scales the item's stats; only when it is zero are the
 					// fixed values from WardrobeAttr used.
 					if (per != 0) {
-						dic [i] += array[i] * per;
+						dic [i] += equipProps[i] * per;
 					} else {
 						if (dicDianji.ContainsKey (i)) {
 							dic [i] += dicDianji [i];
