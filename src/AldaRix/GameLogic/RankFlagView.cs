@@ -90,7 +90,7 @@ namespace AldaRix.GameLogic
 		{
 			if(vo != null)
 			{
-				int num = vo.TitleLv;
+				int starCount = vo.TitleLv;
 
 				Img_Name.spriteName = vo.TitleName;
 				Img_Icon.textureName = vo.TitleIcon;
@@ -107,7 +107,7 @@ namespace AldaRix.GameLogic
 					{
 						// An earlier stage is already complete, so all five stars show and the
 						// name comes from ID + 4, the fifth title of that stage (101 gives 105).
-						num = 5;
+						starCount = 5;
 
 						var data = ConfigVO<FightTitleVO>.Instance.GetData(vo.ID + 4);
 						if(data != null)
@@ -119,7 +119,7 @@ namespace AldaRix.GameLogic
 					{
 						// Same or later stage shows the player's current level and name, not those
 						// of vo.
-						num = current.TitleLv;
+						starCount = current.TitleLv;
 
 						Img_Name.spriteName = current.TitleName;
 					}
@@ -135,8 +135,8 @@ namespace AldaRix.GameLogic
 						}
 						else
 						{
-							// Lights stars 0 to num - 1; num 0 hides all, num 5 shows all.
-							this.StarList[i].SetVisibility(i <= num - 1 ? true : false);
+							// Lights stars 0 to starCount - 1; starCount 0 hides all, starCount 5 shows all.
+							this.StarList[i].SetVisibility(i <= starCount - 1 ? true : false);
 						}
 					}
 				}

@@ -49,8 +49,8 @@ namespace AldaRix.GameLogic
                 {
                     // Plain messages have their hyperlink markup stripped before they are re-sent,
                     // so the link is not re-posted in its raw form.
-                    string str = ChatModule.GetClearTextByHyperLink(chatMsg.Content);
-                    UIEventCenter.Instance.Execute(EventType.ChatAddGood, new object[] { str, true });
+                    string plainText = ChatModule.GetClearTextByHyperLink(chatMsg.Content);
+                    UIEventCenter.Instance.Execute(EventType.ChatAddGood, new object[] { plainText, true });
                 }
 
             };

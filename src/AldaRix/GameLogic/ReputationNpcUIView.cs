@@ -245,7 +245,7 @@ namespace AldaRix.GameLogic
 		    }
 
 		    mMopupPanel.SetVisibility(true, false, false);
-		    int num = mActivityVO.GetCanMopUpNum(); ;
+		    int clearCount = mActivityVO.GetCanMopUpNum(); ;
 		
 		    // Item cost wins over money cost; each array is id then unit price, and the total is
 		    // unit price times clear count, e.g. 5 per clear times 3 clears shows 15.
@@ -260,7 +260,7 @@ namespace AldaRix.GameLogic
 				    string iconPath = "/Game/UI/Icon/" + icon;
                     mMopupCostPanel.SetVisibility(true, false, false);
 				    mMopupCostImg.SetSprite(iconPath);
-				    mMopupCostNum.text = Global.ToString_Region(mActivityVO.MopupCostItemAry[1] * num);
+				    mMopupCostNum.text = Global.ToString_Region(mActivityVO.MopupCostItemAry[1] * clearCount);
 			    }
 		    }
 		    else if (mActivityVO.MopupCostMoneyAry != null && mActivityVO.MopupCostMoneyAry.Length >= 2)
@@ -270,7 +270,7 @@ namespace AldaRix.GameLogic
 			    {
                     mMopupCostPanel.SetVisibility(true, false, false);
                     mMopupCostImg.SetSprite(coinData.Image, false, false);
-				    mMopupCostNum.text = Global.ToString_Region(mActivityVO.MopupCostMoneyAry[1] * num);
+				    mMopupCostNum.text = Global.ToString_Region(mActivityVO.MopupCostMoneyAry[1] * clearCount);
 			    }
 		    }
 	    }

@@ -123,7 +123,7 @@ namespace AldaRix.GameLogic
         /// <summary>
         /// Lists the subfolders of Localization/Engine under the content path. Each folder name is
         /// the text after the last backslash. For example, "C:\Content\Localization\Engine\ja"
-        /// gives startIndex at the last backslash plus one, so str is "ja".
+        /// gives startIndex at the last backslash plus one, so folderName is "ja".
         /// </summary>
         public void GetLanguageList()
         { 
@@ -135,7 +135,7 @@ namespace AldaRix.GameLogic
             {
                 int startIndex = NextFolder.FullName.LastIndexOf("\\") + 1;
                 int strIndex = NextFolder.FullName.Length - startIndex;
-                string str = NextFolder.FullName.Substring(startIndex, strIndex);
+                string folderName = NextFolder.FullName.Substring(startIndex, strIndex);
             }
         }
     }

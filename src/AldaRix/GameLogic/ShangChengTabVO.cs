@@ -37,11 +37,11 @@ namespace AldaRix.GameLogic
             xml.ParseStr("TimeText",ref this.TimeText_Key);
             // MoneyType format is groups joined by '|', each group "key,v1,v2,...". For example
             // "1,5,6|2,7" gives {1:[5,6], 2:[7]}.
-            string str = xml.GetAttributeStr("MoneyType");
+            string moneyTypeText = xml.GetAttributeStr("MoneyType");
             this.MoneyTypes = new Dictionary<int, List<int>>();
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(moneyTypeText))
             {
-                string[] misstionIds = str.Split('|');
+                string[] misstionIds = moneyTypeText.Split('|');
                 if (misstionIds != null && misstionIds.Length > 0)
                     for (int i = 0; i < misstionIds.Length; i++)
                     {

@@ -565,8 +565,8 @@ namespace AldaRix.GameLogic
                 if (!ScanTypeInit)
                 {
                     ScanTypeInit = true;
-                    var str = ScanType;
-                    m_ScanType = AldaRix.GameCore.ScanTypeUtil.GetScanType(str);
+                    var scanTypeText = ScanType;
+                    m_ScanType = AldaRix.GameCore.ScanTypeUtil.GetScanType(scanTypeText);
                 }
                 return m_ScanType;
             }

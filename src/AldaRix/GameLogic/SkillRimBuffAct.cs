@@ -18,9 +18,9 @@ namespace AldaRix.GameLogic
             SpecialBuffActVO data = ConfigVO<SpecialBuffActVO>.Instance.GetData(buff.BuffData.BuffID);
             if (data != null)
             {
-                string str = "";
-                str = data.Para1;
-                this.TargetColor.InitFromStr(str);
+                string colorText = "";
+                colorText = data.Para1;
+                this.TargetColor.InitFromStr(colorText);
                 // A failed parse leaves Intensity at 0, which gives no visible rim.
                 float.TryParse(data.Para2, out this.Intensity);
             }

@@ -1538,7 +1538,7 @@ namespace AldaRix.GameLogic
                 }
                 else
                 {
-                    int num = 0;
+                    int iconCount = 0;
                     string[] spritList = prefab.Split(',');
                     if (spritList != null)
                     {
@@ -1547,7 +1547,7 @@ namespace AldaRix.GameLogic
                             int skillId = ConvertExt.SafeConvertToInt32( spritList[s]);
                             PrefabWidget icon = PrefabWidget.LoadUI("/Game/UI/Skill/Skill_Icon");
                             grid.AddChildToReposition(icon, true);
-                            num++;
+                            iconCount++;
                             // A skill id of 0 or less keeps an invisible icon in the grid, so the
                             // later icons stay in their places.
                             if (skillId <= 0)
@@ -1567,8 +1567,8 @@ namespace AldaRix.GameLogic
                     // Above four icons the background grows by rows of three. Seven icons give
                     // (7−1)/3+1 = 3 times the height. The list area is always 50 shorter than the
                     // background.
-                    if (num > 4)                   
-                        img_BG.slotSize = new Vector2(img_BG.slotSize.x, img_BG.slotSize.y * ((num - 1) / 3 + 1));
+                    if (iconCount > 4)                   
+                        img_BG.slotSize = new Vector2(img_BG.slotSize.x, img_BG.slotSize.y * ((iconCount - 1) / 3 + 1));
                     canvas1.slotSize = new Vector2(canvas1.slotSize.x, img_BG.slotSize.y - 50);
                 }
                 

@@ -49,10 +49,10 @@ namespace AldaRix.GameLogic
                     SpecialBuffActBase base2 = null;
                     if (!dictionary.TryGetValue(data.ID, out base2))
                     {
-                        int num = 0;
+                        int ridShapeCount = 0;
                         // A shape change (type 1) is refused while the RID already has one
                         // counted.
-                        if ((data.type == 1) && this.ShapeCount.TryGetValue(buff.RID, out num) && (num > 0))
+                        if ((data.type == 1) && this.ShapeCount.TryGetValue(buff.RID, out ridShapeCount) && (ridShapeCount > 0))
                         {
                             return;
                         }

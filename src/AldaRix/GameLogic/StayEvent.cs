@@ -51,11 +51,11 @@ namespace AldaRix.GameLogic
 
             // Each entry is "name,mode" and entries are joined by '|'. For example "Idle,2|Talk,1"
             // gives two actions.
-            string[] str = xml.GetAttributeStringArray("StayAct", '|');
-            StayAct = new ActionInfo[str.Length];
-            for (int i = 0; i < str.Length; i++)
+            string[] actEntries = xml.GetAttributeStringArray("StayAct", '|');
+            StayAct = new ActionInfo[actEntries.Length];
+            for (int i = 0; i < actEntries.Length; i++)
             {
-                string[] cost = str[i].Split(',');
+                string[] cost = actEntries[i].Split(',');
                 string name = cost[0];
 
                 // An entry without a comma has no cost[1], so every StayAct entry must carry a

@@ -760,8 +760,8 @@ namespace AldaRix.GameLogic
 
 			if (campVO != null && vo != null)
 			{
-				string text = string.Format(Global.GetLang("Store_PrestigeBuy"), campVO.Name, vo.StageName);
-				SetRequiredPrestigeText(text);
+				string prestigeText = string.Format(Global.GetLang("Store_PrestigeBuy"), campVO.Name, vo.StageName);
+				SetRequiredPrestigeText(prestigeText);
 			}
 			else
 			{
