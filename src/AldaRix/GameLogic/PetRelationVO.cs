@@ -30,8 +30,8 @@ namespace AldaRix.GameLogic
             _Name = xml.GetAttributeStr("Name");
             FairyID1 = xml.GetAttributeInt("FairyID1", -1);
             FairyID2 = xml.GetAttributeInt("FairyID2", -1);
-            string str = xml.GetAttributeStr("Attribute");
-            string[] strs = str.Split('|');
+            string attributeText = xml.GetAttributeStr("Attribute");
+            string[] strs = attributeText.Split('|');
             // The arrays are sized by group count, doubled when the first group uses ';'. For
             // example "1,2;3,4|5,6" gives size 4.
             int cap = Math.Max(strs[0].Contains(";") ? strs.Length : 0, strs.Sum(s => s.Split(';').Length) - strs.Length);

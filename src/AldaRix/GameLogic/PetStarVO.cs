@@ -45,24 +45,24 @@ namespace AldaRix.GameLogic
             UnlockSlot = xml.GetAttributeInt("UnlockSlot", -1);
             CommonGoods = xml.GetAttributeInt("CommonGoods", -1);
             //成长属性
-            string str = xml.GetAttributeStr("Growth");
+            string attributeText = xml.GetAttributeStr("Growth");
             // Every comma part must be an int, so a missing or empty Growth, Unique or Enable
             // attribute throws.
-            string[] strs = str.Split(',');
+            string[] strs = attributeText.Split(',');
             foreach (string item in strs)
             {
                 ListIncrease.Add(int.Parse(item));
             }
             //唯一技能
-            str = xml.GetAttributeStr("Unique");
-            strs = str.Split(',');
+            attributeText = xml.GetAttributeStr("Unique");
+            strs = attributeText.Split(',');
             foreach (string item in strs)
             {
                 ListUnique.Add(int.Parse(item));
             }
             //被动技能
-            str = xml.GetAttributeStr("Enable");
-            strs = str.Split(',');
+            attributeText = xml.GetAttributeStr("Enable");
+            strs = attributeText.Split(',');
             foreach (string item in strs)
             {
                 ListPassive.Add(int.Parse(item));

@@ -125,8 +125,8 @@ namespace AldaRix.GameLogic
                         if (strTt.Length == 2)
                         {
                             int key = int.Parse(strTt[0]);
-                            string str = strTt[1];
-                            _ListTags.Add(new KeyValuePair<int, string>(key, str));
+                            string tagText = strTt[1];
+                            _ListTags.Add(new KeyValuePair<int, string>(key, tagText));
                         }
                     }
                 }

@@ -116,7 +116,7 @@ namespace AldaRix.GameLogic
             mCanvasPanelNor.SetVisibility(true, false, false);
             mCanvas_AT.SetVisibility(false, false, false);
 
-            string str = chatMsg.sSpeakerName;
+            string speakerName = chatMsg.sSpeakerName;
             string st = chatMsg.Content;
             // For a red-packet message the preview shows its lucky text instead of the content.
             if (chatMsg.msgState == ChatMsgState.HongBao)
@@ -152,7 +152,7 @@ namespace AldaRix.GameLogic
 
             hh = eChannelType == ENUM_ChatChannel.ZhanQuTrumpet ? Global.GetLang("ZhanQuLabaText") : Global.GetLang("STR_101864");
 
-            mTMTextBlock_Name.text = new StringBuilder("<Alpha>").Append(hh).Append("</>").Append("<Alpha>").Append(str).Append("</>").ToString();
+            mTMTextBlock_Name.text = new StringBuilder("<Alpha>").Append(hh).Append("</>").Append("<Alpha>").Append(speakerName).Append("</>").ToString();
 
             CanvasPanelYunYin.Visibility = chatMsg.bIsVoice ? UIVisibility.SelfHitTestInvisible : UIVisibility.Hidden;
 
@@ -161,7 +161,7 @@ namespace AldaRix.GameLogic
             StringBuilder msg
                 = new StringBuilder("<Alpha>")
                 .Append(hh).Append("</>")
-                .Append("<AttName>").Append(str).Append("</>")
+                .Append("<AttName>").Append(speakerName).Append("</>")
                 .Append(chatMsg.bIsVoice ? "      " : "")
                 .Append(": ")
                 .Append(showStr);

@@ -22,13 +22,13 @@ namespace AldaRix.GameLogic {
        }
 
         public string GetStringData(string val) {
-            string str = "";
+            string url = "";
             // Returns an empty string when no config object exists.
             if (config != null)
             {
-                str = config.GetStringData(val);
+                url = config.GetStringData(val);
             }
-            return str;
+            return url;
         }
 
 

@@ -789,9 +789,9 @@ namespace AldaRix.GameLogic
             {
                 this.mText_IconName.Visibility = UIVisibility.HitTestInvisible;
                 GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(base.GoodsDataObject.GoodsID);
-                string str = GoodsManager.GetGoodsColor(base.GoodsDataObject.GoodsID);
+                string qualityColor = GoodsManager.GetGoodsColor(base.GoodsDataObject.GoodsID);
                 this.mText_IconName.text = data.Title_Language;
-                this.mText_IconName.SetColor(str);
+                this.mText_IconName.SetColor(qualityColor);
             }
             else
             {
