@@ -15,8 +15,8 @@ namespace AldaRix.GameLogic
         public override void CopyFrom(XElement xml)
         {
             ID = xml.GetAttributeInt("ID", -1);
-            string str = xml.GetAttributeStr("TransferNPC");
-            string[] strs = str.Split('|');
+            string attributeText = xml.GetAttributeStr("TransferNPC");
+            string[] strs = attributeText.Split('|');
             foreach (string split in strs)
             {
                 // TransferNPC entries are "map,a,b,c,d". Only five-part entries fill InfoTransfer,
@@ -36,8 +36,8 @@ namespace AldaRix.GameLogic
                 Maps.Add(int.Parse(temp[0]));
             }
 
-            str = xml.GetAttributeStr("SubmitNPC");
-            strs = str.Split('|');
+            attributeText = xml.GetAttributeStr("SubmitNPC");
+            strs = attributeText.Split('|');
             foreach (string split in strs)
             {
                 string[] temp = split.Split(',');
@@ -49,8 +49,8 @@ namespace AldaRix.GameLogic
                 }
             }
 
-            str = xml.GetAttributeStr("IntelligenceZone");
-            strs = str.Split('|');
+            attributeText = xml.GetAttributeStr("IntelligenceZone");
+            strs = attributeText.Split('|');
             foreach (string split in strs)
             {
                 string[] temp = split.Split(',');

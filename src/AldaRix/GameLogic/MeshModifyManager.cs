@@ -272,8 +272,8 @@ namespace AldaRix.GameLogic
 							if (string.IsNullOrEmpty(mLastResourceName))
 							{
 								string resourceName = UnifiedConfig.SpecialPara.GetStringData("ZHDefaultHair");
-								int[] array = ConvertExt.String2IntArray(resourceName, '|');
-								ResourceVO temp = mgr.GetData(array[0]);
+								int[] defaultHairIds = ConvertExt.String2IntArray(resourceName, '|');
+								ResourceVO temp = mgr.GetData(defaultHairIds[0]);
 								mLastResourceName = temp.resourceName;
 							}
 

@@ -886,13 +886,13 @@ namespace AldaRix.GameLogic
                 if (mIsOpenCK)
                 {
                     Debug.LogWarning("点击放入物品 : " + Time.milliseconds);
-                    int num = gd.GCount;
+                    int stackCount = gd.GCount;
 
                     // In Single mode a stack of one or more opens the quantity dialog and stops
                     // there. A zero count, or any other mode, moves the whole GCount in one call.
                     if (mDefaultOpType == CKOperateType.Single)
                     {
-                        if (num >= 1)
+                        if (stackCount >= 1)
                         {
                             OperateNumLogic reqOperateNumLogic = ModuleManager.Instance.GetUILogic<OperateNumLogic>();
                             reqOperateNumLogic.OpenView(goodsIcon.GoodsDataObject, 0, CangKuUILogic.CurTabIndex);

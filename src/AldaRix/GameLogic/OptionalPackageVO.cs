@@ -86,10 +86,10 @@ namespace AldaRix.GameLogic
                 {
                     string[] tmp = temp.Split(',');
                     // Throws if occ is beyond the number of comma fields in the entry.
-                    int num = int.Parse(tmp[occ]);
-                    if (num > 0)
+                    int itemId = int.Parse(tmp[occ]);
+                    if (itemId > 0)
                     {
-                        listGoods.Add(num);
+                        listGoods.Add(itemId);
                     }
                 }
                 else

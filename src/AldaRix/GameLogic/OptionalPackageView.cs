@@ -130,16 +130,16 @@ namespace AldaRix.GameLogic
                 
                 // Shown quantity is the entry's per-package amount times the package count, e.g.
                 // amount 5 with count 3 gives 15; it stays 1 if the chosen id is not in the list.
-                int num = 1;
+                int shownAmount = 1;
                 foreach ( OptionalPackageItem item in listItem ) {
                     if ( item.id == currGoodsID ) {
-                        num = item.amount * currCount;
+                        shownAmount = item.amount * currCount;
                         break;
                     }
                 }
                 string color = DropColorVO.GetRichTextColorKey ( GoodVOLogic.GetGoodsQuality ( currGoodsID ) );
 
-                string msg = string.Format( Global.GetLang ( "Gift" ), color, GoodVOLogic.GetGoodsNameByID ( currGoodsID, false ), num );
+                string msg = string.Format( Global.GetLang ( "Gift" ), color, GoodVOLogic.GetGoodsNameByID ( currGoodsID, false ), shownAmount );
                 MessageBoxView.ShowMessageBox(msg, Global.GetLang("STR_101243"), noo, Global.GetLang("STR_101244"), yess, false, -1, null, MessageBoxType.CheckName);
                 
             };
