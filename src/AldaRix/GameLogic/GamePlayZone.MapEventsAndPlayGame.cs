@@ -277,16 +277,16 @@ namespace AldaRix.GameLogic
             long monsterRoleID = monsterTalkData.monsterRoleId;
             int actionParams = monsterTalkData.actionParams;
 
-            string str = null;
+            string bubbleText = null;
             int actionLastTime = 0;
             // actionParams selects both the bubble text and how long the bubble stays, filled in
             // through the ref arguments.
-            NpcBehiviorLogic.GetChatContent(actionParams, ref str, ref actionLastTime);
+            NpcBehiviorLogic.GetChatContent(actionParams, ref bubbleText, ref actionLastTime);
 
             // FindSprite may return null when the monster is not visible. ShowBubbleChat receives
             // it unchecked.
             SpriteBubbleManager.ShowBubbleChat(
-                ObjectsManager.FindSprite(monsterRoleID), str, actionLastTime); ;
+                ObjectsManager.FindSprite(monsterRoleID), bubbleText, actionLastTime); ;
 
         }
 

@@ -27,9 +27,9 @@ namespace AldaRix.GameLogic
                 return;
             }
             long roleID = byteRespond.roleID;
-            int flag = byteRespond.flag;
-            Global.Data.roleData.AutoAssignPropertyPoint = flag;
-            UIEventCenter.Instance.Execute(EventType.ClearPropertiesChange, flag);
+            int autoAssign = byteRespond.flag;
+            Global.Data.roleData.AutoAssignPropertyPoint = autoAssign;
+            UIEventCenter.Instance.Execute(EventType.ClearPropertiesChange, autoAssign);
         }
 
         [NetworkCallback(TCPGameServerCmds.CMS_SPR_FORBIDFUNINFOLIST)]

@@ -75,20 +75,20 @@ namespace AldaRix.GameLogic
             // dropped. msg is not null-checked, unlike the other handlers here.
             if (msg.msgType == (byte)NotifyDialogBoxType.CUSTOM_TIME)
             {
-                string str = msg.msgText;
+                string dialogText = msg.msgText;
                 // The countdown is the text between the first '>' and the last '<', e.g. "Wait
                 // <b>30</b> s" gives index1 = 8, index2 = 11 and time = "30". If either bracket is
                 // missing or they are out of order, the Substring length is negative and this
                 // throws.
-                int index1 = str.IndexOf('>');
-                int index2 = str.LastIndexOf('<');
-                string time = str.Substring(index1 + 1, index2 - index1 - 1);
+                int index1 = dialogText.IndexOf('>');
+                int index2 = dialogText.LastIndexOf('<');
+                string time = dialogText.Substring(index1 + 1, index2 - index1 - 1);
                 // Replace swaps every occurrence of the time text, not just the one inside the
                 // tags, so the same digits elsewhere in the message also become {0}.
-                str = str.Replace(time, "{0}");
+                dialogText = dialogText.Replace(time, "{0}");
                 // The countdown is parsed as seconds-like Int64 and both buttons only close the
                 // box; no reply goes back to the server.
-                MessageBoxTimerView.ShowMessageBox(str, time.SafeConvertToInt64(), Global.GetLang("Store_Sure"), _view =>
+                MessageBoxTimerView.ShowMessageBox(dialogText, time.SafeConvertToInt64(), Global.GetLang("Store_Sure"), _view =>
                 {
                     _view.CloseWindow();
                 }, _view =>

@@ -515,7 +515,7 @@ namespace AldaRix.GameLogic
                 return;
             }
             //判断NPC能否采集
-            string[] str = vo.GatherCondition.Split(',');
+            string[] gatherConditions = vo.GatherCondition.Split(',');
 
             // The leader's action is set before the sprite lookup, so it changes even when the
             // sprite is not found and the method returns.
