@@ -255,8 +255,8 @@ namespace AldaRix.GameLogic
         public void SetNeedGoodsCount(int haveCount, int needCount, bool showHave = true)
         {
             NeedGoodsCount = needCount;
-            string text = showHave ? Global.ToString_Region(haveCount) + "/" + Global.ToString_Region(needCount) : Global.ToString_Region(needCount);
-            SetGoodsCountText(text);
+            string countText = showHave ? Global.ToString_Region(haveCount) + "/" + Global.ToString_Region(needCount) : Global.ToString_Region(needCount);
+            SetGoodsCountText(countText);
             SetGoodsCountColor(haveCount >= needCount ? "ffffff" : "ff0000");
             SetGoodsCountTextVisibility(UIVisibility.Visible);
         }

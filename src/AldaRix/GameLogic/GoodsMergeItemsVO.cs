@@ -95,14 +95,14 @@ namespace AldaRix.GameLogic
             {
                 // NewGoodsID is "goodsId,weight|goodsId,weight", for example "1001,0.7|1002,0.3"
                 // gives two weighted results.
-                string[] str = TMTools.ParseStringArray(NewGoodsID, '|');
-                if (str != null)
+                string[] newGoodsEntries = TMTools.ParseStringArray(NewGoodsID, '|');
+                if (newGoodsEntries != null)
                 {
-                    for (int i = 0; i < str.Length; i++)
+                    for (int i = 0; i < newGoodsEntries.Length; i++)
                     {
-                        if (!string.IsNullOrEmpty(str[i]))
+                        if (!string.IsNullOrEmpty(newGoodsEntries[i]))
                         {
-                            string[] result = TMTools.ParseStringArray(str[i], ',');
+                            string[] result = TMTools.ParseStringArray(newGoodsEntries[i], ',');
                             // Unlike the materials above, these use int.Parse and float.Parse, so
                             // an entry with no comma or with non-numeric text throws.
                             int ID = int.Parse(result[0]);

@@ -66,20 +66,20 @@ namespace AldaRix.GameLogic
             {
                 return;
             }
-            string str = "";
+            string chatText = "";
 
             //与角色交互
             if (GameInstance.Game.GameScene.ManualSelectedSprite != null && GameInstance.Game.GameScene.ManualSelectedSprite.SpriteType == GSpriteTypes.Other)
             {
                 string name = GameInstance.Game.GameScene.ManualSelectedSprite.VSName;
-                str = string.Format(fVO.InteractChat, Global.Data.RoleName, name) + (string.IsNullOrEmpty(tempInfo.interactstr) ? "" : "并说：" + tempInfo.interactstr);
+                chatText = string.Format(fVO.InteractChat, Global.Data.RoleName, name) + (string.IsNullOrEmpty(tempInfo.interactstr) ? "" : "并说：" + tempInfo.interactstr);
             }
             //不与角色交互
             else if (GameInstance.Game.GameScene.SelectTargetNpcSprite != null)
             {
 
                 string name = GameInstance.Game.GameScene.SelectTargetNpcSprite.VSName;
-                str = string.Format(fVO.InteractChat, Global.Data.RoleName, name) + (string.IsNullOrEmpty(tempInfo.interactstr) ? "" : "并说：" + tempInfo.interactstr);
+                chatText = string.Format(fVO.InteractChat, Global.Data.RoleName, name) + (string.IsNullOrEmpty(tempInfo.interactstr) ? "" : "并说：" + tempInfo.interactstr);
             }
             else
             {
@@ -89,7 +89,7 @@ namespace AldaRix.GameLogic
                 {
                     return;
                 }
-                str = MultiLangModule.GetLangConfig(tempInfo.actionstr);
+                chatText = MultiLangModule.GetLangConfig(tempInfo.actionstr);
             }
 
             // The map chat message is rate-limited and the send time is recorded first, but the
@@ -98,10 +98,10 @@ namespace AldaRix.GameLogic
             {
                 FriendHotfixGameInterface.SetLastSendMapMsgTicks(Global.GetCorrectLocalTime());
                 var cModel = ModuleManager.Instance.GetUILogic<ChatModule>();
-                cModel.SpriteSendChat((int)ENUM_ChatChannel.Map, Global.Data.roleData.RoleName, "", str, ChatType.TextOrSymbol, Server.Data.ChatMsgState.Normal, "", 0, 0, 0);
+                cModel.SpriteSendChat((int)ENUM_ChatChannel.Map, Global.Data.roleData.RoleName, "", chatText, ChatType.TextOrSymbol, Server.Data.ChatMsgState.Normal, "", 0, 0, 0);
             }
             LeaderSprite tmpSprite = GameInstance.Game.GameScene.Leader;
-            SpriteChatBubbleManager.ShowBubbleChat(tmpSprite, ChatModule.GetEmojiStr(str));
+            SpriteChatBubbleManager.ShowBubbleChat(tmpSprite, ChatModule.GetEmojiStr(chatText));
         }   
 
         /// <summary>

@@ -319,8 +319,8 @@ namespace AldaRix.GameLogic
                         ModuleManager.Instance.OpenUILogic<JiangLiModule>().RequestUseGoods(goodsID);
                         return;
                     }
-                    bool flag = GoodsManager.CanUseGoods(goodsID);
-                    if (!flag)
+                    bool canUse = GoodsManager.CanUseGoods(goodsID);
+                    if (!canUse)
                     {
                         return;
                     }

@@ -59,8 +59,8 @@ namespace AldaRix.GameLogic
             base.CopyFrom(xml);
             //摄像机位置
             CameraPos = new ZalbeRia.Vector3();
-            string str = xml.GetAttributeStr("campos");
-            string[] strs = str.Split(',');
+            string attributeText = xml.GetAttributeStr("campos");
+            string[] strs = attributeText.Split(',');
             if (strs.Length == 3)
             {
                 // Parts go through float.Parse with the invariant culture, so a decimal part such as
@@ -91,8 +91,8 @@ namespace AldaRix.GameLogic
                 TargetResolution.y = int.Parse(targetResolutionstrs[1]);
             }
             ModelPos = new ZalbeRia.Vector3();
-            str = xml.GetAttributeStr("Model");
-            strs = str.Split(',');
+            attributeText = xml.GetAttributeStr("Model");
+            strs = attributeText.Split(',');
             if (strs.Length == 3)
             {
                 ModelPos.x = float.Parse(strs[0], System.Globalization.CultureInfo.InvariantCulture);
@@ -110,8 +110,8 @@ namespace AldaRix.GameLogic
                 ModelRot.z = float.Parse(rots[2], System.Globalization.CultureInfo.InvariantCulture);
             }
             RootPos = new ZalbeRia.Vector3();
-            str = xml.GetAttributeStr("RootPositon");
-            strs = str.Split(',');
+            attributeText = xml.GetAttributeStr("RootPositon");
+            strs = attributeText.Split(',');
             if (strs.Length == 3)
             {
                 RootPos.x = float.Parse(strs[0], System.Globalization.CultureInfo.InvariantCulture);

@@ -593,8 +593,8 @@ namespace AldaRix.GameLogic
                 //队长自动打开副本UI
                 if (TeamHotfixGameInterface.IsTeamLeader(Global.Data.roleData.RoleID) && activityID != 0)
                 {                    
-                    int num = Global.GetFuBenResAwardNum(FBTimesId);
-                    if (num > 0)
+                    int awardCount = Global.GetFuBenResAwardNum(FBTimesId);
+                    if (awardCount > 0)
                     {
                         if (openUI == UIViewID.FuBenTab)
                         {

@@ -669,9 +669,9 @@ namespace AldaRix.GameLogic
 
             // If the role has no award, the DownloadPak red dot is cleared so the download button
             // shows no dot.
-            bool flag = Global.Data.roleData.hasAward;
+            bool hasAward = Global.Data.roleData.hasAward;
             
-            if(!flag)
+            if(!hasAward)
             {
                 RedDotModule.Instance.SetRedDotActive(RedDotId.DownloadPak, false);
             }
