@@ -683,9 +683,9 @@ namespace AldaRix.GameLogic
                     }
                     else
                     {
-                        string str = SchoolupVO.GetCurrentOccSchoolNameByZhuan(jingTongCostVO.DescribeTransformTime);
-                        str = ChatModule.GetHyperlinkStr("gotozhuanzi", "Hy", "Hy", str);
-                        mRichTextBlock_599.text = string.Format(jingTongCostVO.Describe, str);
+                        string schoolName = SchoolupVO.GetCurrentOccSchoolNameByZhuan(jingTongCostVO.DescribeTransformTime);
+                        schoolName = ChatModule.GetHyperlinkStr("gotozhuanzi", "Hy", "Hy", schoolName);
+                        mRichTextBlock_599.text = string.Format(jingTongCostVO.Describe, schoolName);
 
                         mRichTextBlock_599.OnTextClick = delegate (string Link)
                         {

@@ -215,8 +215,8 @@ namespace AldaRix.GameLogic
                     {
                         ForgeLevelPet = new double[237];
 
-                        string str = ConfigSystemParam.GetSystemParamByName("PetQiangHuaProps", true);
-                        string[] temp = str.Split('|');
+                        string petForgeProps = ConfigSystemParam.GetSystemParamByName("PetQiangHuaProps", true);
+                        string[] temp = petForgeProps.Split('|');
                         for (int i = 0; i < temp.Length; i++)
                         {
                             string[] temp2 = temp[i].Split(',');

@@ -1032,8 +1032,8 @@ namespace AldaRix.GameLogic
             // The range comes from a config string of exactly two comma-separated numbers.
             // Example: "3,4" gives m_LeftNum 3 and m_RightNum 4. Any other count keeps the
             // defaults of 5 and 5.
-            string str = UnifiedConfig.SpecialPara.GetStringData("EquipSuitPointRange");
-            List<int> listNum = UtilityFunctions.ConvertStringToIntList(str, ",");
+            string rangeText = UnifiedConfig.SpecialPara.GetStringData("EquipSuitPointRange");
+            List<int> listNum = UtilityFunctions.ConvertStringToIntList(rangeText, ",");
             if (null != listNum && 2 == listNum.Count)
             {
                 m_LeftNum = listNum[0];

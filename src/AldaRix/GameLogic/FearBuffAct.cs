@@ -137,8 +137,8 @@ namespace AldaRix.GameLogic
                 }
                 // Treats a move with more than 10 units left as still in progress, so a new target
                 // is only chosen when nearly arrived or forced.
-                bool flag = this.sprite.IsMoving && (sprite.Motor2D.RemainDistance > 10.0);
-                if (this.ForceMove || !flag)
+                bool stillMoving = this.sprite.IsMoving && (sprite.Motor2D.RemainDistance > 10.0);
+                if (this.ForceMove || !stillMoving)
                 {
                     Vector2 vector2_2 = new Vector2(this.moveDir.x, this.moveDir.y).normalized;
                     Point point = gameScene.CalcLeaderStraightMove(vector2_2, true);
@@ -151,7 +151,7 @@ namespace AldaRix.GameLogic
                         gameScene.StartStraightMove(sprite, point);
                         // Within the 100 ms window while already moving, the destination is only
                         // queued; otherwise it is sent now and the window restarts.
-                        if (flag && (Time.milliseconds < this.mNextSyncStraightMoveTime))
+                        if (stillMoving && (Time.milliseconds < this.mNextSyncStraightMoveTime))
                         {
                             this.mWaitToSyncStraightMoveDest = point;
                         }

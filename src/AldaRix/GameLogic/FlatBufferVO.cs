@@ -69,12 +69,12 @@ namespace AldaRix.GameLogic
                 dict = new Dictionary<int,T>(length);
                 for (int i = 0; i < length; i++)
                 {
-                    var obj = new T();
+                    var entry = new T();
                     // Vector elements are 4-byte offsets, hence i * 4, each resolved through
                     // __indirect.
-                    obj.__init(__p.__indirect(__p.__vector(o) + i * 4), __p.bb);
+                    entry.__init(__p.__indirect(__p.__vector(o) + i * 4), __p.bb);
                     // Duplicate IDs overwrite earlier entries, so the last one in the file wins.
-                    dict[obj.GetID()] = obj;
+                    dict[entry.GetID()] = entry;
                 }
             }
         }

@@ -298,15 +298,15 @@ namespace AldaRix.GameLogic
                 FuBenVO fuBenVO = FlatBufferVO<FuBenVO>.Instance.GetData(Global.Data.roleData.MapCode);
                 // FaceTo is expected as "x,y"; any other shape skips turning the leader, and
                 // unparsable parts become 0.
-                var str = fuBenVO.FaceTo.Split(new char[] { ',' });
+                var faceToParts = fuBenVO.FaceTo.Split(new char[] { ',' });
 
-                if (str.Length == 2)
+                if (faceToParts.Length == 2)
                 {
                     int gridX = 0;
                     int gridY = 0;
 
-                    int.TryParse(str[0], out gridX);
-                    int.TryParse(str[1], out gridY);
+                    int.TryParse(faceToParts[0], out gridX);
+                    int.TryParse(faceToParts[1], out gridY);
 
                     var af = new Grid.Point(gridX, gridY);
 

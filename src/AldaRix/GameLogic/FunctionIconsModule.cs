@@ -522,8 +522,8 @@ namespace AldaRix.GameLogic{
         /// </summary>
         public static void Send_Get_Faceboook_AWARD()
         {
-            string str = "";
-			byte[] bytes = Server.Tools.DataHelper.ObjectToBytes(str);
+            string body = "";
+			byte[] bytes = Server.Tools.DataHelper.ObjectToBytes(body);
             TCPOutPacket packet = TCPOutPacket.MakeTCPOutPacket(GameInstance.Game.GameClient.OutPacketPool, bytes, 0, bytes.Length, (int)TCPGameServerCmds.CMD_EA_Faceboook_AWARD);
             GameInstance.Game.GameClient.SendData(packet);
         }
