@@ -1553,7 +1553,7 @@ namespace AldaRix.GameLogic
             if (!UtilityFunctions.IsNullOrEmpty<GoodsDataCostConfig>(requestResult.itemCosts))
             {
 
-                string text = Global.GetLang("AngelRelife_Text1");
+                string prompt = Global.GetLang("AngelRelife_Text1");
                 Dictionary<int, long> costDic = new Dictionary<int, long>();
                 for (int i = 0; i < requestResult.itemCosts.Count; i++)
                 {
@@ -1563,7 +1563,7 @@ namespace AldaRix.GameLogic
                         costDic[itemCost.itemId] = itemCost.itemCount;
                     }
                 }
-                MessageBoxNewData mbnd = new MessageBoxNewData(text, costDic, null, () =>
+                MessageBoxNewData mbnd = new MessageBoxNewData(prompt, costDic, null, () =>
                 {
                     Instance.ConfirmRelife_UpMsg(requestResult.dbid);
                 });

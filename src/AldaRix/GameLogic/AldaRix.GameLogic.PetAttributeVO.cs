@@ -18,8 +18,8 @@ namespace AldaRix.GameLogic
             FairyID = xml.GetAttributeInt("FairyID", -1);
             MinLevel = xml.GetAttributeInt("MinLevel", -1);
             MaxLevel = xml.GetAttributeInt("MaxLevel", -1);
-            string str = xml.GetAttributeStr("Attribute");
-            string[] strs = str.Split('|');
+            string attributeText = xml.GetAttributeStr("Attribute");
+            string[] strs = attributeText.Split('|');
             // An attribute without a comma in its first group is treated as having no attributes.
             if (strs[0].Contains(","))
             {

@@ -98,20 +98,20 @@ namespace AldaRix.GameLogic
 
 			// NeedItem and JinJieItem are "goodsId,count" pairs; any other shape leaves both
 			// fields at 0. int.Parse throws on a non-numeric part.
-			string[] str = xml.GetAttributeStr("NeedItem").Split(',');
+			string[] itemPair = xml.GetAttributeStr("NeedItem").Split(',');
             
-            if (str.Length == 2)
+            if (itemPair.Length == 2)
             {
-                this.NeedGoods = int.Parse(str[0]);
-                this.NeedGoodsNum = int.Parse(str[1]);
+                this.NeedGoods = int.Parse(itemPair[0]);
+                this.NeedGoodsNum = int.Parse(itemPair[1]);
             }
 
-            str = xml.GetAttributeStr("JinJieItem").Split(',');
+            itemPair = xml.GetAttributeStr("JinJieItem").Split(',');
 
-            if (str.Length == 2)
+            if (itemPair.Length == 2)
             {
-                this.JinJieNeedGoods = int.Parse(str[0]);
-                this.JinJieNeedGoodsNum = int.Parse(str[1]);
+                this.JinJieNeedGoods = int.Parse(itemPair[0]);
+                this.JinJieNeedGoodsNum = int.Parse(itemPair[1]);
             }
         }
 

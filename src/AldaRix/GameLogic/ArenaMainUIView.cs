@@ -256,9 +256,9 @@ namespace AldaRix.GameLogic {
 			}
 
 			ArenaLianSaiKaiUIView.ShowLianSaiKaiQi(mSysModule.ArenaMainData.UnlockLeagueID);
-			bool flag = RedDotModule.Instance.GetRedDotIsActive(6205);
-			mPromoteEffect_Prefab.SetVisibility(flag, false);
-			mPromoteBtnEffect_Prefab.SetVisibility(flag, false);
+			bool redDotActive = RedDotModule.Instance.GetRedDotIsActive(6205);
+			mPromoteEffect_Prefab.SetVisibility(redDotActive, false);
+			mPromoteBtnEffect_Prefab.SetVisibility(redDotActive, false);
 			int maxGoal = ArenaLeagueVO.GetPromoteMaxGoal();
 			mPromoteText_Image.SetVisibility(mSysModule.ArenaMainData.PassLevel < maxGoal, false);
 			

@@ -126,10 +126,10 @@ namespace AldaRix.GameLogic
             }
             else
             {//删
-                int num = Wrap_Buff.GetChildCount();
+                int childCount = Wrap_Buff.GetChildCount();
                 // Stops at the first row with a matching tag, so two buffs with the same ID lose
                 // only one row per event.
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < childCount; i++)
                 {
                     Widget child = Wrap_Buff.GetChildAt(i);
                     PrefabWidget pf = child as PrefabWidget;

@@ -86,7 +86,7 @@ namespace AldaRix.GameLogic
             if (isUnlocked)
             {
                 // Counts the goods used for donation, DONATE_GOLD_GOODSID.
-                var num = GoodsManager.GetTotalGoodsCountByID(DONATE_GOLD_GOODSID, false);
+                var donateGoodsCount = GoodsManager.GetTotalGoodsCountByID(DONATE_GOLD_GOODSID, false);
                 var data = ConfigVO<PrestigeVO>.Instance.GetData(InfluenceUpgradeId);
                 if (PrestigeVO.IsFullLevel(InfluenceUpgradeId))
                 {
@@ -110,7 +110,7 @@ namespace AldaRix.GameLogic
                         if (NextPrestigeData == null) break;
                         data = NextPrestigeData;
                     }
-                    if (num >= NeedNum)
+                    if (donateGoodsCount >= NeedNum)
                     {
                         return true;
                     }

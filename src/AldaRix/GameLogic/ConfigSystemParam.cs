@@ -20,9 +20,9 @@ namespace AldaRix.GameLogic
                 if (mParams == null)
                 {
                     mParams = new Dictionary<string, string>();
-                    string text = AssetManager.LoadTextFromFile(new StringBuilder(Application.streamingAssetsPath)
+                    string xmlText = AssetManager.LoadTextFromFile(new StringBuilder(Application.streamingAssetsPath)
                         .Append("/GameRes_HK/Config/SystemParams.xml").ToString());
-                    XElement root = string.IsNullOrEmpty(text) ? null : XmlParser.Parse(text);
+                    XElement root = string.IsNullOrEmpty(xmlText) ? null : XmlParser.Parse(xmlText);
                     if (root != null && root.Children != null)
                     {
                         foreach (XmlNode node in root.Children)

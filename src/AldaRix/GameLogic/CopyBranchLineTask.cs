@@ -25,13 +25,13 @@ namespace AldaRix.GameLogic
 			TaskVO taskVO = FlatBufferVO<TaskVO>.Instance.GetData( taskData.TaskID );
 
 			bool isFinished = TaskVOLogic.JugeTaskTargetComplete( taskVO, 1, taskData.DoingTaskVal1 );
-			string str = "";
+			string description = "";
 			int currNum = 0;
 			int targetNum = 1;
 
 			if (isFinished)
 			{
-				str = GetTaskDestNPCDesc(true);
+				description = GetTaskDestNPCDesc(true);
 				currNum = targetNum;
 			}
 			else
@@ -43,7 +43,7 @@ namespace AldaRix.GameLogic
 
 					sb.Append("<TaskTitle>").Append( m_TaskVO.GetTitle_Language() ).Append("</>");
 
-					str = sb.ToString();
+					description = sb.ToString();
 
 					sb = null;
 
@@ -52,11 +52,11 @@ namespace AldaRix.GameLogic
 				}
 				else
 				{
-					str = GetTaskTargetDescStr( taskData, 1, out currNum, out targetNum );
+					description = GetTaskTargetDescStr( taskData, 1, out currNum, out targetNum );
 				}	
 			}
 
-			mDescription = str;
+			mDescription = description;
 			IsCompleted = isFinished;
 			CurrentNumber = currNum;
 			mTargetNumber = targetNum;
