@@ -262,17 +262,17 @@ namespace AldaRix.GameLogic
 
         public void OnRefreshInterAction(EventObject obj)
         {
-            DefaultEventObject @object = (DefaultEventObject)obj;
-            if (@object == null)
+            DefaultEventObject evt = (DefaultEventObject)obj;
+            if (evt == null)
             {
                 return;
             }
             // Param[0] is required; the second parameter, an interaction VO, is optional.
-            bool showExit = (bool)@object.Param[0];
+            bool showExit = (bool)evt.Param[0];
             InterActVO interActVO = null;
-            if (@object.Param.Length > 1)
+            if (evt.Param.Length > 1)
             {
-                interActVO = (InterActVO)@object.Param[1];
+                interActVO = (InterActVO)evt.Param[1];
             }
             if (mInterActionExit != null)
             {
