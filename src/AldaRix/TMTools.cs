@@ -512,13 +512,13 @@ namespace AldaRix
             {
                 // Entries with fewer than two parts are skipped and extra parts are ignored. A
                 // repeated key takes the last value.
-                string[] tmpArray2 = tmpArray[i].Split(inSeparator1);
-                if (tmpArray2 == null || tmpArray2.Length < 2)
+                string[] pairParts = tmpArray[i].Split(inSeparator1);
+                if (pairParts == null || pairParts.Length < 2)
                 {
                     continue;
                 }
-                int key = tmpArray2[0].SafeToInt32(0);
-                long value = tmpArray2[1].SafeToInt64(0);
+                int key = pairParts[0].SafeToInt32(0);
+                long value = pairParts[1].SafeToInt64(0);
                 if (dic.ContainsKey(key))
                 {
                     dic[key] = value;
@@ -541,14 +541,14 @@ namespace AldaRix
             if (inStr == null)
                 return retNum;
 
-            string[] tmpArray2 = inStr.Split(inSeparator);
-            if (tmpArray2 == null || tmpArray2.Length < 2)
+            string[] timeParts = inStr.Split(inSeparator);
+            if (timeParts == null || timeParts.Length < 2)
             {
                 return retNum;
             }
             // Only hours and minutes count, so "08:30" gives 30600. Null input or a missing
             // separator gives -1.
-            retNum = tmpArray2[0].SafeToInt32(0) * 3600 + tmpArray2[1].SafeToInt32(0) * 60;
+            retNum = timeParts[0].SafeToInt32(0) * 3600 + timeParts[1].SafeToInt32(0) * 60;
 
             return retNum;
         }
@@ -572,17 +572,17 @@ namespace AldaRix
             }
             for (int i = 0; i < tmpArray.Length; i++)
             {
-                string[] tmpArray2 = tmpArray[i].Split(inSeparator1);
+                string[] startEndTimes = tmpArray[i].Split(inSeparator1);
                 // Only entries with exactly two times are kept, so the list holds start/end pairs
                 // in order. A time without ':' appears as -1.
-                if (tmpArray2 == null || tmpArray2.Length != 2)
+                if (startEndTimes == null || startEndTimes.Length != 2)
                 {
                     continue;
                 }
 
-                for (int j = 0; j < tmpArray2.Length; j++)
+                for (int j = 0; j < startEndTimes.Length; j++)
                 {
-                    list.Add(TMTools.GetTimeSecByStr_1(tmpArray2[j]));
+                    list.Add(TMTools.GetTimeSecByStr_1(startEndTimes[j]));
                 }
             }
 

@@ -101,12 +101,12 @@ namespace AldaRix.GameLogic
 				GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(value.GoodsID);
 				if (data != null)
 				{
-					int categoriy2 = data.Categoriy;
+					int wornCategory = data.Categoriy;
 					int actionType = data.GetActionType(occupationId);
-					int handType2 = data.GetHandType(occupationId);
+					int wornHandType = data.GetHandType(occupationId);
 					if (categoriy >= 11 && categoriy <= 24)
 					{
-						if (categoriy2 < 11 || categoriy2 > 24)
+						if (wornCategory < 11 || wornCategory > 24)
 						{
 							continue;
 						}
@@ -115,13 +115,13 @@ namespace AldaRix.GameLogic
 						{
 							return value;
 						}
-						if (handType2 == handType)
+						if (wornHandType == handType)
 						{
 							return value;
 						}
 						// A handType of 2 fits either hand, so the slot it actually sits in
 						// (BagIndex) decides.
-						if (handType2 == 2)
+						if (wornHandType == 2)
 						{
 							if (handType == 0)
 							{
@@ -147,11 +147,11 @@ namespace AldaRix.GameLogic
 							// though its own handType differs.
 							if (actionType == 1)
 							{
-								if (categoriy2 == 17 && value.BagIndex == 1 && handType == 1)
+								if (wornCategory == 17 && value.BagIndex == 1 && handType == 1)
 								{
 									return value;
 								}
-								if (categoriy2 == 17 && value.BagIndex == 0 && handType == 0)
+								if (wornCategory == 17 && value.BagIndex == 0 && handType == 0)
 								{
 									return value;
 								}
@@ -163,7 +163,7 @@ namespace AldaRix.GameLogic
 					{
 						if (categoriy == 6)
 						{
-							if (categoriy2 == 6)
+							if (wornCategory == 6)
 							{
 								if (handType == 0)
 								{
@@ -190,7 +190,7 @@ namespace AldaRix.GameLogic
 							{
 								return value;
 							}
-							if (categoriy == categoriy2)
+							if (categoriy == wornCategory)
 							{
 								return value;
 							}
@@ -220,12 +220,12 @@ namespace AldaRix.GameLogic
 					GoodVO data = FlatBufferVO<GoodVO>.Instance.GetData(current.GoodsID);
 					if (data != null)
 					{
-						int categoriy2 = data.Categoriy;
+						int wornCategory = data.Categoriy;
 						int actionType = data.GetActionType(occupationID);
-						int handType2 = data.GetHandType(occupationID);
+						int wornHandType = data.GetHandType(occupationID);
 						if (categoriy >= 11 && categoriy <= 24)
 						{
-							if (categoriy2 < 11 || categoriy2 > 24)
+							if (wornCategory < 11 || wornCategory > 24)
 							{
 								continue;
 							}
@@ -233,11 +233,11 @@ namespace AldaRix.GameLogic
 							{
 								return current;
 							}
-							if (handType2 == handType)
+							if (wornHandType == handType)
 							{
 								return current;
 							}
-							if (handType2 == 2)
+							if (wornHandType == 2)
 							{
 								if (handType == 0)
 								{
@@ -261,11 +261,11 @@ namespace AldaRix.GameLogic
 							{
 								if (actionType == 1)
 								{
-									if (categoriy2 == 17 && current.BagIndex == 1 && handType == 1)
+									if (wornCategory == 17 && current.BagIndex == 1 && handType == 1)
 									{
 										return current;
 									}
-									if (categoriy2 == 17 && current.BagIndex == 0 && handType == 0)
+									if (wornCategory == 17 && current.BagIndex == 0 && handType == 0)
 									{
 										return current;
 									}
@@ -276,7 +276,7 @@ namespace AldaRix.GameLogic
 						{
 							if (categoriy == 6)
 							{
-								if (categoriy2 == 6)
+								if (wornCategory == 6)
 								{
 									if (handType == 0)
 									{
@@ -303,7 +303,7 @@ namespace AldaRix.GameLogic
 								{
 									return current;
 								}
-								if (categoriy == categoriy2)
+								if (categoriy == wornCategory)
 								{
 									return current;
 								}
@@ -324,27 +324,27 @@ namespace AldaRix.GameLogic
 			List<GoodsData> list = new List<GoodsData>();
 			if (equipCategory >= 11 && equipCategory <= 24)
 			{
-				GoodsData goodsData = BagUtil.FindUsingEuip(equipCategory, 0);
-				GoodsData goodsData2 = BagUtil.FindUsingEuip(equipCategory, 1);
+				GoodsData slot0Goods = BagUtil.FindUsingEuip(equipCategory, 0);
+				GoodsData slot1Goods = BagUtil.FindUsingEuip(equipCategory, 1);
 				if (actionType == 2)
 				{
 					// Two-handed actions replace both hands. Either entry may be null here, unlike
 					// in the other branches.
-					list.Add(goodsData);
-					list.Add(goodsData2);
+					list.Add(slot0Goods);
+					list.Add(slot1Goods);
 					return list;
 				}
 				if (handType == 0)
 				{
-					if (goodsData != null)
+					if (slot0Goods != null)
 					{
-						list.Add(goodsData);
+						list.Add(slot0Goods);
 					}
-					if (goodsData2 != null)
+					if (slot1Goods != null)
 					{
-						if (!BagUtil.CanCoexist(actionType, handType, goodsData2))
+						if (!BagUtil.CanCoexist(actionType, handType, slot1Goods))
 						{
-							list.Add(goodsData2);
+							list.Add(slot1Goods);
 						}
 					}
 				}
@@ -352,15 +352,15 @@ namespace AldaRix.GameLogic
 				{
 					if (1 == handType)
 					{
-						if (goodsData2 != null)
+						if (slot1Goods != null)
 						{
-							list.Add(goodsData2);
+							list.Add(slot1Goods);
 						}
-						if (goodsData != null)
+						if (slot0Goods != null)
 						{
-							if (!BagUtil.CanCoexist(actionType, handType, goodsData))
+							if (!BagUtil.CanCoexist(actionType, handType, slot0Goods))
 							{
-								list.Add(goodsData);
+								list.Add(slot0Goods);
 							}
 						}
 					}
@@ -371,26 +371,26 @@ namespace AldaRix.GameLogic
 							// While the left hand is locked, only slot 1 can be replaced.
 							if (!GoodsManager.GetLeftHandOpen())
 							{
-								if (goodsData2 != null)
+								if (slot1Goods != null)
 								{
-									list.Add(goodsData2);
+									list.Add(slot1Goods);
 								}
 								return list;
 							}
-							if (goodsData == null || goodsData2 == null)
+							if (slot0Goods == null || slot1Goods == null)
 							{
-								if (goodsData != null)
+								if (slot0Goods != null)
 								{
-									if (!BagUtil.CanCoexist(actionType, handType, goodsData))
+									if (!BagUtil.CanCoexist(actionType, handType, slot0Goods))
 									{
-										list.Add(goodsData);
+										list.Add(slot0Goods);
 									}
 								}
-								if (goodsData2 != null)
+								if (slot1Goods != null)
 								{
-									if (!BagUtil.CanCoexist(actionType, handType, goodsData2))
+									if (!BagUtil.CanCoexist(actionType, handType, slot1Goods))
 									{
-										list.Add(goodsData2);
+										list.Add(slot1Goods);
 									}
 								}
 							}
@@ -411,50 +411,50 @@ namespace AldaRix.GameLogic
 								}
 								if (comparedBagIndex == 0)
 								{
-									list.Add(goodsData);
-									if (!BagUtil.CanCoexist(actionType, handType, goodsData2))
+									list.Add(slot0Goods);
+									if (!BagUtil.CanCoexist(actionType, handType, slot1Goods))
 									{
-										list.Add(goodsData2);
+										list.Add(slot1Goods);
 									}
 								}
 								else
 								{
 									if (comparedBagIndex == 1)
 									{
-										list.Add(goodsData2);
-										if (!BagUtil.CanCoexist(actionType, handType, goodsData))
+										list.Add(slot1Goods);
+										if (!BagUtil.CanCoexist(actionType, handType, slot0Goods))
 										{
-											list.Add(goodsData);
+											list.Add(slot0Goods);
 										}
 									}
 									else
 									{
-										double equipZhanLi = GoodsManager.GetEquipZhanLi(goodsData, true);
-										double equipZhanLi2 = GoodsManager.GetEquipZhanLi(goodsData2, true);
-										if (equipZhanLi < equipZhanLi2)
+										double slot0ZhanLi = GoodsManager.GetEquipZhanLi(slot0Goods, true);
+										double slot1ZhanLi = GoodsManager.GetEquipZhanLi(slot1Goods, true);
+										if (slot0ZhanLi < slot1ZhanLi)
 										{
-											list.Add(goodsData);
-											if (!BagUtil.CanCoexist(actionType, handType, goodsData2))
+											list.Add(slot0Goods);
+											if (!BagUtil.CanCoexist(actionType, handType, slot1Goods))
 											{
-												list.Add(goodsData2);
+												list.Add(slot1Goods);
 											}
 										}
 										else
 										{
-											if (equipZhanLi > equipZhanLi2)
+											if (slot0ZhanLi > slot1ZhanLi)
 											{
-												list.Add(goodsData2);
-												if (!BagUtil.CanCoexist(actionType, handType, goodsData))
+												list.Add(slot1Goods);
+												if (!BagUtil.CanCoexist(actionType, handType, slot0Goods))
 												{
-													list.Add(goodsData);
+													list.Add(slot0Goods);
 												}
 											}
 											else
 											{
-												list.Add(goodsData);
-												if (!BagUtil.CanCoexist(actionType, handType, goodsData2))
+												list.Add(slot0Goods);
+												if (!BagUtil.CanCoexist(actionType, handType, slot1Goods))
 												{
-													list.Add(goodsData2);
+													list.Add(slot1Goods);
 												}
 											}
 										}
@@ -483,21 +483,21 @@ namespace AldaRix.GameLogic
 				}
 				return list;
 			}
-			GoodsData goodsData2 = BagUtil.FindUsingEuip(equipCategory, 0);
-			GoodsData goodsData3 = BagUtil.FindUsingEuip(equipCategory, 1);
+			GoodsData slot0Goods = BagUtil.FindUsingEuip(equipCategory, 0);
+			GoodsData slot1Goods = BagUtil.FindUsingEuip(equipCategory, 1);
 			// With isCatulateZhanLi set, only a single filled slot is returned. When both slots or
 			// neither are filled, the list is empty.
 			if (isCatulateZhanLi)
 			{
-				if (goodsData3 == null && goodsData2 != null)
+				if (slot1Goods == null && slot0Goods != null)
 				{
-					list.Add(goodsData2);
+					list.Add(slot0Goods);
 				}
 				else
 				{
-					if (goodsData3 != null && goodsData2 == null)
+					if (slot1Goods != null && slot0Goods == null)
 					{
-						list.Add(goodsData3);
+						list.Add(slot1Goods);
 					}
 				}
 				return list;
@@ -505,7 +505,7 @@ namespace AldaRix.GameLogic
 			// When both slots are filled, the item in the comparison tip is preferred. If the tip
 			// is open with no item, nothing is added. Without a tip, the lower-scored item is
 			// chosen, and ties go to slot 1.
-			if (goodsData2 != null && goodsData3 != null)
+			if (slot0Goods != null && slot1Goods != null)
 			{
 				EquipTipView equipTipView = UIViewManager.Instance.FindWindow(UIViewID.EquipTipContrast) as EquipTipView;
 				if (equipTipView != null)
@@ -518,15 +518,15 @@ namespace AldaRix.GameLogic
 				}
 				else
 				{
-					double equipZhanLi3 = GoodsManager.GetEquipZhanLi(goodsData2, true);
-					double equipZhanLi4 = GoodsManager.GetEquipZhanLi(goodsData3, true);
-					if (equipZhanLi3 < equipZhanLi4)
+					double slot0ZhanLi = GoodsManager.GetEquipZhanLi(slot0Goods, true);
+					double slot1ZhanLi = GoodsManager.GetEquipZhanLi(slot1Goods, true);
+					if (slot0ZhanLi < slot1ZhanLi)
 					{
-						list.Add(goodsData2);
+						list.Add(slot0Goods);
 					}
 					else
 					{
-						list.Add(goodsData3);
+						list.Add(slot1Goods);
 					}
 				}
 			}
@@ -598,9 +598,9 @@ namespace AldaRix.GameLogic
 						{
 							return 0;
 						}
-						double equipZhanLi = GoodsManager.GetEquipZhanLi(defenceGoodData, true);
-						double equipZhanLi2 = GoodsManager.GetEquipZhanLi(attackGoodData, true);
-						if (equipZhanLi < equipZhanLi2)
+						double defenceZhanLi = GoodsManager.GetEquipZhanLi(defenceGoodData, true);
+						double attackZhanLi = GoodsManager.GetEquipZhanLi(attackGoodData, true);
+						if (defenceZhanLi < attackZhanLi)
 						{
 							return 0;
 						}
@@ -656,9 +656,9 @@ namespace AldaRix.GameLogic
 						{
 							return 0;
 						}
-						double equipZhanLi = GoodsManager.GetEquipZhanLi(defenceGoodData, true);
-						double equipZhanLi2 = GoodsManager.GetEquipZhanLi(attackGoodData, true);
-						if (equipZhanLi < equipZhanLi2)
+						double defenceZhanLi = GoodsManager.GetEquipZhanLi(defenceGoodData, true);
+						double attackZhanLi = GoodsManager.GetEquipZhanLi(attackGoodData, true);
+						if (defenceZhanLi < attackZhanLi)
 						{
 							return 0;
 						}

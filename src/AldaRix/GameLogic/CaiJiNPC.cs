@@ -123,16 +123,16 @@ namespace AldaRix.GameLogic
 				return;
 			
             LeaderSprite leader = GameInstance.Game.GameScene.Leader;
-            NPCInfoVO vo2 = FlatBufferVO<NPCInfoVO>.Instance.GetData(targetID);
-            if (vo2 != null && vo2.IsGatherNPC)
+            NPCInfoVO npcInfoVO = FlatBufferVO<NPCInfoVO>.Instance.GetData(targetID);
+            if (npcInfoVO != null && npcInfoVO.IsGatherNPC)
             {
                 MapNPCVO vo;
-                if (GameInstance.Game.GameScene.MapNPCs.TryGetValue(vo2.ID, out vo))
+                if (GameInstance.Game.GameScene.MapNPCs.TryGetValue(npcInfoVO.ID, out vo))
                 {
                     // Gathering starts only within 400 of the configured NPC position.
                     if (MovingUtils.InCircle(new Point(leader.Coordinate.X, leader.Coordinate.Y), new Point(vo.CoordX, vo.CoordY), 400))
                     {
-                        if (vo2.IsGatherNPC)
+                        if (npcInfoVO.IsGatherNPC)
                         {
                             leader.RoleAction.SetAction(GActions.GroundSubState);
                             StartCaiJiFromClient();

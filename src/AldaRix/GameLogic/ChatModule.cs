@@ -1595,8 +1595,8 @@ namespace AldaRix.GameLogic
                 string color = "Green";
                 if (killedState == 1)
                 {
-                    string sName1 = (Global.GetLang("STR_111074"));//已被击杀
-                    msg.Content = mapShowStr + sName1 + GetHyperlinkStr(TooltipStr, color, color, Global.GetLang("STR_111075"));//战场播报
+                    string killedText = (Global.GetLang("STR_111074"));//已被击杀
+                    msg.Content = mapShowStr + killedText + GetHyperlinkStr(TooltipStr, color, color, Global.GetLang("STR_111075"));//战场播报
                 }
                 else
                 {
@@ -2633,21 +2633,21 @@ namespace AldaRix.GameLogic
                         _ChatEquipData.nCategory = int.Parse(args[5]);
                         if (args[6] != "0")
                         {
-                            string[] tempArray2 = args[6].Split('|');
-                            for (int i = 0; i < tempArray2.Length; i++)
+                            string[] enchantEntries = args[6].Split('|');
+                            for (int i = 0; i < enchantEntries.Length; i++)
                             {
-                                if (tempArray2[i] == "")
+                                if (enchantEntries[i] == "")
                                 {
                                     continue;
                                 }
-                                string[]  _E0 = tempArray2[i].Split(',');
+                                string[]  enchantPair = enchantEntries[i].Split(',');
                                 if(_ChatEquipData.enchant_props == null){
                                     _ChatEquipData.enchant_props = new Dictionary<int, double>();
                                 }
-                                if(_ChatEquipData.enchant_props.ContainsKey(int.Parse(_E0[0]))){
-                                    _ChatEquipData.enchant_props[int.Parse(_E0[0])] = double.Parse(_E0[1]);
+                                if(_ChatEquipData.enchant_props.ContainsKey(int.Parse(enchantPair[0]))){
+                                    _ChatEquipData.enchant_props[int.Parse(enchantPair[0])] = double.Parse(enchantPair[1]);
                                 }else{
-                                    _ChatEquipData.enchant_props.Add(int.Parse(_E0[0]), double.Parse(_E0[1]));
+                                    _ChatEquipData.enchant_props.Add(int.Parse(enchantPair[0]), double.Parse(enchantPair[1]));
                                 }
                             }
                         }
@@ -3285,27 +3285,27 @@ namespace AldaRix.GameLogic
                             goodsDbId = -1;
                         }
 
-                        GoodsData data2 = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Bag);
+                        GoodsData linkedGoodsData = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Bag);
 
-                        if (data2 == null)
+                        if (linkedGoodsData == null)
                         {
-                            data2 = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Equip);
+                            linkedGoodsData = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Equip);
                         }
-                        if (data2 == null)
+                        if (linkedGoodsData == null)
                         {
-                            data2 = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Store);
+                            linkedGoodsData = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Store);
                         }
-                        if (data2 == null)
+                        if (linkedGoodsData == null)
                         {
-                            data2 = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Warehouse);
+                            linkedGoodsData = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Warehouse);
                         }
-                        if (data2 == null)
+                        if (linkedGoodsData == null)
                         {
-                            data2 = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Gem);
+                            linkedGoodsData = GoodsManager.GetGoodsDataByDbID(goodsDbId, (int)BagType.Gem);
                         }
-                        if(data2 != null)
+                        if(linkedGoodsData != null)
                         {
-                            UIEventCenter.Instance.Execute(EventType.ChatAddGood,"",false,data2);
+                            UIEventCenter.Instance.Execute(EventType.ChatAddGood,"",false,linkedGoodsData);
                         }
                     }  
                 }

@@ -46,8 +46,8 @@ namespace AldaRix.GameLogic
                         this.AllSpecialAct.Remove(buff.RID);
                         return;
                     }
-                    SpecialBuffActBase base2 = null;
-                    if (!dictionary.TryGetValue(data.ID, out base2))
+                    SpecialBuffActBase act = null;
+                    if (!dictionary.TryGetValue(data.ID, out act))
                     {
                         int ridShapeCount = 0;
                         // A shape change (type 1) is refused while the RID already has one
@@ -56,20 +56,20 @@ namespace AldaRix.GameLogic
                         {
                             return;
                         }
-                        base2 = this.GetBuffSpecialAct(data.type, buff);
-                        if (base2 != null)
+                        act = this.GetBuffSpecialAct(data.type, buff);
+                        if (act != null)
                         {
                             // Begin runs before the act is stored, so an act that ends itself in
                             // Begin is still kept and removed on the next Update.
-                            base2.BeginSpecialAct();
-                            dictionary.Add(data.ID, base2);
+                            act.BeginSpecialAct();
+                            dictionary.Add(data.ID, act);
                         }
                     }
                     else
                     {
                         // A repeat of an active buff refreshes it instead of creating a second
                         // act.
-                        base2.RefreshSpecialAct();
+                        act.RefreshSpecialAct();
                     }
                 }
             }
@@ -115,23 +115,23 @@ namespace AldaRix.GameLogic
                             this.AllSpecialAct.Remove(RID);
                             return;
                         }
-                        SpecialBuffActBase base2 = null;
-                        if (!dictionary.TryGetValue(data.ID, out base2))
+                        SpecialBuffActBase act = null;
+                        if (!dictionary.TryGetValue(data.ID, out act))
                         {
                             BuffDataUpdate update = new BuffDataUpdate {
                                 RID = RID,
                                 BuffData = buff
                             };
-                            base2 = this.GetBuffSpecialAct(data.type, update);
-                            if (base2 != null)
+                            act = this.GetBuffSpecialAct(data.type, update);
+                            if (act != null)
                             {
-                                base2.BeginSpecialAct();
-                                dictionary.Add(data.ID, base2);
+                                act.BeginSpecialAct();
+                                dictionary.Add(data.ID, act);
                             }
                         }
-                        else if (base2 != null)
+                        else if (act != null)
                         {
-                            base2.RefreshSpecialAct();
+                            act.RefreshSpecialAct();
                         }
                     }
                 }
@@ -144,47 +144,47 @@ namespace AldaRix.GameLogic
         /// </summary>
         public SpecialBuffActBase GetBuffSpecialAct(int type, BuffDataUpdate buff)
         {
-            SpecialBuffActBase base2 = null;
+            SpecialBuffActBase act = null;
             switch (type)
             {
                 case 1:
-                    base2 = new TransShapeBuffAct(buff);
+                    act = new TransShapeBuffAct(buff);
                     // Set to 1, not incremented, so it flags that a shape exists.
                     this.ShapeCount[buff.RID] = 1;
                     break;
 
                 case 2:
-                    base2 = new HaloBuffAct(buff);
+                    act = new HaloBuffAct(buff);
                     break;
 
                 case 3:
-                    base2 = new FreezeFrameBuffAct(buff);
+                    act = new FreezeFrameBuffAct(buff);
                     break;
 
                 case 4:
-                    base2 = new SkillRimBuffAct(buff);
+                    act = new SkillRimBuffAct(buff);
                     break;
 
                 case 5:
-                    base2 = new EncompassBuffAct(buff);
+                    act = new EncompassBuffAct(buff);
                     break;
 
                 case 6:
-                    base2 = new RotateEffectBuffAct(buff);
+                    act = new RotateEffectBuffAct(buff);
                     break;
 
                 case 7:
                     if (buff.RID == Global.Data.RoleID)
                     {
-                        base2 = new FearBuffAct(buff);
+                        act = new FearBuffAct(buff);
                     }
                     break;
 
                 case 8:
-                    base2 = new ReplaceNormalSkillAct(buff);
+                    act = new ReplaceNormalSkillAct(buff);
                     break;
             }
-            return base2;
+            return act;
         }
 
         protected override void InternalClose()
@@ -225,18 +225,18 @@ namespace AldaRix.GameLogic
                 else
                 {
                     MonsterData data = null;
-                    RoleData data2 = null;
+                    RoleData roleData = null;
                     if (Global.Data.SystemMonsters.TryGetValue(buff.RID, out data))
                     {
                         buffDataList = data.BuffDataList;
                     }
-                    else if (Global.Data.OtherRoles.TryGetValue(buff.RID, out data2))
+                    else if (Global.Data.OtherRoles.TryGetValue(buff.RID, out roleData))
                     {
-                        buffDataList = data2.BuffDataList;
+                        buffDataList = roleData.BuffDataList;
                     }
-                    else if (Global.Data.Mercenarys.TryGetValue(buff.RID, out data2))
+                    else if (Global.Data.Mercenarys.TryGetValue(buff.RID, out roleData))
                     {
-                        buffDataList = data2.BuffDataList;
+                        buffDataList = roleData.BuffDataList;
                     }
                 }
                 if (buffDataList != null)
@@ -250,12 +250,12 @@ namespace AldaRix.GameLogic
                         }
                     }
                 }
-                SpecialBuffActBase base2 = null;
-                if (dictionary.TryGetValue(key, out base2) && (base2 != null))
+                SpecialBuffActBase act = null;
+                if (dictionary.TryGetValue(key, out act) && (act != null))
                 {
                     // Only a non-forced end is requested here; the act stays in the map until its
                     // Update returns true.
-                    base2.EndSpecialAct(false);
+                    act.EndSpecialAct(false);
                 }
             }
         }
@@ -268,13 +268,13 @@ namespace AldaRix.GameLogic
             {
                 if (dictionary != null)
                 {
-                    foreach (SpecialBuffActBase base2 in dictionary.Values)
+                    foreach (SpecialBuffActBase act in dictionary.Values)
                     {
-                        if (base2 != null)
+                        if (act != null)
                         {
                             // A forced end lets acts tear down at once, since the whole RID entry
                             // is dropped next.
-                            base2.EndSpecialAct(true);
+                            act.EndSpecialAct(true);
                         }
                     }
                     this.ShapeCount.Remove(RID);
@@ -309,8 +309,8 @@ namespace AldaRix.GameLogic
                 }
                 foreach (KeyValuePair<int, SpecialBuffActBase> actPair in dictionary)
                 {
-                    SpecialBuffActBase base2 = actPair.Value;
-                    if ((base2 != null) && base2.UpdateSpecialAct())
+                    SpecialBuffActBase act = actPair.Value;
+                    if ((act != null) && act.UpdateSpecialAct())
                     {
                         // Removing while enumerating is allowed only because the loop breaks right
                         // after, so at most one act per RID is removed each frame.
@@ -347,13 +347,13 @@ namespace AldaRix.GameLogic
                         {
                             for (int i = 0; i < strArray.Length; i++)
                             {
-                                string[] strArray2 = strArray[i].Split(new char[] { ',' });
-                                if ((strArray2 != null) && (strArray2.Length == 2))
+                                string[] pairParts = strArray[i].Split(new char[] { ',' });
+                                if ((pairParts != null) && (pairParts.Length == 2))
                                 {
-                                    int key = strArray2[0].SafeConvertToInt32();
+                                    int key = pairParts[0].SafeConvertToInt32();
                                     if (key > 0)
                                     {
-                                        this.NvShenBuffDict[key] = strArray2[1].SafeConvertToInt32();
+                                        this.NvShenBuffDict[key] = pairParts[1].SafeConvertToInt32();
                                         this.mNvShenBuffList.Add(key);
                                     }
                                 }

@@ -692,9 +692,9 @@ namespace AldaRix.GameLogic
                         else
                             return string.Format(Global.GetLang("STR_101465"), Global.GetShowLevel(inSystemOpenVO.FixedOpenLevel()));
                     case (int)SystemHelpModes.XinFuKuangHuan:
-                        TaskVO vo2 = FlatBufferVO<TaskVO>.Instance.GetData(inSystemOpenVO.FixedTimeParameters()[inTipIndex]);
-                        if (vo2 != null && isRichText)
-                            return string.Format(Global.GetLang("SystemOpen_TaskTips"), Global.GetShowLevel(inSystemOpenVO.FixedOpenLevel()), vo2.GetTitle_Language());
+                        TaskVO xinFuTaskVO = FlatBufferVO<TaskVO>.Instance.GetData(inSystemOpenVO.FixedTimeParameters()[inTipIndex]);
+                        if (xinFuTaskVO != null && isRichText)
+                            return string.Format(Global.GetLang("SystemOpen_TaskTips"), Global.GetShowLevel(inSystemOpenVO.FixedOpenLevel()), xinFuTaskVO.GetTitle_Language());
                         else
                             return string.Format(Global.GetLang("STR_101465"), Global.GetShowLevel(inSystemOpenVO.FixedOpenLevel()));
                     case (int)SystemHelpModes.WinUpGrade:
@@ -736,10 +736,10 @@ namespace AldaRix.GameLogic
                         // shows 3.
                         return string.Format(Global.GetLang("System_OpenServerHint"), inSystemOpenVO.FixedTimeParameters()[inTipIndex] - Global.GetOpenServerDay2());
                     case (int)SystemHelpModes.ZhiXianTask:
-                        TaskVO vo3 = FlatBufferVO<TaskVO>.Instance.GetData(inSystemOpenVO.FixedTimeParameters()[inTipIndex]);
-                        if (vo3 != null && isRichText)
+                        TaskVO zhiXianTaskVO = FlatBufferVO<TaskVO>.Instance.GetData(inSystemOpenVO.FixedTimeParameters()[inTipIndex]);
+                        if (zhiXianTaskVO != null && isRichText)
                         {
-                            return string.Format(Global.GetLang("SystemLevelOpenTips"), Global.GetShowLevel(inSystemOpenVO.FixedOpenLevel()), vo3.GetTitle_Language());
+                            return string.Format(Global.GetLang("SystemLevelOpenTips"), Global.GetShowLevel(inSystemOpenVO.FixedOpenLevel()), zhiXianTaskVO.GetTitle_Language());
                         }
                         else
                         {

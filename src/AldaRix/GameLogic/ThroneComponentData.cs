@@ -99,8 +99,8 @@ namespace AldaRix.GameLogic
                 propertyPairList.Add(pair);
 
                 //Ability添加
-                KeyValuePair<int, float> pair2 = new KeyValuePair<int, float>(342,throneComponentUpdateVO.Ability);
-                propertyPairList.Add(pair2);
+                KeyValuePair<int, float> abilityPair = new KeyValuePair<int, float>(342,throneComponentUpdateVO.Ability);
+                propertyPairList.Add(abilityPair);
             }
             
         }

@@ -95,10 +95,10 @@ namespace AldaRix.GameLogic
                 return vo.Exp;
             }
 
-            ZhanMengHuoYueVO vo2 = ConfigVO<ZhanMengHuoYueVO>.Instance.GetData(fanRongLv);
-            if (vo2 != null)
+            ZhanMengHuoYueVO levelVO = ConfigVO<ZhanMengHuoYueVO>.Instance.GetData(fanRongLv);
+            if (levelVO != null)
             {
-                return vo2.Exp;
+                return levelVO.Exp;
             }
 
             // 1 is returned when no row is found, keeping it usable as a divisor.
