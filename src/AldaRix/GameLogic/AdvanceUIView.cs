@@ -1098,13 +1098,13 @@ namespace AldaRix.GameLogic
         /// </summary>
         public void ConfirmDoDaTianShiAdvance(RequestAdvaceData data)
         {
-            System.Action<MessageBoxView> action1 = (messageBoxView1) =>
+            System.Action<MessageBoxView> action1 = (messageBoxView) =>
             {
-                messageBoxView1.CloseWindow();
+                messageBoxView.CloseWindow();
             };
-            System.Action<MessageBoxView> action2 = (messageBoxView1) =>
+            System.Action<MessageBoxView> action2 = (messageBoxView) =>
             {
-                messageBoxView1.CloseWindow();
+                messageBoxView.CloseWindow();
                 OnStartDaTianShi(data);
             };
 
@@ -1508,15 +1508,15 @@ namespace AldaRix.GameLogic
                         {
                             // 如果进阶经验值超不过目标装备的总经验进行提示
                             MessageBoxView.ShowMessageBox(Global.GetLang("EquipJingLianInherit_Text3"), Global.GetLang("STR_101243"),
-                            (messageBoxView1) =>
+                            (warningBox) =>
                             {
-                                messageBoxView1.CloseWindow();
+                                warningBox.CloseWindow();
                             },
                             Global.GetLang("STR_101244"),
-                            (messageBoxView1) =>
+                            (warningBox) =>
                             {
                                 RequestInHeritanceMsg();
-                                messageBoxView1.CloseWindow();
+                                warningBox.CloseWindow();
                             });
                         }
                         else

@@ -78,9 +78,9 @@ namespace AldaRix.GameLogic
                     // An empty value leaves the current paint color unchanged.
                     if (value != "")
                     {
-                        Color color24 = NGUIText.ParseColor24(value, 0);
+                        Color paintColor = NGUIText.ParseColor24(value, 0);
 
-                        animation.SetPaintColor(resourceVO.part, new Vector3(color24.r, color24.g, color24.b));
+                        animation.SetPaintColor(resourceVO.part, new Vector3(paintColor.r, paintColor.g, paintColor.b));
                     }
 
                     break;
@@ -170,8 +170,8 @@ namespace AldaRix.GameLogic
                         {
                             for (int k = 0; k < 4; ++k)
                             {
-                                Color color24 = NGUIText.ParseColor24(valArr[k], 0);
-                                animation.SetHairPaintProperty(showStr[k], color24);
+                                Color hairColor = NGUIText.ParseColor24(valArr[k], 0);
+                                animation.SetHairPaintProperty(showStr[k], hairColor);
                             }
                         }
                     }

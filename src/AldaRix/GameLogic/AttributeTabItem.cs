@@ -41,10 +41,10 @@ namespace AldaRix.GameLogic
 
             // Both text blocks get the same name so the label does not change when the tab
             // switches state.
-            PELLAREX.TMTextBlock tmTextBlock1 = widget.GetWidgetByName("TMText_Selected") as PELLAREX.TMTextBlock;
-            PELLAREX.TMTextBlock tmTextBlock2 = widget.GetWidgetByName("TMText_Normal") as PELLAREX.TMTextBlock;
-            tmTextBlock2.text = name;
-            tmTextBlock1.text = name;
+            PELLAREX.TMTextBlock selectedText = widget.GetWidgetByName("TMText_Selected") as PELLAREX.TMTextBlock;
+            PELLAREX.TMTextBlock normalText = widget.GetWidgetByName("TMText_Normal") as PELLAREX.TMTextBlock;
+            normalText.text = name;
+            selectedText.text = name;
             PELLAREX.TMButton mTMButton_Sex = widget.GetWidgetByName("Button") as PELLAREX.TMButton;
             // The click handler passes back this tab and its type, letting the owner deselect
             // other tabs and select this one.

@@ -442,14 +442,14 @@ namespace AldaRix.GameLogic
 				DScrollBox.ClearChildren();
 				for (int i = 0; i < PROPERTY_COUNT; i++)
 				{
-					PrefabWidget prefabWidget0 = PrefabWidget.LoadUI("/Game/UI/Advance/AdvanceItem");
-					DScrollBox.AddChild(prefabWidget0);
+					PrefabWidget propertyItemWidget = PrefabWidget.LoadUI("/Game/UI/Advance/AdvanceItem");
+					DScrollBox.AddChild(propertyItemWidget);
 
-					RichTextBlock oldText = prefabWidget0.GetWidgetByName("ZOldRichTextBlock") as RichTextBlock;
-					RichTextBlock newText = prefabWidget0.GetWidgetByName("ZNewRichTextBlock") as RichTextBlock;
+					RichTextBlock oldText = propertyItemWidget.GetWidgetByName("ZOldRichTextBlock") as RichTextBlock;
+					RichTextBlock newText = propertyItemWidget.GetWidgetByName("ZNewRichTextBlock") as RichTextBlock;
 
 					mAdvancePropertyItemViewArray[i]= new AdvancePropertyItemView();
-					mAdvancePropertyItemViewArray[i].SetCanvasPanelWidget(prefabWidget0);
+					mAdvancePropertyItemViewArray[i].SetCanvasPanelWidget(propertyItemWidget);
 					mAdvancePropertyItemViewArray[i].SetOldTextWidget(oldText);
 					mAdvancePropertyItemViewArray[i].SetNewTextWidget(newText);
 				}

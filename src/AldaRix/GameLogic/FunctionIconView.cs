@@ -647,11 +647,11 @@ namespace AldaRix.GameLogic
             if (avo.ID == 2) //水晶显示
             {
                 bool isDouble;
-                int value1, value2;
-                avo.GetShuiJingtDoubleTime(out isDouble, out value1, out value2);
+                int showTime, doubleTimeLength;
+                avo.GetShuiJingtDoubleTime(out isDouble, out showTime, out doubleTimeLength);
                 // Activity 2 is listed when a double period is active, or when its next time value
                 // is within ShowActivty seconds.
-                if (isDouble == false && value1 > ShowActivty)
+                if (isDouble == false && showTime > ShowActivty)
                 {
                     return;
                 }

@@ -134,8 +134,8 @@ namespace AldaRix.GameLogic
                     {
                         mLetterData.letterListDataList[i].isSelected = true;
                     }
-                    LetterListView letterListView0 = AddLetterListView();
-                    letterListView0.SetData(mLetterData.letterListDataList[i]);
+                    LetterListView newListView = AddLetterListView();
+                    newListView.SetData(mLetterData.letterListDataList[i]);
                 }
             }
 
@@ -190,18 +190,18 @@ namespace AldaRix.GameLogic
                 }
             }
             mLetterData.SetSelectedIndex(index);
-            LetterListView letterListView0 = GetLetterListView(index);
+            LetterListView newSelectedListView = GetLetterListView(index);
             // There is no null check here, so index must match an existing list view. Initialize
             // passes 0, so an empty letterListDataList would fail on this line.
-            letterListView0.SetSelect(true);
-            mLetterTypeScrollBox.ScrollWidgetIntoView(letterListView0.MainWindow.m_CachedPtr, false);
+            newSelectedListView.SetSelect(true);
+            mLetterTypeScrollBox.ScrollWidgetIntoView(newSelectedListView.MainWindow.m_CachedPtr, false);
 
             // Slots are cleared before the new category's letters are placed. Each letter lands at
             // its own uiIndex, so letters from the previous category would otherwise stay visible
             // in slots the new category does not use.
             ClearRightLetterItem();
             bool hasOpenLetter = false;
-            LetterListData letterListData = letterListView0.GetData();
+            LetterListData letterListData = newSelectedListView.GetData();
             for (int i = 0; i < letterListData.letterListItemDataList.Count; i++)
             {
                 if (letterListData.letterListItemDataList[i] != null)
@@ -439,21 +439,21 @@ namespace AldaRix.GameLogic
                 letterItemView.SetData(newLetterListItemData);
 
                 mLetterItemViewArray[uiIndex] = letterItemView;
-                letterItemView.OnClickEvent = (LetterItemView letterItemView0) =>
+                letterItemView.OnClickEvent = (LetterItemView clickedItemView) =>
                 {
-                    LetterListItemData letterListItemData0 = letterItemView0.GetData();
+                    LetterListItemData clickedLetterData = clickedItemView.GetData();
                     // Opening a letter that is flagged as newly added clears that flag. UpdateView
                     // then refreshes every list view so their new markers drop.
-                    if (mEntryData.newAddBookKnowledgeList.Contains(letterListItemData0.bookKnowledgeVO))
+                    if (mEntryData.newAddBookKnowledgeList.Contains(clickedLetterData.bookKnowledgeVO))
                     {
-                        mEntryData.RemoveNewBookKnowledge(letterListItemData0.bookKnowledgeVO.ID);
+                        mEntryData.RemoveNewBookKnowledge(clickedLetterData.bookKnowledgeVO.ID);
                         UpdateView();
                     }
-                    OpenLetterByData(letterListItemData0);
+                    OpenLetterByData(clickedLetterData);
                 };
-                letterItemView.OnPressEvent = (LetterItemView letterItemView1, bool pressed) =>
+                letterItemView.OnPressEvent = (LetterItemView pressedItemView, bool pressed) =>
                 {
-                    int index = letterItemView1.Index;
+                    int index = pressedItemView.Index;
                     // The animation name is built from the slot index. For example, slot 3 plays
                     // "Letter3_Anim", so the main layout needs one animation per slot, numbered
                     // the same as the CanvasPanel_LetterItem panels.

@@ -84,11 +84,11 @@ namespace AldaRix.GameLogic
             string name = GoodVOLogic.GetGoodsNameByID(id);
             // The suit label is shown only when a basic suit entry exists for this item, suit and
             // the role's occupation.
-            EquipSuitConfigVO vo2 = GoodsManager.GetBasicSuitVO(goodsID, SuitID, Global.Data.roleData.Occupation);
-            if (vo2 != null)
+            EquipSuitConfigVO suitVO = GoodsManager.GetBasicSuitVO(goodsID, SuitID, Global.Data.roleData.Occupation);
+            if (suitVO != null)
             {
                 TMTextBlock_Suit.Visibility = UIVisibility.HitTestInvisible;
-                TMTextBlock_Suit.text = vo2.GetSuitGroupName_Language() + vo2.SuitID + vo2.StarName;
+                TMTextBlock_Suit.text = suitVO.GetSuitGroupName_Language() + suitVO.SuitID + suitVO.StarName;
                 TMTextBlock_Suit.SetColor(GoodsManager.GetGoodsColor(id));
             }
             else

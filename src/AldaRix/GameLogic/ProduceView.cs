@@ -1050,12 +1050,12 @@ namespace AldaRix.GameLogic
                     matIDsWithout1.Remove(firstIndex);
                     int secondIndex = 0;
                     int thirdIndex = 0;
-                    ProduceMaterialVO vo1 = ConfigVO<ProduceMaterialVO>.Instance.GetData(firstIndex);
+                    ProduceMaterialVO firstMaterialVO = ConfigVO<ProduceMaterialVO>.Instance.GetData(firstIndex);
                     List<int> controllInts = new List<int>();
                     // Builds candidates from the shake groups of the first material. dicShake maps
                     // each group id to every material listed in it, so these are the materials
                     // configured to be shaken together with the first.
-                    foreach (int i in vo1.ShakeTogether)
+                    foreach (int i in firstMaterialVO.ShakeTogether)
                     {
                         controllInts.AddRange(dicShake[i]);
                     }

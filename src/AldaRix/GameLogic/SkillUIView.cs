@@ -1518,8 +1518,8 @@ namespace AldaRix.GameLogic
                 var img_Item = Item.GetWidgetByName("TMImage_Value") as TMImage;
                 var text_Lock = Item.GetWidgetByName("TMRichText_Limit") as TMRichTextBlock;
                 var img_BG = Item.GetWidgetByName("TMImage_BG") as TMImage;
-                var canvas1 = Item.GetWidgetByName("CanvasList") as CanvasPanel;
-                var canvas2 = Item.GetWidgetByName("CanvasPanel_Lock") as CanvasPanel;
+                var listCanvas = Item.GetWidgetByName("CanvasList") as CanvasPanel;
+                var lockCanvas = Item.GetWidgetByName("CanvasPanel_Lock") as CanvasPanel;
                 var grid = Item.GetWidgetByName("TMGrid") as TMGridCanvasPanel;
                 grid.ClearChildren();
                 text_Name.text =Global.GetLang( "Skill_Zhuan");
@@ -1529,7 +1529,7 @@ namespace AldaRix.GameLogic
 
                 if ((limitZhuan && i == c-1) || limit)
                 {
-                    canvas2.SetVisibility(true, false);
+                    lockCanvas.SetVisibility(true, false);
                     string zhuanName = SchoolupVO.GetCurrentOccSchoolNameByZhuan(list[i].SchoolId);
                     if (limit)
                         text_Lock.text = string.Format(Global.GetLang("Skill_LimitSchooUnLock2"), "<green>" + GetSmallSchoolId(list[i].SchoolId)) + "</>";
@@ -1569,7 +1569,7 @@ namespace AldaRix.GameLogic
                     // background.
                     if (iconCount > 4)                   
                         img_BG.slotSize = new Vector2(img_BG.slotSize.x, img_BG.slotSize.y * ((iconCount - 1) / 3 + 1));
-                    canvas1.slotSize = new Vector2(canvas1.slotSize.x, img_BG.slotSize.y - 50);
+                    listCanvas.slotSize = new Vector2(listCanvas.slotSize.x, img_BG.slotSize.y - 50);
                 }
                 
             }
@@ -3110,15 +3110,15 @@ namespace AldaRix.GameLogic
         {
             QianNengLevelVO vo = ConfigVO<QianNengLevelVO>.Instance.GetData(Global.Data.roleData.PotentialLevel);
 
-            QianNengLevelVO vo2 = ConfigVO<QianNengLevelVO>.Instance.GetData(Global.Data.roleData.PotentialLevel + 1);
+            QianNengLevelVO nextLevelVO = ConfigVO<QianNengLevelVO>.Instance.GetData(Global.Data.roleData.PotentialLevel + 1);
 
             showNextLevel = true;
 
             // nextLevelQianNeng keeps its last value at max level. UpdateXiaoHao does not run
             // then, because showNextLevel is false.
-            if(vo2 != null)
-                nextLevelQianNeng = vo2.UseQianNeng;
-            if (vo2 == null)
+            if(nextLevelVO != null)
+                nextLevelQianNeng = nextLevelVO.UseQianNeng;
+            if (nextLevelVO == null)
             {
                 mPanel_ShengJiBtn.SetVisibility(false, false);
                 mImage_ManJi.SetVisibility(true, false);
@@ -3127,13 +3127,13 @@ namespace AldaRix.GameLogic
                 mText_TiShi.SetVisibility(false, false);
                 showNextLevel = false;
             }
-            else if(Global.Data.roleData.MaxSkillLevel < vo2.SkillLevel)
+            else if(Global.Data.roleData.MaxSkillLevel < nextLevelVO.SkillLevel)
             {
                 mPanel_ShengJiBtn.SetVisibility(false, false);
                 mImage_ManJi.SetVisibility(false, false);
                 mImage_JianTou.SetVisibility(false, false);
                 mText_NextLevel.SetVisibility(false, false);
-                mText_TiShi.text = string.Format(Global.GetLang("QianNengLevel_9"), Global.ToString_Region(vo2.SkillLevel));
+                mText_TiShi.text = string.Format(Global.GetLang("QianNengLevel_9"), Global.ToString_Region(nextLevelVO.SkillLevel));
                 showNextLevel = false;
             }
             else if(Global.GetMoneyByType(MoneyTypes.QianNeng) < nextLevelQianNeng)
@@ -3142,7 +3142,7 @@ namespace AldaRix.GameLogic
                 mImage_ManJi.SetVisibility(false, false);
                 mImage_JianTou.SetVisibility(true, false);
                 mText_NextLevel.SetVisibility(true, false);
-                mText_NextLevel.text = "" + vo2.ID;
+                mText_NextLevel.text = "" + nextLevelVO.ID;
 
                 mRichText_XiaoHao.text = string.Format("<red>{0}</>", Global.GetGoldText(nextLevelQianNeng));
                 currXiaoHaoColorIsRed = true;
@@ -3165,7 +3165,7 @@ namespace AldaRix.GameLogic
                 mImage_ManJi.SetVisibility(false, false);
                 mImage_JianTou.SetVisibility(true, false);
                 mText_NextLevel.SetVisibility(true, false);
-                mText_NextLevel.text = "" + vo2.ID;
+                mText_NextLevel.text = "" + nextLevelVO.ID;
 
                 mRichText_XiaoHao.text = Global.GetGoldText(nextLevelQianNeng);
                 currXiaoHaoColorIsRed = false;
@@ -3195,10 +3195,10 @@ namespace AldaRix.GameLogic
             // by id, so rows keep a stable order.
             if (showNextLevel)
             {
-                for (int i = 0; i < vo2.PropertyIDList.Count; i++)
+                for (int i = 0; i < nextLevelVO.PropertyIDList.Count; i++)
                 {
-                    if (!lis.Contains(vo2.PropertyIDList[i]))
-                        lis.Add(vo2.PropertyIDList[i]);
+                    if (!lis.Contains(nextLevelVO.PropertyIDList[i]))
+                        lis.Add(nextLevelVO.PropertyIDList[i]);
                 }
             }
 
@@ -3229,7 +3229,7 @@ namespace AldaRix.GameLogic
                     currV = 0;
                 }
                 double nextV;
-                if (!showNextLevel || vo2 == null || !vo2.PropertyDic.TryGetValue(lis[i], out nextV))
+                if (!showNextLevel || nextLevelVO == null || !nextLevelVO.PropertyDic.TryGetValue(lis[i], out nextV))
                 {
                     nextV = 0;
                  }
@@ -3362,9 +3362,9 @@ namespace AldaRix.GameLogic
                 else
                     return;
             }
-            QianNengLevelVO vo2 = ConfigVO<QianNengLevelVO>.Instance.GetData(Global.Data.roleData.PotentialLevel + 1);
+            QianNengLevelVO nextLevelVO = ConfigVO<QianNengLevelVO>.Instance.GetData(Global.Data.roleData.PotentialLevel + 1);
             // Redraw only if the next-level lock changed.
-            if (vo2 != null && showNextLevel != (vo2.SkillLevel <= Global.Data.roleData.MaxSkillLevel))
+            if (nextLevelVO != null && showNextLevel != (nextLevelVO.SkillLevel <= Global.Data.roleData.MaxSkillLevel))
                 RefrashQianNengUI();
 
             for (int i = 0; i < 3; i++)

@@ -324,7 +324,7 @@ namespace AldaRix.GameLogic
                 toShow = -100 - type;
             }
 
-            WardrobeVO data2 = WardrobeModule.GetVObyLevel(toShow);
+            WardrobeVO levelVO = WardrobeModule.GetVObyLevel(toShow);
 
             // IsAngelShowing is forced on before both inits, so InitWardrobe only builds the level
             // grid and the normal level (SelectLevel returns early), and InitAngel then finishes
@@ -1468,13 +1468,13 @@ namespace AldaRix.GameLogic
 								}
 								if(repeatVo != null)
 								{									
-									Action<MessageBoxView> cancelReplace = delegate (MessageBoxView messageBoxView2) // 天赋替换提示-取消
+									Action<MessageBoxView> cancelReplace = delegate (MessageBoxView repeatSuitBox) // 天赋替换提示-取消
 									{
-										messageBoxView2.CloseWindow();
+										repeatSuitBox.CloseWindow();
 									};
-									Action<MessageBoxView> confirmReplace = delegate (MessageBoxView messageBoxView2) // 天赋替换提示-确定
+									Action<MessageBoxView> confirmReplace = delegate (MessageBoxView repeatSuitBox) // 天赋替换提示-确定
 									{
-										messageBoxView2.CloseWindow();
+										repeatSuitBox.CloseWindow();
 										WardrobeModule.ChangeSuit(currLevel, block.group);
 									};
 									string message = string.Format(Global.GetLang("Wardrobe_RepeatSkillSuitMessage"), repeatVo.GetSuitGroupName_Language());
@@ -1562,13 +1562,13 @@ namespace AldaRix.GameLogic
 
 							if (repeatVo != null)
 							{
-								Action<MessageBoxView> cancelReplace = delegate (MessageBoxView messageBoxView2) // 天赋替换提示-取消
+								Action<MessageBoxView> cancelReplace = delegate (MessageBoxView repeatSuitBox) // 天赋替换提示-取消
 								{
-									messageBoxView2.CloseWindow();
+									repeatSuitBox.CloseWindow();
 								};
-								Action<MessageBoxView> confirmReplace = delegate (MessageBoxView messageBoxView2) // 天赋替换提示-确定
+								Action<MessageBoxView> confirmReplace = delegate (MessageBoxView repeatSuitBox) // 天赋替换提示-确定
 								{
-									messageBoxView2.CloseWindow();
+									repeatSuitBox.CloseWindow();
 									WardrobeModule.ChangeSuit(currLevel, block.group);
 								};
 								string message = string.Format(Global.GetLang("Wardrobe_RepeatSkillSuitMessage"), repeatVo.GetSuitGroupName_Language());

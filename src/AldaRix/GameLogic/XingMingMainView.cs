@@ -181,10 +181,10 @@ namespace AldaRix.GameLogic
 			tMPrefabWidget.SetVisibility(show, false, false);
 			if (data != null)
 			{
-				GoodVO data2 = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
-				if (data2 != null)
+				GoodVO goodVO = FlatBufferVO<GoodVO>.Instance.GetData(data.GoodsID);
+				if (goodVO != null)
 				{
-					switch (data2.GoodsQuality)
+					switch (goodVO.GoodsQuality)
 					{
 					case 1:
 						tMPrefabWidget.PlayUMGAnimationByName("GreenBall", 0f, 0, 0, 1f, false);
@@ -277,15 +277,15 @@ namespace AldaRix.GameLogic
 		public void ShowQuality(int goodId, TMWidgetComponent slot)
 		{
 			(slot.FindWidgetByName("XingHunBack") as TMImage).SetVisibility(true, false, false);
-			TMImage tMImage = slot.FindWidgetByName("_TMImg_Frames1") as TMImage;
-			TMImage tMImage2 = slot.FindWidgetByName("_TMImg_Frames2") as TMImage;
+			TMImage frame1Image = slot.FindWidgetByName("_TMImg_Frames1") as TMImage;
+			TMImage frame2Image = slot.FindWidgetByName("_TMImg_Frames2") as TMImage;
 			bool value = goodId > 0;
-			tMImage.SetVisibility(value, false, false);
-			tMImage2.SetVisibility(value, false, false);
+			frame1Image.SetVisibility(value, false, false);
+			frame2Image.SetVisibility(value, false, false);
 			if (goodId > 0)
 			{
-				tMImage.SetSprite(XingMingManager.GetQualityImage(goodId), true, false, 1f);
-				tMImage2.SetSprite(XingMingManager.GetQualityImage(goodId), true, false, 1f);
+				frame1Image.SetSprite(XingMingManager.GetQualityImage(goodId), true, false, 1f);
+				frame2Image.SetSprite(XingMingManager.GetQualityImage(goodId), true, false, 1f);
 			}
 		}
 

@@ -119,8 +119,8 @@ namespace AldaRix.GameLogic
 
             mMainWindow = LoadUI(GetUIPath(), false, false);
 
-            PrefabWidget pw1 = mMainWindow.GetWidgetByName("YueLi_Bg") as PrefabWidget;
-            mBackView = new YueLiBackView(pw1);
+            PrefabWidget backViewWidget = mMainWindow.GetWidgetByName("YueLi_Bg") as PrefabWidget;
+            mBackView = new YueLiBackView(backViewWidget);
             mBackView.OnReturnEvent = delegate (YueLiBackView yueLiBackView)
             {
                 //知识条目入口
@@ -794,10 +794,10 @@ namespace AldaRix.GameLogic
                         {
                             yueLiHandBookInfoView.SetConditionActive(true);
 
-                            int index1 = unlockPeriodVO.LockedInfo.IndexOf("{0}");
+                            int placeholderIndex = unlockPeriodVO.LockedInfo.IndexOf("{0}");
                             // Formatting is applied only when "{0}" appears after the first
                             // character; a placeholder at position 0 leaves the text unformatted.
-                            if (index1 > 0)
+                            if (placeholderIndex > 0)
                             {
                                 int progress = 0;
                                 if (knowledgeItemData != null)
@@ -850,8 +850,8 @@ namespace AldaRix.GameLogic
                             {
                                 yueLiHandBookInfoView.SetConditionActive(true);
 
-                                int index1 = unlockPeriodVO.LockedInfo.IndexOf("{0}");
-                                if (index1 > 0)
+                                int placeholderIndex = unlockPeriodVO.LockedInfo.IndexOf("{0}");
+                                if (placeholderIndex > 0)
                                 {
                                     int progress = 0;
                                     if (knowledgeItemData != null)
@@ -891,8 +891,8 @@ namespace AldaRix.GameLogic
                             {
                                 yueLiHandBookInfoView.SetConditionActive(true);
 
-                                int index1 = unlockPeriodVO.LockedInfo.IndexOf("{0}");
-                                if (index1 > 0)
+                                int placeholderIndex = unlockPeriodVO.LockedInfo.IndexOf("{0}");
+                                if (placeholderIndex > 0)
                                 {
                                     int progress = 0;
                                     if (knowledgeItemData != null)
@@ -943,8 +943,8 @@ namespace AldaRix.GameLogic
                             {
                                 yueLiHandBookInfoView.SetConditionActive(true);
 
-                                int index1 = unlockPeriodVO.LockedInfo.IndexOf("{0}");
-                                if (index1 > 0)
+                                int placeholderIndex = unlockPeriodVO.LockedInfo.IndexOf("{0}");
+                                if (placeholderIndex > 0)
                                 {
                                     int progress = 0;
                                     if (knowledgeItemData != null)
@@ -981,8 +981,8 @@ namespace AldaRix.GameLogic
                             {
                                 yueLiHandBookInfoView.SetConditionActive(true);
 
-                                int index1 = unlockPeriodVO.LockedInfo.IndexOf("{0}");
-                                if (index1 > 0)
+                                int placeholderIndex = unlockPeriodVO.LockedInfo.IndexOf("{0}");
+                                if (placeholderIndex > 0)
                                 {
                                     int progress = 0;
                                     if (knowledgeItemData != null)

@@ -1269,11 +1269,11 @@ namespace AldaRix.GameLogic
                         mArchangelCurrency_Text.SetColor(COST_RED_COLOR_STRING);
                     }
                 }
-                AngelsWeaponVO angelsWeaponVO1 = AngelsWeaponVO.GetVoByWeaponID(mAdvanceData.mainGoodsData.GoodsID);
-                if (angelsWeaponVO1 != null)
+                AngelsWeaponVO mainAngelsWeaponVO = AngelsWeaponVO.GetVoByWeaponID(mAdvanceData.mainGoodsData.GoodsID);
+                if (mainAngelsWeaponVO != null)
                 {
-                    mSuitEffectHint_Text.text = string.Format(Global.GetLang("AngelStartUp_Text1"), angelsWeaponVO1.SuitName);
-                    mSuitName_Text.text = string.Format(Global.GetLang("Archangel_SuitName"), angelsWeaponVO1.SuitName);
+                    mSuitEffectHint_Text.text = string.Format(Global.GetLang("AngelStartUp_Text1"), mainAngelsWeaponVO.SuitName);
+                    mSuitName_Text.text = string.Format(Global.GetLang("Archangel_SuitName"), mainAngelsWeaponVO.SuitName);
                 }
                 if (mAdvanceData.isMoneyEnough && mAdvanceData.isMaterialEnough)
                 {
@@ -2945,14 +2945,14 @@ namespace AldaRix.GameLogic
                         {
                             if (mStarisTgOrSTG)
                             {
-                                MessageBoxView.ShowMessageBox(mRemindString, Global.GetLang("STR_101243"), (messageBoxView1) =>
+                                MessageBoxView.ShowMessageBox(mRemindString, Global.GetLang("STR_101243"), (remindBox) =>
                                 {
                                     mCanChangeEquipSelected = true;
-                                    messageBoxView1.CloseWindow();
-                                }, Global.GetLang("STR_101244"), (messageBoxView1) =>
+                                    remindBox.CloseWindow();
+                                }, Global.GetLang("STR_101244"), (remindBox) =>
                                 {
                                     mAdvanceModule.NormalEquipRisingStar_UpMsg(mSelectedEquipItemData.Id, starMaterialIdList, 1);
-                                    messageBoxView1.CloseWindow();
+                                    remindBox.CloseWindow();
                                 });
                             }
                             else
