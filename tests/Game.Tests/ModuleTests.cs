@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using AldaRix.GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
@@ -35,6 +37,32 @@ namespace Game.Tests
             Assert.Equal(4, right.AppendPropLev);
             Assert.Equal("3|4", right.Jewellist);
             Assert.Equal(3.0, right.ZhuiJiaDic[1]);
+        }
+
+        [Fact]
+        public void TheActivityPointRefreshReadsTheActivationDataTheServerJustSent()
+        {
+            ActivityPointAwardModule module = ModuleManager.Instance.GetUILogic<ActivityPointAwardModule>();
+            module.CreateData(new ActivationData { ActivationNum = 10 });
+            int pointsSeen = -1;
+            bool awardSeen = false;
+            Action<EventObject> onRefresh = o => { pointsSeen = module.GetActivityPoint(); awardSeen = module.IsRecived(1); };
+            UIEventCenter.Instance.RegisterObserver(EventType.RefreshActivityPointAward, onRefresh);
+            try
+            {
+                GameInstance.Game.PlayZone.OnGameProtocolReceived(null, new SocketConnectEventArgs
+                {
+                    CmdID = (int)TCPGameServerCmds.CMD_SPR_ACTIVATION_DATA,
+                    bytesData = DataHelper.ObjectToBytes(new ActivationData { ActivationNum = 40, ActivationRecState = 1 })
+                });
+            }
+            finally
+            {
+                UIEventCenter.Instance.UnRegisterObserver(EventType.RefreshActivityPointAward, onRefresh);
+            }
+
+            Assert.Equal(40, pointsSeen);
+            Assert.True(awardSeen);
         }
     }
 }

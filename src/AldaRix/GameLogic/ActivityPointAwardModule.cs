@@ -738,10 +738,8 @@ namespace AldaRix.GameLogic
         {
             ActivationData rec = DataHelper.BytesToObject<ActivationData>(e.bytesData, 0, e.bytesData.Length);
             ActivityPointAwardModule tmpMd = ModuleManager.Instance.GetUILogic<ActivityPointAwardModule>();
-            // The refresh event fires before CreateData stores the new data, so listeners reacting
-            // synchronously still read the previous m_data.
-            UIEventCenter.Instance.Execute(EventType.RefreshActivityPointAward);
             tmpMd.CreateData(rec);
+            UIEventCenter.Instance.Execute(EventType.RefreshActivityPointAward);
         }
 
         /// <summary>
