@@ -64,5 +64,26 @@ namespace Game.Tests
             Assert.Equal(40, pointsSeen);
             Assert.True(awardSeen);
         }
+
+        [Fact]
+        public void TheBossSequenceModuleShowsOnTheBossShowEventAndClosesOnTheBossCloseEvent()
+        {
+            BossSequenceModule module = ModuleManager.Instance.OpenUILogic<BossSequenceModule>();
+            try
+            {
+                Func<EventType, string[]> handlers = type =>
+                {
+                    List<Action<EventObject>> list;
+                    UIEventCenter.Instance.observers.TryGetValue((int)type, out list);
+                    return (list ?? new List<Action<EventObject>>()).Where(a => a.Target == module).Select(a => a.Method.Name).ToArray();
+                };
+                Assert.Equal(new[] { "ShowBossInfo" }, handlers(EventType.SequenceBossShow));
+                Assert.Equal(new[] { "CloseBossInfo" }, handlers(EventType.SequenceBossClose));
+            }
+            finally
+            {
+                ModuleManager.Instance.CloseUILogic(typeof(BossSequenceModule));
+            }
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace AldaRix.GameLogic
         protected internal override void InternalOpen(params object[] argument)
         {
             UIEventCenter.Instance.RegisterObserver(EventType.SequenceBossShow, ShowBossInfo);
-            UIEventCenter.Instance.RegisterObserver(EventType.SequenceBossShow, CloseBossInfo);
+            UIEventCenter.Instance.RegisterObserver(EventType.SequenceBossClose, CloseBossInfo);
         }
 
         public void ShowBossInfo(EventObject o)
@@ -47,7 +47,7 @@ namespace AldaRix.GameLogic
         protected override void InternalClose()
         {
             UIEventCenter.Instance.UnRegisterObserver(EventType.SequenceBossShow, ShowBossInfo);
-            UIEventCenter.Instance.UnRegisterObserver(EventType.SequenceBossShow, CloseBossInfo);
+            UIEventCenter.Instance.UnRegisterObserver(EventType.SequenceBossClose, CloseBossInfo);
         }
 
         public void Init(int sequenceId, int skipFlag = 0, int extTag = 0, bool bNeedAutoFight = false)
