@@ -419,14 +419,17 @@ namespace AldaRix.GameLogic
                         {
                             TeamHotfixGameInterface.RequestTeamLeave();
 
-                            // The observer is added on each confirm click, and the dungeon request
-                            // is sent from inside it, so entry waits for the team-quit reply.
-                            UIEventCenter.Instance.RegisterObserver(EventType.TeamQuit, (o) =>
+                            // The observer is added on each confirm click and removes itself when it
+                            // runs; the dungeon request is sent from inside it, so entry waits for the
+                            // team-quit reply.
+                            Action<EventObject> onTeamQuit = null;
+                            onTeamQuit = (o) =>
                             {
-                                UIEventCenter.Instance.UnRegisterObserver((int)UIViewID.TeamPartner);
+                                UIEventCenter.Instance.UnRegisterObserver(EventType.TeamQuit, onTeamQuit);
 
                                 GameInstance.Game.SpriteEnterTaskFuBen(CurDongingTask);
-                            });
+                            };
+                            UIEventCenter.Instance.RegisterObserver(EventType.TeamQuit, onTeamQuit);
 
                             messageBoxView.CloseWindow();
 
