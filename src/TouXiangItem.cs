@@ -183,13 +183,14 @@ public class TouXiangItem
         mLevelText.text = Global.GetShowLevel2(schoolId, level, occ);
         mJobImage.SetSprite(Global.GetOccupationIcon(occ));
 
-        // The head and frame come from the local player's fashion data, not the fashion2DData
-        // argument, and a missing config entry throws.
-        Fashion2DVO HeadIconData = ConfigVO<Fashion2DVO>.Instance.GetData(Global.Data.roleData.fashion2DData.HeadIcon);
-        mHeadImage.textureName = string.IsNullOrEmpty(HeadIconData.GetResourcePath(sex)) ? OccupationVO.GetHeadIcon(occ, sex) : HeadIconData.GetResourcePath(sex);
+        // The head and frame come from the fashion2DData argument; a head with no config entry
+        // shows the occupation's, and a frame with none leaves the frame as it is.
+        Fashion2DVO HeadIconData = ConfigVO<Fashion2DVO>.Instance.GetData(fashion2DData.HeadIcon);
+        mHeadImage.textureName = HeadIconData == null || string.IsNullOrEmpty(HeadIconData.GetResourcePath(sex)) ? OccupationVO.GetHeadIcon(occ, sex) : HeadIconData.GetResourcePath(sex);
 
-        Fashion2DVO HeadBackData = ConfigVO<Fashion2DVO>.Instance.GetData(Global.Data.roleData.fashion2DData.HeadBack);
-        micon.textureName = HeadBackData.GetResourcePath(sex);
+        Fashion2DVO HeadBackData = ConfigVO<Fashion2DVO>.Instance.GetData(fashion2DData.HeadBack);
+        if (HeadBackData != null)
+            micon.textureName = HeadBackData.GetResourcePath(sex);
 
         return mMainWidget;
     }

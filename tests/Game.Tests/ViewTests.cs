@@ -120,5 +120,26 @@ namespace Game.Tests
             Assert.Contains("title TextBlock \"2003\"", log);
             Assert.Contains("_TMTextBlock_Name TMTextBlock \"Shop\"", log);
         }
+
+        [Fact]
+        public void AnOfflineMailSendersPortraitShowsTheFrameOfTheFashionDataItIsGiven()
+        {
+            // The local player wears frame 8; the sender frame 6, then a frame and head with no rows.
+            Global.Data = new GData();
+            Global.Data.CurrentSession.roleData = new RoleData { fashion2DData = new Fashion2DRoleData { HeadIcon = 7, HeadBack = 8 } };
+            ConfigVO<Fashion2DVO>.Instance.dict = new[] { 6, 7, 8 }.ToDictionary(id => id, id => new Fashion2DVO { ID = id, ResourcePath = new[] { "Frame" + id } });
+            try
+            {
+                var item = new TouXiangItem(PrefabWidget.LoadUI("/Game/UI/BagUI/Role").GetWidgetByName("TouXiang") as PrefabWidget);
+                item.Init(0, 1, 0, new Fashion2DRoleData { HeadIcon = 7, HeadBack = 6 }, 0);
+                Assert.Equal("Frame6", item.micon.textureName);
+                item.Init(0, 1, 0, new Fashion2DRoleData { HeadIcon = 9, HeadBack = 10 }, 0);
+                Assert.Equal("Frame6", item.micon.textureName);
+            }
+            finally
+            {
+                ConfigVO<Fashion2DVO>.Reload(false);
+            }
+        }
     }
 }
