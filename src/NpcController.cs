@@ -379,14 +379,15 @@ public class NpcController
 
         //压入 第一次 导航开始点
         var current = GameInstance.Game.GameScene.CurrentMapData.CentiMeter2Grid(mCurSprite.Coordinate);
-        // Y is inserted before X, both at index 0, so the list starts X,Y. This changes the shared
-        // event data, so each call adds another start pair.
-        vo.aimPos.Insert(0, current.Y);
-        vo.aimPos.Insert(0, current.X);
+        // Y is inserted before X, both at index 0, so the list starts X,Y. The pair goes into a
+        // copy, so the shared event data keeps only its own points.
+        List<int> aimPos = new List<int>(vo.aimPos);
+        aimPos.Insert(0, current.Y);
+        aimPos.Insert(0, current.X);
 
         // Requires doingSpeed to have at least one entry.
         mCurSprite.MoveSpeed = vo.doingSpeed[0];
-        GameInstance.Game.GameScene.Move2DPath(mCurSprite, vo.TargetPoint, 1, vo.aimPos, 0);
+        GameInstance.Game.GameScene.Move2DPath(mCurSprite, vo.TargetPoint, 1, aimPos, 0);
     }
 
     public NpcStateVarData VarData
@@ -442,7 +443,8 @@ public class NpcController
             else
             {
                 mCurSprite.MoveSpeed = GetCurSpeed(vo, moveIndx);
-                GameInstance.Game.GameScene.Move2DPath(mCurSprite, vo.TargetPoint, 1, vo.aimPos, 0);
+                // The event data holds no start pair, so index -1 keeps its first point.
+                GameInstance.Game.GameScene.Move2DPath(mCurSprite, vo.TargetPoint, 1, vo.aimPos, -1);
             }
         }
     }

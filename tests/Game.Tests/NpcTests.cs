@@ -1,9 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
+using AldaRix.GameCore;
+using AldaRix.GameFramework;
+using AldaRix.GameLogic;
+using AldaRix.Grid;
 using AldaRix.Network;
 using Server.Data;
 using Server.Tools;
@@ -97,6 +104,40 @@ namespace Game.Tests
                 world.Handle(c, (int)TCPGameServerCmds.CMD_SPR_TELEPORTS_NPC, DataHelper.ObjectToBytes(new CS_NpcTeleportData { FormNpcID = 1001, ToNpcID = 1002 }));
                 Assert.Equal(-1, ServerAnswers.Read<SC_NpcTeleportData>(answers, TCPGameServerCmds.CMD_SPR_TELEPORTS_NPC).ErrorCode);
                 Assert.Equal((850, 1150), (c.Role.PosX, c.Role.PosY));
+            }
+        }
+    }
+
+    public class NpcMoveTests : EngineTest
+    {
+        [Fact]
+        public void AnNpcsMoveEventStartedAgainWalksOnlyItsOwnPoints()
+        {
+            // Event 7 walks from where the NPC stands through cells 3,4 and 5,6 (cell centres 350,450 and 550,650).
+            var move = new MoveEventVO { maimPos = new List<int> { 3, 4, 5, 6 }, mdoingSpeed = new[] { 2f } };
+            FlatBufferVO<MoveEventVO>.Instance.dict = new Dictionary<int, MoveEventVO> { { 7, move } };
+            var npc = new NpcSprite { Coordinate = new Point(150, 150), CurEventID = 7 };
+            var controller = (NpcController)FormatterServices.GetUninitializedObject(typeof(NpcController));
+            controller.mCurSprite = npc;
+            MethodInfo startMove = typeof(NpcController).GetMethod("StartMove", BindingFlags.NonPublic | BindingFlags.Instance);
+            GameScene scene = GameInstance.Game.GameScene;
+            bool enabled = scene.EnableChangMap;
+            scene.EnableChangMap = true;
+            try
+            {
+                startMove.Invoke(controller, new object[] { 7 });
+                npc.Coordinate = new Point(950, 950);
+                startMove.Invoke(controller, new object[] { 7 });
+                Assert.Equal(new[] { 3, 4, 5, 6 }, move.aimPos);
+                Assert.Equal(new[] { (350, 450), (550, 650) }, npc.Motor2D.Path.Select(n => (n.x, n.y)));
+                // Resuming from the event's first point walks all of its points again.
+                controller.MoveContinue(0);
+                Assert.Equal(new[] { (350, 450), (550, 650) }, npc.Motor2D.Path.Select(n => (n.x, n.y)));
+            }
+            finally
+            {
+                scene.EnableChangMap = enabled;
+                FlatBufferVO<MoveEventVO>.Instance.dict = null;
             }
         }
     }
