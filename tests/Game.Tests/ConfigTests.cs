@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using AldaRix.GameLogic;
 using ZalbeRia;
 using Xunit;
@@ -34,6 +36,34 @@ namespace Game.Tests
             ConfigVO<ChatEmojiVO>.Reload(false);
             Assert.Null(ConfigVO<ChatEmojiVO>.Instance.GetData(1));
             Assert.Empty(ConfigVO<ChatEmojiVO>.Instance.GetData());
+        }
+
+        static ThroneComponentUpdateVO ThroneRow(params (string field, object value)[] fields)
+        {
+            var row = new ThroneComponentUpdateVO();
+            foreach (var f in fields)
+                typeof(ThroneComponentUpdateVO).GetField(f.field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(row, f.value);
+            return row;
+        }
+
+        [Fact]
+        public void ThroneComponentListsItsAbilityOnceBesideItsAttributes()
+        {
+            // A row of three attributes and ability 500, the only row of its level group; the ability is property 342.
+            var field = typeof(ThroneComponentUpdateVO).GetField("m_LevelGroups", BindingFlags.NonPublic | BindingFlags.Static);
+            var row = ThroneRow(("mComponentAttribute", "1,10|2,20|3,30"), ("mAbility", 500), ("mLevelGroup", 7), ("mLevel", 1));
+            field.SetValue(null, new Dictionary<int, List<ThroneComponentUpdateVO>> { { 7, new List<ThroneComponentUpdateVO> { row } } });
+            try
+            {
+                var component = new ThroneComponentData { throneComponentUpdateVO = row };
+                component.Initialize();
+                Assert.Equal(new[] { new KeyValuePair<int, float>(1, 10), new KeyValuePair<int, float>(2, 20),
+                    new KeyValuePair<int, float>(3, 30), new KeyValuePair<int, float>(342, 500) }, component.propertyPairList);
+            }
+            finally
+            {
+                field.SetValue(null, null);
+            }
         }
     }
 }

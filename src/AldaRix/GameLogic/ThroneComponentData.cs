@@ -97,11 +97,11 @@ namespace AldaRix.GameLogic
             {
                 KeyValuePair<int,float>  pair = TMTools.ParseStringToPropertyPair(attrs[i], ',');
                 propertyPairList.Add(pair);
-
-                //Ability添加
-                KeyValuePair<int, float> abilityPair = new KeyValuePair<int, float>(342,throneComponentUpdateVO.Ability);
-                propertyPairList.Add(abilityPair);
             }
+
+            //Ability添加
+            KeyValuePair<int, float> abilityPair = new KeyValuePair<int, float>(342,throneComponentUpdateVO.Ability);
+            propertyPairList.Add(abilityPair);
             
         }
 
