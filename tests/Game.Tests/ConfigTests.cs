@@ -47,6 +47,15 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ThroneComponentCostsGiveTheSharedExtraCostOncePerOccupation()
+        {
+            // Occupation 0 has two entries of its own, occupation 1 one; goods 2001 is the shared extra cost.
+            var row = ThroneRow(("mGoodsNum", "0,1001,5|0,1002,3|1,1003,2"), ("mGoodsNum1", "2001,10"));
+            Assert.Equal(new[] { "1001,5", "2001,10", "1002,3" }, row.GetCostGoods(0));
+            Assert.Equal(new[] { "1003,2", "2001,10" }, row.GetCostGoods(1));
+        }
+
+        [Fact]
         public void ThroneComponentListsItsAbilityOnceBesideItsAttributes()
         {
             // A row of three attributes and ability 500, the only row of its level group; the ability is property 342.

@@ -334,9 +334,8 @@ namespace AldaRix.GameLogic
 						}
 						m_OccGoodsNum[entryOcc].Add(parts[1] + "," + parts[2]);
 						// GoodsNum1 is an extra cost shared by all occupations. It is appended
-						// after every parsed entry, so an occupation listed twice receives it
-						// twice.
-						if (!string.IsNullOrEmpty(GoodsNum1))
+						// once, after an occupation's first entry, so it stays its second cost.
+						if (!string.IsNullOrEmpty(GoodsNum1) && m_OccGoodsNum[entryOcc].Count == 1)
 						{
 							m_OccGoodsNum[entryOcc].Add(GoodsNum1);
 							parts = GoodsNum1.Split(new char[]
