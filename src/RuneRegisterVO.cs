@@ -11,11 +11,10 @@ public class RuneRegisterVO : TableVO
     #region 获取
     public int GetID()
     {
-        return mInt;
+        return ID;
     }
     /// <summary>
-    /// Int returns the base ID parsed in CopyFrom, not mInt, which GetID returns and which CopyFrom
-    /// never sets.
+    /// Int returns the base ID parsed in CopyFrom, as GetID does; mInt is never set.
     /// </summary>
     public int Int { get { return ID; } }
     public string Name { get { return GetName_Language(); } }

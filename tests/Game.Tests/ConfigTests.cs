@@ -38,6 +38,18 @@ namespace Game.Tests
             Assert.Empty(ConfigVO<ChatEmojiVO>.Instance.GetData());
         }
 
+        [Fact]
+        public void RuneLoadedFromXmlGivesItsIdThroughGetId()
+        {
+            string dir = Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "RuneRegister.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Config>\n  <RuneRegister ID=\"501\" Type=\"3\" />\n</Config>");
+            ConfigVO<RuneRegisterVO>.Reload(false);
+
+            Assert.Equal(501, ConfigVO<RuneRegisterVO>.Instance.GetData(501).GetID());
+        }
+
         static ThroneComponentUpdateVO ThroneRow(params (string field, object value)[] fields)
         {
             var row = new ThroneComponentUpdateVO();
