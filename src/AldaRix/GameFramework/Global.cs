@@ -5040,6 +5040,7 @@ namespace AldaRix.GameFramework
             SmtpClient client = new SmtpClient(host);
             client.UseDefaultCredentials = false;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
+            client.EnableSsl = true;
             client.Credentials = new NetworkCredential(strFrom[0].ToString(), mailAuthorisationCode);
             MailMessage msg = new MailMessage();
             msg.From = new MailAddress(msgFromEmail);
