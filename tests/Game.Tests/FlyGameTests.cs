@@ -72,6 +72,19 @@ namespace Game.Tests
                 CmdID = (int)TCPGameServerCmds.CMD_NOTIFY_AIRFIGHT_SPEED, bytesData = DataHelper.ObjectToBytes(notice)
             });
 
+        // A track line may leave out its speed (MoveTrackData.LoadData): that sample goes at the base speed.
+        [Fact]
+        public void ATrackSampleWithoutItsOptionalSpeedGoesAtTheBaseSpeed()
+        {
+            var track = new MoveTrackData();
+            track.SampleList.Add(new TrackSample { SegmentLength = 500, CamRotation = Quaternion.identity, CamDistance = 500 });
+            track.SampleList.Add(new TrackSample { SegmentLength = 500, CamRotation = Quaternion.identity, CamDistance = 500, CurrentSpeed = 300 });
+            var sampler = new MoveTrackSampler(track, false);
+            Assert.Equal(FlyGameSettings.RoleBaseMoveSpeed, sampler.GetCurrentSpeed());
+            sampler.MoveForward(501);
+            Assert.Equal(300, sampler.GetCurrentSpeed());
+        }
+
         [Fact]
         public void AFlyFightStageNoticeFliesTheLeaderAlongTheTrackWhereKeypad0CastsTheFlySkillUntilKillMonster()
         {

@@ -32,6 +32,7 @@ namespace AldaRix.FlyGame
 
         /// <summary>
         /// A positive sprint speed overrides the per-sample speed.
+        /// A sample without a speed of its own goes at the base speed.
         /// </summary>
         public float GetCurrentSpeed()
         {
@@ -43,7 +44,7 @@ namespace AldaRix.FlyGame
             else
             {
                 //使用当前采样点的速度
-                if (mCurrentSampleIndex < mSampleList.Count && mSampleList[mCurrentSampleIndex] != null)
+                if (mCurrentSampleIndex < mSampleList.Count && mSampleList[mCurrentSampleIndex] != null && mSampleList[mCurrentSampleIndex].CurrentSpeed > 0)
                 {
                     return mSampleList[mCurrentSampleIndex].CurrentSpeed;
                 }
