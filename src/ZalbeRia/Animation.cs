@@ -446,10 +446,9 @@ namespace ZalbeRia
         }
 
         /// <summary>
-        /// euler is passed by value, so whatever the native side writes into it never reaches the
-        /// caller; only the bool comes back.
+        /// The native side writes the bone's morph rotation into euler, which reaches the caller.
         /// </summary>
-        public bool GetMorphBoneRotationByName (string boneName, Vector3 euler)
+        public bool GetMorphBoneRotationByName (string boneName, ref Vector3 euler)
         {
             return Internal_GetMorphBoneRotationByName (m_CachedPtr, boneName, ref euler);
         }
