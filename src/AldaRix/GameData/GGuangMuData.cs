@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using AldaRix.GameCore;
 using AldaRix.GameFramework;
 using AldaRix.Grid;
@@ -40,7 +41,7 @@ namespace AldaRix.GameData
                 string[] strArr = XmlManager.GetXElementAttributeStrArray(teleXml, "Para3", ',');
                 // Scale is kept at one unless exactly three components are given.
                 if (strArr.Length == 3)
-                    obj.Scale = new Vector3(float.Parse(strArr[0]), float.Parse(strArr[1]), float.Parse(strArr[2]));
+                    obj.Scale = new Vector3(float.Parse(strArr[0], CultureInfo.InvariantCulture), float.Parse(strArr[1], CultureInfo.InvariantCulture), float.Parse(strArr[2], CultureInfo.InvariantCulture));
 
                 int[] intArr = XmlManager.GetXElementAttributeIntArray(teleXml, "Para4");
                 if (intArr.Length == 3)
@@ -96,7 +97,7 @@ namespace AldaRix.GameData
 
                 string[] strArr = XmlManager.GetXElementAttributeStrArray(teleXml, isGuangMuXML ? "Scale" : "Para3", ',');
                 if (strArr.Length == 3)
-                    obj.Scale = new Vector3(float.Parse(strArr[0]), float.Parse(strArr[1]), float.Parse(strArr[2]));
+                    obj.Scale = new Vector3(float.Parse(strArr[0], CultureInfo.InvariantCulture), float.Parse(strArr[1], CultureInfo.InvariantCulture), float.Parse(strArr[2], CultureInfo.InvariantCulture));
 
                 string zuDangStr = XmlManager.GetXElementAttributeStr(teleXml, isGuangMuXML ? "ZuDang" : "Para6");
                 // Barrier points are read in centimetres and converted to grid cells in place.
