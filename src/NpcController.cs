@@ -420,7 +420,8 @@ public class NpcController
         if (vo != null)
         {
             // Resuming mid-route builds a new list: the start point, then the remaining pairs from
-            // moveIndx on. For example, moveIndx 2 on 4 pairs keeps pairs 2 and 3.
+            // moveIndx on, counting the start pair StartMove put first as pair 0. For example,
+            // moveIndx 2 on 3 event pairs keeps event pairs 1 and 2.
             if (moveIndx > 0)
             {
                 //如果不是从0开始:在开始点位　加上　当前移动到的一位置为起始点。
@@ -430,7 +431,7 @@ public class NpcController
                 aimPos.Add(current.X);
                 aimPos.Add(current.Y);
 
-                for (int i = moveIndx; i < vo.aimPos.Count / 2; i++)
+                for (int i = moveIndx - 1; i < vo.aimPos.Count / 2; i++)
                 {
                     aimPos.Add(vo.aimPos[i * 2]);
                     aimPos.Add(vo.aimPos[i * 2 + 1]);
