@@ -980,6 +980,7 @@ namespace AldaRix.GameLogic
             // 设置发件人身份的票据
             client.UseDefaultCredentials = false;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
+            client.EnableSsl = true;
             client.Credentials = new System.Net.NetworkCredential(rsgs[0].ToString(), pwdSendPassword);
 
             //发送邮件设置       
