@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using AldaRix.GameData;
+using AldaRix.GameFramework;
 using AldaRix.GameLogic;
+using Server.Data;
 using ZalbeRia;
 using Xunit;
 
@@ -27,6 +30,22 @@ namespace Game.Tests
             Assert.Equal("a & b", ConfigVO<TaskPlotVO>.Instance.GetData(12).TalkSoundID);
             Assert.Null(ConfigVO<TaskPlotVO>.Instance.GetData(13));
             Assert.Equal(2, ConfigVO<TaskPlotVO>.Instance.GetDataList().Count);
+        }
+
+        [Fact]
+        public void AGiftPackagesGoodsKeepTheirOwnAmountsAndSuitGroupsWhenAnEntryIsNoneForTheOccupation()
+        {
+            File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "FreeGift.xml"),
+                "<Config>\n  <FreeGift ID=\"7\" Goods=\"0,5012|1001|1002,0\" Num=\"3|5|7\" SuitGroupID=\"11|12|13\" />\n</Config>");
+            ConfigVO<OptionalPackageVO>.Reload(false);
+            Global.Data = new GData();
+            Global.Data.CurrentSession.roleData = new RoleData();
+
+            // Occupation 0 has none of the first entry, so it shows the second and third.
+            OptionalPackageVO package = ConfigVO<OptionalPackageVO>.Instance.GetData(7);
+            Assert.Equal(new[] { 1001, 1002 }, package.ListGoods);
+            Assert.Equal(new[] { 5, 7 }, package.listCount);
+            Assert.Equal(new[] { 12, 13 }, package.SuitGroupID);
         }
 
         [Fact]

@@ -40,8 +40,14 @@ namespace AldaRix.GameLogic
         public bool isBatch;
 
         public bool isBind;
+        /// <summary>
+        /// Once ListGoods is built, listCount and SuitGroupID hold only the entries it kept, so the
+        /// three line up by index; allCount and allSuitGroupID keep every entry of the row.
+        /// </summary>
         public List<int> listCount = new List<int>();
         public int[] SuitGroupID;
+        private List<int> allCount = new List<int>();
+        private int[] allSuitGroupID;
 
         public void ClearGoods()
         {
@@ -70,6 +76,8 @@ namespace AldaRix.GameLogic
                 listCount.Add(int.Parse(num));
             }
             SuitGroupID = xml.GetAttributeIntArray("SuitGroupID", '|');
+            allCount.AddRange(listCount);
+            allSuitGroupID = SuitGroupID;
         }
 
         public void InitGoodsList()
@@ -77,11 +85,14 @@ namespace AldaRix.GameLogic
             // Without role data the list stays empty, and the next ListGoods read tries again.
             if (Data == null || Data.roleData == null) return;
             int occ = UtilityFunctions.GetOccupationIndex();
+            listCount.Clear();
+            List<int> suitGroupIDs = new List<int>();
+            int entry = 0;
             foreach (var temp in strGoods)
             {
                 // An entry with commas gives one item ID per occupation index. An item ID of 0 or
                 // less means none for that occupation. Example: "0,5012,0" with occ 1 adds 5012.
-                // With occ 0 it adds nothing.
+                // With occ 0 it adds nothing, and neither its count nor its suit group.
                 if (temp.Contains(","))
                 {
                     string[] tmp = temp.Split(',');
@@ -90,13 +101,19 @@ namespace AldaRix.GameLogic
                     if (itemId > 0)
                     {
                         listGoods.Add(itemId);
+                        listCount.Add(allCount[entry]);
+                        suitGroupIDs.Add(allSuitGroupID[entry]);
                     }
                 }
                 else
                 {
                     listGoods.Add(int.Parse(temp));
+                    listCount.Add(allCount[entry]);
+                    suitGroupIDs.Add(allSuitGroupID[entry]);
                 }
+                entry++;
             }
+            SuitGroupID = suitGroupIDs.ToArray();
 
         }
     }
