@@ -141,5 +141,20 @@ namespace Game.Tests
                 ConfigVO<Fashion2DVO>.Reload(false);
             }
         }
+
+        [Fact]
+        public void TheSumOfTwoSweepAwardsAddsUpTheirGoodsAndLeavesEachAwardsCount()
+        {
+            // Goods 1001 is of category 80 (Goods.flat), whose counts add up into one entry.
+            var first = new SweepResultView.AwardData();
+            first.AddGoods(new List<GoodsData> { new GoodsData { GoodsID = 1001, GCount = 2 } });
+            var second = new SweepResultView.AwardData();
+            second.AddGoods(new List<GoodsData> { new GoodsData { GoodsID = 1001, GCount = 3 } });
+
+            var sum = first + second;
+            Assert.Equal(5, Assert.Single(sum.goodsDataDic[1001]).GCount);
+            Assert.Equal(2, first.goodsDataDic[1001][0].GCount);
+            Assert.Equal(3, second.goodsDataDic[1001][0].GCount);
+        }
     }
 }

@@ -43,7 +43,8 @@ namespace AldaRix.GameLogic
 
 			/// <summary>
 			/// Goods whose category is below 33 stay as separate entries under their ID; other
-			/// categories add their count into the first entry. Processing stops at the first goods
+			/// categories add their count into the first entry, a copy of the goods first given, so
+			/// the given goods keep their counts. Processing stops at the first goods
 			/// ID with no GoodVO config, dropping it and the rest of the list.
 			/// </summary>
 			public void AddGoods(List<Server.Data.GoodsData> datas)
@@ -60,7 +61,7 @@ namespace AldaRix.GameLogic
 
 					if(!goodsDataDic.ContainsKey(enterData.GoodsID))
 					{
-						goodsDataDic.Add(enterData.GoodsID, new List<GoodsData>{enterData});
+						goodsDataDic.Add(enterData.GoodsID, new List<GoodsData>{enterData.Clone()});
 					}
 					else
 					{
