@@ -49,6 +49,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheFirstBossIsTheOneTheGuideBossSettingNames()
+        {
+            string dir = Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config");
+            File.WriteAllText(Path.Combine(dir, "BossInfoConfig.xml"), "<Config>\n" +
+                "  <BossInfoConfig ID=\"2\" mapid=\"5\" />\n  <BossInfoConfig ID=\"5\" mapid=\"3\" IsGuideBoss=\"1\" />\n</Config>");
+            File.WriteAllText(Path.Combine(dir, "guidebosspara.xml"),
+                "<Root>\n  <specialpara ID=\"1\" Name=\"GuideBossId\" ParaType=\"int\" Para1=\"5\" />\n</Root>");
+            ConfigVO<BossInfoConfigVO>.Reload(false);
+            UnifiedConfig.SpecialPara.Init("Config/guidebosspara.xml", "specialpara");
+
+            Assert.Equal(5, BossInfoConfigVO.GetFirstVo().ID);
+        }
+
+        [Fact]
         public void TableWhoseFileIsMissingIsEmptyInsteadOfFailing()
         {
             File.Delete(Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "ChatEmoji.xml"));

@@ -156,10 +156,9 @@ namespace AldaRix.GameLogic
 
         public static BossInfoConfigVO GetFirstVo()
         {
-            // GetCurMapBossVO matches on mapid, so the GuideBossId setting is used here as a map
-            // code.
+            // The GuideBossId setting is a boss ID, so it is matched against the rows' ID.
             var bossid = UnifiedConfig.SpecialPara.GetIntData("GuideBossId");
-            return GetCurMapBossVO(bossid);
+            return GetBossInfoByBossId(bossid);
         }
 
         /// <summary>
