@@ -156,5 +156,19 @@ namespace Game.Tests
             Assert.Equal(2, first.goodsDataDic[1001][0].GCount);
             Assert.Equal(3, second.goodsDataDic[1001][0].GCount);
         }
+
+        [Fact]
+        public void TheKillStreakBarShowsTheBonusOfTheThresholdReachedWhenTwoThresholdsShareAPercent()
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "lianjipara.xml"),
+                "<Root>\n  <specialpara ID=\"1\" Name=\"Lianji_JiaChen\" ParaType=\"string\" Para1=\"2,5|4,5|6,10\" />\n</Root>");
+            UnifiedConfig.SpecialPara.Init("Config/lianjipara.xml", "specialpara");
+            PrefabWidget main = PrefabWidget.LoadUI(new JoystickUIView().GetUIPath());
+
+            // A streak of 3 has passed the first threshold only; the popup is left out here.
+            var bar = new LianzhanUIView(main.GetWidgetByName("LianZhan") as PrefabWidget) { ZhanCount = 3, ShowCount = -1 };
+            bar.mUpdateUI();
+            Assert.Equal("+5%", bar.TMTextBlock_87.text);
+        }
     }
 }

@@ -171,15 +171,12 @@ namespace AldaRix.GameLogic
                         string[] tempStrArry = tempArry[i].Split(',');
                         if (tempStrArry.Length > 1)
                         {
-                            // Duplicates are dropped from each list separately, so a repeated
-                            // count or percent can leave the two lists unequal in length, and
-                            // mUpdateUI then skips the bonus.
+                            // A repeated count is dropped together with its percent, so the two
+                            // lists stay the same length and pair up by index; two counts may
+                            // share a percent.
                             if (!CountList.Contains(LibExt.SafeToInt32(tempStrArry[0])))
                             {
                                 CountList.Add(LibExt.SafeToInt32(tempStrArry[0]));
-                            }
-                            if (!PrecentList.Contains(LibExt.SafeToInt32(tempStrArry[1])))
-                            {
                                 PrecentList.Add(LibExt.SafeToInt32(tempStrArry[1]));
                             }
                         }
