@@ -63,6 +63,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AnAvatarPartGivesEachSexTheColoursOfItsOwnColourId()
+        {
+            string dir = Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config");
+            File.WriteAllText(Path.Combine(dir, "color.xml"),
+                "<Config>\n  <color ID=\"1\" colors=\"red;blue\" />\n  <color ID=\"2\" colors=\"green\" />\n</Config>");
+            File.WriteAllText(Path.Combine(dir, "Avatarcolor.xml"),
+                "<Config>\n  <Avatarcolor ID=\"1\" part=\"1\" colorId=\"1|2\" jobid=\"0\" AllColor=\"0|0\" />\n</Config>");
+            ConfigVO<ColorListVO>.Reload(false);
+            ConfigVO<AvatarColorVO>.Reload(false);
+            File.Delete(Path.Combine(dir, "color.xml"));
+            File.Delete(Path.Combine(dir, "Avatarcolor.xml"));
+
+            AvatarColorVO part = ConfigVO<AvatarColorVO>.Instance.GetData(1);
+            Assert.Equal(new[] { "red", "blue" }, part.GetColorList(0));
+            Assert.Equal(new[] { "green" }, part.GetColorList(1));
+            Assert.Equal(new[] { "red", "blue" }, part.GetColorList(0));
+        }
+
+        [Fact]
         public void TableWhoseFileIsMissingIsEmptyInsteadOfFailing()
         {
             File.Delete(Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "ChatEmoji.xml"));

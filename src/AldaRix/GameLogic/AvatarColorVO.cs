@@ -38,6 +38,11 @@ namespace AldaRix.GameLogic
 		public string[] colors;
 
 		/// <summary>
+		/// The colour ID colors was read for.
+		/// </summary>
+		private int colorsId;
+
+		/// <summary>
 
 		/// 是否是全色（是否用染色技术）
 
@@ -126,12 +131,12 @@ namespace AldaRix.GameLogic
 
 
 		/// <summary>
-		/// The list is cached after the first hit and ignores sex on later calls, so a single
-		/// record serves only one colour list.
+		/// The list is cached for the colour ID it was read for, so a sex whose colour ID differs
+		/// reads its own list.
 		/// </summary>
 		public string[] GetColorList(int sex)
 		{
-			if(colors!= null)
+			if(colors!= null && colorsId == GetColorId(sex))
 				return colors;
 			
 			var map = ConfigVO<ColorListVO>.Instance.GetData();
@@ -140,6 +145,7 @@ namespace AldaRix.GameLogic
 			if(map.TryGetValue(GetColorId(sex), out vColorListVO))
 			{
 				colors = vColorListVO.color.Split(';');
+				colorsId = GetColorId(sex);
 				return colors;
 			}
 			else
