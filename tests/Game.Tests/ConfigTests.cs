@@ -35,9 +35,10 @@ namespace Game.Tests
         [Fact]
         public void AGiftPackagesGoodsKeepTheirOwnAmountsAndSuitGroupsWhenAnEntryIsNoneForTheOccupation()
         {
-            File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "FreeGift.xml"),
-                "<Config>\n  <FreeGift ID=\"7\" Goods=\"0,5012|1001|1002,0\" Num=\"3|5|7\" SuitGroupID=\"11|12|13\" />\n</Config>");
+            string file = Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "FreeGift.xml");
+            File.WriteAllText(file, "<Config>\n  <FreeGift ID=\"7\" Goods=\"0,5012|1001|1002,0\" Num=\"3|5|7\" SuitGroupID=\"11|12|13\" />\n</Config>");
             ConfigVO<OptionalPackageVO>.Reload(false);
+            File.Delete(file);
             Global.Data = new GData();
             Global.Data.CurrentSession.roleData = new RoleData();
 
@@ -58,6 +59,8 @@ namespace Game.Tests
                 "<Root>\n  <specialpara ID=\"1\" Name=\"GuideBossId\" ParaType=\"int\" Para1=\"5\" />\n</Root>");
             ConfigVO<BossInfoConfigVO>.Reload(false);
             UnifiedConfig.SpecialPara.Init("Config/guidebosspara.xml", "specialpara");
+            File.Delete(Path.Combine(dir, "BossInfoConfig.xml"));
+            File.Delete(Path.Combine(dir, "guidebosspara.xml"));
 
             Assert.Equal(5, BossInfoConfigVO.GetFirstVo().ID);
         }

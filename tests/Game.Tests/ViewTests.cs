@@ -160,9 +160,10 @@ namespace Game.Tests
         [Fact]
         public void TheKillStreakBarShowsTheBonusOfTheThresholdReachedWhenTwoThresholdsShareAPercent()
         {
-            System.IO.File.WriteAllText(System.IO.Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "lianjipara.xml"),
-                "<Root>\n  <specialpara ID=\"1\" Name=\"Lianji_JiaChen\" ParaType=\"string\" Para1=\"2,5|4,5|6,10\" />\n</Root>");
+            string file = System.IO.Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "lianjipara.xml");
+            System.IO.File.WriteAllText(file, "<Root>\n  <specialpara ID=\"1\" Name=\"Lianji_JiaChen\" ParaType=\"string\" Para1=\"2,5|4,5|6,10\" />\n</Root>");
             UnifiedConfig.SpecialPara.Init("Config/lianjipara.xml", "specialpara");
+            System.IO.File.Delete(file);
             PrefabWidget main = PrefabWidget.LoadUI(new JoystickUIView().GetUIPath());
 
             // A streak of 3 has passed the first threshold only; the popup is left out here.
