@@ -37,7 +37,7 @@ namespace Game.Tests
         {
             string file = Path.Combine(Application.streamingAssetsPath, "GameRes_HK", "Config", "FreeGift.xml");
             File.WriteAllText(file, "<Config>\n  <FreeGift ID=\"7\" Goods=\"0,5012|1001|1002,0\" Num=\"3|5|7\" SuitGroupID=\"11|12|13\" />\n</Config>");
-            ConfigVO<OptionalPackageVO>.Reload(false);
+            ConfigVO<OptionalPackageVO>.Reload();
             File.Delete(file);
             Global.Data = new GData();
             Global.Data.CurrentSession.roleData = new RoleData();
@@ -57,7 +57,7 @@ namespace Game.Tests
                 "  <BossInfoConfig ID=\"2\" mapid=\"5\" />\n  <BossInfoConfig ID=\"5\" mapid=\"3\" IsGuideBoss=\"1\" />\n</Config>");
             File.WriteAllText(Path.Combine(dir, "guidebosspara.xml"),
                 "<Root>\n  <specialpara ID=\"1\" Name=\"GuideBossId\" ParaType=\"int\" Para1=\"5\" />\n</Root>");
-            ConfigVO<BossInfoConfigVO>.Reload(false);
+            ConfigVO<BossInfoConfigVO>.Reload();
             UnifiedConfig.SpecialPara.Init("Config/guidebosspara.xml", "specialpara");
             File.Delete(Path.Combine(dir, "BossInfoConfig.xml"));
             File.Delete(Path.Combine(dir, "guidebosspara.xml"));
@@ -73,8 +73,8 @@ namespace Game.Tests
                 "<Config>\n  <color ID=\"1\" colors=\"red;blue\" />\n  <color ID=\"2\" colors=\"green\" />\n</Config>");
             File.WriteAllText(Path.Combine(dir, "Avatarcolor.xml"),
                 "<Config>\n  <Avatarcolor ID=\"1\" part=\"1\" colorId=\"1|2\" jobid=\"0\" AllColor=\"0|0\" />\n</Config>");
-            ConfigVO<ColorListVO>.Reload(false);
-            ConfigVO<AvatarColorVO>.Reload(false);
+            ConfigVO<ColorListVO>.Reload();
+            ConfigVO<AvatarColorVO>.Reload();
             File.Delete(Path.Combine(dir, "color.xml"));
             File.Delete(Path.Combine(dir, "Avatarcolor.xml"));
 
