@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using AldaRix.GameCore;
+using AldaRix.GameFramework;
 using AldaRix.Network;
 using GameServer;
 using Server.Data;
@@ -101,6 +105,17 @@ namespace Game.Tests
             c.Role = role;
             var cast = new SpriteAttackData { roleID = role.RoleID, mapCode = role.MapCode, roleX = role.PosX, roleY = role.PosY, enemy = target, magicCode = 100 };
             world.Handle(c, (int)TCPGameServerCmds.CMD_SPR_ATTACK_MU3, DataHelper.ObjectToBytes(cast));
+        }
+    }
+
+    public class MonsterSceneTests : EngineTest
+    {
+        [Fact]
+        public void AMonsterWithoutAConfigEntryIsNotAttacked()
+        {
+            StartMainGame();
+            var monster = new MonsterSprite(new MonsterData { RoleID = World.MonsterIDBase + 99, ExtensionID = 999999, LifeV = 100 });
+            Assert.False(GameInstance.Game.GameScene.Private_CanAttackTargetByOption(true, monster));
         }
     }
 }

@@ -408,9 +408,8 @@ namespace AldaRix.GameCore
             if (sprite.SpriteType == GSpriteTypes.Monster)
             {
                 var monsterVO = FlatBufferVO<MonsterVO>.Instance.GetData(sprite.ExtensionID);
-                if (monsterVO != null && !monsterVO.CanBeAttack((sprite as MonsterSprite))) return false;
-                // Select values 5 and 6 are excluded here. These lines read monsterVO without a
-                // null check, so a missing config entry ends in an exception.
+                // A monster without a config entry is not attacked, nor are Select values 5 and 6.
+                if (monsterVO == null || !monsterVO.CanBeAttack((sprite as MonsterSprite))) return false;
                 if (monsterVO.Select == 5 || monsterVO.Select == 6) return false;
                 //过滤bossboss
 				if (isAutoFighting && GameInstance.LocalData.AutoFightData.DontAttackBigBoss && MapGameModeUtil.GetMapSceneUIClass(-1) == MapGameMode.Normal && monsterVO.MonsterType > 101 && monsterVO.MonsterType < 501)
