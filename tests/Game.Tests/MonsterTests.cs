@@ -117,5 +117,16 @@ namespace Game.Tests
             var monster = new MonsterSprite(new MonsterData { RoleID = World.MonsterIDBase + 99, ExtensionID = 999999, LifeV = 100 });
             Assert.False(GameInstance.Game.GameScene.Private_CanAttackTargetByOption(true, monster));
         }
+
+        [Fact]
+        public void AnElementDamageNumberShowsItsDigits()
+        {
+            // An element part is shown in the element digits' font: 20 under the normal hit's layout.
+            StartMainGame();
+            Global.Data.CurrentSession.roleData = new RoleData();
+            DamageInfoManager.ShowDmgInfo(ZalbeRia.Vector3.zero, 0, DmgInfoType.Normal, 20, false, DmgInfoType.EElementDamage);
+            var shown = (List<DmgInfoObj>)typeof(DamageInfoManager).GetField("ActiveDmgInfos", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.Equal("20", new string(shown.Last().bmText.text.Select(ch => (char)(ch - 800)).ToArray()));
+        }
     }
 }

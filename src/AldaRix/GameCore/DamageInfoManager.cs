@@ -46,6 +46,7 @@ namespace AldaRix.GameCore {
             FontIndexOffsetMap.Add((int)DmgInfoType.LeaderIgnore, 600);
             FontIndexOffsetMap.Add((int)DmgInfoType.PursuitDouble, 700);
             FontIndexOffsetMap.Add((int)DmgInfoType.Normal, 800);
+            FontIndexOffsetMap.Add((int)DmgInfoType.EElementDamage, 800);  //element numbers use the normal digits
             FontIndexOffsetMap.Add((int)DmgInfoType.LuckAttack, 900);
             FontIndexOffsetMap.Add((int)DmgInfoType.LeaderLucky, 1000);
             FontIndexOffsetMap.Add((int)DmgInfoType.PojiaiAttack, 1100);
