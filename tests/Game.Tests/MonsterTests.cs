@@ -119,6 +119,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMonsterTypesDestroyHookRunsWhenItIsDestroyedAndItsCreateHookDoesNot()
+        {
+            StartMainGame();
+            var monster = new MonsterSprite(new MonsterData { ExtensionID = 999999 }) { mMonsterType = MonsterTypes.Tree };
+            int created = 0, destroyed = 0;
+            MonsterTypeBehaviour.MonsterBehaviours[(int)MonsterTypes.Tree] = new MonsterTypeBehaviour { OnMonsterCreate = m => created++, OnMonsterDestroy = m => destroyed++ };
+            try { GameInstance.Game.GameScene.Private_OnMonsterDestroy(monster); }
+            finally { MonsterTypeBehaviour.MonsterBehaviours.Remove((int)MonsterTypes.Tree); }
+            Assert.Equal(0, created);
+            Assert.Equal(1, destroyed);
+        }
+
+        [Fact]
         public void AnElementDamageNumberShowsItsDigits()
         {
             // An element part is shown in the element digits' font: 20 under the normal hit's layout.

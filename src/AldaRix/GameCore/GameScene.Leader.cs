@@ -645,7 +645,7 @@ namespace AldaRix.GameCore
 
         public void Private_OnMonsterDestroy(MonsterSprite monster)
         {
-            if (MonsterTypeBehaviour.OverrideOnMonsterCreate(monster))
+            if (MonsterTypeBehaviour.OverrideOnMonsterDestroy(monster))
                 return;
 
             var type = monster.MonsterType;
