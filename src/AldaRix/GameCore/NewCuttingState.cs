@@ -90,6 +90,10 @@ namespace AldaRix.GameCore
                         actionName = "Dig";
                         break;
                 }
+                mCurAtkParams.targetID = mMonsterSprite.RoleID;
+                mCurAtkParams.targetPos = mMonsterSprite.RootTrans.position;
+                mCurAtkParams.startPos = mSprite.RootTrans.position;
+                mCurAtkParams.startRotation = mSprite.Rotation;
                 SendCuttingDown();//会触发转向 但是没转向会导致攻击失败的结果 所以在这里加了转向动作
                 // One skill request is sent per animation loop; Update repeats it every
                 // mIntervalTime.
