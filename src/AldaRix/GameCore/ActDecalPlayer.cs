@@ -262,17 +262,16 @@ namespace AldaRix.GameCore
             {
                 if (scanPara.Length < 2)
                     return;
-                // Parameters are integers, so `/ 50` and `/ 100` use integer division. For example
-                // 120/50 scales to 2, not 2.4. The sector angle maps to Range as degrees * pi/360,
-                // so 90 gives about 0.785.
+                // Sizes are divided as floats, so 120/50 scales to 2.4. The sector angle maps to
+                // Range as degrees * pi/360, so 90 gives about 0.785.
                 Mesh.SetMaterialFloat("Range", scanPara[0] * 3.14f / 360f);
-                Mesh.localScale = new Vector3(scanPara[1] / 50, scanPara[1] / 50, 1);
+                Mesh.localScale = new Vector3(scanPara[1] / 50f, scanPara[1] / 50f, 1);
                 Mesh.localPosition = new Vector3(0, 0, initialHeight);
             } else if (scanType == ScanType.SCAN_SQUARE)
             {
                 if (scanPara.Length < 2)
                     return;
-                Mesh.localScale = new Vector3(scanPara[1] / 100, scanPara[0] / 100, 1);
+                Mesh.localScale = new Vector3(scanPara[1] / 100f, scanPara[0] / 100f, 1);
                 // The rectangle is pushed forward by half its length so it starts at the caster.
                 // For example, a length of 600 gives an offset of 300.
                 Mesh.localPosition = new Vector3(scanPara[0] / 2, 0, initialHeight);
@@ -282,21 +281,21 @@ namespace AldaRix.GameCore
             {
                 if (scanPara.Length < 1)
                     return;
-                Mesh.localScale = new Vector3(scanPara[0] / 50, scanPara[0] / 50, 1);
+                Mesh.localScale = new Vector3(scanPara[0] / 50f, scanPara[0] / 50f, 1);
                 Mesh.localPosition = new Vector3(0, 0, initialHeight);
             }
             else if (scanType == ScanType.FROUNT_ROUND)
             {
                 if (scanPara.Length < 2)
                     return;
-                Mesh.localScale = new Vector3(scanPara[1] / 50, scanPara[1] / 50, 1);
+                Mesh.localScale = new Vector3(scanPara[1] / 50f, scanPara[1] / 50f, 1);
                 Mesh.localPosition = new Vector3(scanPara[0], 0, initialHeight);
             }
             else if (scanType == ScanType.SCAN_ANNULUS)
             {
                 if (scanPara.Length < 2)
                     return;
-                Mesh.localScale = new Vector3(scanPara[0] / 50, scanPara[0] / 50, 1);
+                Mesh.localScale = new Vector3(scanPara[0] / 50f, scanPara[0] / 50f, 1);
                 // Ring thickness is relative to the outer size, for example 100 * 0.5 / 400 =
                 // 0.125.
                 Mesh.SetMaterialFloat("Range", scanPara[1] *0.5f / scanPara[0]);
