@@ -138,6 +138,8 @@ namespace Game.Tests
             {
                 scene.EnableChangMap = enabled;
                 FlatBufferVO<MoveEventVO>.Instance.dict = null;
+                // The table has no file here, so a later config reload must not reload it.
+                ((List<string>)typeof(TableVO).GetField("loadedFlatVoTypes", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Remove(typeof(MoveEventVO).ToString());
             }
         }
     }
