@@ -176,11 +176,11 @@ namespace AldaRix.Network
 
 		private void SocketConnected(IAsyncResult iar)
 		{
-			// The main thread may already have closed and nulled the socket.
-			if (mSocket == null)
-				return;
 			lock (this)
 			{
+				// The main thread may already have closed and nulled the socket.
+				if (mSocket == null)
+					return;
 				Debug.Log(String.Format("TCPClient{0} SocketConnected {1}, {2}, {3}", mTID, mSocket.Connected, !mIsClosed, ZalbeRia.Time.milliseconds));
 
 				// TCPClient 已经被标记成关闭
