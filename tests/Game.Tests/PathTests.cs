@@ -55,6 +55,14 @@ namespace Game.Tests
             obs[6 * w + 5] = 0x2;
             finder.SetMapData(w, h, size, layers, new short[w * h], obs);
             Assert.Equal(0, finder.FindPath(new Vector3(-150, 150, 1000), new Vector3(-850, 150, 1000), 0, true).Count);
+
+            // A wall down the whole map, with the map's left and right edges open: a step off one
+            // edge does not come back in at the other.
+            for (int y = 0; y < h; y++)
+                for (int x = 0; x < w; x++)
+                    obs[y * w + x] = (byte)(x == 5 ? 0x2 : 0);
+            finder.SetMapData(w, h, size, layers, new short[w * h], obs);
+            Assert.Equal(0, finder.FindPath(new Vector3(-150, 350, 1000), new Vector3(-850, 350, 1000), 0, true).Count);
         }
     }
 }

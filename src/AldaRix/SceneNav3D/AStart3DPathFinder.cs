@@ -347,6 +347,9 @@ namespace AldaRix.SceneNav3D
 					int gridIndex = curGridIndex + mGridOffsets[i];
 					if (gridIndex < 0 || gridIndex >= mMaxGridIndex)         // 超出地图
 						continue;
+					// A left or right step from the first or last column would wrap into the next row.
+					if (i < 2 && gridIndex / mMapWidth != curGridIndex / mMapWidth)
+						continue;
 
 					// 障碍的构建是双向的，添加可行走取消障碍是单向的
 					if ((mAirObs[gridIndex] & 0x2) != 0)
