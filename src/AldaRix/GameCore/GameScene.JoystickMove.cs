@@ -406,18 +406,21 @@ namespace AldaRix.GameCore
 
 
         /// <summary>
-        /// Walks along the direction cell by cell, up to MaxStraightMoveStep cells, and returns the
-        /// farthest point it can walk to. It returns the current coordinate when nothing is
-        /// reachable. Coordinates are in centimetres; the grid is in cells.
+        /// Walks from moveSprite, the leader when none is given, along the direction cell by cell, up
+        /// to MaxStraightMoveStep cells, and returns the farthest point it can walk to. It returns the
+        /// current coordinate when nothing is reachable. Coordinates are in centimetres; the grid is
+        /// in cells.
         /// </summary>
-        public Point CalcLeaderStraightMove(Vector2 normWorldDir, bool checkAttaking = false)
+        public Point CalcLeaderStraightMove(Vector2 normWorldDir, bool checkAttaking = false, RoleSpriteBase moveSprite = null)
         {
-            Point cp = Leader.Coordinate;
+            if (moveSprite == null)
+                moveSprite = Leader;
+            Point cp = moveSprite.Coordinate;
             Point cg = CurrentMapData.CentiMeter2Grid(cp);
             int warterErrCode = 0;
             // A code of -1 turns off the water hint: when not transformed, or while the previous
             // hint is still throttled. 0 means not checked yet, and 1 means show the hint.
-            if (!Leader.IsBianShen || Time.milliseconds < this.mNextHintCantInWaterTime)
+            if (!moveSprite.IsBianShen || Time.milliseconds < this.mNextHintCantInWaterTime)
             {
                 warterErrCode = -1;
             }
@@ -431,9 +434,9 @@ namespace AldaRix.GameCore
             float px = cp.X * .01f; px -= (int)px;
             if (px < 0.21f && dx < 0)
             {
-                if (warterErrCode == 0 && !CanMoveWaterHint(new Point(cg.X - 1, cg.Y), Leader))
+                if (warterErrCode == 0 && !CanMoveWaterHint(new Point(cg.X - 1, cg.Y), moveSprite))
                     warterErrCode = 1;
-                if (!CanWalk(new Point(cg.X - 1, cg.Y), Leader, checkAttaking))
+                if (!CanWalk(new Point(cg.X - 1, cg.Y), moveSprite, checkAttaking))
                 {
                     // When blocked next to a wall, the move slides along the free axis and the
                     // search is limited to 2 steps.
@@ -443,9 +446,9 @@ namespace AldaRix.GameCore
             }
             else if (px > 0.79f && dx > 0)
             {
-                if (warterErrCode == 0 && !CanMoveWaterHint(new Point(cg.X + 1, cg.Y), Leader))
+                if (warterErrCode == 0 && !CanMoveWaterHint(new Point(cg.X + 1, cg.Y), moveSprite))
                     warterErrCode = 1;
-                if (!CanWalk(new Point(cg.X + 1, cg.Y), Leader, checkAttaking))
+                if (!CanWalk(new Point(cg.X + 1, cg.Y), moveSprite, checkAttaking))
                 {
                     remainsStep = 2;
                     dx = 0;
@@ -454,9 +457,9 @@ namespace AldaRix.GameCore
             float py = cp.Y * .01f; py -= (int)py;
             if (py < 0.21f && dy < 0)
             {
-                if (warterErrCode == 0 && !CanMoveWaterHint(new Point(cg.X, cg.Y - 1), Leader))
+                if (warterErrCode == 0 && !CanMoveWaterHint(new Point(cg.X, cg.Y - 1), moveSprite))
                     warterErrCode = 1;
-                if (!CanWalk(new Point(cg.X, cg.Y - 1), Leader, checkAttaking))
+                if (!CanWalk(new Point(cg.X, cg.Y - 1), moveSprite, checkAttaking))
                 {
                     remainsStep = 2;
                     dy = 0;
@@ -464,9 +467,9 @@ namespace AldaRix.GameCore
             }
             else if (py > 0.79f && dy > 0)
             {
-                if (warterErrCode == 0 && !CanMoveWaterHint(new Point(cg.X, cg.Y + 1), Leader))
+                if (warterErrCode == 0 && !CanMoveWaterHint(new Point(cg.X, cg.Y + 1), moveSprite))
                     warterErrCode = 1;
-                if (!CanWalk(new Point(cg.X, cg.Y + 1), Leader, checkAttaking))
+                if (!CanWalk(new Point(cg.X, cg.Y + 1), moveSprite, checkAttaking))
                 {
                     remainsStep = 2;
                     dy = 0;
@@ -528,9 +531,9 @@ namespace AldaRix.GameCore
                         y = tgy * LOGIC_TICK_CHECK_MILL + ((dy > 0) ? (-LOGIC_TICK_CHECK_MILL / 10) : (LOGIC_TICK_CHECK_MILL + LOGIC_TICK_CHECK_MILL / 10));
                         x = (int)(kx + (y - ky) / k);
                         var wg = new Point(px0, tgy);
-                        if (i == 1 && warterErrCode == 0 && !CanMoveWaterHint(wg, Leader))
+                        if (i == 1 && warterErrCode == 0 && !CanMoveWaterHint(wg, moveSprite))
                             warterErrCode = 1;
-                        if (!CanWalk(wg, Leader, checkAttaking))
+                        if (!CanWalk(wg, moveSprite, checkAttaking))
                         {
                             break;
                         }
@@ -540,9 +543,9 @@ namespace AldaRix.GameCore
                     y = (int)(ky + (x - kx) * k);
                     var wg2 = new Point(tgx, tgy);
                     // The water hint uses only the first cell after leaving the current one.
-                    if (i == 1 && warterErrCode == 0 && !CanMoveWaterHint(wg2, Leader))
+                    if (i == 1 && warterErrCode == 0 && !CanMoveWaterHint(wg2, moveSprite))
                         warterErrCode = 1;
-                    if (!CanWalk(wg2, Leader, checkAttaking))
+                    if (!CanWalk(wg2, moveSprite, checkAttaking))
                     {
                         break;
                     }
@@ -554,9 +557,9 @@ namespace AldaRix.GameCore
                         x = tgx * LOGIC_TICK_CHECK_MILL + ((dx > 0) ? (-LOGIC_TICK_CHECK_MILL / 10) : (LOGIC_TICK_CHECK_MILL + LOGIC_TICK_CHECK_MILL / 10));
                         y = (int)(ky + (x - kx) / k);
                         var wg = new Point(tgx, py0);
-                        if (i == 1 && warterErrCode == 0 && !CanMoveWaterHint(wg, Leader))
+                        if (i == 1 && warterErrCode == 0 && !CanMoveWaterHint(wg, moveSprite))
                             warterErrCode = 1;
-                        if (!CanWalk(wg, Leader, checkAttaking))
+                        if (!CanWalk(wg, moveSprite, checkAttaking))
                         {
                             break;
                         }
@@ -565,9 +568,9 @@ namespace AldaRix.GameCore
                     y = tgy * LOGIC_TICK_CHECK_MILL + ((dy > 0) ? (-LOGIC_TICK_CHECK_MILL / 10) : (LOGIC_TICK_CHECK_MILL + LOGIC_TICK_CHECK_MILL / 10));
                     x = (int)(kx + (y - ky) * k);
                     var wg2 = new Point(tgx, tgy);
-                    if (i == 1 && warterErrCode == 0 && !CanMoveWaterHint(wg2, Leader))
+                    if (i == 1 && warterErrCode == 0 && !CanMoveWaterHint(wg2, moveSprite))
                         warterErrCode = 1;
-                    if (!CanWalk(new Point(tgx, tgy), Leader, checkAttaking))
+                    if (!CanWalk(new Point(tgx, tgy), moveSprite, checkAttaking))
                     {
                         break;
                     }

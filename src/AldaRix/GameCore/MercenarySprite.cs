@@ -211,7 +211,7 @@ namespace AldaRix.GameCore
                         Vector2 dir = new Vector2(forward.x, forward.y).normalized;
                         // When the run animation is "FloatRun", movement restarts as a straight
                         // move along the current facing so the glide continues after takeoff.
-                        Point toCoord = GameInstance.Game.GameScene.CalcLeaderStraightMove(dir, false);
+                        Point toCoord = GameInstance.Game.GameScene.CalcLeaderStraightMove(dir, false, this);
                         GameInstance.Game.GameScene.StartStraightMove(this, toCoord);
                     }
 
