@@ -114,6 +114,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ADungeonMapIsFoundByItsCopyIdWhenNoMapCodeIsGiven()
+        {
+            // Map 9 is copy 4; map 4 is copy 12.
+            FlatBufferVO<FuBenMapVO>.Instance.clear();
+            FlatBufferVO<FuBenMapVO>.Instance.dict = new Dictionary<int, FuBenMapVO>
+            {
+                { 9, new FuBenMapVO { mMapCode = 9, mCopyID = 4 } },
+                { 4, new FuBenMapVO { mMapCode = 4, mCopyID = 12 } },
+            };
+            try
+            {
+                Assert.Equal(9, FuBenMapVO.GetFuBenMapElement(0, 4).MapCode);
+                Assert.Equal(4, FuBenMapVO.GetFuBenMapElement(4, 4).MapCode);
+            }
+            finally
+            {
+                FlatBufferVO<FuBenMapVO>.Instance.clear();
+            }
+        }
+
+        [Fact]
         public void ThroneComponentCostsGiveTheSharedExtraCostOncePerOccupation()
         {
             // Occupation 0 has two entries of its own, occupation 1 one; goods 2001 is the shared extra cost.

@@ -272,7 +272,7 @@ namespace AldaRix.GameLogic
             }
             else if (copyID > 0)
             {
-                return FlatBufferVO<FuBenMapVO>.Instance.GetData(copyID);
+                return FlatBufferVO<FuBenMapVO>.Instance.GetDataList().Find(vo => vo.CopyID == copyID);
             }
 
             return fuBenMapVO;
