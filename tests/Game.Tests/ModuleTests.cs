@@ -5,6 +5,7 @@ using AldaRix.GameData;
 using AldaRix.GameFramework;
 using AldaRix.GameLogic;
 using AldaRix.Network;
+using Framework.Hotfix;
 using Server.Data;
 using Server.Tools;
 using Xunit;
@@ -63,6 +64,28 @@ namespace Game.Tests
 
             Assert.Equal(40, pointsSeen);
             Assert.True(awardSeen);
+        }
+
+        [Fact]
+        public void TheTrialWaitsForCrossServerDataWithOneCheckHoweverOftenItReconnects()
+        {
+            HotfixManager.MountStartDll();
+            HotfixManager.Instance.Init();
+            SystemOpen.HasOpenedSystemList.Add((int)SystemOpenID.TaiLaShiLian);
+            KuaFuSimpleModule kuaFu = KuaFuSimpleModule.Instance;
+            Action waiting = kuaFu.OnKuaFuDataComplete;
+            try
+            {
+                // No cross-server data has come, so each reconnect waits for it.
+                TaiLaShiLianModule.Instance.OnReconnect();
+                TaiLaShiLianModule.Instance.OnReconnect();
+                Assert.Single(kuaFu.OnKuaFuDataComplete.GetInvocationList(), d => d.Target == TaiLaShiLianModule.Instance);
+            }
+            finally
+            {
+                kuaFu.OnKuaFuDataComplete = waiting;
+                SystemOpen.HasOpenedSystemList.Remove((int)SystemOpenID.TaiLaShiLian);
+            }
         }
 
         [Fact]

@@ -261,7 +261,8 @@ namespace AldaRix.GameLogic
             else
             {
                 // The check has to wait for cross-server data. The callback unsubscribes itself
-                // after running once.
+                // after running once, and is added at most once while waiting.
+                KuaFuSimpleModule.Instance.OnKuaFuDataComplete -= CheckIsTodayActivityCallBack;
                 KuaFuSimpleModule.Instance.OnKuaFuDataComplete += CheckIsTodayActivityCallBack;
             }
         }
