@@ -49,16 +49,16 @@ namespace AldaRix.GameLogic
                 this.CloseWindow();
             };
             m_TextTitle.text = Title;
-            // Only a positive cost fills the count text. The default of -1, and zero, leave the
-            // cost panel with its other visibility setting and the old count text.
+            // Only a positive cost shows the cost panel and fills its count text. The default of
+            // -1, and zero, hide the panel.
             if (costNumber > 0)
             {
-                m_CanvasPanelGood.SetVisibility(false, false, false);
+                m_CanvasPanelGood.SetVisibility(true, false, false);
                 m_TextGoodNum.text = Global.ToString_Region(costNumber);
             }
             else
             {
-                m_CanvasPanelGood.SetVisibility(true, false, false);
+                m_CanvasPanelGood.SetVisibility(false, false, false);
             }
         }
     }
