@@ -37,6 +37,10 @@ namespace AldaRix.GameLogic
 
             mMainWindow = LoadUI("/Game/UI/MainUI/FunctionIcon/LiBao_Tips");
             mCloseButton = mMainWindow.GetWidgetByName("TMButton_closehuodong") as TMButton;
+            mCloseButton.OnClick = () =>
+            {
+                CloseWindow();
+            };
             mScrollBox = mMainWindow.GetWidgetByName("ScrollBoxHuoDong") as ScrollBox;
             mParentPanel = mMainWindow.GetWidgetByName("CanvasPanel_152") as CanvasPanel;
 
@@ -55,8 +59,8 @@ namespace AldaRix.GameLogic
 
             resetPosIndex = 0;
 
-            // A missing anchor or an empty list leaves the window open with no entries and no
-            // close handler bound.
+            // A missing anchor or an empty list leaves the window open with no entries; its close
+            // button still closes it.
             widget = paras[0] as Widget;
             if (widget == null)
             {
@@ -82,13 +86,6 @@ namespace AldaRix.GameLogic
                     mScrollBox.AddChild(mTipItem.prefabWidget);
                 }
             }
-
-            // The close handler is bound only after every entry has been added, so the early
-            // returns above leave the close button without a handler.
-            mCloseButton.OnClick = () =>
-            {
-                CloseWindow();
-            };
         }
 
         /// <summary>
