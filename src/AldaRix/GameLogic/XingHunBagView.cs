@@ -53,6 +53,7 @@ namespace AldaRix.GameLogic
             // The row count is raised to at least eight. For example, 3 rows become 8, while 12
             // rows stay 12.
             lineNum = lineNum >= mMaxLineNum ? lineNum : mMaxLineNum;
+            mListView.ClearItems();
             mListView.AddItemData(lineNum);
         }
         /// <summary>
