@@ -471,7 +471,7 @@ namespace AldaRix.GameLogic
 					{
 						// p * 100 turns grid units into centimetres for the region query, using
 						// the leader's current StandLayer.
-						if (!GameInstance.Game.GameScene.CurrentMapData.IsInWaterRegion(p * 100, GameInstance.Game.GameScene.Leader.StandLayer))
+						if (!GameInstance.Game.GameScene.CurrentMapData.IsInDoorRegion(p * 100, GameInstance.Game.GameScene.Leader.StandLayer))
 						{
 							mInDoorInstanceMesh.SetInstanceVisibility(ix, false);
 						}
