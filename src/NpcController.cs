@@ -426,8 +426,8 @@ public class NpcController
             {
                 //如果不是从0开始:在开始点位　加上　当前移动到的一位置为起始点。
                 List<int> aimPos = new List<int>();
-                // The start point is taken from the leader's coordinate, not the NPC's.
-                var current = GameInstance.Game.GameScene.CurrentMapData.CentiMeter2Grid(Leader.Coordinate);
+                // The start point is the NPC's own grid position, as in StartMove.
+                var current = GameInstance.Game.GameScene.CurrentMapData.CentiMeter2Grid(mCurSprite.Coordinate);
                 aimPos.Add(current.X);
                 aimPos.Add(current.Y);
 
